@@ -1,0 +1,1133 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using System.Linq;
+using Domino;
+using Aspose.Email;
+using Aspose.Email.Mapi;
+using Aspose.Email.Storage.Mbox;
+using Comm;
+using Welbelix;
+using Keyture;
+
+
+namespace braroNix
+{
+    public partial class ExportData : Form
+    {
+
+        /// <summary>
+        /// This method is used to DO working.
+        /// </summary>
+        /// <param name="sender">This is a sender reference</param>
+        /// <param name="e">This is a object e reference</param>
+        private void backgroundWorker_Export_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // This handler runs on a BackgroundWorker thread, so every control access goes through
+            // Invoke; the else branch covers a direct call from the UI thread. Controls that start
+            // a second export are disabled first so the shared fields below are not reset mid-run.
+            if (this.progressBar_export.InvokeRequired)
+            {
+                this.progressBar_export.Invoke(new MethodInvoker(delegate
+                {
+
+                    this.mnu_import.Enabled = false;
+                    this.btn_save_release_note.Enabled = false;
+                    ((Control)this.cmd_save_location_path).Enabled = false;
+                    this.btn_export.Enabled = false;
+                    // removeDuplicateMail is read once here and copied into each Domino_Link, so
+                    // toggling the checkbox during an export has no effect until the next run.
+                    if (this.ckh_advance_option.Checked)
+                    {
+                        removeDuplicateMail = true;
+                    }
+                    else
+                    {
+                        removeDuplicateMail = false;
+                    }
+                }));
+            }
+            else
+            {
+                this.mnu_import.Enabled = false;
+                this.btn_save_release_note.Enabled = false;
+                ((Control)this.cmd_save_location_path).Enabled = false;
+                this.btn_export.Enabled = false;
+                if (this.ckh_advance_option.Checked)
+                {
+                    removeDuplicateMail = true;
+                }
+                else
+                {
+                    removeDuplicateMail = false;
+                }
+            }
+
+            // Default split size used when the combo box is never read, for example when every
+            // file has a null FolderList.
+            string maxSize = "1 GB";
+            // With no source files nothing is exported and neither the Finished message nor the
+            // output folder is shown; only the save-location control is re-enabled below.
+            if (sourceFileListData.Count > 0)
+            {
+                foreach (sourceFileList nsf in sourceFileListData)
+                {
+                    // Per-file state is reset here because the fields below are shared by the
+                    // whole loop; the later helpers read DestinationStoreName and selectedNDSFfile
+                    // rather than taking parameters.
+                    mailCount = new List<savingLogProgress>();
+                    DestinationStoreName = nsf.FileName;
+                    this.FolderList = nsf.FolderList;
+                    selectedNDSFfile = nsf;
+                    string filename = System.IO.Path.GetFileName(nsf.FilePath);
+                    // Only the lower-case ".nsf" is stripped, anywhere in the name, so "Mail.NSF"
+                    // keeps its extension and "a.nsf.nsf" loses both.
+                    filename = filename.Replace(".nsf", "");
+                    // DestinationStoreName is set twice; this second value, the file name without
+                    // ".nsf", is the one used for the store and the progress rows.
+                    DestinationStoreName = filename;
+                    IViewEntryCollection pstEntry = null;
+                    try
+                    {
+                        if (FolderList != null)
+                        {
+                            if (this.progressBar_export.InvokeRequired)
+                            {
+                                this.progressBar_export.Invoke(new MethodInvoker(delegate
+                                {
+                                    this.progressBar_export.Value = 0;
+                                    this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
+                                    this.btn_cancel.Enabled = false;
+                                    // maxSize is read inside the Invoke because comboBox1 belongs
+                                    // to the UI thread; Invoke is synchronous, so the value is set
+                                    // before the size table below runs.
+                                    maxSize = comboBox1.Text;
+                                    ((Control)this.cmd_save_location_path).Enabled = false;
+                                }));
+                            }
+                            else
+                            {
+                                this.progressBar_export.Value = 0;
+                                this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
+                                this.btn_cancel.Enabled = false;
+                                maxSize = comboBox1.Text;
+                                ((Control)this.cmd_save_location_path).Enabled = false;
+                            }
+                            
+
+                            // The split limit in bytes. Any combo text not matched below keeps
+                            // this 200 MB default (1048576 * 200 = 209715200).
+                            long _dsize = 1048576 * 200;
+                            if (maxSize == "100 MB")
+                            {
+                                _dsize = 1048576 * 100;
+                            }
+                            else if (maxSize == "200 MB")
+                            {
+                                _dsize = 1048576 * 200;
+                            }
+                            else if (maxSize == "500 MB")
+                            {
+                                _dsize = 1048576 * 500;
+                            }
+                            else if (maxSize == "1 GB")
+                            {
+                                // The values from 1 GB up are written as literals; 2147483648 and
+                                // larger exceed int and only compile as long, which _dsize is.
+                                _dsize = 1073741824;
+                            }
+                            else if (maxSize == "2 GB")
+                            {
+                                _dsize = 2147483648;
+                            }
+                            else if (maxSize == "3 GB")
+                            {
+                                _dsize = 3221225472;
+                            }
+                            else if (maxSize == "4 GB")
+                            {
+                                _dsize = 4294967296;
+                            }
+                            else if (maxSize == "5 GB")
+                            {
+                                _dsize = 5368709120;
+                            }
+                            else if (maxSize == "6 GB")
+                            {
+                                _dsize = 6442450944;
+                            }
+                            else if (maxSize == "7 GB")
+                            {
+                                _dsize = 7516192768;
+                            }
+                            else if (maxSize == "8 GB")
+                            {
+                                _dsize = 8589934592;
+                            }
+                            else if (maxSize == "9 GB")
+                            {
+                                _dsize = 9663676416;
+                            }
+                            else if (maxSize == "10 GB")
+                            {
+                                _dsize = 10737418240;
+                            }
+                            else if (maxSize == "15 GB")
+                            {
+                                // "15 GB" is 15 * 1073741824 = 16106127360 bytes.
+                                _dsize = 16106127360;
+                            }
+
+                            if (this.FolderList != null)
+                            {
+                                // PST branch: one PST per source file, opened before the folder
+                                // loop and closed after it, possibly split into several PSTs along
+                                // the way.
+                                if (exportToType == MAPMailDTOPST)
+                                {
+                                    //OutGlook PST file
+                                    CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
+                                    foreach (clsFolderList clsTree in this.FolderList)
+                                    {
+                                        // isStopped is checked between folders and again per
+                                        // message, so a stop finishes the current message and then
+                                        // leaves all loops.
+                                        if (isStopped)
+                                        {
+                                            break;
+                                        }
+                                        try
+                                        {
+                                            // Only folders selected in the tree are exported;
+                                            // isFolderchk is matched on the tree node path, not on
+                                            // clsTree.FullPath.
+                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            {
+                                                // A new Domino_Link is created per folder so that
+                                                // its folder path and duplicate state start fresh
+                                                // for each folder.
+                                                dominoLink = new Domino_Link();
+                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.setExporter(selectedNDSFfile.exporter);
+                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.setTempPath(tempPath);
+                                                dominoLink.setFolderPath(clsTree.FullPath);
+                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
+                                                dominoLink.setNSFFullPath(nscnList);
+
+
+                                                string currentFolderPath = clsTree.FullPath;
+                                                // The folder path is reduced to a name by removing
+                                                // the NSF path and every backslash, so nested
+                                                // folders "Inbox\Sub" become "InboxSub". Two folders
+                                                // that differ only by separators map to the same
+                                                // name.
+                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+
+
+                                                // An empty name means the entry was the NSF root
+                                                // itself, which holds no messages and is skipped.
+                                                if (!string.IsNullOrEmpty(currentFolderPath))
+                                                {
+                                                    CreatePSTFolder(currentFolderPath, "");
+
+                                                    int holderNumber = 0;
+
+                                                    currentNotesFolderPath = clsTree.FullPath;
+                                                    // The Notes view is looked up by the full tree path;
+                                                    // when it is missing the folder is still created and
+                                                    // listed with a count of zero.
+                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    if (view != null)
+                                                    {
+                                                        // pstEntry is declared per source file and reused
+                                                        // across folders, so it must be reassigned for every
+                                                        // folder before the message loop reads it.
+                                                        pstEntry = view.AllEntries;
+                                                        if (pstEntry != null)
+                                                        {
+                                                            holderNumber = pstEntry.Count;
+                                                        }
+                                                    }
+
+                                                    //Begin Screen action
+                                                    SetCurrentPSTFolder(currentFolderPath.ToString());
+
+                                                    // Each folder gets a new status row; the list view
+                                                    // holds the row object, so later changes to
+                                                    // saved_message_count appear on RefreshObject.
+                                                    status = new savingLogProgress();
+
+                                                    status.mailbox_name = DestinationStoreName;
+                                                    status.folder_path = currentFolderPath;
+                                                    status.loaded_message_count = holderNumber;
+                                                    status.saved_message_count = 0;
+                                                    try
+                                                    {
+                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        {
+                                                            this.progressBar_export.Invoke(new MethodInvoker(delegate
+                                                            {
+                                                                // Maximum is count + 1 so that a folder of zero
+                                                                // messages still gives a valid range, for example 0
+                                                                // entries gives Maximum 1.
+                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                                if (status != null)
+                                                                {
+                                                                    this.olv_export_response.AddObject(status);
+                                                                    this.olv_export_response.RefreshObject(status);
+                                                                    this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                                }
+
+                                                            }));
+                                                        }
+                                                        else //still this is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        {
+                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                            if (status != null)
+                                                            {
+                                                                this.olv_export_response.AddObject(status);
+                                                                this.olv_export_response.RefreshObject(status);
+                                                                this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                            }
+                                                        }
+
+
+                                                        if (holderNumber > 0)
+                                                        {
+                                                            int count = 0;
+                                                            // Notes collection entries are 1-based, so i runs
+                                                            // from 1 to Count for GetNthEntry.
+                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            {
+                                                                count++;
+                                                                // The PST size is checked only once every 31
+                                                                // messages, because count must exceed 30; a PST can
+                                                                // therefore pass the limit by up to about 30
+                                                                // messages before it is split.
+                                                                if (this.ckh_maximize_file_size.Checked && _dsize != 0 && _dsize > 0)
+                                                                {
+                                                                    if (count > 30)
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            // The split closes the full PST, opens a new one at
+                                                                            // the path from getPSTPath, and recreates the
+                                                                            // current folder so the remaining messages continue
+                                                                            // in the same folder name. Any failure is swallowed
+                                                                            // and export continues in the current file.
+                                                                            long fsize = GetFileSize(pstPathFilePath);
+                                                                            if (fsize >= _dsize)
+                                                                            {
+                                                                                ClosePSTFile();
+
+                                                                                CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
+                                                                                CreatePSTFolder(currentFolderPath, "");
+                                                                                SetCurrentPSTFolder(currentFolderPath);
+                                                                            }
+                                                                        }
+                                                                        catch { }
+                                                                        count = 0;
+                                                                    }
+                                                                }
+
+                                                                // saved_message_count is set before the message is
+                                                                // read, so it counts attempts, including messages
+                                                                // that fail or are skipped.
+                                                                status.saved_message_count = i;
+
+                                                                if (isStopped)
+                                                                {
+                                                                    break;
+                                                                }
+
+                                                                try
+                                                                {
+                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    if (mapiMessage != null)
+                                                                    {
+                                                                        // Trial limit: any edition other than premium
+                                                                        // (compared case-insensitively here) stops the
+                                                                        // folder after 29 messages are added. The non-PST
+                                                                        // branches compare case-sensitively and stop after
+                                                                        // 30.
+                                                                        if (SoftwareAs.ToLower() != premium.ToLower() && i > 29)
+                                                                        {
+                                                                            break;
+                                                                        }
+
+                                                                        // A message that getMailMessage returns null for,
+                                                                        // such as a duplicate or an unreadable entry, is
+                                                                        // skipped silently but still counts toward i.
+                                                                        currentPSTFolder.AddMessage(mapiMessage);
+
+                                                                        if (this.lbl_Progress_Percent.InvokeRequired)
+                                                                        {
+                                                                            this.lbl_Progress_Percent.Invoke(new MethodInvoker(delegate
+                                                                            {
+                                                                                // The label and row are updated only when the
+                                                                                // subject is non-null, so a message with no subject
+                                                                                // leaves the previous text shown.
+                                                                                if (mapiMessage.Subject != null)
+                                                                                {
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    if (status != null)
+                                                                                    {
+                                                                                        this.olv_export_response.RefreshObject(status);
+                                                                                    }
+                                                                                }
+                                                                            }));
+                                                                        }
+                                                                        else if (mapiMessage.Subject != null)
+                                                                        {
+                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                            if (status != null)
+                                                                            {
+                                                                                this.olv_export_response.RefreshObject(status);
+                                                                            }
+                                                                        }
+                                                                    }
+                                                                }
+
+                                                                catch
+                                                                {
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                    catch { }
+                                                }
+                                            }
+                                        }
+                                        catch
+                                        {
+                                        }
+                                    }
+                                } //MAPI MAIL to Outlook Complete
+
+
+                                else if (exportToType == "msg" || exportToType == "mhtml" || exportToType == "html" || exportToType == "eml" || exportToType == "emlx" || exportToType == "vcard" || exportToType == "ical" || exportToType == "pdf")
+                                {
+                                    // File-per-message branch: each folder becomes a directory
+                                    // under the export location, and each message is written as
+                                    // "<index>.<type>".
+                                    PDFCreator objCreatePDF = new PDFCreator();
+                                    objCreatePDF.tempPath = tempPath;
+                                    foreach (clsFolderList clsTree in this.FolderList)
+                                    {
+
+                                        if (isStopped)
+                                        {
+                                            break;
+                                        }
+
+                                        try
+                                        {
+                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            {
+                                                dominoLink = new Domino_Link();
+                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.setExporter(selectedNDSFfile.exporter);
+                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.setTempPath(tempPath);
+                                                dominoLink.setFolderPath(clsTree.FullPath);
+                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
+                                                dominoLink.setNSFFullPath(nscnList);
+
+                                                string currentFolderPath = clsTree.FullPath;
+                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+
+                                                if (!string.IsNullOrEmpty(currentFolderPath))
+                                                {
+                                                    // The target directory is built from the export
+                                                    // location, the NSF name and the converted folder
+                                                    // path. Every double backslash is then removed
+                                                    // outright, not collapsed to one.
+                                                    string pasteEMlFile = xMailresolver(exportLocationPath, filename);
+                                                    pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    while (pasteEMlFile.Contains(@"\\"))
+                                                    {
+                                                        pasteEMlFile = pasteEMlFile.Replace(@"\\", "");
+                                                    }
+
+
+                                                    // CreateDirectory also creates missing parent
+                                                    // directories; the Exists check only skips the call.
+                                                    if (!Directory.Exists(pasteEMlFile))
+                                                    {
+                                                        Directory.CreateDirectory(pasteEMlFile);
+                                                    }
+
+                                                    int holderNumber = 0;
+                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    if (view != null)
+                                                    {
+                                                        pstEntry = view.AllEntries;
+                                                        if (pstEntry != null)
+                                                        {
+                                                            holderNumber = pstEntry.Count;
+                                                        }
+                                                    }
+
+                                                    //Begin Screen action
+                                                    status = new savingLogProgress();
+
+                                                    status.mailbox_name = DestinationStoreName;
+                                                    status.folder_path = currentFolderPath;
+                                                    status.loaded_message_count = holderNumber;
+                                                    status.saved_message_count = 0;
+
+                                                    try
+                                                    {
+                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        {
+                                                            this.progressBar_export.Invoke(new MethodInvoker(delegate
+                                                            {
+                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                                if (status != null)
+                                                                {
+                                                                    this.olv_export_response.AddObject(status);
+                                                                    this.olv_export_response.RefreshObject(status);
+                                                                    this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                                }
+                                                            }));
+                                                        }
+                                                        else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        {
+                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                            if (status != null)
+                                                            {
+                                                                this.olv_export_response.AddObject(status);
+                                                                this.olv_export_response.RefreshObject(status);
+                                                                this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                            }
+                                                        }
+
+
+                                                        if (holderNumber > 0)
+                                                        {
+                                                            int count = 0;
+                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            {
+                                                                count++;
+                                                                // Trial limit here is 30 messages per folder, and it
+                                                                // counts entries read, not files written.
+                                                                if (isStopped || (SoftwareAs != premium && i > 30 ))
+                                                                {
+                                                                    break;
+                                                                }
+                                                                
+                                                                try
+                                                                {
+                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    if (mapiMessage != null)
+                                                                    {
+                                                                        // The file name is the 1-based entry index, for
+                                                                        // example entry 7 becomes "7.eml". The character
+                                                                        // stripping below changes nothing for a number and
+                                                                        // only applies if the name source changes.
+                                                                        string fileName_eml_or_pdf_name_old = string.Format("{0}", i);
+                                                                        if (string.IsNullOrEmpty(fileName_eml_or_pdf_name_old))
+                                                                        {
+                                                                            fileName_eml_or_pdf_name_old = "";
+                                                                        }
+
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("'", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(";", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("/", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("'", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("~", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(")", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("(", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("@", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(",", "");
+                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("&", "");
+
+                                                                        // The extension is the raw exportToType, so vCard
+                                                                        // files end in ".vcard" and calendar files in
+                                                                        // ".ical", not ".vcf" or ".ics".
+                                                                        string filePath = Path.Combine(pasteEMlFile, fileName_eml_or_pdf_name_old + "." + exportToType);
+
+                                                                        if (exportToType == "pdf")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                // saved_message_count is set before the save, so a
+                                                                                // failing save is still counted.
+                                                                                status.saved_message_count = i;
+                                                                                objCreatePDF.CreatePDFFromHTMLFile(mapiMessage, filePath);
+                                                                            }
+                                                                            catch
+                                                                            {
+                                                                            }
+
+                                                                        }
+                                                                        else if (exportToType == "eml")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                status.saved_message_count = i;
+                                                                                mapiMessage.Save(filePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.EmlFormat));
+                                                                            }
+                                                                            catch
+                                                                            {
+                                                                            }
+
+                                                                        }
+                                                                        else if (exportToType == "emlx")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                status.saved_message_count = i;
+                                                                                mapiMessage.Save(filePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.EmlxFormat));
+                                                                            }
+                                                                            catch
+                                                                            {
+
+                                                                            }
+                                                                        }
+                                                                        else if (exportToType == "html")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                // HTML and MHTML skip items whose message class
+                                                                                // contains any of the ipm names. Mail whose class
+                                                                                // contains ipmNote is therefore not written in these
+                                                                                // formats.
+                                                                                if (!mapiMessage.MessageClass.ToLower().Contains(ipmContact) && !mapiMessage.MessageClass.ToLower().Contains(ipmNote) && !mapiMessage.MessageClass.ToLower().Contains(ipmAppointment) && !mapiMessage.MessageClass.ToLower().Contains(ipmTask))
+                                                                                {
+                                                                                    status.saved_message_count = i;
+                                                                                    mapiMessage.Save(filePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
+                                                                                }
+
+
+                                                                            }
+                                                                            catch
+                                                                            {
+
+                                                                            }
+                                                                        }
+                                                                        else if (exportToType == "mhtml")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                if (!mapiMessage.MessageClass.ToLower().Contains(ipmContact) && !mapiMessage.MessageClass.ToLower().Contains(ipmNote) && !mapiMessage.MessageClass.ToLower().Contains(ipmAppointment) && !mapiMessage.MessageClass.ToLower().Contains(ipmTask))
+                                                                                {
+                                                                                    status.saved_message_count = i;
+                                                                                    mapiMessage.Save(filePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.MHtmlFormat));
+                                                                                }
+                                                                            }
+                                                                            catch
+                                                                            {
+
+                                                                            }
+                                                                        }
+                                                                        else if (exportToType == "msg")
+                                                                        {
+                                                                            try
+                                                                            {
+                                                                                status.saved_message_count = i;
+                                                                                mapiMessage.Save(filePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.OutlookMessageFormat));
+                                                                            }
+                                                                            catch
+                                                                            {
+
+                                                                            }
+                                                                        }
+                                                                        else if (exportToType == "vcard")
+                                                                        {
+                                                                            // vCard output only writes contacts; for any other
+                                                                            // item the loop still advances and updates the
+                                                                            // progress text.
+                                                                            if (mapiMessage.MessageClass.ToLower().Contains(ipmContact))
+                                                                            {
+                                                                                try
+                                                                                {
+                                                                                    MapiContact contactSave = (MapiContact)mapiMessage.ToMapiMessageItem();
+                                                                                    contactSave.Save(filePath, ContactSaveFormat.VCard);
+                                                                                }
+                                                                                catch
+                                                                                {
+                                                                                }
+
+                                                                            }
+
+                                                                        }
+                                                                        else if (exportToType == "ical")
+                                                                        {
+                                                                            // iCal output writes appointments. The else branch
+                                                                            // checks the directory path, not the message class,
+                                                                            // against ipmNote.
+                                                                            if (mapiMessage.MessageClass.ToLower().Contains(ipmAppointment))
+                                                                            {
+                                                                                try
+                                                                                {
+                                                                                    MapiCalendar objmapi = (MapiCalendar)mapiMessage.ToMapiMessageItem();
+                                                                                    objmapi.Save(filePath, Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                                                                }
+                                                                                catch (Exception)
+                                                                                {
+                                                                                }
+                                                                            }
+                                                                            else if (pasteEMlFile.ToLower().Contains(ipmNote))
+                                                                            {
+                                                                                // This path reloads the message at
+                                                                                // lastExportLocation. Each of its attachments is
+                                                                                // saved as a temporary .eml named "<index>_0001" and
+                                                                                // so on, its .jpg parts are copied beside it, and
+                                                                                // the temporary .eml is then deleted.
+                                                                                if (File.Exists(lastExportLocation))
+                                                                                {
+                                                                                    {
+                                                                                        MailMessage outlookmail = MailMessage.Load(lastExportLocation);
+                                                                                        if (outlookmail.Attachments != null)
+                                                                                        {
+                                                                                            if (outlookmail.Attachments.Count > 0)
+                                                                                            {
+                                                                                                int attachmentcount = 0;
+                                                                                                foreach (Attachment att in outlookmail.Attachments)
+                                                                                                {
+                                                                                                    attachmentcount++;
+                                                                                                    try
+                                                                                                    {
+                                                                                                        // The "0000" format pads the counter, for example
+                                                                                                        // attachment 3 of entry 12 gives "12_0003".
+                                                                                                        string filesaveName_Path = fileName_eml_or_pdf_name_old + "_" + attachmentcount.ToString("0000");
+                                                                                                        string filesaveName = Path.Combine(pasteEMlFile, filesaveName_Path) + ".eml";
+                                                                                                        att.Save(filesaveName);
+                                                                                                        if (File.Exists(filesaveName))
+                                                                                                        {
+                                                                                                            Mime ms = Mime.Parse(filesaveName);
+                                                                                                            string subj = ms.MainEntity.Subject;
+                                                                                                            MailMessage outerMessage = MailMessage.Load(filesaveName);
+                                                                                                            if (outerMessage.Attachments != null)
+                                                                                                            {
+                                                                                                                // When the loader finds no attachments, the raw MIME
+                                                                                                                // parts are scanned instead. Their counter starts at
+                                                                                                                // 0 and advances only for named parts, while the
+                                                                                                                // attachment path above starts at 1.
+                                                                                                                if (outerMessage.Attachments.Count > 0)
+                                                                                                                {
+                                                                                                                    int innerattachmentcount = 0;
+                                                                                                                    foreach (Attachment att1 in outerMessage.Attachments)
+                                                                                                                    {
+                                                                                                                        try
+                                                                                                                        {
+                                                                                                                            innerattachmentcount++;
+                                                                                                                            if (att1 != null)
+                                                                                                                            {
+                                                                                                                                if (att1.Name.ToLower().Contains(".jpg"))
+                                                                                                                                {
+                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(att1.Name);
+                                                                                                                                    string savepath = Path.Combine(pasteEMlFile, filenameOfSave);
+                                                                                                                                    att1.Save(savepath);
+                                                                                                                                }
+                                                                                                                            }
+                                                                                                                        }
+                                                                                                                        catch
+                                                                                                                        {
+                                                                                                                        }
+                                                                                                                    }
+                                                                                                                }
+                                                                                                                else
+                                                                                                                {
+                                                                                                                    if (ms != null)
+                                                                                                                    {
+                                                                                                                        try
+                                                                                                                        {
+                                                                                                                            if (ms.MimeEntities != null)
+                                                                                                                            {
+                                                                                                                                if (ms.MimeEntities.Count() > 0)
+                                                                                                                                {
+                                                                                                                                    int innerattachmentcount = 0;
+                                                                                                                                    foreach (MimeEntity entity in ms.MimeEntities)
+                                                                                                                                    {
+                                                                                                                                        try
+                                                                                                                                        {
+
+                                                                                                                                            if (!string.IsNullOrEmpty(entity.ContentType_Name))
+                                                                                                                                            {
+
+                                                                                                                                                if (entity.ContentType_Name.ToLower().Contains(".jpg"))
+                                                                                                                                                {
+                                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(entity.ContentType_Name);
+                                                                                                                                                    string savepath = Path.Combine(pasteEMlFile, filenameOfSave);
+                                                                                                                                                    File.WriteAllBytes(savepath, entity.Data);
+                                                                                                                                                }
+                                                                                                                                                innerattachmentcount++;
+                                                                                                                                            }
+                                                                                                                                        }
+                                                                                                                                       catch { }
+                                                                                                                                    }
+                                                                                                                                }
+                                                                                                                            }
+                                                                                                                        }
+                                                                                                                        catch  { }
+                                                                                                                    }
+                                                                                                                }
+                                                                                                            }
+                                                                                                            try
+                                                                                                            {
+                                                                                                                // The temporary .eml is deleted only when it was
+                                                                                                                // created; a failed delete leaves it beside the
+                                                                                                                // exported files.
+                                                                                                                File.Delete(filesaveName);
+                                                                                                            }
+                                                                                                             catch { }
+                                                                                                        }
+
+                                                                                                    }
+
+                                                                                                    catch
+                                                                                                    {
+                                                                                                    }
+                                                                                                }
+                                                                                            }
+                                                                                        }
+                                                                                    }
+                                                                                }
+                                                                            }
+                                                                        }
+
+                                                                        // The progress label is updated for every non-null
+                                                                        // message, even when its format filter wrote no
+                                                                        // file.
+                                                                        if (this.lbl_Progress_Percent.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                                        {
+                                                                            this.lbl_Progress_Percent.Invoke(new MethodInvoker(delegate
+                                                                            {
+                                                                                if (mapiMessage.Subject != null)
+                                                                                {
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    if (status != null)
+                                                                                    {
+                                                                                        this.olv_export_response.RefreshObject(status);
+                                                                                    }
+                                                                                }
+                                                                            }));
+                                                                        }
+                                                                        else if (mapiMessage.Subject != null) //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                                        {
+                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                            if (status != null)
+                                                                            {
+                                                                                this.olv_export_response.RefreshObject(status);
+                                                                            }
+                                                                        }
+                                                                    }
+                                                                }
+                                                                catch
+                                                                {
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                    catch
+                                                    {
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        catch
+                                        {
+
+                                        }
+                                    }
+                                }
+                                else if (exportToType == MBOXRD)
+                                {
+                                    // nsf to mbox
+                                    foreach (clsFolderList clsTree in this.FolderList)
+                                    {
+
+                                        if (isStopped)
+                                        {
+                                            break;
+                                        }
+                                        try
+                                        {
+                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            {
+                                                dominoLink = new Domino_Link();
+                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.setExporter(selectedNDSFfile.exporter);
+                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.setTempPath(tempPath);
+                                                dominoLink.setFolderPath(clsTree.FullPath);
+                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
+                                                dominoLink.setNSFFullPath(nscnList);
+
+
+
+                                                string currentFolderPath = clsTree.FullPath;
+                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+
+                                                if (!string.IsNullOrEmpty(currentFolderPath))
+                                                {
+                                                    string outputPath = xMailresolver(exportLocationPath, filename);
+                                                    outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    while (outputPath.Contains(@"\\"))
+                                                    {
+                                                        outputPath = outputPath.Replace(@"\\", "");
+                                                    }
+                                                    // The ".pstpth" marker, when present in the built
+                                                    // path, is replaced so MBOX output goes to a
+                                                    // ".mboxdata" directory.
+                                                    outputPath = outputPath.Replace(".pstpth", ".mboxdata");
+
+
+
+                                                    int holderNumber = 0;
+
+                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    if (view != null)
+                                                    {
+                                                        pstEntry = view.AllEntries;
+                                                        if (pstEntry != null)
+                                                        {
+                                                            holderNumber = pstEntry.Count;
+                                                        }
+                                                    }
+                                                    //Begin Screen action
+                                                    status = new savingLogProgress();
+                                                    status.mailbox_name = DestinationStoreName;
+                                                    status.folder_path = currentFolderPath;
+                                                    status.loaded_message_count = holderNumber;
+                                                    status.saved_message_count = 0;
+
+
+
+                                                    if (!Directory.Exists(outputPath))
+                                                    {
+                                                        Directory.CreateDirectory(outputPath);
+                                                    }
+
+                                                    // One .mbox file is written per folder, named after
+                                                    // the last path segment; folders sharing that
+                                                    // segment under one directory write to the same
+                                                    // file.
+                                                    string lastfolder = GetLastPathSegment(currentFolderPath);
+
+                                                    string folderlocation = xMailresolver(outputPath, lastfolder + ".mbox");
+
+                                                    try
+                                                    {
+                                                        // The second argument is passed as true to
+                                                        // MboxrdStorageWriter. The writer is disposed only
+                                                        // after the loop ends normally; an exception before
+                                                        // Dispose leaves it open.
+                                                        storageWriter = new MboxrdStorageWriter(folderlocation, true);
+                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        {
+                                                            this.progressBar_export.Invoke(new MethodInvoker(delegate
+                                                            {
+                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                                if (status != null)
+                                                                {
+                                                                    this.olv_export_response.AddObject(status);
+                                                                    this.olv_export_response.RefreshObject(status);
+                                                                    this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                                }
+
+                                                            }));
+                                                        }
+                                                        else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        {
+                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
+
+                                                            if (status != null)
+                                                            {
+                                                                this.olv_export_response.AddObject(status);
+                                                                this.olv_export_response.RefreshObject(status);
+                                                                this.olv_export_response.EnsureVisible(this.olv_export_response.GetItemCount() - 1);
+                                                            }
+                                                        }
+
+
+                                                        if (holderNumber > 0)
+                                                        {
+                                                            int count = 0;
+                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            {
+                                                                count++;
+                                                                if (isStopped || (SoftwareAs != premium && i > 30 ))
+                                                                {
+                                                                    break;
+                                                                }
+                                                                // As in the other branches, the count is set before
+                                                                // the message is read and written.
+                                                                status.saved_message_count = i;
+
+                                                                try
+                                                                {
+                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    if (mapiMessage != null)
+                                                                    {
+                                                                        try
+                                                                        {
+                                                                            // Each MAPI message is converted to a MailMessage
+                                                                            // because the mbox writer takes that type.
+                                                                            storageWriter.WriteMessage(mapiMessage.ToMailMessage(new MailConversionOptions()));
+
+
+
+                                                                            if (this.lbl_Progress_Percent.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                                            {
+                                                                                this.lbl_Progress_Percent.Invoke(new MethodInvoker(delegate
+                                                                                {
+                                                                                    if (mapiMessage.Subject != null)
+                                                                                    {
+                                                                                        this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    }
+                                                                                    if (status != null)
+                                                                                    {
+                                                                                        this.olv_export_response.RefreshObject(status);
+                                                                                    }
+                                                                                }));
+                                                                            }
+                                                                            else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                                            {
+                                                                                if (mapiMessage.Subject != null)
+                                                                                {
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                }
+                                                                                if (status != null)
+                                                                                {
+                                                                                    this.olv_export_response.RefreshObject(status);
+                                                                                }
+                                                                            }
+                                                                        }
+                                                                        catch
+                                                                        {
+                                                                        }
+
+                                                                    }
+                                                                }
+
+                                                                catch
+                                                                {
+                                                                }
+
+                                                            }
+
+                                                        }
+                                                        storageWriter.Dispose();
+                                                    }
+                                                    catch
+                                                    {
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        catch
+                                        {
+
+                                        }
+                                    }
+                                }
+                            }
+
+                            // The last PST is closed once per source file after all its folders,
+                            // including when a stop breaks the folder loop.
+                            if (exportToType == MAPMailDTOPST)
+                            {
+                                ClosePSTFile();
+                            }
+
+                        }
+                    }
+
+
+                    catch
+                    {
+                    }
+                }
+                // Controls are re-enabled and Explorer opens the export location after all files.
+                // This runs on a stop too, before the form closes.
+                if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                {
+                    this.progressBar_export.Invoke(new MethodInvoker(delegate
+                    {
+                        this.mnu_import.Enabled = true;
+                        this.btn_save_release_note.Enabled = true;
+                        this.progressBar_export.Value = 0;
+                        this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
+                        this.btn_cancel.Enabled = true;
+                        ((Control)this.cmd_save_location_path).Enabled = true;
+                        this.btn_export.Enabled = true;
+                        System.Diagnostics.Process.Start(exportLocationPath);
+                        this.lbl_Read_Mail.Text = "Finished..";
+                    }));
+                }
+                else
+                {
+                    this.mnu_import.Enabled = true;
+                    this.btn_save_release_note.Enabled = true;
+                    this.progressBar_export.Value = 0;
+                    this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
+                    this.btn_cancel.Enabled = true;
+                    ((Control)this.cmd_save_location_path).Enabled = true;
+                    this.btn_export.Enabled = true;
+                    System.Diagnostics.Process.Start(exportLocationPath);
+                    this.lbl_Read_Mail.Text = "Finished..";
+                }
+            }
+
+            // The save-location control is enabled again even when there were no source files.
+            if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+            {
+                this.progressBar_export.Invoke(new MethodInvoker(delegate
+                {
+                    ((Control)this.cmd_save_location_path).Enabled = true;
+                }));
+            }
+            else
+            {
+                ((Control)this.cmd_save_location_path).Enabled = true;
+            }
+
+            // A stop closes the whole form once the export has finished. Close is invoked on the
+            // UI thread, then the method returns so Close is not called a second time from the
+            // worker.
+            if (isStopped)
+            {
+                if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                {
+                    this.progressBar_export.Invoke(new MethodInvoker(delegate
+                    {
+                        //stop thread 
+                        Close();
+                    }));
+                    return;
+                }
+                Close();
+            }
+        }
+
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using Aspose.Email.Mapi;
+
+using SevenZip;
+
+using Welbelix;
+namespace braroNix
+{
+    public partial class ExportData : Form
+    {
+        private void button1_Click(object sender, EventArgs e)
+        {
+            xJJ5b8b7J8 = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
+            this.U4mPCb2w1N.Enabled = false;
+        }
+
+        private void pnlExportoption_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Keeps the option list single-select: checking one row unchecks every other row object,
+        /// so at most one export option stays checked.
+        /// </summary>
+        private void lstExportOptionList_ItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+            OLVListItem item = e.Item as OLVListItem;
+            if (item != null)
+            {
+                if (e.Item.Checked == true)
+                {
+                    this.FeEPYyarTi.SelectedItem = item;
+                    // The list is rebuilt from all objects each time, so rows that are already
+                    // unchecked are passed to UncheckObjects again as well.
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    arrayList.Remove(item.RowObject);
+                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Forces the selected row to be the only checked one, then reads the option from
+        /// SelectedObject; with no selection the method returns before touching U4mPCb2w1N.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            OLVListItem item = (OLVListItem)this.FeEPYyarTi.SelectedItem;
+            if (item != null)
+            {
+                {
+                    item.Checked = true;
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    arrayList.Remove(item.RowObject);
+                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                }
+            }
+            object obj = this.FeEPYyarTi.SelectedObject;
+            if (obj == null)
+            {
+                return;
+            }
+
+            ExportDataOption od = (ExportDataOption)obj;
+            // The option text is lower-cased before the comparison below, so the stored option may
+            // use any casing.
+            xJJ5b8b7J8 = od.ExportOption.ToLower();
+
+            if (xJJ5b8b7J8 == EncodingCode.ExportwTpSt.itidSMUDqF(60104))
+            {
+
+                this.U4mPCb2w1N.Enabled = true;
+            }
+            else
+            {
+
+                this.U4mPCb2w1N.Enabled = false;
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+
+        }
+
+
+        private void lbl_SMTPFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            SMTPConfigration sMTPConfigration = new SMTPConfigration();
+            sMTPConfigration.sourceFileListData = this.sourceFileListData;
+            sMTPConfigration.sqldata = sqldata;
+            sMTPConfigration.StartPosition = FormStartPosition.CenterParent;
+
+            // The list is replaced only when the configuration dialog returns a non-null,
+            // non-empty nscnList, so cancelling or clearing it there keeps the previous list.
+            sMTPConfigration.FormClosed += delegate (object arg, FormClosedEventArgs e1)
+            {
+                if (sMTPConfigration.nscnList != null)
+                {
+                    if (sMTPConfigration.nscnList.Count > 0)
+                    {
+                        this.nscnList = sMTPConfigration.nscnList;
+                    }
+
+
+                }
+
+            };
+            sMTPConfigration.ShowDialog();
+
+        }
+        private void chkUploadSMTP_CheckedChanged(object sender, EventArgs e)
+        {
+
+            if (VBjPzcnPpQ.Checked == true)
+            {
+                p1nPW5vUM8.Enabled = true;
+                return;
+            }
+            else
+            {
+                p1nPW5vUM8.Enabled = false;
+                return;
+            }
+
+
+        }
+
+        /// <summary>
+        /// Locks the option list and related controls while an export runs, and records the upload
+        /// checkbox state in oup5I7WH4A at that moment, so later toggling does not change the
+        /// running export.
+        /// </summary>
+        private void fnupdatectrom()
+        {
+            this.R3ePxbxW9f.Enabled = false;
+
+            this.FeEPYyarTi.Enabled = false;
+            p1nPW5vUM8.Enabled = false;
+            this.ayR56u80ff.Enabled = false;
+            if (VBjPzcnPpQ.Checked == true)
+            {
+                oup5I7WH4A = true;
+                return;
+            }
+            else
+            {
+                oup5I7WH4A = false;
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Restores the controls, resets the progress value to 0 and opens the folder in vFd59fmLje
+        /// through the shell, so that path must be set before this runs.
+        /// </summary>
+        private void fnenablectrl()
+        {
+            this.ayR56u80ff.Enabled = true;
+            this.R3ePxbxW9f.Enabled = true;
+            this.GsgPGyJeiQ.Value = 0;
+
+            MejPD8Bu7B.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
+
+            JkrPMbnETo.Enabled = true;
+            this.FeEPYyarTi.Enabled = true;
+            p1nPW5vUM8.Enabled = true;
+            System.Diagnostics.Process.Start(vFd59fmLje);
+
+            K1XPA7O4BK.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);
+        }
+
+
+        private void lv_RecivestatusIn_ItemActivate()
+        {
+            this.FeEPYyarTi.Enabled = true;
+        }
+
+        private void btnExisting_Click()
+        {
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,330 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Exchange.WebServices.Data;
+
+namespace braroNix
+{
+    public partial class braroNix : Form
+    {
+        private void PopulateTreeView2(string e1, TreeNode tn)
+        {
+            clsFolderList folder;
+            // Every exception is swallowed here, so a failed scan leaves whatever nodes were
+            // already added.
+            try
+            {
+                // The root node is registered before its children, so it comes first in
+                // rHlN9CT3eU.
+                folder = new clsFolderList();
+                folder.TreeNode = tn;
+                rHlN9CT3eU.Add(folder);
+                PopulateFolderTreeView(e1, tn);
+                // From a worker thread the whole tree is expanded. On the UI thread only tn is
+                // expanded and selected, and only when tn is not null.
+                if (EoDNCaCkHQ.InvokeRequired == true)
+                {
+                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { EoDNCaCkHQ.ExpandAll(); }));
+                }
+                else
+                {
+                    if (tn != null)
+                    {
+                        tn.Expand();
+                        EoDNCaCkHQ.SelectedNode = tn;
+                    }
+                }
+            }
+            catch (Exception)
+            { }
+        }
+
+        public void PopulateFolderTreeView(string directoryValue, TreeNode parentNode)
+        {
+            clsFolderList folder;
+            string[] dirs;
+            string dirName;
+            TreeNode trn;
+            try
+            {
+                dirs = Directory.GetDirectories(directoryValue);
+                // When there are no subdirectories, nothing is added and files directly in
+                // directoryValue are not examined here.
+                if (dirs.Length != 0)
+                {
+                    foreach (string dir in dirs)
+                    {
+                        try
+                        {
+                            // Takes the text after the last backslash, so "C:\Mail\Archive"
+                            // becomes "Archive". A path with no backslash gives LastIndexOf -1,
+                            // which yields the whole string.
+                            dirName = dir.Substring(dir.LastIndexOf('\\') + 1, dir.Length - dir.LastIndexOf('\\') - 1);
+                            TreeNode tn = new TreeNode(dirName);
+                            tn.ImageIndex = 0;
+                            tn.StateImageIndex = 0;
+                            tn.SelectedImageIndex = 0;
+                            folder = new clsFolderList();
+                            folder.TreeNode = tn;
+                            folder.type = "Directory";
+                            rHlN9CT3eU.Add(folder);
+                            // Tree nodes must be added on the UI thread, so calls from a worker
+                            // thread are marshalled through Invoke.
+                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            {
+                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add(tn); }));
+                            }
+                            else
+                            {
+                                parentNode.Nodes.Add(tn);
+                            }
+                            DirectoryInfo dirInfo = new DirectoryInfo(dir);
+                            // Only files directly inside dir are tested at this level. Deeper
+                            // files are covered when the recursive call reaches them.
+                            foreach (FileInfo fInfo in dirInfo.GetFiles())
+                            {
+                                if (IsLotusNotesDB(fInfo.FullName) == true)
+                                {
+                                    // Off the UI thread, only the tree node is added here. No
+                                    // clsFolderList entry is recorded for it in this branch.
+                                    if (EoDNCaCkHQ.InvokeRequired == true)
+                                    {
+                                        EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
+                                    }
+                                    else
+                                    {
+                                        // Image index 14 marks a mail database, while 0 marks a
+                                        // directory.
+                                        trn = tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14);
+                                        folder = new clsFolderList();
+                                        folder.TreeNode = trn;
+                                        folder.type = "NotesMail";
+                                        rHlN9CT3eU.Add(folder);
+                                    }
+                                }
+                            }
+                            // The recursion is depth-first. An exception from a subtree is shown
+                            // in a message box, and the loop then continues with the next sibling
+                            // folder.
+                            try
+                            {
+                                PopulateFolderTreeView(dir, tn);
+                            }
+                            catch (Exception exec)
+                            {
+                                MessageBox.Show(exec.Message);
+                            }
+                        }
+                        catch (UnauthorizedAccessException)
+                        {
+                            parentNode.Nodes.Add("Access denied");
+                        }
+                    }
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+                parentNode.Nodes.Add("Access denied");
+            }
+        }
+
+        private bool IsLotusNotesDB(string fInfo)
+        {
+            try
+            {
+                using (System.IO.StreamReader sr = System.IO.File.OpenText(fInfo))
+                {
+                    if (sr != null)
+                    {
+                        // If no line matches, the whole file is read before returning false. Large
+                        // non-Notes files therefore cost a full read.
+                        while (sr.EndOfStream == false)
+                        {
+                            String text = sr.ReadLine();
+                            // A file counts as a Notes database when some line is longer than four
+                            // characters and starts with "NSF" followed by the 0x1A character. The
+                            // first matching line returns true at once.
+                            if (text.Length > 4 && text.Substring(0, 4) == "NSF\x001A")
+                            {
+                                sr.Close();
+                                return (true);
+                            }
+                        }
+                        return (false);
+                    }
+                    return(false);
+                }
+            }
+            catch (Exception)
+            {
+                // Any failure to open or read the file, such as a locked or unreadable file, is
+                // reported as "not a Notes database" rather than raised.
+                return (false);
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the lowercased path contains any listed fragment anywhere, not just as
+        /// a whole folder name. For example, "C:\Users\x" matches "users", and "D:\Cabinet" matches
+        /// "bin". Every branch returns true, so the order of the checks does not change the result.
+        /// A null argument throws on ToLower.
+        /// </summary>
+        private bool isSystemDirToSkip(string e)
+        {
+            bool retVal = false;
+            if (e.ToLower().Contains("library"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("windows"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("newsgroups_caches"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("novell"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("application support"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("users"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("runtime"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("ssl"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("mozilla"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("spanish"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("msoffice"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("application_data"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("webcache"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("minidump"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("skype"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("macromedia"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("destinations"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("thunderbird"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("outlook"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("python34"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("appdata"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("temp"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("bin"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("sys"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("perflogs"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("recycle"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("nubden"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("system"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("$recycle.bin"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("config.msi"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("_webresources"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("x64"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("msocache"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("wifi"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("games"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("documents and settings"))
+            {
+                retVal = true;
+            }
+            else if (e.ToLower().Contains("predownloaded"))
+            {
+                retVal = true;
+            }
+            else
+            {
+                retVal = false;
+            }
+            return (retVal);
+        }
+    }
+}

@@ -1,0 +1,493 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Domino;
+
+namespace braroNix
+{
+
+    public partial class braroNix : Form
+    {
+        /// <summary>
+        /// Reads every view of the Domino database named by obj.FilePath, classifies each as
+        /// standard ("__Folder0"), system ("__FolderS") or user ("__FolderU"), and adds tree nodes
+        /// under n. On success obj.FolderList receives the list; on an exception it is set to null
+        /// and the message is logged. If the database cannot be opened, n is removed and FolderList
+        /// is left as it was.
+        /// </summary>
+        void GetDominoFolder(sourceFileList obj, TreeNode n)
+        {
+            // A fresh list on each call, so folders from an earlier database never carry over. It
+            // is filled before any tree node is built.
+            rHlN9CT3eU = new List<clsFolderList>();
+            // Without a session nothing happens: no node is removed and obj.FolderList keeps its
+            // previous value.
+            if (i1QRYaE53t != null)
+            {
+                try
+                {
+
+                    // A non-empty server name opens the database on that server. Otherwise the
+                    // empty string is passed, which opens it locally.
+                    if (!string.IsNullOrEmpty(DominoServer))
+                    {
+                        BKCRMLoOHc = i1QRYaE53t.GetDatabase(DominoServer, obj.FilePath, false);
+                        if (BKCRMLoOHc == null)
+                        {
+                            MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // The node may have been created by another thread, so removal is
+                            // marshalled onto the control's UI thread whenever InvokeRequired is
+                            // true.
+                            if (EoDNCaCkHQ.InvokeRequired)
+                                EoDNCaCkHQ.Invoke((MethodInvoker)delegate { n.Remove(); });
+                            else
+                                n.Remove();
+                            // Returning here skips the catch block, so FolderList is not cleared
+                            // on this path.
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        BKCRMLoOHc = i1QRYaE53t.GetDatabase("", obj.FilePath, false);
+                        if (BKCRMLoOHc == null)
+                        {
+                            MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            if (EoDNCaCkHQ.InvokeRequired)
+                                EoDNCaCkHQ.Invoke((MethodInvoker)delegate { n.Remove(); });
+                            else
+                                n.Remove();
+                            return;
+                        }
+
+                    }
+                    // Both branches above already return when the database is null, so the else
+                    // branch below is reached only if that changes.
+                    if (BKCRMLoOHc != null)
+                    {
+                        // The open database is kept on obj so later steps can read documents
+                        // without reopening it.
+                        obj.notesDatabase = BKCRMLoOHc;
+                        try
+                        {
+                            // Setting this can throw, for example when the database does not
+                            // support folder references. The failure is ignored so the views can
+                            // still be listed.
+                            BKCRMLoOHc.FolderReferencesEnabled = true;
+                        }
+                        catch { }
+                        if (BKCRMLoOHc.Views != null)
+                        {
+                            // Views is returned as a COM array. If the cast fails, no nodes are
+                            // built, yet FolderList is still set to the empty list.
+                            var objView = BKCRMLoOHc.Views as object[];
+                            if (objView != null)
+                            {
+                                int cnt = objView.Count();
+                                // The progress range is the raw view count. Entries that are not
+                                // NotesView are skipped without advancing i, so the bar may stop
+                                // short of its end.
+                                BsGRze9M60.Begin(0, cnt);
+                                int i = 0;
+                                foreach (var obje in objView)
+                                {
+
+                                    NotesView objDBView = obje as NotesView;
+                                    if (objDBView != null)
+                                    {
+                                        clsFolderList f = new clsFolderList();
+                                        f.folderInfo = objDBView;
+                                        f.FullPath = objDBView.Name;
+                                        // The name is assigned both to the folder entry and to the
+                                        // working field b2yR1mJqjB. Only the working copy is
+                                        // cleaned below; FolderName keeps the raw name.
+                                        f.FolderName = b2yR1mJqjB = objDBView.Name;
+                                        f.MessageCount = objDBView.EntryCount;
+                                        // The replacements run in this order: the GUID prefix
+                                        // first, then every "$". Once all "$" are gone, the "($"
+                                        // replacement can never match, so a bare "(" left from
+                                        // "($Inbox)" stays in the name.
+                                        b2yR1mJqjB = b2yR1mJqjB.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                        b2yR1mJqjB = b2yR1mJqjB.Replace("$", "");
+                                        b2yR1mJqjB = b2yR1mJqjB.Replace("($", "");
+                                        // The comparison is exact, after lowercasing. Because of
+                                        // the leftover parenthesis, "($Inbox)" becomes "(inbox)"
+                                        // and does not match "inbox", so it falls through to the
+                                        // IsFolder test.
+                                        if (b2yR1mJqjB.ToLower() == "calendar" || b2yR1mJqjB.ToLower() == "mail" || b2yR1mJqjB.ToLower() == "bookmarks" || b2yR1mJqjB.ToLower() == "by category" || b2yR1mJqjB.ToLower() == "by location" || b2yR1mJqjB.ToLower() == "by author" || b2yR1mJqjB.ToLower() == "by date created" || b2yR1mJqjB.ToLower() == "by date modified" || b2yR1mJqjB.ToLower() == "by server" || b2yR1mJqjB.ToLower() == "by subject" || b2yR1mJqjB.ToLower() == "inbox")
+                                        {
+                                            f.isFolder = "__Folder0";
+                                        }
+                                        else if (objDBView.IsFolder)
+                                        {
+                                            // Any remaining Notes folder counts as a system folder
+                                            // and is placed under "__System" below.
+                                            f.isFolder = "__FolderS";
+                                        }
+                                        else
+                                        {
+                                            // A view that is not a folder is treated as a user
+                                            // folder.
+                                            f.isFolder = "__FolderU";
+                                        }
+
+                                        // This check runs after the classification above and can
+                                        // override it. Each hit forces "__FolderU", even for names
+                                        // that just matched the standard list.
+                                        if (b2yR1mJqjB.ToLower() == "section 12 webu" || b2yR1mJqjB.ToLower() == "calendaring & scheduling (all docs by view date)")
+                                        {
+                                            f.isFolder = "__FolderU";
+                                        }
+                                        else
+                                        {
+                                            // These are plain substring tests, so short keys catch
+                                            // many names. "fe" matches "conference", "pt" matches
+                                            // "sent items" after lowercasing, and "mac" matches
+                                            // any name containing those letters. All such views
+                                            // become user folders.
+                                            if (b2yR1mJqjB.ToLower().Contains("correspondence"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("section"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("web"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("imprivata"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("configservices"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("ndsqldemo"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("ndsqlproduction"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("analytics"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("mfadatabase"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("configuration"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("lmu [view]"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("citrix"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("dell_system_info"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("symantec"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("microsoft"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("ibm"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("mac"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("support"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("admincp"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("2010preapp"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("live status"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("startup"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("channels"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("voicelink"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("sharepoint"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("sip"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("getusd"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("estreamer"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("summit"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("server"))
+                                            {
+                                                // "server" also matches the standard name "by
+                                                // server" checked earlier, which moves that view to
+                                                // "__FolderU".
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("exchange"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("sharepoint"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("sccm"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("release"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("mailboxes"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("agile"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("voice"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("site"))
+                                            {
+                                                // Every branch sets the same value, so only whether
+                                                // some key matches matters, not the order. Later
+                                                // keys that contain an earlier one, such as
+                                                // "site-preavctive" under "site" or "webex" under
+                                                // "web", are never the deciding match.
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("site-preavctive"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("ti-"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("fd"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("announcements"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("new domain"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("share"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("imaging"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("history"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("checklist"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("mss"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("network"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("track"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("perimeter"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("dlp"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("fe"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("webex"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("pt"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("start-safelist"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("backup"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("templates"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                            else if (b2yR1mJqjB.ToLower().Contains("database"))
+                                            {
+                                                f.isFolder = "__FolderU";
+                                            }
+                                        }
+
+                                        // The entry is kept whatever its class. Later steps choose
+                                        // which classes get tree nodes.
+                                        rHlN9CT3eU.Add(f);
+                                        // i is the index before it is incremented, so the bar
+                                        // reaches cnt - 1 at most within this loop.
+                                        BsGRze9M60.StepTo(i);
+                                        BsGRze9M60.SetText("Adding folder info: " + objDBView.Name);
+                                        i++;
+                                    }
+                                }
+
+                                // The three build passes share one range equal to the list size.
+                                // Each pass restarts i at 0 and sweeps the bar again.
+                                BsGRze9M60.Begin(0, rHlN9CT3eU.Count);
+                                i = 0;
+                                foreach (var tn in rHlN9CT3eU)
+                                {
+                                    // The cleaning from the classification step is repeated,
+                                    // because FolderName holds the raw view name. Changes to the
+                                    // cleaning must be made in every pass to keep tree paths
+                                    // matching the names that were classified.
+                                    string st = b2yR1mJqjB = tn.FolderName;
+                                    st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                    st = st.Replace("$", "");
+                                    st = st.Replace("($", "");
+                                    // Standard folders go at the root of n. A '\\' in the name
+                                    // makes AddNodes nest it one level per segment; for example
+                                    // "Projects\\2019" becomes node Projects with child 2019.
+                                    if (tn.isFolder == "__Folder0")
+                                        tn.TreeNode = AddNodes(n, st, '\\', tn);
+                                    BsGRze9M60.StepTo(i);
+                                    BsGRze9M60.SetText("Adding folder info: " + st);
+                                    i++;
+                                }
+                                // Standard folders are added before system folders, so they appear
+                                // first among n's children.
+                                i = 0;
+                                foreach (var tn in rHlN9CT3eU)
+                                {
+                                    string st = b2yR1mJqjB = tn.FolderName;
+                                    st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                    st = st.Replace("$", "");
+                                    st = st.Replace("($", "");
+                                    if (tn.isFolder == "__FolderS")
+                                        tn.TreeNode = AddNodes(n, "__System\\" + st, '\\', tn);
+                                    BsGRze9M60.StepTo(i);
+                                    BsGRze9M60.SetText("Adding folder info: " + st);
+                                    i++;
+                                }
+
+                                // User folders are built only when showpredefineFolder is false.
+                                // Otherwise they stay in FolderList with no TreeNode set.
+                                if (!showpredefineFolder)
+                                {
+                                    i = 0;
+                                    foreach (var tn in rHlN9CT3eU)
+                                    {
+                                        // Unlike the two passes before it, this pass does not
+                                        // update b2yR1mJqjB, so that field keeps the last name
+                                        // from the system pass.
+                                        string st = tn.FolderName;
+                                        st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                        st = st.Replace("$", "");
+                                        st = st.Replace("($", "");
+                                        if (tn.isFolder == "__FolderU")
+                                            tn.TreeNode = AddNodes(n, "__User Folder\\" + st, '\\', tn);
+                                        BsGRze9M60.StepTo(i);
+                                        BsGRze9M60.SetText("Adding folder info: " + st);
+                                        i++;
+                                    }
+                                }
+                            }
+                        }
+                        // The list holds all views, including any class not drawn in the tree, so
+                        // consumers should check TreeNode before using it.
+                        obj.FolderList = rHlN9CT3eU;
+
+                    }
+                    else
+                    {
+                        obj.FolderList = null;
+                        LogInformation("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.");
+                    }
+                }
+                catch (Exception eq)
+                {
+                    // Any COM or interop failure while opening the database or reading views ends
+                    // up here. Nodes already added to n are left in place, while FolderList is
+                    // cleared.
+                    obj.FolderList = null;
+                    LogInformation(eq.Message);
+
+                }
+            }
+        }
+
+       
+    }
+}

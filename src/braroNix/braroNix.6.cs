@@ -1,0 +1,468 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using System.Data.Odbc;
+using System.Data.SqlClient;
+using MRG.Controls.UI;
+using System.Management.Automation;
+using System.Management.Automation.Runspaces;
+using Domino;
+using Microsoft.Exchange.WebServices.Data;
+using MarkupConverter;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+using System.Data.SQLite;
+using SevenZip;
+using ExchangeServiceBinding = Microsoft.Exchange.WebServices.Data.ExchangeService;
+using Item = Domino.NotesItem;
+using Paravit;
+namespace braroNix
+{
+    public partial class braroNix : Form
+    {
+        /// <summary>
+        /// Background worker body: locks the start control and shows a block progress bar, picks an
+        /// export routine from the view name in b2yR1mJqjB, then restores the controls. Each UI
+        /// step is marshalled with Invoke when called off the UI thread.
+        /// </summary>
+        private void MoveMailBoxList(object sender, DoWorkEventArgs e)
+        {
+            if (this.EoDNCaCkHQ.InvokeRequired)
+            {
+                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                {
+                    this.EoDNCaCkHQ.Enabled = false;
+                    this.GHDK9QmfbO.Visible = true;
+                    this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
+                    this.fyGNXwn77X.ClearObjects();
+                    this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+                }));
+            }
+            else
+            {
+                this.EoDNCaCkHQ.Enabled = false;
+                this.GHDK9QmfbO.Visible = true;
+                this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
+                this.fyGNXwn77X.ClearObjects();
+                this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+            }
+
+            try
+            {
+                // The collected item list is replaced before every run, so rows from an earlier
+                // run never mix into this one.
+                YXiRJ4J2ql = new List<MailLinkList>();
+            }
+            catch (Exception)
+            {
+            }
+
+            // Branch order matters: the tests are substring matches, so a name that contains both
+            // "RO." and "RFC822LETTER" goes to ExportMailFromView. Only "($Inbox)" is compared
+            // exactly.
+            if (b2yR1mJqjB.IndexOf("RO.") != -1) {
+                ExportMailFromView(b2yR1mJqjB);
+            } else if (b2yR1mJqjB.IndexOf("RFC822LETTER") != -1) {
+                ExportToRFC822(b2yR1mJqjB);
+            }else if(b2yR1mJqjB == "($Inbox)") {
+                ExportToRFC822(b2yR1mJqjB);
+            } else if (b2yR1mJqjB.IndexOf("시간/날짜") != -1) {
+                ExportToRFC822HomeView(b2yR1mJqjB);
+            }else if (b2yR1mJqjB.IndexOf("RFC822북마크") != -1) {
+                ExportToRFC822HomeView(b2yR1mJqjB);
+            } else {
+                ExportToRFC822Default(b2yR1mJqjB);
+            }
+
+            // Runs after the export returns, including after a stop request or a caught error,
+            // because both export routines handle their own exceptions.
+            if (this.EoDNCaCkHQ.InvokeRequired)
+            {
+                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                {
+                    this.EoDNCaCkHQ.Enabled = true;
+                    this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
+                    this.GHDK9QmfbO.Visible = false;
+                    this.vgENzRtTKQ.Text = "";
+                }));
+            }
+            else
+            {
+                this.EoDNCaCkHQ.Enabled = true;
+                this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
+                this.GHDK9QmfbO.Visible = false;
+                this.vgENzRtTKQ.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// Exports a calendar-style view by scanning every item of each document by name. The rows
+        /// are tagged "TABLE2", and body is always left empty here.
+        /// </summary>
+        private void ExportToRFC822HomeView(String e2)
+        {
+            try
+            {
+                // Starts a new list when the previous one holds entries, so this routine can also
+                // be called on its own.
+                if (YXiRJ4J2ql.Count > 0)
+                {
+                    YXiRJ4J2ql = new List<MailLinkList>();
+                }
+                if (BKCRMLoOHc != null)
+                {
+                    NotesView view = BKCRMLoOHc.GetView(e2);
+                    String cnt = view.EntryCount.ToString();
+                    NotesViewEntryCollection views = view.AllEntries;
+                    String a = views.Count.ToString();
+
+                    String body = "";
+                    String startdate = "";
+                    String enddate = "";
+                    String JNAME = "";
+                    String From = "";
+                    String Date = "";
+                    String Subject = "";
+                    String locations = "";
+                    String STARTDATE_TIMEZONE_IDENTITY = "";
+                    String ENDDATE_TIMEZONE_IDENTITY = "";
+                    int count = 0;
+
+                    List<AttachmentList> attachs = new List<AttachmentList>();
+                    if (EoDNCaCkHQ.InvokeRequired)
+                    {
+                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        {
+                            // The bar maximum is raised only above 100 entries. For 100 or fewer,
+                            // the existing maximum is kept, which is assumed to be at least the
+                            // entry count, because Value = i would throw past Maximum.
+                            if (views.Count > 100)
+                            {
+                                this.GHDK9QmfbO.Maximum = views.Count;
+                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                            }
+                        }));
+                    }
+                    else if (views.Count > 100)
+                    {
+                        this.GHDK9QmfbO.Maximum = views.Count;
+                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                    }
+                    // View entries are 1-based in Domino, so i runs from 1 to Count and also
+                    // serves as the progress value and the temp subfolder suffix.
+                    for (int i = 1; i <= views.Count; i++)
+                    {
+                        // wYhNKQnqQL is checked once per document, so a stop request takes effect
+                        // only after the current document finishes.
+                        if (wYhNKQnqQL)
+                            break;
+
+                        // These fields are not cleared per document except JNAME. A document
+                        // lacking an item keeps the previous document's value for it.
+                        JNAME = "";
+                        NotesViewEntry entry = views.GetNthEntry(i);
+                        NotesDocument doc = entry.Document;
+                        Object items = doc.Items;
+                        Array arrItem = (Array)items;
+
+                        for (int idx = 0; idx < arrItem.Length; idx++)
+                        {
+                            Item tr = (Item)arrItem.GetValue(idx);
+                            if (tr.Name == "From")
+                            {
+                                From = tr.Text;
+                            }
+                            if (tr.Name == "$Location")
+                            {
+                                locations = tr.Text;
+                            }
+                            if (tr.Name == "Subject")
+                            {
+                                Subject = tr.Text;
+                            }
+                            if (tr.Name == "StartDateTime")
+                            {
+                                Date = tr.Text;
+                                startdate = Date;
+                            }
+                            if (tr.Name == "$TIMEZONE")
+                            {
+                                STARTDATE_TIMEZONE_IDENTITY = tr.Text;
+                            }
+                            if (tr.Name == "$TIMEZONE2")
+                            {
+                                ENDDATE_TIMEZONE_IDENTITY = tr.Text;
+                            }
+                            if (tr.Name == "EndDateTime")
+                            {
+                                enddate = tr.Text;
+                            }
+                            // This runs inside the item loop, so the list and the extraction are
+                            // redone for every item. Attachments are extracted as many times as
+                            // the document has items, and only the last pass is kept.
+                            attachs = new List<AttachmentList>();
+                            if (doc.HasEmbedded)
+                            {
+                                Object[] items2 = (Object[])doc.Items;
+                                foreach (NotesItem k in items2)
+                                {
+                                    if (k.Name.Equals("$FILE"))
+                                    {
+                                        Object[] andArray = (Object[])k.Values;
+                                        JNAME = JNAME + andArray[0].ToString() + " ";
+                                        var fileName = andArray[0].ToString();
+                                        // Each document gets a subfolder named after its position,
+                                        // for example EDBTempPath + "7", so equal file names from
+                                        // different documents do not collide.
+                                        var filePath = EDBTempPath + i.ToString();
+                                        Directory.CreateDirectory(filePath);
+                                        var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
+                                        if (fullfilePath == null)
+                                            continue;
+                                        AttachmentList list_attach = new AttachmentList();
+                                        list_attach.fileName = fileName;
+                                        list_attach.filepath = fullfilePath;
+                                        attachs.Add(list_attach);
+                                        NotesEmbeddedObject ob = doc.GetAttachment(andArray[0].ToString());
+                                        ob.ExtractFile(fullfilePath);
+
+                                    }
+                                }
+                            }
+                        }
+
+                        // count differs from i only when the loop breaks early, since every
+                        // visited document produces one row.
+                        count++;
+                        AuiRWCrawb = new MailLinkList();
+                        AuiRWCrawb.szNo = count;
+                        AuiRWCrawb.szFrom = From;
+                        AuiRWCrawb.szSubject = Subject;
+                        AuiRWCrawb.body = body;
+                        AuiRWCrawb.szDate = Date;
+                        AuiRWCrawb.startdate = startdate;
+                        AuiRWCrawb.enddate = enddate;
+                        AuiRWCrawb.szTYPE = "TABLE2";
+                        if (attachs.Count > 0)
+                        {
+                            AuiRWCrawb.szATTSTAT = "OK";
+                            AuiRWCrawb.List_Attachment = attachs;
+                        }
+                        else
+                        {
+                            AuiRWCrawb.szATTSTAT = "NO";
+                        }
+                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        YXiRJ4J2ql.Add(AuiRWCrawb);
+                        // The row object is captured by the delegate; Invoke is synchronous, so it
+                        // is added before the next iteration replaces AuiRWCrawb.
+                        if (fyGNXwn77X.InvokeRequired)
+                        {
+                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            {
+                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
+                                this.GHDK9QmfbO.Value = i;
+                                SqFRCx9LJ0.prStatus = Subject;
+                                SqFRCx9LJ0.ProgressValue = i;
+                            }));
+                        }
+                        else
+                        {
+                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
+                            this.GHDK9QmfbO.Value = i;
+                            SqFRCx9LJ0.prStatus = Subject;
+                            SqFRCx9LJ0.ProgressValue = i;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+               // Any failure ends the whole export, and the rows collected so far remain in the
+               // list.
+               MessageBox.Show(ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Exports mail-style views by reading named items directly; rows are tagged "NOTE".
+        /// Convert.ToString on the item value array yields its type name, not the text, for
+        /// multi-value returns.
+        /// </summary>
+        private void ExportToRFC822(String e)
+        {
+            try
+            {
+                if (BKCRMLoOHc != null)
+                {
+                    NotesView view = BKCRMLoOHc.GetView(e);
+                    String cnt = view.EntryCount.ToString();
+                    NotesViewEntryCollection views = view.AllEntries;
+                    String a = views.Count.ToString();
+
+                    String body = "";
+                    String startdate = "";
+                    String enddate = "";
+                    String JNAME = "";
+                    String From = "";
+                    String Date = "";
+                    String Subject = "";
+                    String locations = "";
+                    String STARTDATE_TIMEZONE_IDENTITY = "";
+                    String ENDDATE_TIMEZONE_IDENTITY = "";
+                    int count = 0;
+
+                    List<AttachmentList> attachs = new List<AttachmentList>();
+                    if (EoDNCaCkHQ.InvokeRequired)
+                    {
+                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        {
+                            if (views.Count > 100)
+                            {
+                                this.GHDK9QmfbO.Maximum = views.Count;
+                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                            }
+                        }));
+                    }
+                    else if (views.Count > 100)
+                    {
+                        this.GHDK9QmfbO.Maximum = views.Count;
+                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                    }
+                    for (int i = 1; i <= views.Count; i++)
+                    {
+                        if (wYhNKQnqQL)
+                            break;
+
+                        JNAME = "";
+                        NotesViewEntry entry = views.GetNthEntry(i);
+                        NotesDocument doc = entry.Document;
+                        // GetItemValue returns a value for every document, so unlike the home-view
+                        // routine, a field here does not carry over from the previous document.
+                        From = Convert.ToString(doc.GetItemValue("From"));
+                        locations = Convert.ToString(doc.GetItemValue("$Location"));
+                        Subject = Convert.ToString(doc.GetItemValue("Subject"));
+                        startdate = Convert.ToString(doc.GetItemValue("StartDateTime"));
+                        enddate = Convert.ToString(doc.GetItemValue("EndDateTime"));
+                        STARTDATE_TIMEZONE_IDENTITY = Convert.ToString(doc.GetItemValue("$TIMEZONE"));
+                        ENDDATE_TIMEZONE_IDENTITY = Convert.ToString(doc.GetItemValue("$TIMEZONE2"));
+                        body = Convert.ToString(doc.GetItemValue("Body"));
+
+                        // The attachment list is fresh per document, so szATTSTAT reflects only
+                        // this document's $FILE items.
+                        attachs = new List<AttachmentList>();
+                        if (doc.HasEmbedded)
+                        {
+                            Object[] items2 = (Object[])doc.Items;
+                            foreach (NotesItem k in items2)
+                            {
+                                if (k.Name.Equals("$FILE"))
+                                {
+                                    // Only the first value of each $FILE item is used as the
+                                    // attachment name; the same name is then used to fetch the
+                                    // embedded object.
+                                    Object[] andArray = (Object[])k.Values;
+                                    JNAME = JNAME + andArray[0].ToString() + " ";
+                                    var fileName = andArray[0].ToString();
+                                    var filePath = EDBTempPath + i.ToString();
+                                    Directory.CreateDirectory(filePath);
+                                    var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
+                                    // Rejected names are skipped before being added to the list,
+                                    // so the list never points to a file that was not extracted.
+                                    if (fullfilePath == null)
+                                        continue;
+                                    AttachmentList list_attach = new AttachmentList();
+                                    list_attach.fileName = fileName;
+                                    list_attach.filepath = fullfilePath;
+                                    attachs.Add(list_attach);
+                                    NotesEmbeddedObject ob = doc.GetAttachment(andArray[0].ToString());
+                                    ob.ExtractFile(fullfilePath);
+
+                                }
+                            }
+                        }
+
+                        count++;
+                        AuiRWCrawb = new MailLinkList();
+                        AuiRWCrawb.szNo = count;
+                        AuiRWCrawb.szFrom = From;
+                        AuiRWCrawb.locations = locations;
+                        AuiRWCrawb.szSubject = Subject;
+                        AuiRWCrawb.body = body;
+                        // Date is never assigned in this routine, so szDate stays empty for these
+                        // rows.
+                        AuiRWCrawb.szDate = Date;
+                        AuiRWCrawb.startdate = startdate;
+                        AuiRWCrawb.enddate = enddate;
+                        AuiRWCrawb.szTYPE = "NOTE";
+                        if (attachs.Count > 0)
+                        {
+                            AuiRWCrawb.szATTSTAT = "OK";
+                            AuiRWCrawb.List_Attachment = attachs;
+                        }
+                        else
+                        {
+                            AuiRWCrawb.szATTSTAT = "NO";
+                        }
+                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        YXiRJ4J2ql.Add(AuiRWCrawb);
+                        if (fyGNXwn77X.InvokeRequired)
+                        {
+                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            {
+                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
+                                this.GHDK9QmfbO.Value = i;
+                                SqFRCx9LJ0.prStatus = Subject;
+                                SqFRCx9LJ0.ProgressValue = i;
+                            }));
+                        }
+                        else
+                        {
+                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
+                            this.GHDK9QmfbO.Value = i;
+                            SqFRCx9LJ0.prStatus = Subject;
+                            SqFRCx9LJ0.ProgressValue = i;
+                        }
+                    }
+                }
+            }
+            catch (Exception e2)
+            {
+                MessageBox.Show(e2.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Reduces an attachment name to a bare file name inside folder, or returns null when it
+        /// cannot be placed there. Callers skip the attachment on null, so it is neither listed nor
+        /// extracted.
+        /// </summary>
+        private static string GetAttachmentExtractPath(string folder, string attachmentName)
+        {
+            // Path.GetFileName drops any directory part, so "sub\\a.txt" becomes "a.txt" and only
+            // the last segment is ever written.
+            string name = Path.GetFileName(attachmentName);
+            // Empty, "." and ".." name no file of their own; "." or ".." would resolve to the
+            // folder itself or its parent.
+            if (string.IsNullOrEmpty(name) || name == "." || name == "..")
+                return null;
+            // The trailing separator is forced so that a sibling such as "C:\\tmp\\12x" does not
+            // pass a prefix test against "C:\\tmp\\12".
+            string baseDir = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string target = Path.GetFullPath(Path.Combine(folder, name));
+            // Windows paths are case-insensitive, hence OrdinalIgnoreCase; the resolved target
+            // must lie strictly under baseDir.
+            if (!target.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
+                return null;
+            // The returned path is built from the unresolved folder plus the checked name, not
+            // from target.
+            return folder + "\\" + name;
+        }
+    }
+}

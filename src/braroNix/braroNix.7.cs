@@ -1,0 +1,459 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Threading;
+using System.Runtime.CompilerServices;
+using System.IO.Compression;
+using System.Net.Mail;
+
+using Domino;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+using System.Management.Automation;
+using braroNix.Properties;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Diagnostics;
+using System.Security.Cryptography;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using System.Drawing.Imaging;
+using System.Diagnostics.Eventing.Reader;
+using Microsoft.Exchange.WebServices.Data;
+using ThreadState = System.Threading.ThreadState;
+using WinIO = System.IO;
+using System.Management;
+using System.Data.SQLite;
+using System.Security.AccessControl;
+
+namespace braroNix
+{
+    public partial class braroNix : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Get Mail Msg group by Folder/ create list and binding to mailter
+        /// </summary>
+        /// <param name="m_strFolder"></param>
+        /// 
+        private void UpdateFolderTable(string m_strFolder)
+        {
+            try
+            {
+                // The list is replaced only when it already holds rows. An empty list is kept as
+                // it is, so callers that hold a reference to it still see the rows added below.
+                if (YXiRJ4J2ql.Count > 0)
+                    YXiRJ4J2ql = new List<MailLinkList>();
+               
+                if (BKCRMLoOHc != null)
+                {
+                    NotesView v = BKCRMLoOHc.GetView(m_strFolder);
+                    NotesViewEntryCollection ove;
+                    NotesViewEntry entry;
+                    //Populate the MailGrid
+                    
+                    ove = v.AllEntries;
+                    
+                    // The entry count is read on the worker thread, but the progress controls
+                    // belong to the UI thread. When called off that thread, the maximum is set
+                    // through Invoke, and the else branch covers a call made directly on the UI
+                    // thread.
+                    if (EoDNCaCkHQ.InvokeRequired)
+                    {
+                        MethodInvoker m = delegate
+                        {
+                            // The maximum changes only for folders with more than 100 entries.
+                            // Smaller folders leave the bars with whatever maximum they already
+                            // had.
+                            if (ove.Count > 100)
+                            {
+                                GHDK9QmfbO.Maximum = ove.Count;
+                                SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
+                            }
+                        };
+                        EoDNCaCkHQ.Invoke(m);
+                    }
+                    // set min-max progress
+                    else if (ove.Count > 100)
+                    {
+                        GHDK9QmfbO.Maximum = ove.Count;
+                        SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
+                    }
+                    // Notes view entry collections are 1-based, so i runs from 1 to Count
+                    // inclusive. The same i also serves as the row number and the progress value.
+                    for (int i = 1; i <= ove.Count; i++)
+                    {
+                        // The flag is checked once per entry, before any Notes call. Setting it
+                        // stops the loop at the next entry, and rows already added stay in the
+                        // list.
+                        if (wYhNKQnqQL)
+                            break;
+                        // Both bodies start empty on every pass. txtplainbody is never filled in
+                        // this method, so each row's plainbody is always empty.
+                        string m_MIMEcontent = "";
+                        string txtplainbody = "";
+                        try
+                        {
+                            entry = ove.GetNthEntry(i);
+                            string ShortName = "";
+                            string Cmp = "";
+                            string Title_1 = "";
+                            string Department = "";
+                            string Location = "";
+                            string Comment = "";
+                            string Assistant = "";
+                            string Manager = "";
+                            string Spouse = "";
+                            string Children = "";
+                            string OfficePhoneNumber = "";
+                            string OfficeFAXPhoneNumber = "";
+                            string CellPhoneNumber = "";
+                            string PhoneNumber_6 = "";
+                            string PhoneNumber = "";
+                            string HomeFAXPhoneNumber = "";
+                            string WebSite = "";
+                            string OfficeZIP = "";
+                            string OfficeCountry = "";
+                            string HomeZip = "";
+                            string HomeCountry = "";
+                            string Birthday = "";
+                            string Form = "";
+                            string HomeAddress = "";
+                            string FullName = "";
+                            string AreaCodeFromLoc = "";
+                            string MiscPhone1 = "";
+                            string MiscPhone2 = "";
+                            string MiscPhone3 = "";
+                            string PersPager = "";
+                            string Anniversary = "";
+                            string AltFullNameSort = "";
+                            string MailDomain = "";
+                            string MailSystem = "";
+                            string NameDisplayPref = "";
+                            string Title = "";
+                            string Suffix = "";
+                            string Categories = "";
+                            string OfficeStreetAddress = "";
+                            string OfficeCity = "";
+                            string OfficeState = "";
+                            string HomeAddressStreet = "";
+                            string HomeCity = "";
+                            string HomeState = "";
+                            string FirstName = "";
+                            string MiddleInitial = "";
+                            string LastName = "";
+                            string MailAddress = "";
+                            string AltFullName = "";
+                            string AltFullNameLanguage = "";
+                            string InternetAddress = "";
+                            string BusinessAddress = "";
+                            string ContactDate = "";
+                            string InternetAddressList = "";
+                            // A null entry still produces a row. All of its fields stay as empty
+                            // strings, and only szNo, szTYPE and szATTSTAT carry values.
+                            if (entry != null)
+                            {
+                                // A failure while reading items is ignored. The fields read before
+                                // the failure keep their values, the rest stay empty, and the row
+                                // is still added.
+                                try
+                                {
+                                    NotesDocument docRepSendEMail = entry.Document;
+                                    // Only the first value of the Body item is taken, as a string.
+                                    m_MIMEcontent = GetFirstStringItem(docRepSendEMail.GetItemValue("Body"));
+                                    
+                                    #region get main mail info
+                                    ShortName = GetFirstStringItem(docRepSendEMail.GetItemValue("ShortName"));
+                                    Cmp = GetFirstStringItem(docRepSendEMail.GetItemValue("CompanyName"));
+                                    Title_1 = GetFirstStringItem(docRepSendEMail.GetItemValue("JobTitle"));
+                                    Department = GetFirstStringItem(docRepSendEMail.GetItemValue("Department"));
+                                    Location = GetFirstStringItem(docRepSendEMail.GetItemValue("Location"));
+                                    Comment = GetFirstStringItem(docRepSendEMail.GetItemValue("Comment"));
+                                    Assistant = GetFirstStringItem(docRepSendEMail.GetItemValue("Assistant"));
+                                    Manager = GetFirstStringItem(docRepSendEMail.GetItemValue("Manager"));
+                                    Spouse = GetFirstStringItem(docRepSendEMail.GetItemValue("Spouse"));
+                                    Children = GetFirstStringItem(docRepSendEMail.GetItemValue("Children"));
+                                    OfficePhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficePhoneNumber"));
+                                    OfficeFAXPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeFAXPhoneNumber"));
+                                    CellPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("CellPhoneNumber"));
+                                    PhoneNumber_6 = GetFirstStringItem(docRepSendEMail.GetItemValue("PhoneNumber_6"));
+                                    PhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("PhoneNumber"));
+                                    HomeFAXPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("HomeFAXPhoneNumber"));
+                                    WebSite = GetFirstStringItem(docRepSendEMail.GetItemValue("WebSite"));
+                                    OfficeZIP = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeZIP"));
+                                    OfficeCountry = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeCountry"));
+                                    // The home ZIP and country come from the items "Zip" and
+                                    // "country", while the office ones use the "Office" prefixed
+                                    // items.
+                                    HomeZip = GetFirstStringItem(docRepSendEMail.GetItemValue("Zip"));
+                                    HomeCountry = GetFirstStringItem(docRepSendEMail.GetItemValue("country"));
+                                    Birthday = GetFirstStringItem(docRepSendEMail.GetItemValue("Birthday"));
+                                    Form = GetFirstStringItem(docRepSendEMail.GetItemValue("Form"));
+                                    HomeAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("HomeAddress"));
+                                    FullName = GetFirstStringItem(docRepSendEMail.GetItemValue("FullName"));
+
+                                    AreaCodeFromLoc = GetFirstStringItem(docRepSendEMail.GetItemValue("AreaCodeFromLoc"));
+                                    MiscPhone1 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone1"));
+                                    MiscPhone2 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone2"));
+                                    MiscPhone3 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone3"));
+                                    PersPager = GetFirstStringItem(docRepSendEMail.GetItemValue("PersPager"));
+                                    Anniversary = GetFirstStringItem(docRepSendEMail.GetItemValue("Anniversary"));
+                                    AltFullNameSort = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullNameSort"));
+                                    MailDomain = GetFirstStringItem(docRepSendEMail.GetItemValue("MailDomain"));
+                                    MailSystem = GetFirstStringItem(docRepSendEMail.GetItemValue("MailSystem"));
+                                    NameDisplayPref = GetFirstStringItem(docRepSendEMail.GetItemValue("NameDisplayPref"));
+                                    Title = GetFirstStringItem(docRepSendEMail.GetItemValue("Title"));
+                                    Suffix = GetFirstStringItem(docRepSendEMail.GetItemValue("Suffix"));
+                                    Categories = GetFirstStringItem(docRepSendEMail.GetItemValue("Categories"));
+                                    OfficeStreetAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeStreetAddress"));
+                                    OfficeCity = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeCity"));
+                                    OfficeState = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeState"));
+                                    HomeAddressStreet = GetFirstStringItem(docRepSendEMail.GetItemValue("StreetAddress"));
+                                    HomeCity = GetFirstStringItem(docRepSendEMail.GetItemValue("City"));
+                                    HomeState = GetFirstStringItem(docRepSendEMail.GetItemValue("State"));
+                                    FirstName = GetFirstStringItem(docRepSendEMail.GetItemValue("FirstName"));
+                                    MiddleInitial = GetFirstStringItem(docRepSendEMail.GetItemValue("MiddleInitial"));
+                                    LastName = GetFirstStringItem(docRepSendEMail.GetItemValue("LastName"));
+
+                                    MailAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("MailAddress"));
+                                    AltFullName = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullName"));
+                                    AltFullNameLanguage = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullNameLanguage"));
+                                    InternetAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("InternetAddress"));
+                                    BusinessAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("BusinessAddress"));
+                                    ContactDate = GetFirstStringItem(docRepSendEMail.GetItemValue("Date"));
+                                    InternetAddressList = "";
+
+
+                                    // The loop over all items runs only when the document reports
+                                    // embedded objects. It joins the first value of every
+                                    // "InternetAddress" item with a trailing ";", for example
+                                    // "a@x;b@y;".
+                                    if (docRepSendEMail.HasEmbedded)
+                                    {
+                                        object[] items = docRepSendEMail.Items;
+                                        foreach (NotesItem m_item in items)
+                                        {
+                                            if (m_item.Name.Equals("InternetAddress"))
+                                            {
+                                                object[] val = m_item.Values;
+                                                InternetAddressList = InternetAddressList + val[0].ToString() + ";";
+                                            }
+                                        }
+                                    }
+                                    #endregion
+                                }
+                                catch(Exception Ex)
+                                {
+                                    
+                                }
+                            }
+                            // Dropping the reference here keeps a stale entry from the last pass
+                            // from being used on the next one.
+                            entry = null;
+                            // AuiRWCrawb is a field, not a local. The delegate below reads it, and
+                            // because Invoke waits for the delegate to finish, the delegate sees
+                            // this pass's row and this pass's i.
+                            AuiRWCrawb = new MailLinkList();
+                            AuiRWCrawb.szNo = i;
+                            // When FullName is empty, FirstName is shown as the sender. If both
+                            // are empty, the sender shows as empty.
+                            if (FullName == "")
+                                AuiRWCrawb.szFrom = FirstName;
+                            else
+                                AuiRWCrawb.szFrom = FullName;
+                            // The subject column shows the company name, so contacts can be listed
+                            // in the same grid as mail.
+                            AuiRWCrawb.szSubject = Cmp;
+                            AuiRWCrawb.ShortName = ShortName;
+                            AuiRWCrawb.CompanyName = Cmp;
+                            AuiRWCrawb.JobTitle = Title_1;
+                            AuiRWCrawb.Department = Department;
+                            AuiRWCrawb.Location = Location;
+                            AuiRWCrawb.Comment = Comment;
+                            AuiRWCrawb.Assistant = Assistant;
+                            AuiRWCrawb.Manager = Manager;
+                            AuiRWCrawb.Spouse = Spouse;
+                            AuiRWCrawb.Children = Children;
+                            AuiRWCrawb.OfficePhoneNumber = OfficePhoneNumber;
+                            AuiRWCrawb.OfficeFAXPhoneNumber = OfficeFAXPhoneNumber;
+                            AuiRWCrawb.CellPhoneNumber = CellPhoneNumber;
+                            AuiRWCrawb.PhoneNumber_6 = PhoneNumber_6;
+                            AuiRWCrawb.PhoneNumber = PhoneNumber;
+                            AuiRWCrawb.HomeFAXPhoneNumber = HomeFAXPhoneNumber;
+                            AuiRWCrawb.WebSite = WebSite;
+                            AuiRWCrawb.OfficeZIP = OfficeZIP;
+                            AuiRWCrawb.OfficeCountry = OfficeCountry;
+                            AuiRWCrawb.Zip = HomeZip;
+                            AuiRWCrawb.country = HomeCountry;
+                            AuiRWCrawb.Birthday = Birthday;
+                            AuiRWCrawb.Form = Form;
+                            AuiRWCrawb.HomeAddress = HomeAddress;
+                            AuiRWCrawb.FullName = FullName;
+
+                            AuiRWCrawb.AreaCodeFromLoc = AreaCodeFromLoc;
+                            AuiRWCrawb.MiscPhone1 = MiscPhone1;
+                            AuiRWCrawb.MiscPhone2 = MiscPhone2;
+                            AuiRWCrawb.MiscPhone3 = MiscPhone3;
+                            AuiRWCrawb.PersPager = PersPager;
+                            AuiRWCrawb.Anniversary = Anniversary;
+                            AuiRWCrawb.AltFullNameSort = AltFullNameSort;
+                            AuiRWCrawb.MailDomain = MailDomain;
+                            AuiRWCrawb.MailSystem = MailSystem;
+                            AuiRWCrawb.NameDisplayPref = NameDisplayPref;
+                            AuiRWCrawb.Title = Title;
+                            AuiRWCrawb.Suffix = Suffix;
+                            AuiRWCrawb.Categories = Categories;
+                            AuiRWCrawb.OfficeStreetAddress = OfficeStreetAddress;
+                            AuiRWCrawb.OfficeCity = OfficeCity;
+                            AuiRWCrawb.OfficeState = OfficeState;
+                            AuiRWCrawb.StreetAddress = HomeAddressStreet;
+                            AuiRWCrawb.City = HomeCity;
+                            AuiRWCrawb.State = HomeState;
+                            AuiRWCrawb.FirstName = FirstName;
+                            AuiRWCrawb.MiddleInitial = MiddleInitial;
+                            AuiRWCrawb.LastName = LastName;
+
+                            AuiRWCrawb.MailAddress = MailAddress;
+                            AuiRWCrawb.AltFullName = AltFullName;
+                            AuiRWCrawb.AltFullNameLanguage = AltFullNameLanguage;
+                            AuiRWCrawb.InternetAddress = InternetAddress;
+                            AuiRWCrawb.BusinessAddress = BusinessAddress;
+                            AuiRWCrawb.body = m_MIMEcontent;
+                            AuiRWCrawb.plainbody = txtplainbody;
+
+                            AuiRWCrawb.szDate = ContactDate;
+                            // These fixed markers tag the row as a contact record rather than a
+                            // mail message.
+                            AuiRWCrawb.szTYPE = "tstNullSafe";
+                            AuiRWCrawb.szATTSTAT =  "c";
+                            YXiRJ4J2ql.Add(AuiRWCrawb);
+
+                            // The row is added to the grid and the progress updated on the UI
+                            // thread. The Invoke call blocks until that is done.
+                            if (fyGNXwn77X.InvokeRequired)
+                            {
+                                MethodInvoker m = delegate
+                                {
+                                    fyGNXwn77X.AddObject(AuiRWCrawb);
+                                    GHDK9QmfbO.Value = i;
+                                    SqFRCx9LJ0.prStatus = FullName;
+                                    SqFRCx9LJ0.ProgressValue = i;
+                                };
+                                fyGNXwn77X.Invoke(m);
+                            }
+                            else
+                            {
+                                fyGNXwn77X.AddObject(AuiRWCrawb);
+                                GHDK9QmfbO.Value = i;
+                                SqFRCx9LJ0.prStatus = FullName;
+                                SqFRCx9LJ0.ProgressValue = i;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            // An error on one entry shows a message box and the loop goes on to
+                            // the next entry. While the box is open, this thread waits.
+                            MessageBox.Show(ex.Message.ToString());
+                        }
+
+                        
+                    }
+                }
+            }
+           catch(Exception ex)
+    	    {
+                
+        		// Errors outside the per-entry loop, such as a missing view, end the whole update
+        		// after showing the message.
+        		MessageBox.Show(ex.Message.ToString());
+    		}
+		}        
+
+        private void convertXDLontoPST(NotesDocument docSend)
+        {
+            try
+            {
+                // The new document is created in the same database as BKCRMLoOHc, and every item
+                // of docSend is copied into it. The false argument tells CopyAllItems to add items
+                // rather than replace them.
+                NotesDocument OutlookDrafts = BKCRMLoOHc.CreateDocument(); //create a new document in the server mail file
+                i1QRYaE53t.ConvertMime = true;
+                docSend.CopyAllItems(OutlookDrafts, false);
+                
+                // Running the form's logic with both flags off computes the fields without raising
+                // validation errors and without stopping on failure.
+                OutlookDrafts.ComputeWithForm(false, false);
+                
+                // The save is forced, is not made a response document, and marks the document
+                // read.
+                OutlookDrafts.Save(true, false, true);
+
+                // The cast throws when Body is not rich text. The empty catch below swallows that,
+                // and docSend is then never saved.
+                NotesRichTextItem richTextItem = (NotesRichTextItem)docSend.GetFirstItem("Body");
+                NotesRichTextNavigator richTextNavigator = richTextItem.CreateNavigator();
+                // When an attachment is found, the only thing that happens is a console line.
+                if (richTextNavigator.FindFirstElement(RT_ELEM.RTELEM_TYPE_FILEATTACHMENT))
+                    Console.WriteLine("found attachment");
+
+                docSend.Save(true, false, true);
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// Exports only the Body item of doc as DXL and returns the value the parser maps to the
+        /// "Body" key. On any failure, or if either object is null, the result is an empty string.
+        /// </summary>
+        public string extactDXLBody(NotesDocument doc)
+        {
+            string DXLstr = "";
+            try
+            {
+                if (O4VRysiCYf != null && BKCRMLoOHc != null)
+                {
+                    // A scratch document holds only a copy of Body, so the export contains just
+                    // that item and not the whole message.
+                    NotesDocument outDoc = BKCRMLoOHc.CreateDocument();
+                    outDoc.CopyItem(doc.GetFirstItem("Body"), "Body");
+                    string ExistingBodyHtml = O4VRysiCYf.Export(outDoc);
+                    // The DOCTYPE line is removed before parsing so the parser never sees a
+                    // reference to the DTD. Only the exact form followed by "\n" is matched, and
+                    // any other line ending leaves it in place.
+                    ExistingBodyHtml = ExistingBodyHtml.Replace("<!DOCTYPE dxl SYSTEM \"dxl.dtd\">\n","");                    
+                    // The parser takes the export as an array of lines.
+                    string[] contents = ExistingBodyHtml.Split('\n');
+                    DxlContentParser tempw = new DxlContentParser();
+                    dxlfiledataobject mappingcontent = tempw.ParseContents(contents);
+                    try
+                    {
+                        // The scratch document is deleted with force. If the delete fails, the
+                        // error is ignored and the parsed result is still used.
+                        outDoc.Remove(true);
+                    }
+                    catch
+                    {
+                    }
+                    if (mappingcontent != null)
+                        if (mappingcontent.dxldata != null)
+                            foreach (NodeDataValue nddv in mappingcontent.dxldata)
+                            {
+                                // The first node keyed "Body" wins, and any later ones are
+                                // skipped.
+                                if (nddv.Key == "Body")
+                                {
+                                    DXLstr = nddv.Value;
+                                    break;
+                                }
+                            }
+                }
+            }
+            catch
+            {
+            }
+            // The result is an empty string when no Body node was found or when any step above
+            // threw.
+            return DXLstr;
+        }
+    }
+}
