@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Drawing;
-using Welbelix;
+using Paravit;
 
 namespace braroNix
 {
@@ -592,9 +592,9 @@ namespace braroNix
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnAddFolder;
         private System.Windows.Forms.Button btnRemoveAll;
-        private Welbelix.FastObjectListView lvSourceFiles;
-        private Welbelix.OLVColumn colFilePath;
-        private Welbelix.OLVColumn colFileName;
+        private Paravit.FastObjectListView lvSourceFiles;
+        private Paravit.OLVColumn colFilePath;
+        private Paravit.OLVColumn colFileName;
         private System.Windows.Forms.Panel pnlFiles;
         private System.Windows.Forms.Label lblSourceFiles;
         private System.Windows.Forms.Panel pnlButtons;
@@ -617,9 +617,9 @@ namespace braroNix
             this.btnOK = new System.Windows.Forms.Button();
             this.btnAddFolder = new System.Windows.Forms.Button();
             this.btnRemoveAll = new System.Windows.Forms.Button();
-            this.lvSourceFiles = new Welbelix.FastObjectListView();
-            this.colFilePath = new Welbelix.OLVColumn();
-            this.colFileName = new Welbelix.OLVColumn();
+            this.lvSourceFiles = new Paravit.FastObjectListView();
+            this.colFilePath = new Paravit.OLVColumn();
+            this.colFileName = new Paravit.OLVColumn();
             this.pnlFiles = new System.Windows.Forms.Panel();
             this.lblSourceFiles = new System.Windows.Forms.Label();
             this.pnlButtons = new System.Windows.Forms.Panel();

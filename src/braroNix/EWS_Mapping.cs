@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Management;
-using System.Management.Automation;
 using System.Collections.Generic;
 using Microsoft.Exchange.WebServices.Data;
 using Microsoft.Exchange.WebServices.Autodiscover;

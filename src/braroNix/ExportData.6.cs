@@ -8,9 +8,7 @@ using Domino;
 using Aspose.Email;
 using Aspose.Email.Mapi;
 using Aspose.Email.Storage.Mbox;
-using Comm;
-using Welbelix;
-using Keyture;
+using Paravit;
 
 
 namespace braroNix

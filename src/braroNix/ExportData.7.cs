@@ -5,8 +5,6 @@ using System.Xml;
 
 using System.Windows.Forms;
 using Aspose.Email.Mapi;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using MRG.Controls.UI;
 using SevenZip;
 using System.Resources;

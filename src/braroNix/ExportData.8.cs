@@ -7,7 +7,7 @@ using Aspose.Email.Mapi;
 
 using SevenZip;
 
-using Welbelix;
+using Paravit;
 namespace braroNix
 {
     public partial class ExportData : Form

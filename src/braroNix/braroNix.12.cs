@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 
 
-using System.Management.Automation;
 
 
 using System.Data.OleDb;
@@ -16,7 +15,7 @@ using Domino;
 
 using Microsoft.Exchange.WebServices;
 
-using Welbelix;
+using Paravit;
 
 using MarkupConverter;
 using SevenZip;
@@ -108,7 +107,7 @@ namespace braroNix
 		
 		private void ClearListView()
 		{
-            ((Welbelix.ObjectListView)this.fyGNXwn77X).ClearObjects();
+            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
 		}
 
 
@@ -123,7 +122,7 @@ namespace braroNix
             // it back to Marquee, so the style change is never seen.
             this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
             this.GHDK9QmfbO.Visible = true;
-            ((Welbelix.ObjectListView)this.fyGNXwn77X).ClearObjects();
+            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
             vgENzRtTKQ.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18372);
         }
 

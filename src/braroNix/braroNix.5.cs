@@ -35,7 +35,6 @@ using Aspose.Email.Outlook;
 using Paravit;
 using MRG.Controls.UI;
 
-using System.Management.Automation;
 using System.Management;
 
 using SevenZip;

@@ -8,8 +8,6 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using MRG.Controls.UI;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using Domino;
 using Microsoft.Exchange.WebServices.Data;
 using MarkupConverter;

@@ -9,7 +9,6 @@ using System.Net.Mail;
 using Domino;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using System.Management.Automation;
 using braroNix.Properties;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
