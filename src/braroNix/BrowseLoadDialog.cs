@@ -505,9 +505,7 @@ namespace braroNix
         private void btnRemoveAll_Click(object e, EventArgs m)
         {
             lvSourceFiles.ClearObjects();
-            // A new list replaces the old one, so any reference the caller kept to the previous
-            // list still holds the removed entries.
-            sourceFileListData = new List<sourceFileList>();
+            sourceFileListData.Clear();
         }
 
         private void AddFolderSelection_Click(object e, EventArgs m)

@@ -116,7 +116,9 @@ namespace braroNix
             // 
             // mnuFile
             // 
-            mnuFile.DropDownItems.AddRange(new ToolStripItem[] { mnuFileOpen, mnuFileExport, mnuFileExit });
+            loadOffice365ToCloudToolStripMenuItem = new ToolStripMenuItem("Office 365 / Exchange...", null, btnMigrateToOffice365_Click);
+            loadIMAPToCloudToolStripMenuItem = new ToolStripMenuItem("Gmail / IMAP...", null, btnMigrateToGmail_Click);
+            mnuFile.DropDownItems.AddRange(new ToolStripItem[] { mnuFileOpen, mnuFileExport, loadOffice365ToCloudToolStripMenuItem, loadIMAPToCloudToolStripMenuItem, mnuFileExit });
             mnuFile.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(24936);
             mnuFile.Size = new Size(79, 28);
             mnuFile.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(24982);
@@ -127,7 +129,7 @@ namespace braroNix
             mnuFileOpen.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25022);
             mnuFileOpen.Size = new Size(154, 22);
             mnuFileOpen.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25068);
-            mnuFileOpen.Click += mnuFileOpen_Click;
+            mnuFileOpen.Click += btnLoad_Click;
             // 
             // mnuFileExport
             // 
@@ -135,7 +137,7 @@ namespace braroNix
             mnuFileExport.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25080);
             mnuFileExport.Size = new Size(154, 22);
             mnuFileExport.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25144);
-            mnuFileExport.Click += mnuFileExport_Click;
+            mnuFileExport.Click += btnLoadFiles_Click;
             // 
             // mnuFileExit
             // 
@@ -143,7 +145,7 @@ namespace braroNix
             mnuFileExit.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25176);
             mnuFileExit.Size = new Size(154, 22);
             mnuFileExit.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(778);
-            mnuFileExit.Click += mnuFileExit_Click;
+            mnuFileExit.Click += mnuExit_Click;
             // 
             // mnuService
             // 
@@ -158,7 +160,7 @@ namespace braroNix
             mnuServiceCheck.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25382);
             mnuServiceCheck.Size = new Size(166, 22);
             mnuServiceCheck.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25444);
-            mnuServiceCheck.Click += mnuServiceCheck_Click;
+            mnuServiceCheck.Click += btnReview_Click;
             // 
             // mnuServiceRepair
             // 
@@ -166,7 +168,7 @@ namespace braroNix
             mnuServiceRepair.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25474);
             mnuServiceRepair.Size = new Size(166, 22);
             mnuServiceRepair.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25528);
-            mnuServiceRepair.Click += mnuServiceRepair_Click;
+            mnuServiceRepair.Click += btnRegister_Click;
             // 
             // mnuServiceKuerzung
             // 
@@ -174,7 +176,6 @@ namespace braroNix
             mnuServiceKuerzung.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25614);
             mnuServiceKuerzung.Size = new Size(166, 22);
             mnuServiceKuerzung.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25666);
-            mnuServiceKuerzung.Click += mnuServiceKuerzung_Click;
             // 
             // mnuServiceUserLizenz
             // 
@@ -182,7 +183,7 @@ namespace braroNix
             mnuServiceUserLizenz.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25686);
             mnuServiceUserLizenz.Size = new Size(166, 22);
             mnuServiceUserLizenz.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25756);
-            mnuServiceUserLizenz.Click += mnuServiceUserLizenz_click;
+            mnuServiceUserLizenz.Click += btnActivation_Click;
             // 
             // mnuAboutLogging
             // 
@@ -200,7 +201,7 @@ namespace braroNix
             btnWebsite.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25958);
             btnWebsite.Size = new Size(139, 28);
             btnWebsite.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(26020);
-            btnWebsite.Click += btnWebsite_Click;
+            btnWebsite.Click += mnuAbout_Click;
             // 
             // tlbrMain
             // 
@@ -258,7 +259,7 @@ namespace braroNix
             tbShopping.Size = new Size(115, 59);
             tbShopping.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(26548);
             tbShopping.TextImageRelation = TextImageRelation.ImageAboveText;
-            tbShopping.Click += tbShopping_Click;
+            tbShopping.Click += btnBuy_Click;
             // 
             // toolStripSeparator4
             // 
@@ -274,7 +275,7 @@ namespace braroNix
             tbSettings.Size = new Size(110, 59);
             tbSettings.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(26732);
             tbSettings.TextImageRelation = TextImageRelation.ImageAboveText;
-            tbSettings.Click += tbSettings_Click;
+            tbSettings.Click += FolderMappingbutton_Click;
             // 
             // toolStripSeparator7
             // 
@@ -290,7 +291,6 @@ namespace braroNix
             tbUpdate.Size = new Size(113, 59);
             tbUpdate.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(26906);
             tbUpdate.TextImageRelation = TextImageRelation.ImageAboveText;
-            tbUpdate.Click += tbUpdate_Click;
             // 
             // toolStripSeparator1
             // 
@@ -306,7 +306,6 @@ namespace braroNix
             tbPrinting.Size = new Size(119, 59);
             tbPrinting.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(27086);
             tbPrinting.TextImageRelation = TextImageRelation.ImageAboveText;
-            tbPrinting.Click += tbPrinting_Click;
             // 
             // toolStripSeparator8
             // 
@@ -322,7 +321,7 @@ namespace braroNix
             tbHelp.Size = new Size(84, 59);
             tbHelp.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(27272);
             tbHelp.TextImageRelation = TextImageRelation.ImageAboveText;
-            tbHelp.Click += tbHelp_Click;
+            tbHelp.Click += mnuHelp_Click;
             // 
             // stsMain
             // 
@@ -367,8 +366,8 @@ namespace braroNix
             this.tvwTree.SelectedImageIndex = 0;
             this.tvwTree.Size = new System.Drawing.Size(259, 579);
             this.tvwTree.TabIndex = 0;
-            this.tvwTree.AfterCheck += this.tvwTree_AfterCheck;
-            this.tvwTree.AfterSelect += this.tvwTree_AfterSelect;
+            this.tvwTree.AfterCheck += this.treeView_AfterCheck;
+            this.tvwTree.AfterSelect += this.foldersTreeView_AfterSelect;
             // 
             // iltTreeView
             // 
@@ -450,7 +449,7 @@ namespace braroNix
             this.ovlMail.UseSubItemCheckBoxes = true;
             this.ovlMail.View = View.Details;
             this.ovlMail.VirtualMode = true;
-            this.ovlMail.SelectedIndexChanged += this.ovlMail_SelectedIndexChanged;
+            this.ovlMail.SelectedIndexChanged += this.mailList_SelectionChanged;
             // 
             // olvColumn1
             // 
@@ -719,7 +718,7 @@ namespace braroNix
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28510);
             this.WindowState = FormWindowState.Maximized;
-            this.Load += this.braroNix_Load;
+            this.Load += this.Form_Load;
             this.mnuMain.ResumeLayout(false);
             this.mnuMain.PerformLayout();
             this.tlbrMain.ResumeLayout(false);

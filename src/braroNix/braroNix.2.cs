@@ -373,6 +373,13 @@ namespace braroNix
             };
 
             browseLoadDialog.ShowDialog();
+            if (browseLoadDialog.CancelProcess)
+            {
+                return;
+            }
+            this.DominoServer = browseLoadDialog.DominoServer;
+            this.showpredefineFolder = browseLoadDialog.showpredefineFolder;
+            this.BEONUYsVeM = browseLoadDialog.tempPath;
 
             if (String.IsNullOrEmpty(this.BEONUYsVeM))
             {
@@ -478,7 +485,11 @@ namespace braroNix
             int i;
             wYhNKQnqQL = true;
             this.i1QRYaE53t = CreateNotesSession("");
-            if (this.i1QRYaE53t != null)
+            if (this.i1QRYaE53t == null)
+            {
+                ((IProgressCallback)callback).End();
+            }
+            else
             {
                 BsGRze9M60 = callback as IProgressCallback;
                 try

@@ -36,7 +36,8 @@ namespace braroNix
                     int num = 1;
                     if (EoDNCaCkHQ.InvokeRequired) EoDNCaCkHQ.Invoke((System.Windows.Forms.MethodInvoker)delegate
                     {
-                        EoDNCaCkHQ.Nodes.Clear();
+                        GHDK9QmfbO.Maximum = entries.Count;
+                        SqFRCx9LJ0.ProgressMaximumValue = entries.Count;
                     });
                     else if (entries.Count > 100)
                     {
@@ -575,10 +576,13 @@ namespace braroNix
             {
                 return;
             }
-            // Rows in fyGNXwn77X are cast to clsMessageHeader here. An object of another type
-            // throws InvalidCastException.
-            clsMessageHeader header = (clsMessageHeader)selectedObject;
-            MkqRlCSHIL(header);
+            // Only clsMessageHeader rows have a preview; MailLinkList rows from MoveMailBoxList
+            // have none.
+            clsMessageHeader header = selectedObject as clsMessageHeader;
+            if (header != null)
+            {
+                MkqRlCSHIL(header);
+            }
         }
 
         /// <summary>

@@ -171,7 +171,7 @@ namespace braroNix
 
         private FastObjectListView fasthdrlist;
 
-        private OLVColumn colFrom;
+        private OLVColumn colFrom => olvColumn2;
 
         private OLVColumn colTo;
 
@@ -181,7 +181,7 @@ namespace braroNix
 
         private OLVColumn colSubject;
 
-        private OLVColumn colAttachment;
+        private OLVColumn colAttachment => notizen;
 
         private ToolStripButton tlLoz;
 
@@ -191,11 +191,11 @@ namespace braroNix
 
         private ToolStripSeparator toolStripSeparator3;
 
-        private ToolStripButton btnOfficeToPST;
+        private ToolStripItem btnOfficeToPST => zrANvS8gn6;
 
         private ToolStripSeparator toolStripSeparator5;
 
-        private ToolStripButton tlNSF;
+        private ToolStripItem tlNSF => mMtNGRX6ns;
 
         private ToolStripSeparator toolStripSeparator9;
 
