@@ -1,6 +1,7 @@
 // Stand-in for the Lotus Notes / Domino COM API (namespace Domino; the Notes client is a host
 // program, not a package): only the types and members braroNix calls.
-// A "database file" (.nsf) here holds a DXL export read with System.Xml.Linq:
+// A "database file" (.nsf) here begins with "NSF" + 0x1A (the mark the program's folder scan looks
+// for) and then holds a DXL export read with System.Xml.Linq:
 //   <database title='...'> with <document form='Memo'> children, each with
 //   <noteinfo noteid='8fa' unid='...'> and <item name='...'> values: <text>, <textlist>, <number>,
 //   <numberlist>, <datetime>, <datetimelist> (DXL form 20240312T091500,00+01), <richtext> (<par>
@@ -60,7 +61,12 @@ namespace Domino
 
         public NotesDatabase GetDatabase(string server, string dbfile, bool createOnFail)
         {
-            return File.Exists(dbfile) ? new NotesDatabase(this, XDocument.Load(dbfile).Root) : null;
+            if (!File.Exists(dbfile))
+            {
+                return null;
+            }
+            string text = File.ReadAllText(dbfile);
+            return new NotesDatabase(this, XDocument.Parse(text.Substring(text.IndexOf('<'))).Root);
         }
     }
 
