@@ -10,9 +10,9 @@ namespace braroNix
     /// Window that appends the checked folders of each listed Notes database to the signed-in
     /// IMAP account (imapclientservices): each folder's items go through the converter as in
     /// MigrateToOffice365 and are appended, as MIME messages, to the IMAP folder of the same path
-    /// under the database's name ("/" separated), created when missing. One log row a folder.
-    /// The run is on a BackgroundWorker; Stop ends it after the current item. The evaluation
-    /// edition takes the first 30 items of a folder.
+    /// under the database's name (in the server's hierarchy delimiter), created when missing. One
+    /// log row a folder. The run is on a BackgroundWorker; Stop ends it after the current item.
+    /// The evaluation edition takes the first 30 items of a folder.
     /// </summary>
     public class MigrateToGmail : Form
     {
@@ -206,7 +206,7 @@ namespace braroNix
                     return;
                 }
 
-                string imapFolder = (mailboxName + "\\" + cfl.FullPath).Replace('\\', '/');
+                string imapFolder = (mailboxName + "\\" + cfl.FullPath).Replace("\\", imapclientservices.Delimiter);
                 if (!imapclientservices.ExistFolder(imapFolder))
                 {
                     imapclientservices.CreateFolder(imapFolder);
