@@ -117,8 +117,8 @@ namespace braroNix
         private bool IsEvaluationVersion() => ikIl5DovkU();
 
         // The key format is unknown, so no key is accepted.
-        private string DecodeLicenseKey(string key) => "";
-        private string DecryptLicenseKey(string key) => "";
+        internal string DecodeLicenseKey(string key) => "";
+        internal string DecryptLicenseKey(string key) => "";
         private string cipherHandler(string text) => "";
 
         private void IX4lFdaTuj() => listobjectview();

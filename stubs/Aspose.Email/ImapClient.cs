@@ -47,6 +47,8 @@ namespace Aspose.Email.Clients.Imap
             }
         }
 
+        public string Delimiter => Client.PersonalNamespaces[0].DirectorySeparator.ToString();
+
         IMailFolder Find(string folderName)
         {
             var c = Client;
