@@ -136,7 +136,7 @@ namespace braroNix
                 {
                     CategoryName = CategoryName.Replace(Lng.Get(85188), "");
                 }
-                string[] Sections = CategoryName.Split(Path.DirectorySeparatorChar);
+                string[] Sections = CategoryName.Split('\\');
                 FolderInfo NewFolder = pJe5RlBUZk.RootFolder;
                 foreach (string Section in Sections)
                 {
@@ -176,8 +176,8 @@ namespace braroNix
         }
         /// <summary>
         /// Like CreateCategoryFolder, but newly created folders get a container class derived from
-        /// the source type or from the section name. Unlike it, the target folder is not changed
-        /// and the root path is returned.
+        /// the source type or from the section name. Unlike it, the target folder is not changed;
+        /// the last folder's path is returned.
         /// </summary>
         private string MapFolder(string currentFolder, string containerClassName)
         {
@@ -185,7 +185,7 @@ namespace braroNix
             {
                 currentFolder = currentFolder.Replace(Lng.Get(85188), "");
             }
-            string[] Sections = currentFolder.Split(Path.DirectorySeparatorChar);
+            string[] Sections = currentFolder.Split('\\');
 
             // Each group maps several source type spellings to one container class; matches are by
             // equality or case-insensitive substring, tested in this order.
@@ -276,7 +276,7 @@ namespace braroNix
                     catch { }
                 }
             }
-            return pJe5RlBUZk.RootFolder.RetrieveFullPath();
+            return NewFolder.RetrieveFullPath();
         }
 
         private void btnchooseexportpath_Click(object sender, EventArgs e)
@@ -930,7 +930,7 @@ namespace braroNix
                 yyM5gEpaOd = DestinationStoreName;
             }
 
-            string fullPath = vFd59fmLje + Lng.Get(400) + yyM5gEpaOd + Lng.Get(85644);
+            string fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + Lng.Get(85644);
 
             if (File.Exists(fullPath))
             {
@@ -943,7 +943,7 @@ namespace braroNix
                 NewAppendName = NewAppendName.Replace(Lng.Get(400), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(406), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(31422), "");
-                fullPath = vFd59fmLje + Lng.Get(400) + yyM5gEpaOd + NewAppendName + Lng.Get(85644);
+                fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + NewAppendName + Lng.Get(85644);
             }
 
             yfI5Px6P6P = fullPath;

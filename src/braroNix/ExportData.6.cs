@@ -217,15 +217,12 @@ namespace braroNix
 
 
                                                 string currentFolderPath = clsTree.FullPath;
-                                                // The folder path is reduced to a name by removing
-                                                // the NSF path and every backslash, so nested
-                                                // folders "Inbox\Sub" become "InboxSub". Two folders
-                                                // that differ only by separators map to the same
-                                                // name.
+                                                // The folder path loses the NSF path, doubled
+                                                // backslashes are collapsed and outer ones trimmed,
+                                                // so nested folders stay "Inbox\Sub".
                                                 currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
+                                                currentFolderPath = currentFolderPath.Trim('\\');
 
 
                                                 // An empty name means the entry was the NSF root
@@ -444,21 +441,20 @@ namespace braroNix
 
                                                 string currentFolderPath = clsTree.FullPath;
                                                 currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
+                                                currentFolderPath = currentFolderPath.Trim('\\');
 
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
                                                     // The target directory is built from the export
                                                     // location, the NSF name and the converted folder
-                                                    // path. Every double backslash is then removed
-                                                    // outright, not collapsed to one.
+                                                    // path. Every double backslash is then collapsed
+                                                    // to one.
                                                     string pasteEMlFile = xMailresolver(exportLocationPath, filename);
                                                     pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (pasteEMlFile.Contains(@"\\"))
                                                     {
-                                                        pasteEMlFile = pasteEMlFile.Replace(@"\\", "");
+                                                        pasteEMlFile = pasteEMlFile.Replace(@"\\", @"\");
                                                     }
 
 
@@ -607,9 +603,8 @@ namespace braroNix
                                                                             try
                                                                             {
                                                                                 // HTML and MHTML skip items whose message class
-                                                                                // contains any of the ipm names. Mail whose class
-                                                                                // contains ipmNote is therefore not written in these
-                                                                                // formats.
+                                                                                // contains any of the ipm names, so only mail is
+                                                                                // written in these formats.
                                                                                 if (!mapiMessage.MessageClass.ToLower().Contains(ipmContact) && !mapiMessage.MessageClass.ToLower().Contains(ipmNote) && !mapiMessage.MessageClass.ToLower().Contains(ipmAppointment) && !mapiMessage.MessageClass.ToLower().Contains(ipmTask))
                                                                                 {
                                                                                     status.saved_message_count = i;
@@ -671,9 +666,7 @@ namespace braroNix
                                                                         }
                                                                         else if (exportToType == "ical")
                                                                         {
-                                                                            // iCal output writes appointments. The else branch
-                                                                            // checks the directory path, not the message class,
-                                                                            // against ipmNote.
+                                                                            // iCal output writes appointments.
                                                                             if (mapiMessage.MessageClass.ToLower().Contains(ipmAppointment))
                                                                             {
                                                                                 try
@@ -685,7 +678,7 @@ namespace braroNix
                                                                                 {
                                                                                 }
                                                                             }
-                                                                            else if (pasteEMlFile.ToLower().Contains(ipmNote))
+                                                                            else if (mapiMessage.MessageClass.ToLower().Contains(ipmNote))
                                                                             {
                                                                                 // This path reloads the message at
                                                                                 // lastExportLocation. Each of its attachments is
@@ -877,9 +870,8 @@ namespace braroNix
 
                                                 string currentFolderPath = clsTree.FullPath;
                                                 currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
-                                                currentFolderPath = currentFolderPath.Replace(@"\", "");
+                                                currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
+                                                currentFolderPath = currentFolderPath.Trim('\\');
 
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
@@ -887,7 +879,7 @@ namespace braroNix
                                                     outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (outputPath.Contains(@"\\"))
                                                     {
-                                                        outputPath = outputPath.Replace(@"\\", "");
+                                                        outputPath = outputPath.Replace(@"\\", @"\");
                                                     }
                                                     // The ".pstpth" marker, when present in the built
                                                     // path, is replaced so MBOX output goes to a
@@ -931,11 +923,10 @@ namespace braroNix
 
                                                     try
                                                     {
-                                                        // The second argument is passed as true to
-                                                        // MboxrdStorageWriter. The writer is disposed only
-                                                        // after the loop ends normally; an exception before
-                                                        // Dispose leaves it open.
-                                                        storageWriter = new MboxrdStorageWriter(folderlocation, true);
+                                                        // leaveOpen is false, so Dispose closes the file.
+                                                        // The writer is disposed only after the loop ends
+                                                        // normally; an exception before Dispose leaves it open.
+                                                        storageWriter = new MboxrdStorageWriter(folderlocation, false);
                                                         if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
                                                         {
                                                             this.progressBar_export.Invoke(new MethodInvoker(delegate
