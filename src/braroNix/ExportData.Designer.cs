@@ -246,6 +246,7 @@ namespace braroNix
             this.FeEPYyarTi.AllColumns.Add(this.colExportDesc);
             this.FeEPYyarTi.Columns.AddRange(new ColumnHeader[] { this.colExportOption, this.colExportDesc });
             this.FeEPYyarTi.CheckBoxes = true;
+            this.FeEPYyarTi.CheckedAspectName = "exportcheck";
             this.FeEPYyarTi.FullRowSelect = true;
             this.FeEPYyarTi.HideSelection = false;
             this.FeEPYyarTi.Location = new Point(8, 8);
