@@ -12,7 +12,7 @@ namespace NsfToPstConversion
 		string[] separators;
 		List<string> entries;
 
-		private string ReplaceText(StringBuilder builder, string oldValue, string newValue)
+		internal string ReplaceText(StringBuilder builder, string oldValue, string newValue)
 		{
 			// This changes the caller's builder as well as returning its text.
 			builder.Replace(oldValue, newValue);

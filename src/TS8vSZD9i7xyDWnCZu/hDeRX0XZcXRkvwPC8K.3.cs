@@ -15,7 +15,7 @@ namespace TS8vSZD9i7xyDWnCZu
         /// Separators used to split multi-value item text. Only the first value of each such item
         /// is kept.
         /// </summary>
-        private string[] itemSeparator;
+        private string[] itemSeparator { get { return D74KMbr2JR; } }
 
         /// <summary>
         /// Parses one exported note from its text lines. Returns field values, decoded attachments
@@ -231,10 +231,7 @@ namespace TS8vSZD9i7xyDWnCZu
                                                     valuestring = valuestring.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                                                     // Only the first non-empty segment split on
                                                     // itemSeparator is kept, so a multi-value item keeps
-                                                    // just its first value. Split is given itemSeparator
-                                                    // as the field stands. It is not assigned in this
-                                                    // file, and when it is null, String.Split treats it
-                                                    // as splitting on white space.
+                                                    // just its first value.
                                                     string[] valuelines = valuestring.Split(itemSeparator, StringSplitOptions.RemoveEmptyEntries);
                                                     valuestring = valuelines.Length > 0 ? valuelines[0] : "";
                                                     if (childnode.Attributes.Count > 0)

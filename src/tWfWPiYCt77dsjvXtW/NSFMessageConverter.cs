@@ -234,7 +234,7 @@ namespace tWfWPiYCt77dsjvXtW
                         List<string> listHeaders = getListObjectValue(szHeader);
                         foreach (string szText in listHeaders)
                         {
-                            mainEntity.Header.Add("Content-Type", szText);
+                            mainEntity.Header.Add("Received", szText);
                         }
                     }
                 }
@@ -973,7 +973,6 @@ namespace tWfWPiYCt77dsjvXtW
                 fcontent = fcontent.Replace("ϖ", "&piv;");
                 fcontent = fcontent.Replace("ِ", "&#1616;");
                 fcontent = fcontent.Replace("‌", "");
-                fcontent = fcontent.Replace("", "");
                 fcontent = fcontent.Replace("‐", "&#8208;");
                 fcontent = fcontent.Replace(" ‒", "&#8210;");
                 fcontent = fcontent.Replace("–", "&#8211;");
@@ -1530,22 +1529,6 @@ namespace tWfWPiYCt77dsjvXtW
                     catch { }
                     try
                     {
-                        if (!string.IsNullOrEmpty(szstremail1))
-                        {
-                            m_cal.PhysicalAddresses.HomeAddress.Address = szstremail1;
-                        }
-                    }
-                    catch { }
-                    try
-                    {
-                        if (!string.IsNullOrEmpty(szstremail2))
-                        {
-                            m_cal.PhysicalAddresses.OtherAddress.Address = szstremail2;
-                        }
-                    }
-                    catch { }
-                    try
-                    {
                         if (!string.IsNullOrEmpty(szstrofficeaddr))
                         {
                             m_cal.PhysicalAddresses.WorkAddress.Address = szstrofficeaddr;
@@ -1678,8 +1661,7 @@ namespace tWfWPiYCt77dsjvXtW
                     listBCC = getListRecipients(m_objDoc.GetItemValue("blindcopyto"));
                     string szSubject = getStringNobject(m_objDoc.GetItemValue("Subject"));
                     string szBody = getStringNobject(m_objDoc.GetItemValue("Body"));
-                    // When Body is empty, the subject text is used. This value is what gets passed
-                    // to convertTextToEml in its date position.
+                    // When Body is empty, the subject text is used.
                     if (string.IsNullOrEmpty(szBody)) 
                     {
                         szBody = getStringNobject(m_objDoc.GetItemValue("subject"));                    
@@ -1748,7 +1730,7 @@ namespace tWfWPiYCt77dsjvXtW
                         objheader = m_objDoc.GetReceivedItemText();
                     }
                     catch { }
-                    convertTextToEml(filename, listFrom, listTo, listBCC, listCC, szBody, szSubject, objheader);
+                    convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringNobject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
                 }
                 // This line reads m_objDoc outside the null check above, so a view entry without a
                 // document throws here.
@@ -1893,6 +1875,7 @@ namespace tWfWPiYCt77dsjvXtW
                                     }
                                 }
                                 amessage.HtmlBody = szBody;
+                                mapMessage = MapiMessage.FromMailMessage(amessage);
                             }
                             else
                             {
@@ -2064,7 +2047,7 @@ namespace tWfWPiYCt77dsjvXtW
                         }
                         catch { }
 
-                        convertTextToEml(filename, listFrom, listTo, listBCC, listCC, szBody, szSubject, objheader);
+                        convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringNobject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
                         if (mObject != null)
                         {
                             // The status reflects HasEmbedded, which covers any embedded object
