@@ -55,6 +55,8 @@ namespace braroNix
             // corner arguments of 4. If the panel is resized later, the region keeps its old shape
             // until it is set again. This runs after DGEgGCguRU, so a4yPEXyywD must already exist
             // and be sized by then.
+            // XwggEPvaTy is Gdi32, which only Windows has.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
             this.a4yPEXyywD.Region = System.Drawing.Region.FromHrgn(
                                                                 XwggEPvaTy(
                                                                                   0,

@@ -163,7 +163,14 @@ namespace Domino
         }
     }
 
-    public class NotesViewEntryCollection
+    public interface IViewEntryCollection
+    {
+        int Count { get; }
+
+        NotesViewEntry GetNthEntry(int n);
+    }
+
+    public class NotesViewEntryCollection : IViewEntryCollection
     {
         private readonly List<NotesDocument> docs;
 
