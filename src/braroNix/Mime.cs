@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using MimeKit;
+using MimeKit.Encodings;
 using MimeKit.Utils;
 
 namespace braroNix
@@ -92,7 +93,7 @@ namespace braroNix
             AddressList result = new AddressList();
             foreach (MimeKit.MailboxAddress address in list.Mailboxes)
             {
-                result.Add(new MailboxAddress(address.Name, address.Address));
+                result.Add(new MailboxAddress(address.Name, MimeUtils.Unquote(address.Address)));
             }
             return result;
         }
