@@ -423,12 +423,12 @@ namespace braroNix
             if (checkManualMapping.Checked == true)
             {
                 txtComment.Enabled = true;
-                label9.Enabled = true;
+                lblManualMapping.Enabled = true;
             }
             else
             {
                 txtComment.Enabled = false;
-                label9.Enabled = false;
+                lblManualMapping.Enabled = false;
 
             }
         }

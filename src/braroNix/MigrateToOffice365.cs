@@ -505,7 +505,8 @@ namespace braroNix
             InitializeComponent();
             // Clips the panel to a rectangle with 4-pixel rounded corners. This must run after
             // InitializeComponent, because the panel's size only exists once it has been created.
-            upperViewButtonsPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4));
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                upperViewButtonsPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4));
         }
 
         private void MigrateToOffice365_Load(object sender, EventArgs e)
@@ -759,8 +760,7 @@ namespace braroNix
 
         /// <summary>
         /// Appends each backslash-separated segment of path2 to path and skips empty segments. For
-        /// example, ("jdoe", "\\Inbox\\\\Sub") gives "jdoe\\Inbox\\Sub". A rooted segment would
-        /// replace path, following Path.Combine rules.
+        /// example, ("jdoe", "\\Inbox\\\\Sub") gives "jdoe\\Inbox\\Sub" on every system.
         /// </summary>
         private string CombinePath(string path, string path2)
         {
@@ -771,7 +771,7 @@ namespace braroNix
                 {
                     if (!String.IsNullOrEmpty(xpath))
                     {
-                        path = System.IO.Path.Combine(path, xpath);
+                        path = path.Length > 0 ? path + "\\" + xpath : xpath;
                     }
                 }
             }
@@ -873,7 +873,7 @@ namespace braroNix
             try
             {
                 // StringSplitOptions.None keeps empty pieces. They are skipped inside the loop.
-                string[] paths = folderPathName.Split(new string[] { "::", "/" }, StringSplitOptions.None);
+                string[] paths = folderPathName.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
                 Aspose.Email.Clients.Exchange.ExchangeFolderInfo Dparent = null;
                 try
@@ -1225,6 +1225,7 @@ namespace braroNix
                             // "Completed" or "Stop" status below.
                             this.FolderList = currentFile.FolderList;
                             sourceFileListObjectValue = currentFile;
+                            sourcefilePath = currentFile.Mailbox;
 
                             string filename = System.IO.Path.GetFileName(currentFile.FilePath);
                             // This removes every ".nsf" in the name, not just the suffix. For
@@ -1365,22 +1366,22 @@ namespace braroNix
                                                                 // found. A null result means the mail items in this
                                                                 // folder are not uploaded.
                                                                 targetExchageFolder = CreateDestinationfolder360(destinationPath, "");
+                                                                contactFolder = taskFolder = notesFolder = null;
                                                             }
                                                             else if (destination_exchange_client != null)
                                                             {
                                                                 destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, defaultusername);
                                                             }
 
-                                                            // Runs from 0 through noEmails inclusive. A failing
-                                                            // GetNthEntry or conversion is caught per item and
-                                                            // the loop goes on.
-                                                            for (int noEmailIndex = 0; noEmailIndex <= noEmails; noEmailIndex++)
+                                                            // Runs from 1 through noEmails inclusive (Notes counts
+                                                            // entries from 1). A failing GetNthEntry or conversion
+                                                            // is caught per item and the loop goes on.
+                                                            for (int noEmailIndex = 1; noEmailIndex <= noEmails; noEmailIndex++)
                                                             {
-                                                                // In the free demo, indexes 0 through 30 are
-                                                                // processed, which is at most 31 iterations per
-                                                                // folder. The cap applies per folder, not per file
-                                                                // or run.
-                                                                if (SoftwareAs == "MS Exchange - Free Demo" && noEmailIndex > 30)
+                                                                // Any edition but the full one migrates at most 30
+                                                                // items per folder. The cap applies per folder, not
+                                                                // per file or run.
+                                                                if (SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368) && noEmailIndex > 30)
                                                                 {
                                                                     break;
                                                                 }
@@ -1398,12 +1399,11 @@ namespace braroNix
 
                                                                     if (mapimessage != null)
                                                                     {
-                                                                        // On the EWS path every converted item goes through
-                                                                        // createInMailBoaloxOnPremise4 as a MIME message,
-                                                                        // whatever its class.
+                                                                        // On the EWS path appointments and plain mail go
+                                                                        // through createInMailBoaloxOnPremise4 as MIME messages.
                                                                         if (destination_exchange_client_ews != null)
                                                                         {
-                                                                            if (mapimessage != null)
+                                                                            if (mapimessage.MessageClass == "IPM.Appointment")
                                                                             {
                                                                                 if (targetExchageFolder != null)
                                                                                 {
@@ -1421,7 +1421,7 @@ namespace braroNix
                                                                                         {
                                                                                             mfolder = CombinePath(errorLocation, "Contacts");
                                                                                         }
-                                                                                        if (destination_exchange_client_ews != null)
+                                                                                        if (contactFolder == null && destination_exchange_client_ews != null)
                                                                                         {
                                                                                             contactFolder = CreateDestinationfolder360(mfolder, "IPM.Contact");
                                                                                         }
@@ -1446,9 +1446,9 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (taskFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Calendar");
+                                                                                            mfolder = CombinePath(errorLocation, "Tasks");
                                                                                         }
-                                                                                        if (destination_exchange_client_ews != null)
+                                                                                        if (taskFolder == null && destination_exchange_client_ews != null)
                                                                                         {
                                                                                             taskFolder = CreateDestinationfolder360(mfolder, "IPM.Task");
                                                                                         }
@@ -1466,16 +1466,16 @@ namespace braroNix
 
                                                                                     }
                                                                                 }
-                                                                                else if (mapimessage.MessageClass == "IPM.Note")
+                                                                                else if (mapimessage.MessageClass == "IPM.StickyNote")
                                                                                 {
                                                                                     try
                                                                                     {
                                                                                         string mfolder = "";
                                                                                         if (notesFolder == null)
                                                                                         {
-                                                                                            mfolder = System.IO.Path.Combine(errorLocation, "Tasks");
+                                                                                            mfolder = CombinePath(errorLocation, "Notes");
                                                                                         }
-                                                                                        if (destination_exchange_client_ews != null)
+                                                                                        if (notesFolder == null && destination_exchange_client_ews != null)
                                                                                         {
                                                                                             notesFolder = CreateDestinationfolder360(mfolder, "IPM.Note");
                                                                                         }
@@ -1535,9 +1535,7 @@ namespace braroNix
 
                                                                                     if (contactFolder_tbl != null)
                                                                                     {
-                                                                                        // Contact items go to createOutlookAppointment,
-                                                                                        // which casts to MapiCalendar.
-                                                                                        createOutlookAppointment(contactFolder_tbl, mapimessage);
+                                                                                        createOutlookContact(contactFolder_tbl, (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem());
                                                                                     }
                                                                                 }
                                                                                 catch
@@ -1570,7 +1568,7 @@ namespace braroNix
 
                                                                                 }
                                                                             }
-                                                                            else if (mapimessage.MessageClass == "IPM.Note")
+                                                                            else if (mapimessage.MessageClass == "IPM.StickyNote")
                                                                             {
                                                                                 try
                                                                                 {
@@ -1765,7 +1763,7 @@ namespace braroNix
             {
                 isFolder = false;
                 isSubFolder = false;
-                string[] paths = folderPath.Split(new string[] { "::", "/" }, StringSplitOptions.None);
+                string[] paths = folderPath.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
                 // This item class remap happens before the folder walk and decides the class of
                 // every folder created below.
@@ -1792,11 +1790,11 @@ namespace braroNix
 
                 // These flags only control whether contactFolder or calandarFolder are overwritten
                 // during the walk.
-                if (folderPath.ToLower().Contains("Outlook.Appointment.MP3"))
+                if (folderPath.ToLower().Contains("outlook.appointment.mp3"))
                 {
                     isFolder = true;
                 }
-                else if (folderPath.ToLower().Contains("Outlook.Task"))
+                else if (folderPath.ToLower().Contains("outlook.task"))
                 {
                     isSubFolder = true;
                 }
@@ -1870,19 +1868,19 @@ namespace braroNix
                                     }
                                     else if (path == "Draft")
                                     {
-                                        custom_iTem_class = "IPM.StickyNote";
+                                        custom_iTem_class = "IPM.Note";
                                     }
                                     else if (path == "Tasks")
                                     {
-                                        custom_iTem_class = "IPM.Note";
+                                        custom_iTem_class = "IPM.Task";
                                     }
                                     else if (path == "Calendar")
                                     {
-                                        custom_iTem_class = "IPM.Task";
+                                        custom_iTem_class = "IPM.Appointment";
                                     }
                                     else
                                     {
-                                        custom_iTem_class = "IPM.Appointment";
+                                        custom_iTem_class = "IPM.Note";
                                     }
                                 }
 
@@ -2114,8 +2112,7 @@ namespace braroNix
                     string title = mitem.ProfessionalInfo.Title;
                     if (!string.IsNullOrEmpty(title))
                     {
-                        // A non-empty job title replaces the surname set above.
-                        cnt.Surname = title;
+                        cnt.JobTitle = title;
                     }
 
                     string ass = mitem.ProfessionalInfo.Assistant;
@@ -2163,9 +2160,7 @@ namespace braroNix
                     string hccountry = mitem.PhysicalAddresses.HomeAddress.CountryCode;
                     if (!string.IsNullOrEmpty(hccountry))
                     {
-                        // The country code is appended straight after the country name with no
-                        // separator. For example, "Canada" and "CA" give "CanadaCA".
-                        homeaddress.CountryOrRegion += hccountry;
+
                     }
                     string hpcountry = mitem.PhysicalAddresses.HomeAddress.PostalCode;
                     if (!string.IsNullOrEmpty(hpcountry))

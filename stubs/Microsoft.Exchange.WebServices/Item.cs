@@ -187,6 +187,7 @@ namespace Microsoft.Exchange.WebServices.Data
         public string Manager { get => Get(); set => Set(value); }
         public string OfficeLocation { get => Get(); set => Set(value); }
         public string Profession { get => Get(); set => Set(value); }
+        public string JobTitle { get => Get(); set => Set(value); }
         public string AssistantName { get => Get(); set => Set(value); }
         public string BusinessHomePage { get => Get(); set => Set(value); }
         public string SpouseName { get => Get(); set => Set(value); }
