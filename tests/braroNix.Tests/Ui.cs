@@ -15,8 +15,9 @@ namespace braroNix.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly string SampleDb = System.IO.Path.GetFullPath(System.IO.Path.Combine(
-            System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location), "../../../../data/sample.nsf"));
+        public static readonly string SampleDb = System.IO.Path.GetFullPath(System.IO.Path.Combine(SourceFolder(), "../data/sample.nsf"));
+
+        private static string SourceFolder([System.Runtime.CompilerServices.CallerFilePath] string path = "") => System.IO.Path.GetDirectoryName(path);
 
         /// <summary>Runs body on a new STA thread with a message loop available.</summary>
         public static void Run(Action body)
@@ -29,7 +30,7 @@ namespace braroNix.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3)))
+            if (!thread.Join(TimeSpan.FromSeconds(90)))
             {
                 throw new TimeoutException("UI thread hangs");
             }
