@@ -19,18 +19,42 @@ namespace braroNix.Tests
 
         private static string SourceFolder([System.Runtime.CompilerServices.CallerFilePath] string path = "") => System.IO.Path.GetDirectoryName(path);
 
-        /// <summary>Runs body on a new STA thread with a message loop available.</summary>
+        private static readonly Control marshal = StartUiThread();
+
+        /// <summary>
+        /// One UI thread for every test, as the program has: WinForms under Mono hands background
+        /// workers' completion to the thread that first made a control.
+        /// </summary>
+        private static Control StartUiThread()
+        {
+            Control control = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return control;
+        }
+
+        /// <summary>Runs body on the UI thread and waits for it.</summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            marshal.BeginInvoke((MethodInvoker)(() =>
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(90)))
+                finally { done.Set(); }
+            }));
+            if (!done.WaitOne(TimeSpan.FromSeconds(90)))
             {
                 throw new TimeoutException("UI thread hangs");
             }
