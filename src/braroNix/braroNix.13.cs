@@ -177,7 +177,11 @@ namespace braroNix
 
         private void mnuAboutLogging_Click(object sender, EventArgs e)
         {
-            new dbyVKsuJDpWNFsLNlW.TtJ0NI70WfA5YsktEX().ShowDialog(this);
+            dbyVKsuJDpWNFsLNlW.TtJ0NI70WfA5YsktEX about = new dbyVKsuJDpWNFsLNlW.TtJ0NI70WfA5YsktEX();
+            about.SetProduct(eVmNdWSgnk);
+            about.SetLicense(op5NbWsinf);
+            about.SetStatusText(ih8NiC383X);
+            about.ShowDialog(this);
         }
 
         private void tbScan_Click(object sender, EventArgs e)

@@ -294,7 +294,7 @@ namespace braroNix
                                             // folder lands.
                                             string text14 = EDBTempPath + num.ToString();
                                             Directory.CreateDirectory(text14);
-                                            string text15 = text14 + "\\" + Path.GetFileName(text13);
+                                            string text15 = Path.Combine(text14, Path.GetFileName(text13));
                                             // Trailing separators are trimmed so this matches what
                                             // Path.GetDirectoryName returns on the next line,
                                             // which never ends in a separator.

@@ -1,22 +1,35 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Paravit;
 using Xunit;
 
 namespace braroNix.Tests
 {
     public class MainWindowTests
     {
-        /// <summary>Starts the window, closes the evaluation dialog, opens the sample database through File > Open.</summary>
-        internal static braroNix OpenSample()
+        /// <summary>Starts the window and closes the evaluation dialog.</summary>
+        internal static braroNix Start()
         {
             var main = new braroNix();
             bool evaluationShown = false;
             Ui.WhenShown<EvaluationsDlg>(d => { evaluationShown = true; d.Close(); });
             main.Show();
             Ui.Until(() => evaluationShown);
+            return main;
+        }
+
+        /// <summary>Starts the window and opens the sample database through File > Open.</summary>
+        internal static braroNix OpenSample(bool defaultFolders = true, string server = null)
+        {
+            var main = Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
                 d.sourceFileListData.Add(new sourceFileList { FilePath = Ui.SampleDb, FileName = "sample" });
+                Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked = defaultFolders;
+                Ui.Get<CheckBox>(d, "chkDominoServer").Checked = server != null;
+                Ui.Get<TextBox>(d, "txtDominoServer").Text = server ?? "";
                 Ui.Get<Button>(d, "btnOK").PerformClick();
             });
             Ui.Click(main, "mnuFileOpen");
@@ -24,21 +37,29 @@ namespace braroNix.Tests
             return main;
         }
 
-        [Fact]
-        public void OpenShowsTheDatabaseFoldersAsTree()
+        internal static TreeNode Node(braroNix main, string pathEnd)
         {
-            Ui.Run(() =>
+            return All(Ui.Get<TreeView>(main, "tvwTree").Nodes).First(n => n.FullPath.EndsWith(pathEnd));
+        }
+
+        internal static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
             {
-                var main = OpenSample();
-                TreeView tree = Ui.Get<TreeView>(main, "tvwTree");
-                Assert.Single(tree.Nodes);
-                var names = new System.Collections.Generic.List<string>();
-                void Walk(TreeNodeCollection nodes) { foreach (TreeNode n in nodes) { names.Add(n.FullPath); Walk(n.Nodes); } }
-                Walk(tree.Nodes);
-                System.Console.WriteLine(string.Join("\n", names));
-                Assert.Contains(names, n => n.EndsWith("2024"));
-                main.Close();
-            });
+                yield return node;
+                foreach (TreeNode child in All(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>Selects a folder in the tree, as a click does, and waits for its rows.</summary>
+        internal static FastObjectListView Browse(braroNix main, string folder)
+        {
+            Ui.Get<TreeView>(main, "tvwTree").SelectedNode = Node(main, folder);
+            Ui.Until(() => !Application.OpenForms.OfType<ProgressWindow>().Any());
+            return Ui.Get<FastObjectListView>(main, "ovlMail");
         }
 
         [Fact]
@@ -46,14 +67,157 @@ namespace braroNix.Tests
         {
             Ui.Run(() =>
             {
-                var main = new braroNix();
-                bool evaluationShown = false;
-                Ui.WhenShown<EvaluationsDlg>(d => { evaluationShown = true; d.Close(); });
-                main.Show();
-                Ui.Until(() => evaluationShown);
+                var main = Start();
                 Assert.Equal("#550", Ui.Get(main, "ih8NiC383X"));
                 Assert.True(Ui.Get<ToolStripItem>(main, "zrANvS8gn6").Enabled);
+                Assert.True(Ui.Get<ToolStripItem>(main, "mMtNGRX6ns").Enabled);
                 main.Close();
+            });
+        }
+
+        [Fact]
+        public void OpenShowsTheFoldersAndTakesTheDialogsChoices()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample();
+                Assert.Single(Ui.Get<TreeView>(main, "tvwTree").Nodes);
+                Assert.NotNull(Node(main, "Projects\\2024"));
+                Assert.DoesNotContain(All(Ui.Get<TreeView>(main, "tvwTree").Nodes), n => n.Text == "Internal contacts");
+                main.Close();
+
+                main = OpenSample(defaultFolders: false, server: "domino01");
+                Assert.Equal("domino01", main.DominoServer);
+                Assert.NotNull(Node(main, "Internal contacts"));
+                Assert.EndsWith("galnoRo\\", Ui.Get<string>(main, "EDBTempPath"));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CancelInTheOpenDialogLoadsNothing()
+        {
+            Ui.Run(() =>
+            {
+                var main = Start();
+                Ui.WhenShown<BrowseLoadDialog>(d =>
+                {
+                    d.sourceFileListData.Add(new sourceFileList { FilePath = Ui.SampleDb, FileName = "sample" });
+                    Ui.Get<Button>(d, "btnCancel").PerformClick();
+                });
+                Ui.Click(main, "mnuFileOpen");
+                Assert.Empty(Ui.Get<TreeView>(main, "tvwTree").Nodes);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void ScanFindsNotesDatabasesInFolders()
+        {
+            Ui.Run(() =>
+            {
+                string root = Path.Combine(Path.GetTempPath(), "scan-" + Path.GetRandomFileName());
+                Directory.CreateDirectory(Path.Combine(root, "mail", "archive"));
+                File.Copy(Ui.SampleDb, Path.Combine(root, "mail", "anna.nsf"));
+                File.WriteAllText(Path.Combine(root, "mail", "readme.txt"), "NSF is not this");
+                var main = Start();
+                TreeNode top = Ui.Get<TreeView>(main, "tvwTree").Nodes.Add(root);
+                Ui.Call(main, "PopulateTreeView2", root, top);
+                TreeNode mail = top.Nodes.Cast<TreeNode>().Single();
+                Assert.EndsWith("mail", mail.Text);
+                Assert.Equal(2, mail.Nodes.Count);
+                Assert.Equal(14, mail.Nodes.Cast<TreeNode>().First(n => n.Text == "anna.nsf").ImageIndex);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void BrowsingAFolderListsItsMessagesAndPreviewShowsOne()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample();
+                var list = Browse(main, "(Sent)");
+                Assert.Equal(1, list.GetItemCount());
+                var header = (clsMessageHeader)((OLVListItem)list.Items[0]).RowObject;
+                Assert.Equal("Meeting notes Nordlicht", header.szSubject);
+                list.Items[0].Selected = true;
+                Ui.Until(() => Ui.Get<ListView>(main, "lvwAttachment").Items.Count == 1);
+                Assert.Equal("Meeting notes Nordlicht", Ui.Get<TextBox>(main, "lblTitle").Text);
+                Assert.Contains("Anna Berg", Ui.Get<TextBox>(main, "txtGroup").Text);
+                Assert.Equal("notes.txt", Ui.Get<ListView>(main, "lvwAttachment").Items[0].Text);
+                Assert.True(File.Exists(Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "notes.txt")));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CheckingAFolderChecksItsWholeSubtree()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample();
+                TreeNode projects = Node(main, "Projects");
+                projects.Checked = false;
+                Assert.False(Node(main, "Projects\\2024").Checked);
+                projects.Checked = true;
+                Assert.True(Node(main, "Projects\\2024").Checked);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void StartListsTheSelectedViewAndExtractsItsAttachments()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample();
+                var list = Browse(main, "(Sent)");
+                bool alertShown = false;
+                Ui.WhenShown<AlertForm>(a => alertShown = true);
+                Ui.Click(main, "tbStart");
+                Ui.Until(() => alertShown && !Application.OpenForms.OfType<AlertForm>().Any());
+                var row = (MailLinkList)((OLVListItem)list.Items.Cast<ListViewItem>().Single()).RowObject;
+                Assert.Equal("ATT", row.szATTSTAT);
+                Assert.True(File.Exists(row.List_Attachment.Single().filepath));
+                list.Items[0].Selected = true;
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void ActivationRefusesAKey()
+        {
+            Ui.Run(() =>
+            {
+                var main = Start();
+                var messages = Ui.CatchMessages();
+                Ui.WhenShown<ActivateSoftware>(d =>
+                {
+                    Ui.Get<TextBox>(d, "txtKey").Text = "ABCD-EFGH-IJKL-MNOP";
+                    Ui.Get<Button>(d, "btnActivate").PerformClick();
+                    Ui.Until(() => messages.Count > 0);
+                    d.Close();
+                });
+                Ui.Click(main, "mnuServiceUserLizenz");
+                Assert.Single(messages);
+                Assert.Equal("#550", Ui.Get(main, "ih8NiC383X"));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AboutBoxAndExit()
+        {
+            Ui.Run(() =>
+            {
+                var main = Start();
+                bool aboutShown = false;
+                Ui.WhenShown("TtJ0NI70WfA5YsktEX", d => { aboutShown = true; d.Close(); });
+                Ui.Click(main, "mnuAboutLogging");
+                Assert.True(aboutShown);
+                Ui.Click(main, "mnuFileExit");
+                Ui.Until(() => !main.Visible);
             });
         }
     }

@@ -34,7 +34,11 @@ namespace braroNix.Tests
                 control = new Control();
                 control.CreateControl();
                 ready.Set();
-                Application.Run();
+                // File > Exit ends every message loop; the next test needs one again.
+                while (true)
+                {
+                    Application.Run();
+                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -65,12 +69,15 @@ namespace braroNix.Tests
         }
 
         /// <summary>Once a visible form of type T is open (a modal dialog too), drive runs on it.</summary>
-        public static void WhenShown<T>(Action<T> drive) where T : Form
+        public static void WhenShown<T>(Action<T> drive) where T : Form => WhenShown(typeof(T).Name, f => drive((T)f));
+
+        /// <summary>The same for a form type the tests cannot name (an internal one).</summary>
+        public static void WhenShown(string typeName, Action<Form> drive)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == typeName);
                 if (form != null)
                 {
                     timer.Stop();
