@@ -1670,9 +1670,7 @@ namespace tWfWPiYCt77dsjvXtW
                     {
                         szBody = getStringNobject(m_objDoc.GetItemValue("Subj"));                    
                     }
-                    // The "int" check is case-sensitive here, unlike the other setting checks,
-                    // which lower-case the string first.
-                    if (GetRestoreInetFrom().IndexOf("int") != -1)
+                    if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
                     {
                         listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));
                         // In contact mode, the sender comes from the first of NickName, FirstName
@@ -1783,7 +1781,7 @@ namespace tWfWPiYCt77dsjvXtW
                         amessage = Aspose.Email.MailMessage.Load(filename);
                         if (amessage != null)
                         {
-                            if (GetRestoreInetFrom().IndexOf("int") != -1)
+                            if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
                             {
                                 string szText = "";
                                 foreach (NItems item in listItems)
@@ -1972,7 +1970,7 @@ namespace tWfWPiYCt77dsjvXtW
                         }
                         // The type chosen here is for the list column only. The returned message
                         // class is always IPM.Post.
-                        if (GetRestoreInetFrom().IndexOf("int") != -1)
+                        if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
                         {
                             mObject.szTYPE = "IPM.Contact";
                             listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));

@@ -1,6 +1,7 @@
 // The NSF -> MAPI converter's other names: each caller's name and setters, forwarding to the one
 // body, NSFMessageConverter. The folder-path setter is SetRestoreInetfrom (its value picks the item
-// type by words a folder path holds).
+// type by words a folder path holds). The converter reads its CN->SMTP list only under SetRemoveCN,
+// so handing over a list turns that on (the callers' flag before it means something else).
 using System.Collections.Generic;
 using Aspose.Email.Mapi;
 using Domino;
@@ -40,7 +41,7 @@ namespace braroNix
         public void setTempPath(string folder) { SetTempFolder(folder); }
         public void setFolderPath(string path) { SetRestoreInetfrom(path); }
         public void setRemoveDuplicateMails(bool value) { SetRemoveCN(value); }
-        public void setNSFFullPath(List<NSSMTPCN> list) { SetListCNToSMTP(list); }
+        public void setNSFFullPath(List<NSSMTPCN> list) { SetListCNToSMTP(list); if (list != null) SetRemoveCN(true); }
         public MapiMessage getMailMessage(NotesViewEntry entry) { return convertMapiMessage(entry); }
     }
 
@@ -52,7 +53,7 @@ namespace braroNix
         public void SetTempPath(string folder) { SetTempFolder(folder); }
         public void setFolderPath(string path) { SetRestoreInetfrom(path); }
         public void Mailboxdata(bool value) { SetRemoveCN(value); }
-        public void NetSMTPPath(List<NSSMTPCN> list) { SetListCNToSMTP(list); }
+        public void NetSMTPPath(List<NSSMTPCN> list) { SetListCNToSMTP(list); if (list != null) SetRemoveCN(true); }
         public MapiMessage ConvertRoot_Items(NotesViewEntry entry) { return convertMapiMessage(entry); }
     }
 }

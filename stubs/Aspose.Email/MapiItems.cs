@@ -268,6 +268,8 @@ namespace Aspose.Email.Mapi
 
     public class MapiCalendar : MapiMessageItemBase
     {
+        static readonly DateTime None = new DateTime(4501, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
         public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
         public string Location { get; set; }
@@ -281,7 +283,9 @@ namespace Aspose.Email.Mapi
 
         internal Appointment ToMsg(Sender sender, string subject)
         {
-            var ap = new Appointment(sender, subject ?? "") { Location = Location, MeetingStart = StartDate.ToUniversalTime(), MeetingEnd = EndDate.ToUniversalTime() };
+            // An unset end is the start (and the other way round); with neither, Outlook's "none" date.
+            DateTime start = StartDate != default(DateTime) ? StartDate : EndDate != default(DateTime) ? EndDate : None;
+            var ap = new Appointment(sender, subject ?? "") { Location = Location, MeetingStart = start.ToUniversalTime(), MeetingEnd = (EndDate != default(DateTime) ? EndDate : start).ToUniversalTime() };
             foreach (var r in Attendees.AppointmentRecipients) MapiMessage.AddRecipient(ap.Recipients, r);
             return ap;
         }
@@ -293,8 +297,8 @@ namespace Aspose.Email.Mapi
             if (ap != null)
             {
                 c.Location = ap.Location;
-                if (ap.Start.HasValue) c.StartDate = ap.Start.Value.LocalDateTime;
-                if (ap.End.HasValue) c.EndDate = ap.End.Value.LocalDateTime;
+                if (ap.Start.HasValue && ap.Start.Value.Year < None.Year) c.StartDate = ap.Start.Value.LocalDateTime;
+                if (ap.End.HasValue && ap.End.Value.Year < None.Year) c.EndDate = ap.End.Value.LocalDateTime;
             }
             c.Attendees.AppointmentRecipients.AddRange(recipients);
             return c;

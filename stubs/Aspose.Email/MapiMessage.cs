@@ -188,6 +188,7 @@ namespace Aspose.Email.Mapi
                 var ms = new MemoryStream();
                 if (e is Contact ce) ce.Save(ms); else if (e is Appointment ae) ae.Save(ms); else if (e is MsgKit.Task te) te.Save(ms); else e.Save(ms);
                 if (Flags != 0) SetFlags(ms, (int)Flags);
+                if (Item == null && !string.IsNullOrEmpty(MessageClass) && MessageClass != "IPM.Note") SetClass(ms, MessageClass);
                 ms.WriteTo(stream);
             }
         }
@@ -211,6 +212,24 @@ namespace Aspose.Email.Mapi
             }
         }
 
+        // MsgKit's e-mail is always IPM.Note: the class (PR_MESSAGE_CLASS_W, 001A001F) is written into its
+        // string stream and its size (bytes + 2 for the terminator) into the property entry.
+        static void SetClass(MemoryStream ms, string cls)
+        {
+            var text = System.Text.Encoding.Unicode.GetBytes(cls);
+            using (var root = OpenMcdf.RootStorage.Open(ms, OpenMcdf.StorageModeFlags.LeaveOpen))
+            {
+                using (var cs = root.OpenStream("__substg1.0_001A001F")) { cs.SetLength(0); cs.Write(text, 0, text.Length); }
+                using (var ps = root.OpenStream("__properties_version1.0"))
+                {
+                    var buf = new byte[ps.Length];
+                    ps.Read(buf, 0, buf.Length);
+                    for (int i = 32; i + 16 <= buf.Length; i += 16)
+                        if (BitConverter.ToUInt32(buf, i) == 0x001A001F) { ps.Position = i + 8; ps.Write(BitConverter.GetBytes(text.Length + 2), 0, 4); }
+                }
+            }
+        }
+
         internal static void AddRecipient(Recipients list, MapiRecipient r)
         {
             if (r.RecipientType == MapiRecipientType.MAPI_CC) list.AddCc(r.EmailAddress ?? "", r.DisplayName ?? "");
@@ -228,7 +247,7 @@ namespace Aspose.Email.Mapi
             var m = new MapiMessage
             {
                 Subject = s.Subject, Body = s.BodyText?.TrimEnd('\r', '\n'), BodyHtml = s.BodyHtml, BodyRtf = s.BodyRtf,
-                SenderName = s.Sender?.DisplayName, SenderEmailAddress = s.Sender?.Email,
+                SenderName = s.Sender?.DisplayName, SenderEmailAddress = string.IsNullOrEmpty(s.Sender?.Email) ? s.GetMapiProperty("0C1F") as string : s.Sender.Email,
                 MessageClass = s.GetMapiProperty("001A") as string ?? "IPM.Note",
                 InternetMessageId = s.GetMapiProperty("1035") as string,
                 DeliveryTime = s.ReceivedOn?.LocalDateTime ?? default(DateTime),
@@ -239,7 +258,7 @@ namespace Aspose.Email.Mapi
             {
                 var type = r.Type == MsgReader.Outlook.RecipientType.Cc ? MapiRecipientType.MAPI_CC
                     : r.Type == MsgReader.Outlook.RecipientType.Bcc ? MapiRecipientType.MAPI_BCC : MapiRecipientType.MAPI_TO;
-                m.Recipients.Add(r.Email, r.DisplayName, type);
+                m.Recipients.Add(r.Email, r.GetMapiProperty("3001") as string ?? r.DisplayName, type);
             }
             foreach (var o in s.Attachments)
                 if (o is MsgStorage.Attachment a && a.Data != null) m.Attachments.Add(a.FileName, a.Data);
