@@ -173,10 +173,9 @@ namespace braroNix.Tests
             {
                 var main = OpenSample();
                 var list = Browse(main, "(Sent)");
-                bool alertShown = false;
-                Ui.WhenShown<AlertForm>(a => alertShown = true);
                 Ui.Click(main, "tbStart");
-                Ui.Until(() => alertShown && !Application.OpenForms.OfType<AlertForm>().Any());
+                Assert.NotNull(Ui.Get<AlertForm>(main, "SqFRCx9LJ0"));
+                Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
                 var row = (MailLinkList)((OLVListItem)list.Items.Cast<ListViewItem>().Single()).RowObject;
                 Assert.Equal("ATT", row.szATTSTAT);
                 Assert.True(File.Exists(row.List_Attachment.Single().filepath));
