@@ -185,7 +185,7 @@ namespace braroNix.Tests
         }
 
         [Fact]
-        public void ActivationRefusesAKey()
+        public void LicenceDialogsRefuseAKeyAndShowTheEvaluationEdition()
         {
             Ui.Run(() =>
             {
@@ -201,6 +201,10 @@ namespace braroNix.Tests
                 Ui.Click(main, "mnuServiceUserLizenz");
                 Assert.Single(messages);
                 Assert.Equal("#550", Ui.Get(main, "ih8NiC383X"));
+                string edition = null;
+                Ui.WhenShown<ReviewForm>(d => { edition = d.SoftwareAs; d.Close(); });
+                Ui.Click(main, "mnuServiceCheck");
+                Assert.Equal("#550", edition);
                 main.Close();
             });
         }

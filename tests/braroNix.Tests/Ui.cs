@@ -150,21 +150,26 @@ namespace braroNix.Tests
         /// <summary>Clicks a designer-wired menu item or tool button, as a user would.</summary>
         public static void Click(object owner, string item) => Get<ToolStripItem>(owner, item).PerformClick();
 
-        /// <summary>Closes every message box that opens and records its text.</summary>
+        private static System.Collections.Generic.List<string> messages;
+
+        /// <summary>From now on closes every message box that opens and records its text in the list returned.</summary>
         public static System.Collections.Generic.List<string> CatchMessages()
         {
-            var texts = new System.Collections.Generic.List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            if (messages == null)
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
                 {
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + Get(box, "msgbox_text"));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return texts;
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + Get(box, "msgbox_text"));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+            }
+            messages = new System.Collections.Generic.List<string>();
+            return messages;
         }
     }
 }
