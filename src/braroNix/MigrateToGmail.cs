@@ -116,6 +116,7 @@ namespace braroNix
 
         private void ProcessFile(object sender, DoWorkEventArgs e)
         {
+            stopMigration = false;
             UpdateUI(delegate
             {
                 PSTFilelist.Enabled = false;
@@ -123,7 +124,6 @@ namespace braroNix
                 lnkSmtpMapping.Enabled = false;
                 btnBrowse.Text = "Stop";
             });
-            stopMigration = false;
             bool evaluation = SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368);
             foreach (sourceFileList currentFile in sourceFileListData)
             {
