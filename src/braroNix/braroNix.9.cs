@@ -173,7 +173,6 @@ namespace braroNix
 					string text9 = mapiContact.PhysicalAddresses.HomeAddress.Address;
 					if (!string.IsNullOrEmpty(text9))
 					{
-						text9 = text9.Replace((string)null, "");
 						if (!string.IsNullOrEmpty(text9))
 						{
 							text8 = text8 + "Home Address: " + text9 + "<br>";
@@ -217,7 +216,6 @@ namespace braroNix
 					string value = mapiContact.PhysicalAddresses.WorkAddress.Address;
 					if (!string.IsNullOrEmpty(value))
 					{
-						value = value.Replace((string)null, "");
 						if (!string.IsNullOrEmpty(value))
 						{
 							text8 = text8 + "Work Address: " + value + "<br>";
@@ -261,7 +259,6 @@ namespace braroNix
 					string value2 = mapiContact.PhysicalAddresses.OtherAddress.Address;
 					if (!string.IsNullOrEmpty(value2))
 					{
-						value2 = value2.Replace((string)null, "");
 						if (!string.IsNullOrEmpty(value2))
 						{
 							text8 = text8 + "Other Address: " + value2 + "<br>";

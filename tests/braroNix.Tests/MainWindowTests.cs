@@ -152,6 +152,23 @@ namespace braroNix.Tests
         }
 
         [Fact]
+        public void PreviewShowsContactsCalendarEntriesAndToDosAsASummary()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample(defaultFolders: false);
+                string summary = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "INFO_010101.txt");
+                foreach (var view in new[] { ("Internal contacts", "Company: Partner GmbH"), ("Calendar", "Location: Room 3"), ("Robot tasks", "Due Date: ") })
+                {
+                    File.Delete(summary);
+                    Browse(main, view.Item1).Items[0].Selected = true;
+                    Ui.Until(() => File.Exists(summary) && File.ReadAllText(summary).Contains(view.Item2));
+                }
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void CheckingAFolderChecksItsWholeSubtree()
         {
             Ui.Run(() =>
