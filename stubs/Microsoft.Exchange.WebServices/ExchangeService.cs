@@ -1,9 +1,10 @@
 // Stand-in for the EWS Managed API's ExchangeService and its connection types
 // (Microsoft.Exchange.WebServices.Data / .Autodiscover; Exchange and Office 365 cannot be had here, and
 // the library is not served). The "server" is a folder tree on this machine: Url.LocalPath is the root
-// and the signed-in account's mailbox; another mailbox (ImpersonatedUserId or a FolderId naming a
-// mailbox) is the subdirectory named by its SMTP address, which must exist (as a mailbox must on
-// Exchange). Credentials are kept but checked against nothing: the tree has no accounts.
+// and the signed-in account's mailbox (named by no address or by the credentials' user name); another
+// mailbox (ImpersonatedUserId or a FolderId naming a mailbox) is the subdirectory named by its SMTP
+// address, which must exist (as a mailbox must on Exchange). Every mailbox reached holds its Inbox, as
+// on Exchange. Credentials are kept but checked against nothing: the tree has no accounts.
 using System;
 using System.IO;
 using System.Linq;
@@ -89,11 +90,17 @@ namespace Microsoft.Exchange.WebServices.Data
                 throw new ServiceResponseException("The mailbox folder " + root + " cannot be reached.");
             if (string.IsNullOrEmpty(mailbox) && ImpersonatedUserId != null)
                 mailbox = ImpersonatedUserId.Id;
-            if (string.IsNullOrEmpty(mailbox))
-                return root;
-            string dir = Directory.GetDirectories(root).FirstOrDefault(d => string.Equals(Path.GetFileName(d), mailbox.Trim(), StringComparison.OrdinalIgnoreCase));
+            string own = ((Credentials as WebCredentials)?.Credentials as NetworkCredential)?.UserName;
+            string dir = string.IsNullOrEmpty(mailbox) || string.Equals(mailbox.Trim(), own, StringComparison.OrdinalIgnoreCase) ? root
+                : Directory.GetDirectories(root).FirstOrDefault(d => string.Equals(Path.GetFileName(d), mailbox.Trim(), StringComparison.OrdinalIgnoreCase));
             if (dir == null)
                 throw new ServiceResponseException("No mailbox exists for " + mailbox + ".");
+            string inbox = Path.Combine(dir, WellKnownFolderName.Inbox.ToString());
+            if (!Directory.Exists(inbox))
+            {
+                Directory.CreateDirectory(inbox);
+                Folder.WriteInfo(inbox, WellKnownFolderName.Inbox.ToString(), "IPF.Note");
+            }
             return dir;
         }
 

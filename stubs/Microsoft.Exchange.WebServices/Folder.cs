@@ -3,7 +3,7 @@
 // ExchangeService.cs); its DisplayName and FolderClass are kept in the side file ".folder" in it
 // (key=value lines), the directory's name being the DisplayName made safe for a file name. A folder's
 // UniqueId is its directory path. MsgFolderRoot is the mailbox directory; Inbox is its "Inbox"
-// subdirectory, made on first use as every mailbox has one.
+// subdirectory (every mailbox has one: see ExchangeService.MailboxPath).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,15 +35,7 @@ namespace Microsoft.Exchange.WebServices.Data
                 return UniqueId;
             }
             string root = service.MailboxPath(Mailbox);
-            if (FolderName == WellKnownFolderName.MsgFolderRoot)
-                return root;
-            string dir = Path.Combine(root, FolderName.ToString());
-            if (!Directory.Exists(dir))
-            {
-                Directory.CreateDirectory(dir);
-                Folder.WriteInfo(dir, FolderName.ToString(), "IPF.Note");
-            }
-            return dir;
+            return FolderName == WellKnownFolderName.MsgFolderRoot ? root : Path.Combine(root, FolderName.ToString());
         }
     }
 
