@@ -187,5 +187,35 @@ namespace braroNix.Tests
             Assert.True(stayedOpen);
             Assert.Contains(messages, t => t.Contains("Please select a mapping"));
         }
+    
+
+        /// <summary>MailBoxOnly reaches the converter's Notes-name rule: a name given an address through the CN->SMTP link is written with it.</summary>
+        [Fact]
+        public void MailBoxOnlyWritesTheSmtpAddressOfANotesName()
+        {
+            string box = NewBox();
+            Ui.Run(() => Migrate(box, m =>
+            {
+                Ui.WhenShown<SMTPConfigration>(c =>
+                {
+                    var names = Ui.Get<Paravit.FastObjectListView>(c, "lvwNames");
+                    names.Items.Cast<Paravit.OLVListItem>().Single(i => ((NSSMTPCN)i.RowObject).cn_address == "CN=Anna Berg/O=Acme").Selected = true;
+                    Ui.WhenShown<SMTPCNMapping>(e =>
+                    {
+                        Ui.Get<TextBox>(e, "txtSmtpAddress").Text = "anna.berg@acme.example";
+                        Ui.Get<Button>(e, "btnOk").PerformClick();
+                    });
+                    Ui.Get<Button>(c, "btnEdit").PerformClick();
+                    Ui.Get<Button>(c, "btnClose").PerformClick();
+                });
+                LinkLabel link = Ui.Get<LinkLabel>(m, "migration_wrok_all_folders");
+                Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                Ui.Get<CheckBox>(m, "migrationWork_mail_only").Checked = true;
+                Start(m);
+                Ui.Until(() => Ui.Get<Button>(m, "cmdProcess").Text == "Completed");
+            }));
+            string sent = File.ReadAllText(Directory.GetFiles(Path.Combine(box, "sample/($Sent)"), "*.eml").Single());
+            Assert.Contains("From: Anna Berg <anna.berg@acme.example>", sent);
+        }
     }
 }
