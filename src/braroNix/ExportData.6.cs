@@ -1069,6 +1069,8 @@ namespace braroNix
                         this.btn_cancel.Enabled = true;
                         ((Control)this.cmd_save_location_path).Enabled = true;
                         this.btn_export.Enabled = true;
+                        // Mono cannot shell-open a folder (xdg-open is never run), so only on Windows.
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                         System.Diagnostics.Process.Start(exportLocationPath);
                         this.lbl_Read_Mail.Text = "Finished..";
                     }));
@@ -1082,6 +1084,7 @@ namespace braroNix
                     this.btn_cancel.Enabled = true;
                     ((Control)this.cmd_save_location_path).Enabled = true;
                     this.btn_export.Enabled = true;
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                     System.Diagnostics.Process.Start(exportLocationPath);
                     this.lbl_Read_Mail.Text = "Finished..";
                 }

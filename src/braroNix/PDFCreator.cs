@@ -224,7 +224,8 @@ namespace braroNix
                 using (Process p = Process.Start(new ProcessStartInfo()
                 {
                     FileName = util,
-                    Arguments = "\"" + file + "\" \"" + FileName + "\"",
+                    // The temp folder's backslash path is mapped for the tool as Mono maps it for the program.
+                    Arguments = "\"" + file.Replace('\\', Path.DirectorySeparatorChar) + "\" \"" + FileName + "\"",
                     UseShellExecute = false,
                     CreateNoWindow = true,
                     WindowStyle = ProcessWindowStyle.Hidden
