@@ -40,9 +40,9 @@ namespace braroNix.Tests
         static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
 
         /// <summary>File > Export, the format chosen, the output folder set as the browse button's handler sets it, Start; waits for the end.</summary>
-        static string Export(braroNix main, string format, string output = null, Action<ExportData> setup = null)
+        static string Export(braroNix main, string format, Action<ExportData> setup = null)
         {
-            output = output ?? NewFolder();
+            string output = NewFolder();
             Ui.WhenShown<ExportData>(d =>
             {
                 Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == format).PerformClick();
@@ -77,7 +77,7 @@ namespace braroNix.Tests
                 Assert.Subset(new HashSet<string>(folders), new HashSet<string> { @"\($Inbox)", @"\Projects\2024", @"\Calendar", @"\Internal contacts", @"\Robot tasks" });
                 System.IO.Compression.ZipFile.ExtractToDirectory(store, output);
                 Assert.Equal(new[] { "Nordlicht: budget 2024", "Meeting notes Nordlicht" }.OrderBy(s => s),
-                    Directory.GetFiles(Path.Combine(output, "Projects", "2024"), "*.msg").Select(f => new MsgReader.Outlook.Storage.Message(f).Subject).OrderBy(s => s));
+                    Directory.GetFiles(Path.Combine(output, "Projects", "2024"), "*.msg").Select(f => { using (var m = new MsgReader.Outlook.Storage.Message(f)) return m.Subject; }).OrderBy(s => s));
                 Assert.Equal(8, Directory.GetFiles(Path.Combine(output, "($All)"), "*.msg").Length);
             });
         }
@@ -206,7 +206,7 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = Open(Ui.SampleDb);
-                string output = Export(main, "eml", null, d =>
+                string output = Export(main, "eml", d =>
                 {
                     Ui.Get<CheckBox>(d, "VBjPzcnPpQ").Checked = true;
                     Ui.WhenShown<SMTPConfigration>(c =>
