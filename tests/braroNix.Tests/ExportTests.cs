@@ -12,14 +12,13 @@ namespace braroNix.Tests
     /// <summary>File > Export on the main window: each output format from the sample database.</summary>
     public class ExportTests
     {
-        /// <summary>The message boxes answered (with OK) since the last Open: one catcher for the class, as each one's timer lives on.</summary>
+        /// <summary>The message boxes answered (with OK) since the last Open.</summary>
         static List<string> shown;
 
         /// <summary>Opens the database with its user views shown and checks all its folders.</summary>
         static braroNix Open(string db)
         {
-            shown = shown ?? Ui.CatchMessages();
-            shown.Clear();
+            shown = Ui.CatchMessages();
             var main = new braroNix();
             bool evaluation = false;
             Ui.WhenShown<EvaluationsDlg>(d => { evaluation = true; d.Close(); });

@@ -34,20 +34,14 @@ namespace braroNix.Tests
             });
         }
 
+        private static System.Collections.Generic.List<string> messages;
+
+        private static System.Collections.Generic.List<string> CatchMessages() => messages = Ui.CatchMessages();
+
         /// <summary>
         /// Opens the sample with its user views shown (default-folders box unchecked), checks the whole
         /// database, signs in as jdoe@example.com on the folder tree box, and drives the migration window.
         /// </summary>
-        // One catcher for the class: a catcher's timer lives on with the shared UI thread.
-        private static System.Collections.Generic.List<string> messages;
-
-        private static System.Collections.Generic.List<string> CatchMessages()
-        {
-            messages = messages ?? Ui.CatchMessages();
-            messages.Clear();
-            return messages;
-        }
-
         private static void Migrate(string box, Action<MigrateToOffice365> drive)
         {
             var main = StartMain();
