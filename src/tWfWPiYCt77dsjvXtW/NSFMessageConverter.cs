@@ -884,9 +884,8 @@ namespace tWfWPiYCt77dsjvXtW
                 fcontent = fcontent.Replace("ż", "&zdot;");
                 fcontent = fcontent.Replace("ß", "&szlig;");
                 fcontent = fcontent.Replace("£", "&pound;");
-                // Spaces and newlines first become &nbsp;. The last two rules then turn every
-                // &nbsp; into a line break, which includes the entities produced here.
-                fcontent = fcontent.Replace(" ", "&nbsp;");
+                // Newlines first become &nbsp;. The last two rules then turn every
+                // &nbsp; into a line break.
                 fcontent = fcontent.Replace("\n", "&nbsp;");
                 fcontent = fcontent.Replace("¡", "&iexcl;");
                 fcontent = fcontent.Replace("¢", "&cent;");
@@ -1883,7 +1882,7 @@ namespace tWfWPiYCt77dsjvXtW
                                 {
                                     if (nsfBody.HTMLBody != null)
                                     {
-                                        amessage.HtmlBody = replaceHTTPContentinString(nsfBody.HTMLBody);
+                                        amessage.HtmlBody = nsfBody.HTMLBody;
                                     }
                                 }
                                 else if (!string.IsNullOrEmpty(nsfBody.TextBody))

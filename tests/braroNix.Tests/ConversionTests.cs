@@ -78,6 +78,16 @@ namespace braroNix.Tests
         }
 
         [Fact]
+        public void BodiesKeepTheirSpacesParagraphsAndHtmlMarkup()
+        {
+            List<MapiMessage> inbox = Export("($Inbox)");
+            string text = inbox.Single(m => m.Subject == "Quarterly report").Body;
+            Assert.Contains("the figures for the first quarter are in the shared folder.", text);
+            Assert.DoesNotContain("Hi Anna,the", text);
+            Assert.Contains("<p>lunch on <b>Friday</b> at 12:30", inbox.Single(m => m.Subject == "Team lunch on Friday").BodyHtml);
+        }
+
+        [Fact]
         public void ContactBecomesIpmContactWithItsFields()
         {
             MapiMessage m = Export("Internal contacts").Single();
