@@ -315,6 +315,7 @@ namespace braroNix
                     MessageBox.Show(Lng.Get(85406), TmX5wwS6W3);
                 }
                 wc5P1s4ZrM.ClearObjects();
+                fnupdatectrom();
                 var BGWExtract = new BackgroundWorker();
                 BGWExtract.DoWork += new DoWorkEventHandler(CallExportMethod);
                 BGWExtract.RunWorkerAsync();

@@ -264,7 +264,7 @@ namespace braroNix
             EventHandler[] handlers = { this.FormatWithOptions_CheckedChanged, this.FormatOption2_CheckedChanged, this.FormatOption3_CheckedChanged, this.FormatOption4_CheckedChanged, this.FormatOption5_CheckedChanged, this.FormatOption6_CheckedChanged, this.FormatOption7_CheckedChanged, this.FormatOption8_CheckedChanged, this.FormatOption9_CheckedChanged, this.FormatOption10_CheckedChanged };
             for (int i = 0; i < formats.Length; i++)
             {
-                formats[i].AutoSize = true;
+                formats[i].Size = new Size(86, 20);
                 formats[i].Location = new Point(10 + (i % 2) * 90, 20 + (i / 2) * 24);
                 formats[i].Name = i == 0 ? "FormatWithOptions" : "FormatOption" + (i + 1);
                 formats[i].Text = captions[i];
