@@ -564,10 +564,9 @@ namespace braroNix
                                                                         {
                                                                             try
                                                                             {
-                                                                                // saved_message_count is set before the save, so a
-                                                                                // failing save is still counted.
-                                                                                status.saved_message_count = i;
+                                                                                // Only a PDF that was made is counted.
                                                                                 objCreatePDF.CreatePDFFromHTMLFile(mapiMessage, filePath);
+                                                                                status.saved_message_count++;
                                                                             }
                                                                             catch
                                                                             {

@@ -117,7 +117,7 @@ namespace braroNix
                         prepend(text, file);
                     }
                 }
-                catch { }
+                catch { throw; }
 
                 string util = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "wkhtmltopdf.exe");
                 using (Process p = Process.Start(new ProcessStartInfo()
@@ -135,6 +135,8 @@ namespace braroNix
             }
             catch (Exception)
             {
+                // The caller learns of the failure: no PDF was made.
+                throw;
             }
         }
 
@@ -218,9 +220,9 @@ namespace braroNix
                         prepend(text, file);
                     }
                 }
-                catch { }
+                catch { throw; }
 
-                string util = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");
+                string util = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wkhtmltopdf.exe");
                 using (Process p = Process.Start(new ProcessStartInfo()
                 {
                     FileName = util,
@@ -236,6 +238,8 @@ namespace braroNix
             }
             catch (Exception)
             {
+                // The caller learns of the failure: no PDF was made.
+                throw;
             }
         }
     }

@@ -138,13 +138,19 @@ namespace braroNix.Tests
         }
 
         [Fact]
-        public void PdfHoldsTheSubject()
+        public void PdfHoldsTheSubjectFromAnyWorkingFolder()
         {
             Ui.Run(() =>
             {
                 var main = Open(Ui.SampleDb);
-                string output = Export(main, "pdf");
+                // Started from another working folder; the log counts the PDFs made.
+                string cwd = Directory.GetCurrentDirectory();
+                Directory.SetCurrentDirectory(NewFolder());
+                var rows = new List<savingLogProgress>();
+                string output = Export(main, "pdf", d => d.FormClosing += (s, e) => rows.AddRange(Ui.Get<Paravit.FastObjectListView>(d, "olv_export_response").Objects.Cast<savingLogProgress>()));
+                Directory.SetCurrentDirectory(cwd);
                 main.Close();
+                Assert.Equal(Directory.GetFiles(output, "*.pdf", SearchOption.AllDirectories).Length, rows.Sum(r => r.saved_message_count));
                 var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + Sample(output, "($Inbox)", "1.pdf") + "\" -")
                 {
                     UseShellExecute = false,
