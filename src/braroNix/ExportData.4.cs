@@ -43,23 +43,15 @@ namespace braroNix
                 PSTFileName_new = yyM5gEpaOd;
             }
 
-            // A file that exists but cannot be opened is deleted and recreated, so its previous
-            // contents are lost.
+            // A file that exists but cannot be opened is left as it is; the error reaches the
+            // caller.
             if (!File.Exists(PSTFileName1))
             {
                 pJe5RlBUZk = PersonalStorage.Create(PSTFileName1, 0);
             }
             else
             {
-                try
-                {
-                    pJe5RlBUZk = PersonalStorage.FromFile(PSTFileName1, true);
-                }
-                catch
-                {
-                    File.Delete(PSTFileName1);
-                    pJe5RlBUZk = PersonalStorage.Create(PSTFileName1, 0);
-                }
+                pJe5RlBUZk = PersonalStorage.FromFile(PSTFileName1, true);
             }
 
             // Standard folders are created only when a display name is set; if one already exists
