@@ -448,13 +448,14 @@ namespace braroNix
                                                 {
                                                     // The target directory is built from the export
                                                     // location, the NSF name and the converted folder
-                                                    // path. Every double backslash is then collapsed
-                                                    // to one.
+                                                    // path. Every double backslash after the first
+                                                    // character is then collapsed to one, so a share's
+                                                    // leading \\ stays.
                                                     string pasteEMlFile = xMailresolver(exportLocationPath, filename);
                                                     pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
-                                                    while (pasteEMlFile.Contains(@"\\"))
+                                                    while (pasteEMlFile.IndexOf(@"\\", 1) > 0)
                                                     {
-                                                        pasteEMlFile = pasteEMlFile.Replace(@"\\", @"\");
+                                                        pasteEMlFile = pasteEMlFile.Substring(0, 1) + pasteEMlFile.Substring(1).Replace(@"\\", @"\");
                                                     }
 
 
@@ -876,9 +877,9 @@ namespace braroNix
                                                 {
                                                     string outputPath = xMailresolver(exportLocationPath, filename);
                                                     outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
-                                                    while (outputPath.Contains(@"\\"))
+                                                    while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
-                                                        outputPath = outputPath.Replace(@"\\", @"\");
+                                                        outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
                                                     }
                                                     // The ".pstpth" marker, when present in the built
                                                     // path, is replaced so MBOX output goes to a
