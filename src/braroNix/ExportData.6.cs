@@ -335,11 +335,6 @@ namespace braroNix
                                                                     }
                                                                 }
 
-                                                                // saved_message_count is set before the message is
-                                                                // read, so it counts attempts, including messages
-                                                                // that fail or are skipped.
-                                                                status.saved_message_count = i;
-
                                                                 if (isStopped)
                                                                 {
                                                                     break;
@@ -365,6 +360,7 @@ namespace braroNix
                                                                         // such as a duplicate or an unreadable entry, is
                                                                         // skipped silently but still counts toward i.
                                                                         currentPSTFolder.AddMessage(mapiMessage);
+                                                                        status.saved_message_count++;
 
                                                                         if (this.lbl_Progress_Percent.InvokeRequired)
                                                                         {
