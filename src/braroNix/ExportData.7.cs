@@ -79,9 +79,10 @@ namespace braroNix
                     _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                     foreach (MapiAttachment attachment in _messageEML.Attachments)
                     {
-                        // Each saved attachment file is named from the current time, not from the
-                        // attachment's own name. The original name is kept in an attribute below.
-                        string timeStamp = DateTime.Now.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86148));
+                        // Each saved attachment file is named from the current time and a new GUID,
+                        // so attachments saved within one clock tick do not share a file. The
+                        // attachment's own name is kept in an attribute below.
+                        string timeStamp = DateTime.Now.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86148)) + Guid.NewGuid().ToString("N");
                         string attachmentFile = _AttachmentFolder + BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(400) + timeStamp;
                         // The bytes go to disk before the size is read, because the size comes
                         // from the saved file rather than from the byte array.
@@ -120,9 +121,8 @@ namespace braroNix
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86796));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                // This is an exact comparison. Any other flag set alongside the read flag makes
-                // the message count as unread here.
-                if (_messageEML.Flags == MapiMessageFlags.MSGFLAG_READ)
+                // The read flag is tested on its own, whatever other flags are set alongside it.
+                if ((_messageEML.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
@@ -228,9 +228,9 @@ namespace braroNix
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87422));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                // This uses the same exact-match read test as the earlier read element, so the two
-                // always agree.
-                if (_messageEML.Flags == MapiMessageFlags.MSGFLAG_READ)
+                // This uses the same read test as the earlier read element, so the two always
+                // agree.
+                if ((_messageEML.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
