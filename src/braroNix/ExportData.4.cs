@@ -285,6 +285,7 @@ namespace braroNix
                     this.BENPV7EklP.Text = vFd59fmLje;
                 }
             }
+            fbd.Dispose();
         }
 
         /// <summary>
@@ -745,9 +746,7 @@ namespace braroNix
                                         MailboxAddress Address = ((MailboxAddress)ToList[j]);
                                         if (Address != null)
                                         {
-                                            // To addresses are passed without FixAccentsEmail,
-                                            // unlike the other recipient types.
-                                            message.Recipients.Add(Address.EmailAddress, FixAccentsEmail(Address.DisplayName), MapiRecipientType.MAPI_TO);
+                                            message.Recipients.Add(FixAccentsEmail(Address.EmailAddress), FixAccentsEmail(Address.DisplayName), MapiRecipientType.MAPI_TO);
                                         }
                                     }
                                     catch (Exception)
@@ -864,12 +863,12 @@ namespace braroNix
                             int len1 = mimeMessage.MimeEntities.Length;
                             if (len1 > 0)
                             {
-                                // Each entity with data overwrites the body, so the last one with
-                                // data wins.
+                                // Each entity with data that is no attachment overwrites the body,
+                                // so the last one wins; attachments stay attachments.
                                 for (int eq = 0; eq < len1; eq++)
                                 {
                                     MimeEntity me1 = mimeMessage.MimeEntities[eq];
-                                    if (me1.Data != null)
+                                    if (me1.Data != null && me1.ContentDisposition != ContentDisposition_enum.Attachment)
                                     {
                                         byteData = me1.Data;
                                         message.SetBodyContent(ReadStreamToEnd(byteData), BodyContentType.Rtf);

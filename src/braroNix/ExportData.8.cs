@@ -112,6 +112,7 @@ namespace braroNix
 
             };
             sMTPConfigration.ShowDialog();
+            sMTPConfigration.Dispose();
 
         }
         private void chkUploadSMTP_CheckedChanged(object sender, EventArgs e)

@@ -160,7 +160,7 @@ namespace braroNix
         {
             try
             {
-                byte[] c = System.Text.Encoding.Default.GetBytes(text);
+                byte[] c = System.Text.Encoding.UTF8.GetBytes(text);
                 int l = c.Length;
 
                 byte[] org = System.IO.File.ReadAllBytes(file);
