@@ -335,11 +335,6 @@ namespace braroNix
                                                                     }
                                                                 }
 
-                                                                // saved_message_count is set before the message is
-                                                                // read, so it counts attempts, including messages
-                                                                // that fail or are skipped.
-                                                                status.saved_message_count = i;
-
                                                                 if (isStopped)
                                                                 {
                                                                     break;
@@ -365,6 +360,7 @@ namespace braroNix
                                                                         // such as a duplicate or an unreadable entry, is
                                                                         // skipped silently but still counts toward i.
                                                                         currentPSTFolder.AddMessage(mapiMessage);
+                                                                        status.saved_message_count++;
 
                                                                         if (this.lbl_Progress_Percent.InvokeRequired)
                                                                         {
@@ -448,13 +444,14 @@ namespace braroNix
                                                 {
                                                     // The target directory is built from the export
                                                     // location, the NSF name and the converted folder
-                                                    // path. Every double backslash is then collapsed
-                                                    // to one.
+                                                    // path. Every double backslash after the first
+                                                    // character is then collapsed to one, so a share's
+                                                    // leading \\ stays.
                                                     string pasteEMlFile = xMailresolver(exportLocationPath, filename);
                                                     pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
-                                                    while (pasteEMlFile.Contains(@"\\"))
+                                                    while (pasteEMlFile.IndexOf(@"\\", 1) > 0)
                                                     {
-                                                        pasteEMlFile = pasteEMlFile.Replace(@"\\", @"\");
+                                                        pasteEMlFile = pasteEMlFile.Substring(0, 1) + pasteEMlFile.Substring(1).Replace(@"\\", @"\");
                                                     }
 
 
@@ -564,10 +561,9 @@ namespace braroNix
                                                                         {
                                                                             try
                                                                             {
-                                                                                // saved_message_count is set before the save, so a
-                                                                                // failing save is still counted.
-                                                                                status.saved_message_count = i;
+                                                                                // Only a PDF that was made is counted.
                                                                                 objCreatePDF.CreatePDFFromHTMLFile(mapiMessage, filePath);
+                                                                                status.saved_message_count++;
                                                                             }
                                                                             catch
                                                                             {
@@ -877,9 +873,9 @@ namespace braroNix
                                                 {
                                                     string outputPath = xMailresolver(exportLocationPath, filename);
                                                     outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
-                                                    while (outputPath.Contains(@"\\"))
+                                                    while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
-                                                        outputPath = outputPath.Replace(@"\\", @"\");
+                                                        outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
                                                     }
                                                     // The ".pstpth" marker, when present in the built
                                                     // path, is replaced so MBOX output goes to a
