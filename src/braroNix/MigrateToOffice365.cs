@@ -2699,7 +2699,8 @@ namespace braroNix
 
         /// <summary>
         /// The worker is created on each start and never cancelled. Stopping relies only on the
-        /// stopMigration flag.
+        /// stopMigration flag. The button is disabled at once, so a second click starts no second
+        /// worker; the worker enables it again when it finishes.
         /// </summary>
         private void StartMigration(object sender, EventArgs e)
         {
@@ -2707,6 +2708,7 @@ namespace braroNix
             {
                 if (cmdProcess.Text == "Start Migration")
                 {
+                    cmdProcess.Enabled = false;
                     BackgroundWorker bworker = new BackgroundWorker();
                     bworker.DoWork += new DoWorkEventHandler(ProcessFile);
                     bworker.RunWorkerAsync();

@@ -126,6 +126,8 @@ namespace braroNix.Tests
                     Ui.Get<Button>(d, "btnClose").PerformClick();
                 });
                 Assert.Equal("anna@example.com", Row(m).Mailbox);
+                // A second click before the run has begun starts no second run.
+                Start(m);
                 Start(m);
                 Ui.Until(() => Ui.Get<Button>(m, "cmdProcess").Text == "Completed");
                 Assert.Equal("Completed", Row(m).Status);
