@@ -1274,14 +1274,14 @@ namespace braroNix
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
-                                            // "\\Mail\\Inbox". Then "\\Calendar", "\\Task" and
-                                            // "\\Contacts" are removed from it wherever they
-                                            // appear.
+                                            // "\\Mail\\Inbox". Then the segments "\\Calendar",
+                                            // "\\Task" and "\\Contacts" are removed from it
+                                            // wherever they appear whole, so "\\Tasks" stays.
                                             string errorLocation = cfl.FullPath;
                                             errorLocation = errorLocation.Replace(currentFile.FilePath, "");
-                                            errorLocation = errorLocation.Replace(@"\Calendar", "");
-                                            errorLocation = errorLocation.Replace(@"\Task", "");
-                                            errorLocation = errorLocation.Replace(@"\Contacts", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Calendar(?=\\|$)", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Task(?=\\|$)", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Contacts(?=\\|$)", "");
 
                                             // When the stripping leaves nothing, such as for the
                                             // database root itself, the folder is skipped.
@@ -1290,10 +1290,11 @@ namespace braroNix
                                                 // The destination path starts with the database file
                                                 // name. For example, "jdoe" plus "\\Mail\\Inbox"
                                                 // gives "jdoe\\Mail\\Inbox" and then "jdoe\\Inbox".
-                                                // Each Replace removes every "\\Mail" in the string.
+                                                // Each Replace removes every whole "\\Mail" segment, so
+                                                // "\\Mailings" stays.
                                                 string destinationPath = CombinePath(sourceUserMailBoxName, errorLocation);
-                                                destinationPath = destinationPath.Replace(@"\Mail", "");
-                                                destinationPath = destinationPath.Replace(@"\Mail", "");
+                                                destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
+                                                destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 if (!string.IsNullOrEmpty(destinationPath) && stopMigration == false)
                                                 {
                                                     try

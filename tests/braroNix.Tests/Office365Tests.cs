@@ -42,12 +42,12 @@ namespace braroNix.Tests
         /// Opens the sample with its user views shown (default-folders box unchecked), checks the whole
         /// database, signs in as jdoe@example.com on the folder tree box, and drives the migration window.
         /// </summary>
-        private static void Migrate(string box, Action<MigrateToOffice365> drive)
+        private static void Migrate(string box, Action<MigrateToOffice365> drive, string db = null)
         {
             var main = StartMain();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
-                d.sourceFileListData.Add(new sourceFileList { FilePath = Ui.SampleDb, FileName = "sample" });
+                d.sourceFileListData.Add(new sourceFileList { FilePath = db ?? Ui.SampleDb, FileName = "sample" });
                 Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked = false;
                 Ui.Get<Button>(d, "btnOK").PerformClick();
             });
@@ -145,6 +145,22 @@ namespace braroNix.Tests
             var inbox = log.Single(r => r.folder_path == "($Inbox)");
             Assert.Equal(new[] { 2, 2 }, new[] { inbox.loaded_message_count, inbox.saved_message_count });
             Assert.Equal(8, log.Single(r => r.folder_path == "($All)").saved_message_count);
+        }
+
+        /// <summary>Folders whose names begin with Mail or Task keep their names in the mailbox.</summary>
+        [Fact]
+        public void FolderNamesKeepTheirMailAndTaskWords()
+        {
+            string box = NewBox();
+            string db = Path.Combine(NewBox(), "sample.nsf");
+            File.WriteAllText(db, File.ReadAllText(Ui.SampleDb).Replace("'Projects'", "'Mailings'").Replace(@"'Projects\2024'", @"'Mailings\Tasks'"));
+            Ui.Run(() => Migrate(box, m =>
+            {
+                Start(m);
+                Ui.Until(() => Ui.Get<Button>(m, "cmdProcess").Text == "Completed");
+            }, db));
+            Assert.Single(Directory.GetFiles(Path.Combine(box, "sample/Mailings"), "*.eml"));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(box, "sample/Mailings/Tasks"), "*.eml").Length);
         }
 
         [Fact]
