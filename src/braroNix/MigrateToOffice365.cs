@@ -1607,10 +1607,10 @@ namespace braroNix
                                                                             }
                                                                         }
 
-                                                                        // The saved count is the loop index, not a count of
-                                                                        // successful uploads. Items that fail inside the
-                                                                        // per-class catches still advance it.
-                                                                        savingLog.saved_message_count = noEmailIndex;
+                                                                        // The saved count goes up once per item that gets
+                                                                        // here. A message whose upload fails does not, but
+                                                                        // items that fail inside the per-class catches do.
+                                                                        savingLog.saved_message_count++;
 
                                                                         if (pstFileListingsInfo.InvokeRequired)
                                                                         {
@@ -2009,13 +2009,16 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
                 emailobject = null;
             }
             catch (Exception excp)
             {
+                // The failure is shown, then handed on so the caller does not count the item.
                 System.Windows.Forms.MessageBox.Show(excp.Message);
+                throw;
             }
         }
 
