@@ -1371,7 +1371,7 @@ namespace braroNix
                                                             }
                                                             else if (destination_exchange_client != null)
                                                             {
-                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, defaultusername);
+                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, sourcefilePath);
                                                             }
 
                                                             // Runs from 1 through noEmails inclusive (Notes counts
@@ -1531,7 +1531,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, defaultusername);
+                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, sourcefilePath);
                                                                                     }
 
                                                                                     if (contactFolder_tbl != null)
@@ -1556,7 +1556,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, defaultusername);
+                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, sourcefilePath);
                                                                                     }
 
                                                                                     if (taskFolder_tbl != null)
@@ -1581,7 +1581,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, defaultusername);
+                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, sourcefilePath);
                                                                                     }
 
                                                                                     if (notesFolder_tbl != null)
