@@ -364,8 +364,8 @@ namespace braroNix
                         return false;
                     }
 
-                    // Errors from listing subfolders reach the outer catch and return false
-                    // without a message.
+                    // Errors from listing subfolders reach the outer catch, which shows them and
+                    // returns false.
                     Aspose.Email.Clients.Exchange.ExchangeFolderInfoCollection subFolders = this.destination_exchange_client.ListSubFolders(folderInfo);
                     if (subFolders != null && subFolders.Count() > 0)
                     {
@@ -373,9 +373,9 @@ namespace braroNix
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             }
             return return_val;
