@@ -1437,7 +1437,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else if (mapimessage.MessageClass == "IPM.Task")
@@ -1464,7 +1464,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else if (mapimessage.MessageClass == "IPM.StickyNote")
@@ -1491,7 +1491,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else
@@ -1608,8 +1608,7 @@ namespace braroNix
                                                                         }
 
                                                                         // The saved count goes up once per item that gets
-                                                                        // here. A message whose upload fails does not, but
-                                                                        // items that fail inside the per-class catches do.
+                                                                        // here. An item whose upload fails does not.
                                                                         savingLog.saved_message_count++;
 
                                                                         if (pstFileListingsInfo.InvokeRequired)
@@ -2489,18 +2488,20 @@ namespace braroNix
                 try
                 {
                     // One save creates the contact with every field gathered above. An error here
-                    // is only logged.
+                    // is logged and handed on, so the caller does not count the contact.
                     cnt.Save(fid);
 
                 }
                 catch (Exception excp)
                 {
                     Console.WriteLine(excp.Message);
+                    throw;
                 }
             }
             catch (Exception excp)
             {
                 Console.WriteLine(excp.Message);
+                throw;
             }
         }
 
@@ -2586,12 +2587,12 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -2692,12 +2693,12 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
