@@ -1274,14 +1274,14 @@ namespace braroNix
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
-                                            // "\\Mail\\Inbox". Then "\\Calendar", "\\Task" and
-                                            // "\\Contacts" are removed from it wherever they
-                                            // appear.
+                                            // "\\Mail\\Inbox". Then the segments "\\Calendar",
+                                            // "\\Task" and "\\Contacts" are removed from it
+                                            // wherever they appear whole, so "\\Tasks" stays.
                                             string errorLocation = cfl.FullPath;
                                             errorLocation = errorLocation.Replace(currentFile.FilePath, "");
-                                            errorLocation = errorLocation.Replace(@"\Calendar", "");
-                                            errorLocation = errorLocation.Replace(@"\Task", "");
-                                            errorLocation = errorLocation.Replace(@"\Contacts", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Calendar(?=\\|$)", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Task(?=\\|$)", "");
+                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Contacts(?=\\|$)", "");
 
                                             // When the stripping leaves nothing, such as for the
                                             // database root itself, the folder is skipped.
@@ -1290,10 +1290,11 @@ namespace braroNix
                                                 // The destination path starts with the database file
                                                 // name. For example, "jdoe" plus "\\Mail\\Inbox"
                                                 // gives "jdoe\\Mail\\Inbox" and then "jdoe\\Inbox".
-                                                // Each Replace removes every "\\Mail" in the string.
+                                                // Each Replace removes every whole "\\Mail" segment, so
+                                                // "\\Mailings" stays.
                                                 string destinationPath = CombinePath(sourceUserMailBoxName, errorLocation);
-                                                destinationPath = destinationPath.Replace(@"\Mail", "");
-                                                destinationPath = destinationPath.Replace(@"\Mail", "");
+                                                destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
+                                                destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 if (!string.IsNullOrEmpty(destinationPath) && stopMigration == false)
                                                 {
                                                     try
@@ -1370,7 +1371,7 @@ namespace braroNix
                                                             }
                                                             else if (destination_exchange_client != null)
                                                             {
-                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, defaultusername);
+                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, sourcefilePath);
                                                             }
 
                                                             // Runs from 1 through noEmails inclusive (Notes counts
@@ -1436,7 +1437,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else if (mapimessage.MessageClass == "IPM.Task")
@@ -1463,7 +1464,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else if (mapimessage.MessageClass == "IPM.StickyNote")
@@ -1490,7 +1491,7 @@ namespace braroNix
                                                                                     }
                                                                                     catch
                                                                                     {
-
+                                                                                        throw;
                                                                                     }
                                                                                 }
                                                                                 else
@@ -1530,7 +1531,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, defaultusername);
+                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, sourcefilePath);
                                                                                     }
 
                                                                                     if (contactFolder_tbl != null)
@@ -1555,7 +1556,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, defaultusername);
+                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, sourcefilePath);
                                                                                     }
 
                                                                                     if (taskFolder_tbl != null)
@@ -1580,7 +1581,7 @@ namespace braroNix
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, defaultusername);
+                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, sourcefilePath);
                                                                                     }
 
                                                                                     if (notesFolder_tbl != null)
@@ -1606,10 +1607,9 @@ namespace braroNix
                                                                             }
                                                                         }
 
-                                                                        // The saved count is the loop index, not a count of
-                                                                        // successful uploads. Items that fail inside the
-                                                                        // per-class catches still advance it.
-                                                                        savingLog.saved_message_count = noEmailIndex;
+                                                                        // The saved count goes up once per item that gets
+                                                                        // here. An item whose upload fails does not.
+                                                                        savingLog.saved_message_count++;
 
                                                                         if (pstFileListingsInfo.InvokeRequired)
                                                                         {
@@ -2008,13 +2008,16 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
                 emailobject = null;
             }
             catch (Exception excp)
             {
+                // The failure is shown, then handed on so the caller does not count the item.
                 System.Windows.Forms.MessageBox.Show(excp.Message);
+                throw;
             }
         }
 
@@ -2485,18 +2488,20 @@ namespace braroNix
                 try
                 {
                     // One save creates the contact with every field gathered above. An error here
-                    // is only logged.
+                    // is logged and handed on, so the caller does not count the contact.
                     cnt.Save(fid);
 
                 }
                 catch (Exception excp)
                 {
                     Console.WriteLine(excp.Message);
+                    throw;
                 }
             }
             catch (Exception excp)
             {
                 Console.WriteLine(excp.Message);
+                throw;
             }
         }
 
@@ -2582,12 +2587,12 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -2688,18 +2693,19 @@ namespace braroNix
                 }
                 catch (Exception)
                 {
-
+                    throw;
                 }
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
         /// <summary>
         /// The worker is created on each start and never cancelled. Stopping relies only on the
-        /// stopMigration flag.
+        /// stopMigration flag. The button is disabled at once, so a second click starts no second
+        /// worker; the worker enables it again when it finishes.
         /// </summary>
         private void StartMigration(object sender, EventArgs e)
         {
@@ -2707,6 +2713,7 @@ namespace braroNix
             {
                 if (cmdProcess.Text == "Start Migration")
                 {
+                    cmdProcess.Enabled = false;
                     BackgroundWorker bworker = new BackgroundWorker();
                     bworker.DoWork += new DoWorkEventHandler(ProcessFile);
                     bworker.RunWorkerAsync();
