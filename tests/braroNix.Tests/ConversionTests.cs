@@ -88,6 +88,16 @@ namespace braroNix.Tests
         }
 
         [Fact]
+        public void ProgressWindowTakesCallsBeforeItLoads()
+        {
+            // A worker may call SetText before ShowDialog has made the window: nothing reaches the worker.
+            ProgressWindow pw = null;
+            Ui.Run(() => pw = new ProgressWindow());
+            System.Threading.Tasks.Task.Run(() => pw.SetText("Loading")).Wait();
+            Ui.Run(() => pw.Dispose());
+        }
+
+        [Fact]
         public void ContactBecomesIpmContactWithItsFields()
         {
             MapiMessage m = Export("Internal contacts").Single();
