@@ -517,23 +517,22 @@ namespace tWfWPiYCt77dsjvXtW
                                 Domino.NotesMIMEEntity childEntity = objMIMEentity.GetFirstChildEntity();
                                 while (childEntity != null)
                                 {
-                                    // Parts labelled quoted-printable are still passed through the
-                                    // base64 decoder here, so any change to the decoding must keep
-                                    // both branches in step.
+                                    // ContentAsText is already decoded, so quoted-printable parts
+                                    // are taken as they are, like the other parts below.
                                     if (childEntity.Encoding.ToString() == "quoted-printable")
                                     {
                                         if (childEntity.ContentSubType.ToLower().ToString() == "html")
                                         {
                                             if (childEntity.ContentAsText != null)
                                             {
-                                                nsfBody.HTMLBody = nsfBody.HTMLBody + base64tostring(childEntity.ContentAsText);
+                                                nsfBody.HTMLBody = nsfBody.HTMLBody + childEntity.ContentAsText;
                                             }
                                         }
                                         else if (childEntity.ContentSubType.ToLower().ToString() == "plain")
                                         {
                                             if (childEntity.ContentAsText != null)
                                             {
-                                                nsfBody.TextBody = nsfBody.TextBody + base64tostring(childEntity.ContentAsText);
+                                                nsfBody.TextBody = nsfBody.TextBody + childEntity.ContentAsText;
                                             }
                                         }
                                     }
@@ -584,14 +583,14 @@ namespace tWfWPiYCt77dsjvXtW
                                     {
                                         if (objMIMEentity.ContentAsText != null)
                                         {
-                                            nsfBody.HTMLBody = nsfBody.HTMLBody + base64tostring(objMIMEentity.ContentAsText);
+                                            nsfBody.HTMLBody = nsfBody.HTMLBody + objMIMEentity.ContentAsText;
                                         }
                                     }
                                     else if (objMIMEentity.ContentSubType.ToLower().ToString() == "plain")
                                     {
                                         if (objMIMEentity.ContentAsText != null)
                                         {
-                                            nsfBody.TextBody = nsfBody.TextBody + base64tostring(objMIMEentity.ContentAsText);
+                                            nsfBody.TextBody = nsfBody.TextBody + objMIMEentity.ContentAsText;
                                         }
                                     }
                                 }
@@ -716,13 +715,15 @@ namespace tWfWPiYCt77dsjvXtW
                 fcontent = fcontent.Replace("http://", "");
                 fcontent = fcontent.Replace("https://", "");
                 fcontent = fcontent.Replace("#", "");
-                // The comment-marker rule must run before the bare "<" rule; otherwise its "<"
-                // would already have been rewritten and it would never match.
-                fcontent = fcontent.Replace("<--", "</br>");
-                fcontent = fcontent.Replace("<", "</br>");
+                // The comment-marker rules must run before the bare bracket rules; otherwise their
+                // brackets would already have been rewritten and they would never match. Each
+                // becomes &nbsp;, which the last two rules turn into a line break, so no bracket
+                // rule rewrites a break tag.
+                fcontent = fcontent.Replace("<--", "&nbsp;");
+                fcontent = fcontent.Replace("-->", "&nbsp;");
+                fcontent = fcontent.Replace("<", "&nbsp;");
                 fcontent = fcontent.Replace("'", "’");
-                fcontent = fcontent.Replace(">", "</br>");
-                fcontent = fcontent.Replace("-->", "</br>");
+                fcontent = fcontent.Replace(">", "&nbsp;");
                 fcontent = fcontent.Replace("~", "~");
                 fcontent = fcontent.Replace("À", "&Agrave;");
                 fcontent = fcontent.Replace("à", "&agrave;");
@@ -1729,8 +1730,11 @@ namespace tWfWPiYCt77dsjvXtW
                     catch { }
                     convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringNobject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
                 }
-                // This line reads m_objDoc outside the null check above, so a view entry without a
-                // document throws here.
+                else
+                {
+                    // A view entry without a document, such as a category row, gives no message.
+                    return null;
+                }
                 if (m_objDoc.HasEmbedded)
                 {
                     Object[] objItems = (Object[])m_objDoc.Items;
@@ -1773,8 +1777,8 @@ namespace tWfWPiYCt77dsjvXtW
                         }
                     }
                     
-                    // If header writing failed, no EML exists. amessage then stays null and the
-                    // date copy at the end throws.
+                    // If header writing failed, no EML exists, amessage stays null and no message
+                    // is returned.
                     if (File.Exists(filename))
                     {
                         amessage = Aspose.Email.MailMessage.Load(filename);
@@ -1919,6 +1923,11 @@ namespace tWfWPiYCt77dsjvXtW
                                 }
                             }
                         }
+                    }
+                    // No EML, or a contact that could not be built, gives no message.
+                    if (amessage == null || mapMessage == null)
+                    {
+                        return null;
                     }
                     // The dates come from the loaded EML. For contact, task and appointment
                     // results, these overwrite whatever times the builders set.

@@ -44,14 +44,14 @@ namespace braroNix.Tests
         }
 
         /// <summary>Converts every entry of a view with Domino_Link, set up as ExportData.6.cs does (duplicates box unticked).</summary>
-        static List<MapiMessage> Export(string view, List<NSSMTPCN> cnList = null)
+        static List<MapiMessage> Export(string view, List<NSSMTPCN> cnList = null, string temp = null)
         {
             sourceFileList sl = Sample.Value;
             object link = Converter("braroNix.Domino_Link");
             Ui.Call(link, "setDatabase", sl.notesDatabase);
             Ui.Call(link, "setExporter", sl.exporter);
             Ui.Call(link, "setIsExtractBodyByDXL", sl.extactBodyByDXL);
-            Ui.Call(link, "setTempPath", Temp);
+            Ui.Call(link, "setTempPath", temp ?? Temp);
             Ui.Call(link, "setFolderPath", view);
             Ui.Call(link, "setRemoveDuplicateMails", false);
             Ui.Call(link, "setNSFFullPath", cnList);
@@ -84,7 +84,15 @@ namespace braroNix.Tests
             string text = inbox.Single(m => m.Subject == "Quarterly report").Body;
             Assert.Contains("the figures for the first quarter are in the shared folder.", text);
             Assert.DoesNotContain("Hi Anna,the", text);
+            Assert.Contains("Regards, Ben </br>ben.kraus@acme.example</br>", text);
             Assert.Contains("<p>lunch on <b>Friday</b> at 12:30", inbox.Single(m => m.Subject == "Team lunch on Friday").BodyHtml);
+        }
+
+        [Fact]
+        public void EntryWithoutHeaderFileGivesNoMessage()
+        {
+            // In a temp folder that is missing no header file is written: callers skip a null message.
+            Assert.All(Export("($Inbox)", temp: Path.Combine(Temp, "missing")), Assert.Null);
         }
 
         [Fact]
