@@ -22,9 +22,7 @@ namespace TS8vSZD9i7xyDWnCZu
                     text = text.Replace('\b', ' ').Replace('\0', ' ').Replace('\t', ' ').Replace('\r', ' ').Replace('\a', ' ').Replace('\v', ' ').Replace('\x0002', ' ').Replace('/', ' ').Replace('\x0003', ' ').Replace('(', ' ').Replace(')', ' ').Replace('\x0014', ' ').Replace('\x001b', ' ').Replace('\x0010', ' ').Replace('\x0012', ' ').Replace('\x0015', ' ').Replace('\x0019', ' ').Replace('\x0004', ' ').Replace('\x0011', ' ').Replace('\x0016', ' ').Replace('\x000f', ' ').Replace('\x0019', ' ').Replace('\x000e', ' ').Replace('\x0012', ' ').Replace('\x0013', ' ');
                     if (tokens.Count > 0)
                     {
-                        // The bound is Count - 1, so the last token in the list is never replaced;
-                        // a list with one token skips the loop entirely.
-                        for (int index = 0; index < tokens.Count - 1; index++)
+                        for (int index = 0; index < tokens.Count; index++)
                         {
                             // A failing Replace (for example a null or empty token, which
                             // string.Replace rejects) is swallowed so the remaining tokens are

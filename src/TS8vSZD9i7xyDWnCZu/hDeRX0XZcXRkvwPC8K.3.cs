@@ -565,10 +565,8 @@ namespace TS8vSZD9i7xyDWnCZu
                                     }
                                 }
                                 // When both exact formats fail, date keeps its default value, the
-                                // minimum DateTime. That value is formatted here instead of
-                                // producing an empty string, so a caller can receive a
-                                // valid-looking date in year 1.
-                                DateValue = date.ToString();
+                                // minimum DateTime, and an empty string is returned instead.
+                                DateValue = date == new DateTime() ? "" : date.ToString();
                             }
                             else
                             {

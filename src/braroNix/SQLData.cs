@@ -68,12 +68,14 @@ namespace braroNix
                 if (sqlite_conn != null)
                 {
                     DataTable rs = new DataTable();
-                    SQLiteCommand cmd = sqlite_conn.CreateCommand();
-                    cmd.CommandText = SqlStr;
-                    // The reader and command here are not disposed, so the reader stays open until
-                    // collected.
-                    SQLiteDataReader reader = cmd.ExecuteReader();
-                    rs.Load(reader);
+                    using (SQLiteCommand cmd = sqlite_conn.CreateCommand())
+                    {
+                        cmd.CommandText = SqlStr;
+                        using (SQLiteDataReader reader = cmd.ExecuteReader())
+                        {
+                            rs.Load(reader);
+                        }
+                    }
                     if (rs.Rows.Count > 0)
                     {
                         count = rs.Rows.Count;
@@ -106,10 +108,9 @@ namespace braroNix
                                     zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(51602);
                     using (SQLiteCommand cmd = new SQLiteCommand(SqlStr, sqlite_conn))
                     {
-                        // ExecuteReader runs the statement even though no rows are read; any
-                        // error, including a null connection, is swallowed, so callers get no
+                        // Any error, including a null connection, is swallowed, so callers get no
                         // signal that nothing was stored.
-                        cmd.ExecuteReader();
+                        cmd.ExecuteNonQuery();
                     }
                 }
             }
@@ -147,7 +148,7 @@ namespace braroNix
                                         zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28646);
                         using (SQLiteCommand cmd = new SQLiteCommand(SqlStr, sqlite_conn))
                         {
-                            cmd.ExecuteReader();
+                            cmd.ExecuteNonQuery();
                         }
                     }
                 }
