@@ -1729,7 +1729,7 @@ namespace braroNix
                 }
             }
             // Runs even when the file list was empty or an error escaped, so the Stop button
-            // always goes back to Browse.
+            // always goes back to Browse and the button that Start disabled is enabled again.
             if (cmdProcess.InvokeRequired)
             {
                 MethodInvoker mi = delegate
@@ -1737,6 +1737,7 @@ namespace braroNix
                     btnBrowse.Text = "Browse";
                     migration_wrok_all_folders.Enabled = true;
                     PSTFilelist.Enabled = true;
+                    cmdProcess.Enabled = true;
                 };
                 cmdProcess.Invoke(mi);
             }
@@ -1745,6 +1746,7 @@ namespace braroNix
                 btnBrowse.Text = "Browse";
                 migration_wrok_all_folders.Enabled = true;
                 PSTFilelist.Enabled = true;
+                cmdProcess.Enabled = true;
             }
 
         }
