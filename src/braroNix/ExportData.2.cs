@@ -55,18 +55,21 @@ namespace braroNix
             // corner arguments of 4. If the panel is resized later, the region keeps its old shape
             // until it is set again. This runs after DGEgGCguRU, so a4yPEXyywD must already exist
             // and be sized by then.
-            // XwggEPvaTy is Gdi32, which only Windows has.
+            // XwggEPvaTy is Gdi32, which only Windows has. The Region copies the native region,
+            // whose handle is then deleted.
             if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
-            this.a4yPEXyywD.Region = System.Drawing.Region.FromHrgn(
-                                                                XwggEPvaTy(
+            {
+            System.IntPtr hRgn = XwggEPvaTy(
                                                                                   0,
                                                                                   0,
                                                                                   a4yPEXyywD.Width,
                                                                                   a4yPEXyywD.Height,
                                                                                   4,
                                                                                   4
-                                                                                 )
-                                                                        );
+                                                                                 );
+            this.a4yPEXyywD.Region = System.Drawing.Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
+            }
         }
     }
 }

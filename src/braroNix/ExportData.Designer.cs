@@ -102,6 +102,8 @@ namespace braroNix
 
         [System.Runtime.InteropServices.DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr XwggEPvaTy(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
         /// <summary>

@@ -450,6 +450,9 @@ namespace braroNix
             int nWidthEllipse, // width of ellipse
             int nHeightEllipse
         );
+
+        [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
         public string SoftwareAs
@@ -505,8 +508,13 @@ namespace braroNix
             InitializeComponent();
             // Clips the panel to a rectangle with 4-pixel rounded corners. This must run after
             // InitializeComponent, because the panel's size only exists once it has been created.
+            // The Region copies the native region, whose handle is then deleted.
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                upperViewButtonsPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4));
+            {
+                IntPtr hRgn = CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4);
+                upperViewButtonsPanel.Region = Region.FromHrgn(hRgn);
+                DeleteObject(hRgn);
+            }
         }
 
         private void MigrateToOffice365_Load(object sender, EventArgs e)
