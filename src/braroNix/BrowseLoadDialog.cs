@@ -159,15 +159,14 @@ namespace braroNix
             {
                 lvSourceFiles.AddObjects(sourceFileListData);
             }
-            // The checkbox is set to the opposite of the incoming value, while OK copies it back
-            // unchanged, so the flag's meaning differs in and out.
+            // The checkbox shows the incoming value, and OK copies it back.
             if (showpredefineFolder == false)
             {
-                chkCreateDefaultFolders.Checked = true;
+                chkCreateDefaultFolders.Checked = false;
             }
             else
             {
-                chkCreateDefaultFolders.Checked = false;
+                chkCreateDefaultFolders.Checked = true;
             }
 		}
 
@@ -292,7 +291,7 @@ namespace braroNix
 
         /// <summary>
         /// Adds .nsf files from this folder only, without subfolders; the extension test ignores
-        /// case. Any failure is written to the console and the files already added stay.
+        /// case. Any failure is shown in a message box and the files already added stay.
         /// </summary>
         private void AddFilesFromDirectory(string sDir)
         {
@@ -328,7 +327,7 @@ namespace braroNix
             }
             catch (Exception excpt)
             {
-                Console.WriteLine(excpt.Message);
+                MessageBox.Show(excpt.Message, pd.pd_title);
             }
         }
 

@@ -10,8 +10,7 @@ namespace braroNix
         private void PopulateTreeView2(string e1, TreeNode tn)
         {
             clsFolderList folder;
-            // Every exception is swallowed here, so a failed scan leaves whatever nodes were
-            // already added.
+            // A failed scan shows its error and leaves whatever nodes were already added.
             try
             {
                 // The root node is registered before its children, so it comes first in
@@ -35,8 +34,10 @@ namespace braroNix
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         public void PopulateFolderTreeView(string directoryValue, TreeNode parentNode)
@@ -85,22 +86,22 @@ namespace braroNix
                             {
                                 if (IsLotusNotesDB(fInfo.FullName) == true)
                                 {
-                                    // Off the UI thread, only the tree node is added here. No
-                                    // clsFolderList entry is recorded for it in this branch.
+                                    // Off the UI thread the tree node is added through Invoke;
+                                    // either way a clsFolderList entry is recorded for it.
                                     if (EoDNCaCkHQ.InvokeRequired == true)
                                     {
-                                        EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
+                                        trn = (TreeNode)EoDNCaCkHQ.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
                                     }
                                     else
                                     {
                                         // Image index 14 marks a mail database, while 0 marks a
                                         // directory.
                                         trn = tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14);
-                                        folder = new clsFolderList();
-                                        folder.TreeNode = trn;
-                                        folder.type = "NotesMail";
-                                        rHlN9CT3eU.Add(folder);
                                     }
+                                    folder = new clsFolderList();
+                                    folder.TreeNode = trn;
+                                    folder.type = "NotesMail";
+                                    rHlN9CT3eU.Add(folder);
                                 }
                             }
                             // The recursion is depth-first. An exception from a subtree is shown
@@ -117,14 +118,28 @@ namespace braroNix
                         }
                         catch (UnauthorizedAccessException)
                         {
-                            parentNode.Nodes.Add("Access denied");
+                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            {
+                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                            }
+                            else
+                            {
+                                parentNode.Nodes.Add("Access denied");
+                            }
                         }
                     }
                 }
             }
             catch (UnauthorizedAccessException)
             {
-                parentNode.Nodes.Add("Access denied");
+                if (EoDNCaCkHQ.InvokeRequired == true)
+                {
+                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                }
+                else
+                {
+                    parentNode.Nodes.Add("Access denied");
+                }
             }
         }
 

@@ -105,16 +105,13 @@ namespace braroNix
                                         f.FolderName = b2yR1mJqjB = objDBView.Name;
                                         f.MessageCount = objDBView.EntryCount;
                                         // The replacements run in this order: the GUID prefix
-                                        // first, then every "$". Once all "$" are gone, the "($"
-                                        // replacement can never match, so a bare "(" left from
-                                        // "($Inbox)" stays in the name.
+                                        // first, then the "($...)" wrapping, then every other
+                                        // "$", so "($Inbox)" becomes "Inbox".
                                         b2yR1mJqjB = b2yR1mJqjB.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                        if (b2yR1mJqjB.StartsWith("($") && b2yR1mJqjB.EndsWith(")"))
+                                            b2yR1mJqjB = b2yR1mJqjB.Substring(2, b2yR1mJqjB.Length - 3);
                                         b2yR1mJqjB = b2yR1mJqjB.Replace("$", "");
-                                        b2yR1mJqjB = b2yR1mJqjB.Replace("($", "");
-                                        // The comparison is exact, after lowercasing. Because of
-                                        // the leftover parenthesis, "($Inbox)" becomes "(inbox)"
-                                        // and does not match "inbox", so it falls through to the
-                                        // IsFolder test.
+                                        // The comparison is exact, after lowercasing.
                                         if (b2yR1mJqjB.ToLower() == "calendar" || b2yR1mJqjB.ToLower() == "mail" || b2yR1mJqjB.ToLower() == "bookmarks" || b2yR1mJqjB.ToLower() == "by category" || b2yR1mJqjB.ToLower() == "by location" || b2yR1mJqjB.ToLower() == "by author" || b2yR1mJqjB.ToLower() == "by date created" || b2yR1mJqjB.ToLower() == "by date modified" || b2yR1mJqjB.ToLower() == "by server" || b2yR1mJqjB.ToLower() == "by subject" || b2yR1mJqjB.ToLower() == "inbox")
                                         {
                                             f.isFolder = "__Folder0";
@@ -133,19 +130,18 @@ namespace braroNix
                                         }
 
                                         // This check runs after the classification above and can
-                                        // override it. Each hit forces "__FolderU", even for names
-                                        // that just matched the standard list.
+                                        // override it. Each hit forces "__FolderU"; names that
+                                        // just matched the standard list keep their class.
                                         if (b2yR1mJqjB.ToLower() == "section 12 webu" || b2yR1mJqjB.ToLower() == "calendaring & scheduling (all docs by view date)")
                                         {
                                             f.isFolder = "__FolderU";
                                         }
-                                        else
+                                        else if (f.isFolder != "__Folder0")
                                         {
-                                            // These are plain substring tests, so short keys catch
-                                            // many names. "fe" matches "conference", "pt" matches
-                                            // "sent items" after lowercasing, and "mac" matches
-                                            // any name containing those letters. All such views
-                                            // become user folders.
+                                            // These are substring tests; the short keys "fe", "pt",
+                                            // "mac" and "sip" match only as whole words, so
+                                            // "conference" or "receipts" stay where they are. All
+                                            // views that match become user folders.
                                             if (b2yR1mJqjB.ToLower().Contains("correspondence"))
                                             {
                                                 f.isFolder = "__FolderU";
@@ -210,7 +206,7 @@ namespace braroNix
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("mac"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bmac\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
@@ -246,7 +242,7 @@ namespace braroNix
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("sip"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bsip\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
@@ -264,9 +260,6 @@ namespace braroNix
                                             }
                                             else if (b2yR1mJqjB.ToLower().Contains("server"))
                                             {
-                                                // "server" also matches the standard name "by
-                                                // server" checked earlier, which moves that view to
-                                                // "__FolderU".
                                                 f.isFolder = "__FolderU";
                                             }
                                             else if (b2yR1mJqjB.ToLower().Contains("exchange"))
@@ -362,7 +355,7 @@ namespace braroNix
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("fe"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bfe\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
@@ -370,7 +363,7 @@ namespace braroNix
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("pt"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bpt\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
@@ -415,8 +408,9 @@ namespace braroNix
                                     // matching the names that were classified.
                                     string st = b2yR1mJqjB = tn.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                    if (st.StartsWith("($") && st.EndsWith(")"))
+                                        st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
-                                    st = st.Replace("($", "");
                                     // Standard folders go at the root of n. A '\\' in the name
                                     // makes AddNodes nest it one level per segment; for example
                                     // "Projects\\2019" becomes node Projects with child 2019.
@@ -433,8 +427,9 @@ namespace braroNix
                                 {
                                     string st = b2yR1mJqjB = tn.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                    if (st.StartsWith("($") && st.EndsWith(")"))
+                                        st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
-                                    st = st.Replace("($", "");
                                     if (tn.isFolder == "__FolderS")
                                         tn.TreeNode = AddNodes(n, "__System\\" + st, '\\', tn);
                                     BsGRze9M60.StepTo(i);
@@ -454,8 +449,9 @@ namespace braroNix
                                         // from the system pass.
                                         string st = tn.FolderName;
                                         st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                        if (st.StartsWith("($") && st.EndsWith(")"))
+                                            st = st.Substring(2, st.Length - 3);
                                         st = st.Replace("$", "");
-                                        st = st.Replace("($", "");
                                         if (tn.isFolder == "__FolderU")
                                             tn.TreeNode = AddNodes(n, "__User Folder\\" + st, '\\', tn);
                                         BsGRze9M60.StepTo(i);

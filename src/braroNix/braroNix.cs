@@ -265,7 +265,8 @@ namespace braroNix
 
         private ToolStripSeparator toolStripSeparator4;
 
-        private bool showpredefineFolderList;
+        // The open dialog starts with "create default folders" ticked.
+        private bool showpredefineFolderList = true;
 
         private string sGetServerName;
 

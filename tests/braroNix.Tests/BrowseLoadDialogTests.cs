@@ -23,6 +23,7 @@ namespace braroNix.Tests
                 List<string> seen = null;
                 Ui.WhenShown<BrowseLoadDialog>(d =>
                 {
+                    Assert.True(Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked);
                     Button ok = Ui.Get<Button>(d, "btnOK");
                     ok.PerformClick();
                     Ui.Until(() => messages.Count == 1);
@@ -43,6 +44,26 @@ namespace braroNix.Tests
                 Assert.Contains("valid server name", messages[1]);
                 Assert.Equal(new[] { "anna" }, seen);
                 Assert.Empty(Ui.Get<List<sourceFileList>>(main, "aJvRExp5gx"));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void OpeningAgainKeepsTheDefaultFoldersChoice()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainWindowTests.OpenSample(defaultFolders: false);
+                bool ticked = true;
+                Ui.WhenShown<BrowseLoadDialog>(d =>
+                {
+                    ticked = Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked;
+                    Ui.Get<Button>(d, "btnOK").PerformClick();
+                });
+                Ui.Click(main, "mnuFileOpen");
+                Ui.Until(() => !Application.OpenForms.OfType<ProgressWindow>().Any());
+                Assert.False(ticked);
+                Assert.NotNull(MainWindowTests.Node(main, "Internal contacts"));
                 main.Close();
             });
         }

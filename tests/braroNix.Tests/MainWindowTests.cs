@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Paravit;
 using Xunit;
@@ -21,12 +22,12 @@ namespace braroNix.Tests
         }
 
         /// <summary>Starts the window and opens the sample database through File > Open.</summary>
-        internal static braroNix OpenSample(bool defaultFolders = true, string server = null)
+        internal static braroNix OpenSample(bool defaultFolders = true, string server = null, string db = null)
         {
             var main = Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
-                d.sourceFileListData.Add(new sourceFileList { FilePath = Ui.SampleDb, FileName = "sample" });
+                d.sourceFileListData.Add(new sourceFileList { FilePath = db ?? Ui.SampleDb, FileName = "sample" });
                 Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked = defaultFolders;
                 Ui.Get<CheckBox>(d, "chkDominoServer").Checked = server != null;
                 Ui.Get<TextBox>(d, "txtDominoServer").Text = server ?? "";
@@ -35,6 +36,14 @@ namespace braroNix.Tests
             Ui.Click(main, "mnuFileOpen");
             Ui.Until(() => !Application.OpenForms.OfType<ProgressWindow>().Any());
             return main;
+        }
+
+        /// <summary>A copy of the sample database with more views or folders (DXL elements).</summary>
+        internal static string SampleWith(string elements)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sample-" + Path.GetRandomFileName() + ".nsf");
+            File.WriteAllText(path, File.ReadAllText(Ui.SampleDb).Replace("<view name='($All)'/>", "<view name='($All)'/>" + elements));
+            return path;
         }
 
         internal static TreeNode Node(braroNix main, string pathEnd)
@@ -80,10 +89,13 @@ namespace braroNix.Tests
         {
             Ui.Run(() =>
             {
-                var main = OpenSample();
+                var main = OpenSample(db: SampleWith("<view name='By Server' forms='None'/><folder name='Receipts'/>"));
                 Assert.Single(Ui.Get<TreeView>(main, "tvwTree").Nodes);
                 Assert.NotNull(Node(main, "Projects\\2024"));
                 Assert.DoesNotContain(All(Ui.Get<TreeView>(main, "tvwTree").Nodes), n => n.Text == "Internal contacts");
+                // Standard views stand at the database's root, other folders under __System.
+                Assert.Equal(new[] { "By Server", "Calendar", "Inbox" }, Ui.Get<TreeView>(main, "tvwTree").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).Where(t => !t.StartsWith("__")).OrderBy(t => t));
+                Assert.NotNull(Node(main, "__System\\Receipts"));
                 main.Close();
 
                 main = OpenSample(defaultFolders: false, server: "domino01");
@@ -127,6 +139,13 @@ namespace braroNix.Tests
                 Assert.EndsWith("mail", mail.Text);
                 Assert.Equal(2, mail.Nodes.Count);
                 Assert.Equal(14, mail.Nodes.Cast<TreeNode>().First(n => n.Text == "anna.nsf").ImageIndex);
+
+                // From a worker thread the nodes come through Invoke, and the database is recorded too.
+                TreeNode again = Ui.Get<TreeView>(main, "tvwTree").Nodes.Add(root);
+                Task scan = Task.Run(() => Ui.Call(main, "PopulateTreeView2", root, again));
+                Ui.Until(() => scan.IsCompleted);
+                TreeNode found = again.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "anna.nsf");
+                Assert.Contains(Ui.Get<List<clsFolderList>>(main, "rHlN9CT3eU"), f => f.TreeNode == found && f.type == "NotesMail");
                 main.Close();
             });
         }
@@ -137,7 +156,7 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = OpenSample();
-                var list = Browse(main, "(Sent)");
+                var list = Browse(main, "Sent");
                 Assert.Equal(1, list.GetItemCount());
                 var header = (clsMessageHeader)((OLVListItem)list.Items[0]).RowObject;
                 Assert.Equal("Meeting notes Nordlicht", header.szSubject);
@@ -189,7 +208,7 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = OpenSample();
-                var list = Browse(main, "(Sent)");
+                var list = Browse(main, "Sent");
                 Ui.Click(main, "tbStart");
                 Assert.NotNull(Ui.Get<AlertForm>(main, "SqFRCx9LJ0"));
                 Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
