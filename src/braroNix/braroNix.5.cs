@@ -485,88 +485,106 @@ namespace braroNix
 
                 int tempI = 0;
                 int totalTempI = 0;
-                if (iFxRTYeJIU != null && iFxRTYeJIU.notesDatabase != null)
+                // A failing view or entry ends the load with its message; End below still runs, so
+                // the progress window closes and the rows read so far stay.
+                try
                 {
-                    WxMRtFgKaW = new clsConvertHelper.ConvertData();
-                    WxMRtFgKaW.openDatabase(iFxRTYeJIU.notesDatabase);
-                    WxMRtFgKaW.setExporter(iFxRTYeJIU.exporter);
-                    WxMRtFgKaW.setExtractBodyByDXL(iFxRTYeJIU.extactBodyByDXL);
-                    WxMRtFgKaW.setParentFileName(BEONUYsVeM);
-                    WxMRtFgKaW.setFolderPath(s9eNluNlN1.FullPath);
-
-                    // The folder's full path is used as the Notes view name. A null view skips
-                    // loading and goes straight to End.
-                    notesView = iFxRTYeJIU.notesDatabase.GetView(s9eNluNlN1.FullPath);
-                    if (notesView != null)
+                    if (iFxRTYeJIU != null && iFxRTYeJIU.notesDatabase != null)
                     {
+                        WxMRtFgKaW = new clsConvertHelper.ConvertData();
+                        WxMRtFgKaW.openDatabase(iFxRTYeJIU.notesDatabase);
+                        WxMRtFgKaW.setExporter(iFxRTYeJIU.exporter);
+                        WxMRtFgKaW.setExtractBodyByDXL(iFxRTYeJIU.extactBodyByDXL);
+                        WxMRtFgKaW.setParentFileName(BEONUYsVeM);
+                        WxMRtFgKaW.setFolderPath(s9eNluNlN1.FullPath);
 
-                        viewCollection = notesView.AllEntries;
-
-                        if (viewCollection != null)
+                        // The folder's full path is used as the Notes view name. A null view skips
+                        // loading and goes straight to End.
+                        notesView = iFxRTYeJIU.notesDatabase.GetView(s9eNluNlN1.FullPath);
+                        if (notesView != null)
                         {
-                            totalTempI = viewCollection.Count;
-                            BsGRze9M60.Begin(0, totalTempI);
 
-                            // Notes view entry collections are 1-based, so the loop runs from 1 to
-                            // Count inclusive.
-                            for (i = 1; i <= totalTempI; i++)
+                            viewCollection = notesView.AllEntries;
+
+                            if (viewCollection != null)
                             {
-                                // After an abort the loop still runs to the end but does no
-                                // further work in each pass.
-                                if (!BsGRze9M60.IsAborting)
+                                totalTempI = viewCollection.Count;
+                                BsGRze9M60.Begin(0, totalTempI);
+
+                                // Notes view entry collections are 1-based, so the loop runs from 1 to
+                                // Count inclusive.
+                                for (i = 1; i <= totalTempI; i++)
                                 {
-                                    methodInvoker = null;
-                                    entryView = viewCollection.GetNthEntry(i);
-
-                                    clsMessageHeader tempItem = new clsMessageHeader();
-                                    // A null message is skipped and does not advance the progress
-                                    // counter, so the bar can stop short of totalTempI.
-                                    msg = WxMRtFgKaW.ConvertEntryToMessage(entryView, tempItem);
-
-                                    if (msg != null)
+                                    // After an abort the loop still runs to the end but does no
+                                    // further work in each pass.
+                                    if (!BsGRze9M60.IsAborting)
                                     {
-                                        tempItem.isRead = false;
-                                        fromSender = msg.SenderName;
-                                        if (msg.SenderEmailAddress != "" && msg.SenderEmailAddress != null)
+                                        methodInvoker = null;
+                                        entryView = viewCollection.GetNthEntry(i);
+
+                                        clsMessageHeader tempItem = new clsMessageHeader();
+                                        // A null message is skipped and does not advance the progress
+                                        // counter, so the bar can stop short of totalTempI.
+                                        msg = WxMRtFgKaW.ConvertEntryToMessage(entryView, tempItem);
+
+                                        if (msg != null)
                                         {
-                                            fromSender = fromSender + " (" + msg.SenderEmailAddress + ")";
-                                        }
-                                        tempItem.szFrom = fromSender;
-
-
-                                        tempItem.szSubject = msg.Subject;
-                                        tempItem.szDate = msg.DeliveryTime.ToString();
-
-                                        fyGNXwn77X.AddObject(tempItem);
-                                        LwCR4L7a8R.Add(tempItem);
-                                        if (!BsGRze9M60.IsAborting)
-                                        {
-                                            if (EoDNCaCkHQ.InvokeRequired)
+                                            tempItem.isRead = false;
+                                            fromSender = msg.SenderName;
+                                            if (msg.SenderEmailAddress != "" && msg.SenderEmailAddress != null)
                                             {
-                                                // The counter and progress text are updated on the
-                                                // UI thread. Invoke waits until they are done, so
-                                                // the next item cannot overtake them.
-                                                methodInvoker = new MethodInvoker(delegate ()
+                                                fromSender = fromSender + " (" + msg.SenderEmailAddress + ")";
+                                            }
+                                            tempItem.szFrom = fromSender;
+
+
+                                            tempItem.szSubject = msg.Subject;
+                                            tempItem.szDate = msg.DeliveryTime.ToString();
+
+                                            // The row goes to the list on the UI thread, as the
+                                            // progress below does.
+                                            if (fyGNXwn77X.InvokeRequired)
+                                            {
+                                                fyGNXwn77X.Invoke(new MethodInvoker(delegate () { fyGNXwn77X.AddObject(tempItem); }));
+                                            }
+                                            else
+                                            {
+                                                fyGNXwn77X.AddObject(tempItem);
+                                            }
+                                            LwCR4L7a8R.Add(tempItem);
+                                            if (!BsGRze9M60.IsAborting)
+                                            {
+                                                if (EoDNCaCkHQ.InvokeRequired)
+                                                {
+                                                    // The counter and progress text are updated on the
+                                                    // UI thread. Invoke waits until they are done, so
+                                                    // the next item cannot overtake them.
+                                                    methodInvoker = new MethodInvoker(delegate ()
+                                                    {
+                                                        tempI++;
+                                                        BsGRze9M60.StepTo(tempI);
+                                                        BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                    });
+                                                    EoDNCaCkHQ.Invoke(methodInvoker);
+                                                }
+                                                else
                                                 {
                                                     tempI++;
                                                     BsGRze9M60.StepTo(tempI);
                                                     BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
-                                                });
-                                                EoDNCaCkHQ.Invoke(methodInvoker);
-                                            }
-                                            else
-                                            {
-                                                tempI++;
-                                                BsGRze9M60.StepTo(tempI);
-                                                BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                }
                                             }
                                         }
                                     }
-                                }
 
-                            } //for loop ends
-                        } //Messages exist
-                    } //If notesView
+                                } //for loop ends
+                            } //Messages exist
+                        } //If notesView
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
 
@@ -670,9 +688,7 @@ namespace braroNix
                     if (tech_valList.Count > 0)
                     {
 
-                        // The bound is Count - 1, so the last entry of tech_valList is never
-                        // replaced.
-                        for (int index = 0; index < tech_valList.Count - 1; index++)
+                        for (int index = 0; index < tech_valList.Count; index++)
                         {
                             try
                             {

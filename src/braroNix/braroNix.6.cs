@@ -159,9 +159,11 @@ namespace braroNix
                         if (wYhNKQnqQL)
                             break;
 
-                        // These fields are not cleared per document except JNAME. A document
-                        // lacking an item keeps the previous document's value for it.
+                        // The fields are cleared per document, so a document lacking an item
+                        // leaves it empty rather than keeping the previous document's value.
                         JNAME = "";
+                        From = Date = Subject = locations = startdate = enddate = "";
+                        STARTDATE_TIMEZONE_IDENTITY = ENDDATE_TIMEZONE_IDENTITY = "";
                         NotesViewEntry entry = views.GetNthEntry(i);
                         NotesDocument doc = entry.Document;
                         Object items = doc.Items;
@@ -239,6 +241,7 @@ namespace braroNix
                         AuiRWCrawb = new MailLinkList();
                         AuiRWCrawb.szNo = count;
                         AuiRWCrawb.szFrom = From;
+                        AuiRWCrawb.locations = locations;
                         AuiRWCrawb.szSubject = Subject;
                         AuiRWCrawb.body = body;
                         AuiRWCrawb.szDate = Date;
@@ -289,8 +292,7 @@ namespace braroNix
 
         /// <summary>
         /// Exports mail-style views by reading named items directly; rows are tagged "NOTE".
-        /// Convert.ToString on the item value array yields its type name, not the text, for
-        /// multi-value returns.
+        /// Each field takes the first value of its item.
         /// </summary>
         private void ExportToRFC822(String e)
         {
@@ -342,14 +344,14 @@ namespace braroNix
                         NotesDocument doc = entry.Document;
                         // GetItemValue returns a value for every document, so unlike the home-view
                         // routine, a field here does not carry over from the previous document.
-                        From = Convert.ToString(doc.GetItemValue("From"));
-                        locations = Convert.ToString(doc.GetItemValue("$Location"));
-                        Subject = Convert.ToString(doc.GetItemValue("Subject"));
-                        startdate = Convert.ToString(doc.GetItemValue("StartDateTime"));
-                        enddate = Convert.ToString(doc.GetItemValue("EndDateTime"));
-                        STARTDATE_TIMEZONE_IDENTITY = Convert.ToString(doc.GetItemValue("$TIMEZONE"));
-                        ENDDATE_TIMEZONE_IDENTITY = Convert.ToString(doc.GetItemValue("$TIMEZONE2"));
-                        body = Convert.ToString(doc.GetItemValue("Body"));
+                        From = GetFirstStringItem(doc.GetItemValue("From"));
+                        locations = GetFirstStringItem(doc.GetItemValue("$Location"));
+                        Subject = GetFirstStringItem(doc.GetItemValue("Subject"));
+                        startdate = GetFirstStringItem(doc.GetItemValue("StartDateTime"));
+                        enddate = GetFirstStringItem(doc.GetItemValue("EndDateTime"));
+                        STARTDATE_TIMEZONE_IDENTITY = GetFirstStringItem(doc.GetItemValue("$TIMEZONE"));
+                        ENDDATE_TIMEZONE_IDENTITY = GetFirstStringItem(doc.GetItemValue("$TIMEZONE2"));
+                        body = GetFirstStringItem(doc.GetItemValue("Body"));
 
                         // The attachment list is fresh per document, so szATTSTAT reflects only
                         // this document's $FILE items.

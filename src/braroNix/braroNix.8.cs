@@ -80,7 +80,7 @@ namespace braroNix
                                         // depth-first. Every html part is appended to the HTML
                                         // body, and every plain part is appended to the plain
                                         // body.
-                                        if (notesMIMEEntity.ContentType.ToLower().ToString() == "multipart/alternative")
+                                        if (notesMIMEEntity.ContentType.ToLower() == "multipart" && notesMIMEEntity.ContentSubType.ToLower() == "alternative")
                                         {
                                             NotesMIMEEntity notesMIMEEntity2 = notesMIMEEntity.GetFirstChildEntity();
                                             while (notesMIMEEntity2 != null)
@@ -556,10 +556,11 @@ namespace braroNix
         {
             try
             {
-                // If Write throws, the stream is not closed before false is returned.
-                FileStream fileStream = new FileStream(e, FileMode.Create, FileAccess.Write);
-                fileStream.Write(m, 0, m.Length);
-                fileStream.Close();
+                // The stream is closed whether or not Write throws.
+                using (FileStream fileStream = new FileStream(e, FileMode.Create, FileAccess.Write))
+                {
+                    fileStream.Write(m, 0, m.Length);
+                }
                 return true;
             }
             catch (Exception exception)

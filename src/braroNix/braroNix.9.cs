@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using Aspose.Email.Mapi;
@@ -456,7 +457,7 @@ namespace braroNix
 					}
 					string text10 = "";
 					string text11 = "" + "<html>\r\n";
-					text11 = text11 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "<script src=\"" + fileName + "\"></script>\r\n" + "<script src=\"" + text7 + "\"></script>\r\n" + "</head>\r\n<body></body>\r\n</html>";
+					text11 = text11 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(text8).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + text7 + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						text10 = tempFolder + "CONTACT_SAVE.html";
@@ -521,7 +522,7 @@ namespace braroNix
 					}
 					string text15 = "";
 					string text16 = "" + "<html>\r\n";
-					text16 = text16 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "<script src=\"" + fileName2 + "\"></script>\r\n" + "<script src=\"" + text7 + "\"></script>\r\n" + "</head>\r\n<body></body>\r\n</html>";
+					text16 = text16 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(text12).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + text7 + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						text15 = tempFolder + "CONTACT_SAVE.html";
@@ -578,7 +579,7 @@ namespace braroNix
 					}
 					string text20 = "";
 					string text21 = "" + "<html>\r\n";
-					text21 = text21 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "<script src=\"" + fileName3 + "\"></script>\r\n" + "<script src=\"" + text7 + "\"></script>\r\n" + "</head>\r\n<body></body>\r\n</html>";
+					text21 = text21 + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(text17).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + text7 + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						text20 = tempFolder + "CONTACT_SAVE.html";

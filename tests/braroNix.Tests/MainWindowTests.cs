@@ -177,11 +177,15 @@ namespace braroNix.Tests
             {
                 var main = OpenSample(defaultFolders: false);
                 string summary = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "INFO_010101.txt");
+                string page = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "CONTACT_SAVE.html");
                 foreach (var view in new[] { ("Internal contacts", "Company: Partner GmbH"), ("Calendar", "Location: Room 3"), ("Robot tasks", "Due Date: ") })
                 {
                     File.Delete(summary);
                     Browse(main, view.Item1).Items[0].Selected = true;
                     Ui.Until(() => File.Exists(summary) && File.ReadAllText(summary).Contains(view.Item2));
+                    // The page shows the summary and the body; it loads nothing as a script.
+                    Assert.Contains(view.Item2, File.ReadAllText(page));
+                    Assert.DoesNotContain("<script", File.ReadAllText(page));
                 }
                 main.Close();
             });
@@ -216,6 +220,37 @@ namespace braroNix.Tests
                 Assert.Equal("ATT", row.szATTSTAT);
                 Assert.True(File.Exists(row.List_Attachment.Single().filepath));
                 list.Items[0].Selected = true;
+                main.Close();
+            });
+        }
+
+        /// <summary>The view's own routine for each kind of view: its rows hold the items' values.</summary>
+        [Fact]
+        public void StartListsEachKindOfViewWithItsValues()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample(defaultFolders: false, db: SampleWith("<view name='시간/날짜' forms='Appointment;Task'/>"));
+                var messages = Ui.CatchMessages();
+                List<MailLinkList> Rows(string view)
+                {
+                    var list = Browse(main, view);
+                    Ui.Click(main, "tbStart");
+                    Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
+                    return list.Items.Cast<OLVListItem>().Select(i => (MailLinkList)i.RowObject).ToList();
+                }
+                var inbox = Rows("Inbox");
+                Assert.Equal(new[] { "Quarterly report", "Team lunch on Friday" }, inbox.Select(r => r.szSubject));
+                Assert.Equal("CN=Ben Kraus/O=Acme", inbox[0].szFrom);
+                // A multipart/alternative body gives both its HTML and its plain part.
+                var lunch = Rows("All").Single(r => r.szSubject == "Team lunch on Friday");
+                Assert.Contains("<b>Friday</b>", lunch.body);
+                Assert.Contains("lunch on Friday", lunch.plainbody);
+                // A to-do after an appointment has no start date of its own.
+                var dated = Rows("시간/날짜");
+                Assert.NotEqual("", dated[0].startdate);
+                Assert.Equal("", dated[1].startdate);
+                Assert.Empty(messages);
                 main.Close();
             });
         }
