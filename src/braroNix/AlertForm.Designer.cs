@@ -132,7 +132,6 @@ namespace braroNix
         }
         private void AlertForm_Load(object e, EventArgs m)
         {
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         protected override void Dispose(bool disposing)

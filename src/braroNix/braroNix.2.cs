@@ -463,6 +463,8 @@ namespace braroNix
             }
             catch (Exception x)
             {
+                // A session that failed to initialize is not handed on.
+                session = null;
                 if (x.Message.Contains(base64_d("U2VjdXJpdHkgRXJyb3I=")))
                 {
                     string fullmessage = base64_d("U2VjdXJpdHkgRXJyb3IgRmFpbGVkLg==") + Environment.NewLine;

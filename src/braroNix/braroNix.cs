@@ -400,7 +400,7 @@ namespace braroNix
             try
             {
                 exTempUniqueid = System.IO.Path.GetTempPath();
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 Run();
             }
             catch

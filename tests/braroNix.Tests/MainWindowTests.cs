@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Paravit;
@@ -78,6 +79,7 @@ namespace braroNix.Tests
             {
                 var main = Start();
                 Assert.Equal("#550", Ui.Get(main, "ih8NiC383X"));
+                Assert.Equal((SecurityProtocolType)0, ServicePointManager.SecurityProtocol & SecurityProtocolType.Ssl3);
                 Assert.True(Ui.Get<ToolStripItem>(main, "zrANvS8gn6").Enabled);
                 Assert.True(Ui.Get<ToolStripItem>(main, "mMtNGRX6ns").Enabled);
                 main.Close();
@@ -213,7 +215,13 @@ namespace braroNix.Tests
             {
                 var main = OpenSample();
                 var list = Browse(main, "Sent");
+                bool checks = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Ui.Click(main, "tbStart");
+                // The progress window leaves the cross-thread checks as they were.
+                bool kept = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = checks;
+                Assert.True(kept);
                 Assert.NotNull(Ui.Get<AlertForm>(main, "SqFRCx9LJ0"));
                 Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
                 var row = (MailLinkList)((OLVListItem)list.Items.Cast<ListViewItem>().Single()).RowObject;
