@@ -342,8 +342,8 @@ namespace braroNix
                         JNAME = "";
                         NotesViewEntry entry = views.GetNthEntry(i);
                         NotesDocument doc = entry.Document;
-                        // GetItemValue returns a value for every document, so unlike the home-view
-                        // routine, a field here does not carry over from the previous document.
+                        // GetItemValue returns a value for every document, so a field here does
+                        // not carry over from the previous document.
                         From = GetFirstStringItem(doc.GetItemValue("From"));
                         locations = GetFirstStringItem(doc.GetItemValue("$Location"));
                         Subject = GetFirstStringItem(doc.GetItemValue("Subject"));
