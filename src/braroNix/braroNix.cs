@@ -265,7 +265,8 @@ namespace braroNix
 
         private ToolStripSeparator toolStripSeparator4;
 
-        private bool showpredefineFolderList;
+        // The open dialog starts with "create default folders" ticked.
+        private bool showpredefineFolderList = true;
 
         private string sGetServerName;
 
@@ -399,7 +400,7 @@ namespace braroNix
             try
             {
                 exTempUniqueid = System.IO.Path.GetTempPath();
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 Run();
             }
             catch

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Paravit;
 using Xunit;
@@ -21,12 +23,12 @@ namespace braroNix.Tests
         }
 
         /// <summary>Starts the window and opens the sample database through File > Open.</summary>
-        internal static braroNix OpenSample(bool defaultFolders = true, string server = null)
+        internal static braroNix OpenSample(bool defaultFolders = true, string server = null, string db = null)
         {
             var main = Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
-                d.sourceFileListData.Add(new sourceFileList { FilePath = Ui.SampleDb, FileName = "sample" });
+                d.sourceFileListData.Add(new sourceFileList { FilePath = db ?? Ui.SampleDb, FileName = "sample" });
                 Ui.Get<CheckBox>(d, "chkCreateDefaultFolders").Checked = defaultFolders;
                 Ui.Get<CheckBox>(d, "chkDominoServer").Checked = server != null;
                 Ui.Get<TextBox>(d, "txtDominoServer").Text = server ?? "";
@@ -35,6 +37,14 @@ namespace braroNix.Tests
             Ui.Click(main, "mnuFileOpen");
             Ui.Until(() => !Application.OpenForms.OfType<ProgressWindow>().Any());
             return main;
+        }
+
+        /// <summary>A copy of the sample database with more views or folders (DXL elements).</summary>
+        internal static string SampleWith(string elements)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sample-" + Path.GetRandomFileName() + ".nsf");
+            File.WriteAllText(path, File.ReadAllText(Ui.SampleDb).Replace("<view name='($All)'/>", "<view name='($All)'/>" + elements));
+            return path;
         }
 
         internal static TreeNode Node(braroNix main, string pathEnd)
@@ -69,6 +79,7 @@ namespace braroNix.Tests
             {
                 var main = Start();
                 Assert.Equal("#550", Ui.Get(main, "ih8NiC383X"));
+                Assert.Equal((SecurityProtocolType)0, ServicePointManager.SecurityProtocol & SecurityProtocolType.Ssl3);
                 Assert.True(Ui.Get<ToolStripItem>(main, "zrANvS8gn6").Enabled);
                 Assert.True(Ui.Get<ToolStripItem>(main, "mMtNGRX6ns").Enabled);
                 main.Close();
@@ -80,10 +91,13 @@ namespace braroNix.Tests
         {
             Ui.Run(() =>
             {
-                var main = OpenSample();
+                var main = OpenSample(db: SampleWith("<view name='By Server' forms='None'/><folder name='Receipts'/>"));
                 Assert.Single(Ui.Get<TreeView>(main, "tvwTree").Nodes);
                 Assert.NotNull(Node(main, "Projects\\2024"));
                 Assert.DoesNotContain(All(Ui.Get<TreeView>(main, "tvwTree").Nodes), n => n.Text == "Internal contacts");
+                // Standard views stand at the database's root, other folders under __System.
+                Assert.Equal(new[] { "By Server", "Calendar", "Inbox" }, Ui.Get<TreeView>(main, "tvwTree").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).Where(t => !t.StartsWith("__")).OrderBy(t => t));
+                Assert.NotNull(Node(main, "__System\\Receipts"));
                 main.Close();
 
                 main = OpenSample(defaultFolders: false, server: "domino01");
@@ -127,6 +141,13 @@ namespace braroNix.Tests
                 Assert.EndsWith("mail", mail.Text);
                 Assert.Equal(2, mail.Nodes.Count);
                 Assert.Equal(14, mail.Nodes.Cast<TreeNode>().First(n => n.Text == "anna.nsf").ImageIndex);
+
+                // From a worker thread the nodes come through Invoke, and the database is recorded too.
+                TreeNode again = Ui.Get<TreeView>(main, "tvwTree").Nodes.Add(root);
+                Task scan = Task.Run(() => Ui.Call(main, "PopulateTreeView2", root, again));
+                Ui.Until(() => scan.IsCompleted);
+                TreeNode found = again.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "anna.nsf");
+                Assert.Contains(Ui.Get<List<clsFolderList>>(main, "rHlN9CT3eU"), f => f.TreeNode == found && f.type == "NotesMail");
                 main.Close();
             });
         }
@@ -137,7 +158,7 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = OpenSample();
-                var list = Browse(main, "(Sent)");
+                var list = Browse(main, "Sent");
                 Assert.Equal(1, list.GetItemCount());
                 var header = (clsMessageHeader)((OLVListItem)list.Items[0]).RowObject;
                 Assert.Equal("Meeting notes Nordlicht", header.szSubject);
@@ -158,11 +179,15 @@ namespace braroNix.Tests
             {
                 var main = OpenSample(defaultFolders: false);
                 string summary = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "INFO_010101.txt");
+                string page = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "CONTACT_SAVE.html");
                 foreach (var view in new[] { ("Internal contacts", "Company: Partner GmbH"), ("Calendar", "Location: Room 3"), ("Robot tasks", "Due Date: ") })
                 {
                     File.Delete(summary);
                     Browse(main, view.Item1).Items[0].Selected = true;
                     Ui.Until(() => File.Exists(summary) && File.ReadAllText(summary).Contains(view.Item2));
+                    // The page shows the summary and the body; it loads nothing as a script.
+                    Assert.Contains(view.Item2, File.ReadAllText(page));
+                    Assert.DoesNotContain("<script", File.ReadAllText(page));
                 }
                 main.Close();
             });
@@ -189,14 +214,51 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = OpenSample();
-                var list = Browse(main, "(Sent)");
+                var list = Browse(main, "Sent");
+                bool checks = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Ui.Click(main, "tbStart");
+                // The progress window leaves the cross-thread checks as they were.
+                bool kept = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = checks;
+                Assert.True(kept);
                 Assert.NotNull(Ui.Get<AlertForm>(main, "SqFRCx9LJ0"));
                 Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
                 var row = (MailLinkList)((OLVListItem)list.Items.Cast<ListViewItem>().Single()).RowObject;
                 Assert.Equal("ATT", row.szATTSTAT);
                 Assert.True(File.Exists(row.List_Attachment.Single().filepath));
                 list.Items[0].Selected = true;
+                main.Close();
+            });
+        }
+
+        /// <summary>The view's own routine for each kind of view: its rows hold the items' values.</summary>
+        [Fact]
+        public void StartListsEachKindOfViewWithItsValues()
+        {
+            Ui.Run(() =>
+            {
+                var main = OpenSample(defaultFolders: false, db: SampleWith("<view name='시간/날짜' forms='Appointment;Task'/>"));
+                var messages = Ui.CatchMessages();
+                List<MailLinkList> Rows(string view)
+                {
+                    var list = Browse(main, view);
+                    Ui.Click(main, "tbStart");
+                    Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
+                    return list.Items.Cast<OLVListItem>().Select(i => (MailLinkList)i.RowObject).ToList();
+                }
+                var inbox = Rows("Inbox");
+                Assert.Equal(new[] { "Quarterly report", "Team lunch on Friday" }, inbox.Select(r => r.szSubject));
+                Assert.Equal("CN=Ben Kraus/O=Acme", inbox[0].szFrom);
+                // A multipart/alternative body gives both its HTML and its plain part.
+                var lunch = Rows("All").Single(r => r.szSubject == "Team lunch on Friday");
+                Assert.Contains("<b>Friday</b>", lunch.body);
+                Assert.Contains("lunch on Friday", lunch.plainbody);
+                // A to-do after an appointment has no start date of its own.
+                var dated = Rows("시간/날짜");
+                Assert.NotEqual("", dated[0].startdate);
+                Assert.Equal("", dated[1].startdate);
+                Assert.Empty(messages);
                 main.Close();
             });
         }
