@@ -177,7 +177,7 @@ namespace braroNix
 
         private void mnuAboutLogging_Click(object sender, EventArgs e)
         {
-            dbyVKsuJDpWNFsLNlW.TtJ0NI70WfA5YsktEX about = new dbyVKsuJDpWNFsLNlW.TtJ0NI70WfA5YsktEX();
+            AboutForm about = new AboutForm();
             about.SetProduct(eVmNdWSgnk);
             about.SetLicense(op5NbWsinf);
             about.SetStatusText(ih8NiC383X);

@@ -295,7 +295,7 @@ namespace braroNix.Tests
             {
                 var main = Start();
                 bool aboutShown = false;
-                Ui.WhenShown("TtJ0NI70WfA5YsktEX", d => { aboutShown = true; d.Close(); });
+                Ui.WhenShown("AboutForm", d => { aboutShown = true; d.Close(); });
                 Ui.Click(main, "mnuAboutLogging");
                 Assert.True(aboutShown);
                 Ui.Click(main, "mnuFileExit");

@@ -4,18 +4,16 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using braroNix;
 using zxcrquaSc4ppjABKML;
 using U0OWgB12C7HMsAjygF;
-namespace dbyVKsuJDpWNFsLNlW
+namespace braroNix
 {
 	/// <summary>
 	/// Modal About box whose product, licence and status text must be set through the setters
 	/// before the form loads.
 	/// </summary>
-	internal class TtJ0NI70WfA5YsktEX : Form
+	internal class AboutForm : Form
 	{
 		private IContainer components;
 
@@ -57,20 +55,20 @@ namespace dbyVKsuJDpWNFsLNlW
 
 		private Lisense license;
 
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
 			// Managed components are released only on an explicit Dispose, not from the finalizer
 			// path.
-			if (e && this.components != null)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
-			base.Dispose(e);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(TtJ0NI70WfA5YsktEX));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(AboutForm));
 			versionCaptionLabel = new Label();
 			copyrightCaptionLabel = new Label();
 			companyCaptionLabel = new Label();
@@ -275,43 +273,37 @@ namespace dbyVKsuJDpWNFsLNlW
 			PerformLayout();
 		}
 
-		[SpecialName]
 		public void SetStatusText(string value)
 		{
 			statusText = value;
 		}
 
-		[SpecialName]
 		public string GetStatusText()
 		{
 			return statusText;
 		}
 
-		[SpecialName]
 		public void SetProduct(Product value)
 		{
 			product = value;
 		}
 
-		[SpecialName]
 		public Product GetProduct()
 		{
 			return product;
 		}
 
-		[SpecialName]
 		public void SetLicense(Lisense value)
 		{
 			license = value;
 		}
 
-		[SpecialName]
 		public Lisense GetLicense()
 		{
 			return license;
 		}
 
-		public TtJ0NI70WfA5YsktEX()
+		public AboutForm()
 		{
 			// Runs before InitializeComponent, so it completes before any control is built or
 			// resource read.
@@ -319,13 +311,11 @@ namespace dbyVKsuJDpWNFsLNlW
 			InitializeComponent();
 		}
 
-		[SpecialName]
 		public string GetAssemblyVersion()
 		{
 			return Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		}
 
-		[SpecialName]
 		public string GetAssemblyCopyright()
 		{
 			object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), inherit: false);
@@ -338,7 +328,6 @@ namespace dbyVKsuJDpWNFsLNlW
 			return ((AssemblyCopyrightAttribute)customAttributes[0]).Copyright;
 		}
 
-		[SpecialName]
 		public string GetAssemblyCompany()
 		{
 			object[] customAttributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), inherit: false);
@@ -353,7 +342,7 @@ namespace dbyVKsuJDpWNFsLNlW
 		/// Load reads the product four times, so SetProduct must be called with a non-null value
 		/// before showing, or this throws NullReferenceException.
 		/// </summary>
-		private void AboutForm_Load(object e, EventArgs m)
+		private void AboutForm_Load(object sender, EventArgs e)
 		{
 			Text = string.Format(PaZJQPQJxksx7kUIJP.cZVcviqrSQ(42410), GetProduct().pd_title);
 			versionValueLabel.Text = PaZJQPQJxksx7kUIJP.cZVcviqrSQ(42432);
