@@ -121,16 +121,16 @@ namespace braroNix
                 canceledHandler -= value;
             }
         }
-        private void btnCancel_Click(object e, EventArgs m)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             EventHandler<EventArgs> handler = canceledHandler;
 
             if(handler != null)
             {
-                handler.Invoke(this, m);
+                handler.Invoke(this, e);
             }
         }
-        private void AlertForm_Load(object e, EventArgs m)
+        private void AlertForm_Load(object sender, EventArgs e)
         {
         }
 

@@ -135,7 +135,7 @@ namespace braroNix
             sourceFileListData = new List<sourceFileList>();
         }
 
-        private void ProductInfoDialog_Load(object sender, EventArgs e)
+        private void BrowseLoadDialog_Load(object sender, EventArgs e)
         {
             txtDominoServer.Enabled = false;
 
@@ -170,7 +170,7 @@ namespace braroNix
             }
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btnAddFiles_Click(object sender, EventArgs e)
         {
             OpenFileDialog d = new OpenFileDialog();
             d.Filter = "Lotus Domino Files(*.nsf; )|*.nsf";
@@ -215,7 +215,7 @@ namespace braroNix
             lvSourceFiles.AddObjects(sourceFileListData);
         }
 
-        private void btnBrowseTemp_Click(object e, EventArgs m)
+        private void btnBrowseTemp_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog d = new FolderBrowserDialog();
             DialogResult result = d.ShowDialog();
@@ -226,13 +226,13 @@ namespace braroNix
             }
         }
 
-        private void btnCancel_Click(object e, EventArgs m)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             CancelProcess = true;
             Close();
         }
 
-        private void btnOK_Click(object e, EventArgs m)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // Read before validation, so the server name is kept even when OK is rejected and the
             // dialog stays open.
@@ -271,18 +271,18 @@ namespace braroNix
 		/// Releasing mouse capture and sending a caption hit to the window lets a left drag on this
 		/// label move the form as if dragging the title bar.
 		/// </summary>
-		private void TitleLabel_MouseDown(object e, MouseEventArgs m)
+		private void TitleLabel_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (m.Button == MouseButtons.Left)
+			if (e.Button == MouseButtons.Left)
 			{
 				ReleaseCapture();
 				SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
 			}
 		}
 
-		private void Panel_MouseDown(object e, MouseEventArgs m)
+		private void Panel_MouseDown(object sender, MouseEventArgs e)
 		{
-		    if (m.Button == MouseButtons.Left)
+		    if (e.Button == MouseButtons.Left)
 		    {
 		        ReleaseCapture();
 		        SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
@@ -402,7 +402,7 @@ namespace braroNix
                                             // Invoke blocks until the UI thread has added the
                                             // entry, so the list and the view are updated before
                                             // the next file is read.
-                                            this.Invoke((Delegate)addItemInvoker);
+                                            this.Invoke(addItemInvoker);
                                         }
                                         else
                                         {
@@ -474,7 +474,7 @@ namespace braroNix
             }
         }
 
-        private void btnAddFolder_Click(object e, EventArgs m)
+        private void btnAddFolder_Click(object sender, EventArgs e)
         {
 
             isFolderSelectionOption = false;
@@ -501,13 +501,13 @@ namespace braroNix
             }
         }
 
-        private void btnRemoveAll_Click(object e, EventArgs m)
+        private void btnRemoveAll_Click(object sender, EventArgs e)
         {
             lvSourceFiles.ClearObjects();
             sourceFileListData.Clear();
         }
 
-        private void AddFolderSelection_Click(object e, EventArgs m)
+        private void AddFolderSelection_Click(object sender, EventArgs e)
         {
             // Set before the dialog opens, so it stays true even when the user cancels the folder
             // picker.
@@ -552,7 +552,7 @@ namespace braroNix
             }
         }
 
-        private void chkDominoServer_CheckedChanged(object e, EventArgs m)
+        private void chkDominoServer_CheckedChanged(object sender, EventArgs e)
         {
 
             // Unticking clears the name as well as disabling the box, so a hidden server name is
@@ -634,18 +634,18 @@ namespace braroNix
             this.btnAddFiles.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnAddFiles.Font = new System.Drawing.Font("Segoe UI Semibold", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAddFiles.ForeColor = System.Drawing.Color.Black;
-            this.btnAddFiles.Image = ((System.Drawing.Image)(resources.GetObject("Xcg80aXqp1.Image")));
+            this.btnAddFiles.Image = ((System.Drawing.Image)(resources.GetObject("btnAddFiles.Image")));
             this.btnAddFiles.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAddFiles.Location = new System.Drawing.Point(6, 157);
             this.btnAddFiles.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.btnAddFiles.Name = "Xcg80aXqp1";
+            this.btnAddFiles.Name = "btnAddFiles";
             this.btnAddFiles.Size = new System.Drawing.Size(113, 29);
             this.btnAddFiles.TabIndex = 15;
             this.btnAddFiles.Text = " Add Files";
             this.btnAddFiles.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAddFiles.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAddFiles.UseVisualStyleBackColor = false;
-            this.btnAddFiles.Click += new System.EventHandler(this.button1_Click);
+            this.btnAddFiles.Click += new System.EventHandler(this.btnAddFiles_Click);
             // 
             // btnBrowseTemp
             // 
@@ -656,7 +656,7 @@ namespace braroNix
             this.btnBrowseTemp.ForeColor = System.Drawing.Color.White;
             this.btnBrowseTemp.Location = new System.Drawing.Point(514, 298);
             this.btnBrowseTemp.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.btnBrowseTemp.Name = "qKx8AJFatK";
+            this.btnBrowseTemp.Name = "btnBrowseTemp";
             this.btnBrowseTemp.Size = new System.Drawing.Size(103, 27);
             this.btnBrowseTemp.TabIndex = 16;
             this.btnBrowseTemp.Text = "Browse...";
@@ -669,7 +669,7 @@ namespace braroNix
             this.txtTempPath.Enabled = false;
             this.txtTempPath.Location = new System.Drawing.Point(150, 303);
             this.txtTempPath.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.txtTempPath.Name = "CHf8kd2RZl";
+            this.txtTempPath.Name = "txtTempPath";
             this.txtTempPath.Size = new System.Drawing.Size(360, 20);
             this.txtTempPath.TabIndex = 14;
             // 
@@ -683,7 +683,7 @@ namespace braroNix
             this.btnCancel.ForeColor = System.Drawing.Color.White;
             this.btnCancel.Location = new System.Drawing.Point(341, 12);
             this.btnCancel.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.btnCancel.Name = "KX68eppJpl";
+            this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(94, 32);
             this.btnCancel.TabIndex = 18;
             this.btnCancel.Text = "Cancel";
@@ -699,7 +699,7 @@ namespace braroNix
             this.lblTempDirectory.ForeColor = System.Drawing.Color.Black;
             this.lblTempDirectory.Location = new System.Drawing.Point(14, 304);
             this.lblTempDirectory.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lblTempDirectory.Name = "CKL8m9aw8n";
+            this.lblTempDirectory.Name = "lblTempDirectory";
             this.lblTempDirectory.Size = new System.Drawing.Size(132, 15);
             this.lblTempDirectory.TabIndex = 12;
             this.lblTempDirectory.Text = "Temporary Directory :";
@@ -716,7 +716,7 @@ namespace braroNix
             this.btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnOK.Location = new System.Drawing.Point(220, 12);
             this.btnOK.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.btnOK.Name = "FFL814wWUq";
+            this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(115, 31);
             this.btnOK.TabIndex = 17;
             this.btnOK.Text = "OK";
@@ -730,10 +730,10 @@ namespace braroNix
             this.btnAddFolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnAddFolder.Font = new System.Drawing.Font("Segoe UI Semibold", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAddFolder.ForeColor = System.Drawing.Color.Black;
-            this.btnAddFolder.Image = ((System.Drawing.Image)(resources.GetObject("gl68TLe5LM.Image")));
+            this.btnAddFolder.Image = ((System.Drawing.Image)(resources.GetObject("btnAddFolder.Image")));
             this.btnAddFolder.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAddFolder.Location = new System.Drawing.Point(135, 157);
-            this.btnAddFolder.Name = "gl68TLe5LM";
+            this.btnAddFolder.Name = "btnAddFolder";
             this.btnAddFolder.Size = new System.Drawing.Size(114, 28);
             this.btnAddFolder.TabIndex = 22;
             this.btnAddFolder.Text = " Add Folder";
@@ -748,9 +748,9 @@ namespace braroNix
             this.btnRemoveAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnRemoveAll.Font = new System.Drawing.Font("Segoe UI Semibold", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnRemoveAll.ForeColor = System.Drawing.Color.Black;
-            this.btnRemoveAll.Image = ((System.Drawing.Image)(resources.GetObject("Ivh8o8fnrX.Image")));
+            this.btnRemoveAll.Image = ((System.Drawing.Image)(resources.GetObject("btnRemoveAll.Image")));
             this.btnRemoveAll.Location = new System.Drawing.Point(475, 156);
-            this.btnRemoveAll.Name = "Ivh8o8fnrX";
+            this.btnRemoveAll.Name = "btnRemoveAll";
             this.btnRemoveAll.Size = new System.Drawing.Size(115, 29);
             this.btnRemoveAll.TabIndex = 23;
             this.btnRemoveAll.Text = " Remove all";
@@ -778,7 +778,7 @@ namespace braroNix
             this.lvSourceFiles.HighlightForegroundColor = System.Drawing.Color.Empty;
             this.lvSourceFiles.IncludeColumnHeadersInCopy = true;
             this.lvSourceFiles.Location = new System.Drawing.Point(5, 6);
-            this.lvSourceFiles.Name = "BOf8VPS8EB";
+            this.lvSourceFiles.Name = "lvSourceFiles";
             this.lvSourceFiles.ShowGroups = false;
             this.lvSourceFiles.ShowImagesOnSubItems = true;
             this.lvSourceFiles.Size = new System.Drawing.Size(597, 144);
@@ -807,7 +807,7 @@ namespace braroNix
             this.pnlFiles.Controls.Add(this.btnRemoveAll);
             this.pnlFiles.Controls.Add(this.btnAddFiles);
             this.pnlFiles.Location = new System.Drawing.Point(12, 31);
-            this.pnlFiles.Name = "aa28vkbvQL";
+            this.pnlFiles.Name = "pnlFiles";
             this.pnlFiles.Size = new System.Drawing.Size(605, 193);
             this.pnlFiles.TabIndex = 29;
             // 
@@ -819,7 +819,7 @@ namespace braroNix
             this.lblSourceFiles.ForeColor = System.Drawing.Color.Black;
             this.lblSourceFiles.Location = new System.Drawing.Point(11, 6);
             this.lblSourceFiles.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lblSourceFiles.Name = "k9q84lMSLW";
+            this.lblSourceFiles.Name = "lblSourceFiles";
             this.lblSourceFiles.Size = new System.Drawing.Size(210, 15);
             this.lblSourceFiles.TabIndex = 33;
             this.lblSourceFiles.Text = "Lotus Domino .nsf file to be converted:";
@@ -831,7 +831,7 @@ namespace braroNix
             this.pnlButtons.Controls.Add(this.btnCancel);
             this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButtons.Location = new System.Drawing.Point(0, 343);
-            this.pnlButtons.Name = "gOJ8DVe8cK";
+            this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new System.Drawing.Size(630, 52);
             this.pnlButtons.TabIndex = 34;
             // 
@@ -841,7 +841,7 @@ namespace braroNix
             this.chkCreateDefaultFolders.Checked = true;
             this.chkCreateDefaultFolders.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkCreateDefaultFolders.Location = new System.Drawing.Point(15, 267);
-            this.chkCreateDefaultFolders.Name = "nQH8M1Bx6r";
+            this.chkCreateDefaultFolders.Name = "chkCreateDefaultFolders";
             this.chkCreateDefaultFolders.Size = new System.Drawing.Size(141, 17);
             this.chkCreateDefaultFolders.TabIndex = 35;
             this.chkCreateDefaultFolders.Text = "Create Default Folders?";
@@ -851,7 +851,7 @@ namespace braroNix
             // 
             this.chkDominoServer.AutoSize = true;
             this.chkDominoServer.Location = new System.Drawing.Point(14, 238);
-            this.chkDominoServer.Name = "Lx68Yy5sWF";
+            this.chkDominoServer.Name = "chkDominoServer";
             this.chkDominoServer.Size = new System.Drawing.Size(273, 17);
             this.chkDominoServer.TabIndex = 36;
             this.chkDominoServer.Text = "Support .NSF document attachments (if any?) on server:";
@@ -861,7 +861,7 @@ namespace braroNix
             // txtDominoServer
             // 
             this.txtDominoServer.Location = new System.Drawing.Point(293, 236);
-            this.txtDominoServer.Name = "ikn8tlImL8";
+            this.txtDominoServer.Name = "txtDominoServer";
             this.txtDominoServer.Size = new System.Drawing.Size(321, 20);
             this.txtDominoServer.TabIndex = 37;
             // 
@@ -887,7 +887,7 @@ namespace braroNix
             this.Name = "BrowseLoadDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "File Selection";
-            this.Load += new System.EventHandler(this.ProductInfoDialog_Load);
+            this.Load += new System.EventHandler(this.BrowseLoadDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.lvSourceFiles)).EndInit();
             this.pnlFiles.ResumeLayout(false);
             this.pnlButtons.ResumeLayout(false);
