@@ -13,7 +13,7 @@ namespace braroNix.Properties
 
     static Settings()
     {
-      Settings.defaultInstance = (Settings) SettingsBase.Synchronized((SettingsBase) new Settings());
+      Settings.defaultInstance = (Settings) SettingsBase.Synchronized(new Settings());
     }
   }
 }
