@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Drawing;
-using Paravit;
+using BrightIdeasSoftware;
 
 namespace braroNix
 {
@@ -589,9 +589,9 @@ namespace braroNix
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnAddFolder;
         private System.Windows.Forms.Button btnRemoveAll;
-        private Paravit.FastObjectListView lvSourceFiles;
-        private Paravit.OLVColumn colFilePath;
-        private Paravit.OLVColumn colFileName;
+        private BrightIdeasSoftware.FastObjectListView lvSourceFiles;
+        private BrightIdeasSoftware.OLVColumn colFilePath;
+        private BrightIdeasSoftware.OLVColumn colFileName;
         private System.Windows.Forms.Panel pnlFiles;
         private System.Windows.Forms.Label lblSourceFiles;
         private System.Windows.Forms.Panel pnlButtons;
@@ -614,9 +614,9 @@ namespace braroNix
             this.btnOK = new System.Windows.Forms.Button();
             this.btnAddFolder = new System.Windows.Forms.Button();
             this.btnRemoveAll = new System.Windows.Forms.Button();
-            this.lvSourceFiles = new Paravit.FastObjectListView();
-            this.colFilePath = new Paravit.OLVColumn();
-            this.colFileName = new Paravit.OLVColumn();
+            this.lvSourceFiles = new BrightIdeasSoftware.FastObjectListView();
+            this.colFilePath = new BrightIdeasSoftware.OLVColumn();
+            this.colFileName = new BrightIdeasSoftware.OLVColumn();
             this.pnlFiles = new System.Windows.Forms.Panel();
             this.lblSourceFiles = new System.Windows.Forms.Label();
             this.pnlButtons = new System.Windows.Forms.Panel();

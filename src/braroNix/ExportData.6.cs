@@ -8,7 +8,7 @@ using Domino;
 using Aspose.Email;
 using Aspose.Email.Mapi;
 using Aspose.Email.Storage.Mbox;
-using Paravit;
+using BrightIdeasSoftware;
 
 
 namespace braroNix

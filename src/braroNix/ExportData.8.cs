@@ -7,7 +7,7 @@ using Aspose.Email.Mapi;
 
 using SevenZip;
 
-using Paravit;
+using BrightIdeasSoftware;
 namespace braroNix
 {
     public partial class ExportData : Form

@@ -80,10 +80,10 @@ namespace braroNix
         private FolderInfo currentPSTFolder => tHv5l5yQKs;
         private List<TreeNode> Nodelist => QtM555AWYm;
         private List<ExportDataOption> _explist => tJB5FBnbwI;
-        private Paravit.ObjectListView exportoption => FeEPYyarTi;
+        private BrightIdeasSoftware.ObjectListView exportoption => FeEPYyarTi;
         private CheckBox ckh_maximize_file_size => gsuPO3hqFY;
         private Button JkrPMbnETo => btn_export;
-        private Paravit.FastObjectListView wc5P1s4ZrM => olv_export_response;
+        private BrightIdeasSoftware.FastObjectListView wc5P1s4ZrM => olv_export_response;
         private ProgressBar GsgPGyJeiQ => progressBar_export;
         private Label K1XPA7O4BK => lbl_progress_status;
         private ComboBox donPQLrtjy => comboBox1;
@@ -143,9 +143,9 @@ namespace braroNix
 
         #region ----Controls--
         private Panel a4yPEXyywD;
-        private Paravit.ObjectListView FeEPYyarTi;
-        private Paravit.OLVColumn colExportOption;
-        private Paravit.OLVColumn colExportDesc;
+        private BrightIdeasSoftware.ObjectListView FeEPYyarTi;
+        private BrightIdeasSoftware.OLVColumn colExportOption;
+        private BrightIdeasSoftware.OLVColumn colExportDesc;
         private GroupBox mnu_import;
         private RadioButton FormatWithOptions;
         private RadioButton FormatOption2;
@@ -170,11 +170,11 @@ namespace braroNix
         private TextBox BENPV7EklP;
         private Button cmd_save_location_path;
         private ComboBox Cmbfolderdefine;
-        private Paravit.FastObjectListView olv_export_response;
-        private Paravit.OLVColumn colMailbox;
-        private Paravit.OLVColumn colFolder;
-        private Paravit.OLVColumn colLoaded;
-        private Paravit.OLVColumn colSaved;
+        private BrightIdeasSoftware.FastObjectListView olv_export_response;
+        private BrightIdeasSoftware.OLVColumn colMailbox;
+        private BrightIdeasSoftware.OLVColumn colFolder;
+        private BrightIdeasSoftware.OLVColumn colLoaded;
+        private BrightIdeasSoftware.OLVColumn colSaved;
         private ProgressBar progressBar_export;
         private Label lbl_progress_status;
         private Label lbl_Read_Mail;
@@ -191,9 +191,9 @@ namespace braroNix
         private void DGEgGCguRU()
         {
             this.a4yPEXyywD = new Panel();
-            this.FeEPYyarTi = new Paravit.ObjectListView();
-            this.colExportOption = new Paravit.OLVColumn();
-            this.colExportDesc = new Paravit.OLVColumn();
+            this.FeEPYyarTi = new BrightIdeasSoftware.ObjectListView();
+            this.colExportOption = new BrightIdeasSoftware.OLVColumn();
+            this.colExportDesc = new BrightIdeasSoftware.OLVColumn();
             this.mnu_import = new GroupBox();
             this.FormatWithOptions = new RadioButton();
             this.FormatOption2 = new RadioButton();
@@ -218,11 +218,11 @@ namespace braroNix
             this.BENPV7EklP = new TextBox();
             this.cmd_save_location_path = new Button();
             this.Cmbfolderdefine = new ComboBox();
-            this.olv_export_response = new Paravit.FastObjectListView();
-            this.colMailbox = new Paravit.OLVColumn();
-            this.colFolder = new Paravit.OLVColumn();
-            this.colLoaded = new Paravit.OLVColumn();
-            this.colSaved = new Paravit.OLVColumn();
+            this.olv_export_response = new BrightIdeasSoftware.FastObjectListView();
+            this.colMailbox = new BrightIdeasSoftware.OLVColumn();
+            this.colFolder = new BrightIdeasSoftware.OLVColumn();
+            this.colLoaded = new BrightIdeasSoftware.OLVColumn();
+            this.colSaved = new BrightIdeasSoftware.OLVColumn();
             this.progressBar_export = new ProgressBar();
             this.lbl_progress_status = new Label();
             this.lbl_Read_Mail = new Label();

@@ -18,13 +18,13 @@ namespace braroNix
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label savingLogLabel;
-        private Paravit.FastObjectListView PSTFilelist;
-        private Paravit.OLVColumn PSTFile;
-        private Paravit.OLVColumn olMessageCount;
-        private Paravit.FastObjectListView savingLogList;
-        private Paravit.OLVColumn svlMailbox;
-        private Paravit.OLVColumn svlFolder;
-        private Paravit.OLVColumn svlSuccess;
+        private BrightIdeasSoftware.FastObjectListView PSTFilelist;
+        private BrightIdeasSoftware.OLVColumn PSTFile;
+        private BrightIdeasSoftware.OLVColumn olMessageCount;
+        private BrightIdeasSoftware.FastObjectListView savingLogList;
+        private BrightIdeasSoftware.OLVColumn svlMailbox;
+        private BrightIdeasSoftware.OLVColumn svlFolder;
+        private BrightIdeasSoftware.OLVColumn svlSuccess;
         private System.Windows.Forms.LinkLabel lnkSmtpMapping;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.Button cmdProcess;
@@ -272,13 +272,13 @@ namespace braroNix
         private void InitializeComponent()
         {
             this.savingLogLabel = new System.Windows.Forms.Label();
-            this.PSTFilelist = new Paravit.FastObjectListView();
-            this.PSTFile = new Paravit.OLVColumn();
-            this.olMessageCount = new Paravit.OLVColumn();
-            this.savingLogList = new Paravit.FastObjectListView();
-            this.svlMailbox = new Paravit.OLVColumn();
-            this.svlFolder = new Paravit.OLVColumn();
-            this.svlSuccess = new Paravit.OLVColumn();
+            this.PSTFilelist = new BrightIdeasSoftware.FastObjectListView();
+            this.PSTFile = new BrightIdeasSoftware.OLVColumn();
+            this.olMessageCount = new BrightIdeasSoftware.OLVColumn();
+            this.savingLogList = new BrightIdeasSoftware.FastObjectListView();
+            this.svlMailbox = new BrightIdeasSoftware.OLVColumn();
+            this.svlFolder = new BrightIdeasSoftware.OLVColumn();
+            this.svlSuccess = new BrightIdeasSoftware.OLVColumn();
             this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.cmdProcess = new System.Windows.Forms.Button();

@@ -20,14 +20,14 @@ namespace braroNix
 
         private System.Windows.Forms.Label savingLogLabel;
         private System.Windows.Forms.Label pstFileListingsInfo;
-        private Paravit.FastObjectListView PSTFilelist;
-        private Paravit.OLVColumn PSTFile;
-        private Paravit.OLVColumn olMapping;
-        private Paravit.OLVColumn olMessageCount;
-        private Paravit.FastObjectListView savingLogList;
-        private Paravit.OLVColumn svlMailbox;
-        private Paravit.OLVColumn svlFolder;
-        private Paravit.OLVColumn svlSuccess;
+        private BrightIdeasSoftware.FastObjectListView PSTFilelist;
+        private BrightIdeasSoftware.OLVColumn PSTFile;
+        private BrightIdeasSoftware.OLVColumn olMapping;
+        private BrightIdeasSoftware.OLVColumn olMessageCount;
+        private BrightIdeasSoftware.FastObjectListView savingLogList;
+        private BrightIdeasSoftware.OLVColumn svlMailbox;
+        private BrightIdeasSoftware.OLVColumn svlFolder;
+        private BrightIdeasSoftware.OLVColumn svlSuccess;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.Button cmdProcess;
         private System.Windows.Forms.Label lblProceedingMessage;
@@ -116,14 +116,14 @@ namespace braroNix
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MigrateToOffice365));
             this.savingLogLabel = new System.Windows.Forms.Label();
-            this.PSTFilelist = new Paravit.FastObjectListView();
-            this.PSTFile = new Paravit.OLVColumn();
-            this.olMapping = new Paravit.OLVColumn();
-            this.olMessageCount = new Paravit.OLVColumn();
-            this.savingLogList = new Paravit.FastObjectListView();
-            this.svlMailbox = new Paravit.OLVColumn();
-            this.svlFolder = new Paravit.OLVColumn();
-            this.svlSuccess = new Paravit.OLVColumn();
+            this.PSTFilelist = new BrightIdeasSoftware.FastObjectListView();
+            this.PSTFile = new BrightIdeasSoftware.OLVColumn();
+            this.olMapping = new BrightIdeasSoftware.OLVColumn();
+            this.olMessageCount = new BrightIdeasSoftware.OLVColumn();
+            this.savingLogList = new BrightIdeasSoftware.FastObjectListView();
+            this.svlMailbox = new BrightIdeasSoftware.OLVColumn();
+            this.svlFolder = new BrightIdeasSoftware.OLVColumn();
+            this.svlSuccess = new BrightIdeasSoftware.OLVColumn();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.cmdProcess = new System.Windows.Forms.Button();
             this.lblProceedingMessage = new System.Windows.Forms.Label();
@@ -180,7 +180,7 @@ namespace braroNix
             this.PSTFilelist.Location = new System.Drawing.Point(8, 48);
             this.PSTFilelist.Name = "PSTFilelist";
             this.PSTFilelist.RowHeight = 20;
-            this.PSTFilelist.SelectColumnsOnRightClickBehaviour = Paravit.ObjectListView.ColumnSelectBehaviour.Submenu;
+            this.PSTFilelist.SelectColumnsOnRightClickBehaviour = BrightIdeasSoftware.ObjectListView.ColumnSelectBehaviour.Submenu;
             this.PSTFilelist.ShowGroups = false;
             this.PSTFilelist.ShowImagesOnSubItems = true;
             this.PSTFilelist.Size = new System.Drawing.Size(538, 106);
@@ -235,7 +235,7 @@ namespace braroNix
             this.savingLogList.IncludeColumnHeadersInCopy = true;
             this.savingLogList.Location = new System.Drawing.Point(5, 219);
             this.savingLogList.Name = "savingLogList";
-            this.savingLogList.SelectColumnsOnRightClickBehaviour = Paravit.ObjectListView.ColumnSelectBehaviour.Submenu;
+            this.savingLogList.SelectColumnsOnRightClickBehaviour = BrightIdeasSoftware.ObjectListView.ColumnSelectBehaviour.Submenu;
             this.savingLogList.ShowGroups = false;
             this.savingLogList.ShowImagesOnSubItems = true;
             this.savingLogList.Size = new System.Drawing.Size(543, 168);

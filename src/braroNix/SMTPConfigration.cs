@@ -15,9 +15,9 @@ namespace braroNix
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblInfo;
-        private Paravit.FastObjectListView lvwNames;
-        private Paravit.OLVColumn colCnAddress;
-        private Paravit.OLVColumn colSmtpAddress;
+        private BrightIdeasSoftware.FastObjectListView lvwNames;
+        private BrightIdeasSoftware.OLVColumn colCnAddress;
+        private BrightIdeasSoftware.OLVColumn colSmtpAddress;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Panel pnlButtons;
@@ -141,9 +141,9 @@ namespace braroNix
         private void InitializeComponent()
         {
             this.lblInfo = new System.Windows.Forms.Label();
-            this.lvwNames = new Paravit.FastObjectListView();
-            this.colCnAddress = new Paravit.OLVColumn();
-            this.colSmtpAddress = new Paravit.OLVColumn();
+            this.lvwNames = new BrightIdeasSoftware.FastObjectListView();
+            this.colCnAddress = new BrightIdeasSoftware.OLVColumn();
+            this.colSmtpAddress = new BrightIdeasSoftware.OLVColumn();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.pnlButtons = new System.Windows.Forms.Panel();

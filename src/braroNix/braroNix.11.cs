@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Paravit;
+using BrightIdeasSoftware;
 using braroNix.Properties;
 using Application = System.Windows.Forms.Application;
 using File = System.IO.File;

@@ -15,7 +15,7 @@ using Domino;
 
 using Microsoft.Exchange.WebServices;
 
-using Paravit;
+using BrightIdeasSoftware;
 
 using MarkupConverter;
 using SevenZip;
@@ -107,7 +107,7 @@ namespace braroNix
 		
 		private void ClearListView()
 		{
-            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
+            ((BrightIdeasSoftware.ObjectListView)this.fyGNXwn77X).ClearObjects();
 		}
 
 
@@ -122,7 +122,7 @@ namespace braroNix
             // it back to Marquee, so the style change is never seen.
             this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
             this.GHDK9QmfbO.Visible = true;
-            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
+            ((BrightIdeasSoftware.ObjectListView)this.fyGNXwn77X).ClearObjects();
             vgENzRtTKQ.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18372);
         }
 

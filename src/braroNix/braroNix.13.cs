@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using Aspose.Email.Mapi;
 using Domino;
-using Paravit;
+using BrightIdeasSoftware;
 
 namespace braroNix
 {

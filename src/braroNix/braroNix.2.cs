@@ -12,7 +12,7 @@ using System.Management;
 using System.Net;
 using System.Xml.Linq;
 using Microsoft.Win32;
-using Paravit;
+using BrightIdeasSoftware;
 
 namespace braroNix
 {

@@ -32,7 +32,7 @@ using Aspose.Email;
 using Aspose.Email.Mapi;
 using Aspose.Email.Outlook;
 
-using Paravit;
+using BrightIdeasSoftware;
 using MRG.Controls.UI;
 
 using System.Management;

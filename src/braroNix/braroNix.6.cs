@@ -17,7 +17,7 @@ using System.Data.SQLite;
 using SevenZip;
 using ExchangeServiceBinding = Microsoft.Exchange.WebServices.Data.ExchangeService;
 using Item = Domino.NotesItem;
-using Paravit;
+using BrightIdeasSoftware;
 namespace braroNix
 {
     public partial class braroNix : Form

@@ -1,7 +1,7 @@
 using Domino;
 using Microsoft.Exchange.WebServices.Data;
 using MRG.Controls.UI;
-using Paravit;
+using BrightIdeasSoftware;
 using System;
 using System.Collections;
 using System.Collections.Generic;

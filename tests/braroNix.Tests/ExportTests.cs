@@ -147,7 +147,7 @@ namespace braroNix.Tests
                 string cwd = Directory.GetCurrentDirectory();
                 Directory.SetCurrentDirectory(NewFolder());
                 var rows = new List<savingLogProgress>();
-                string output = Export(main, "pdf", d => d.FormClosing += (s, e) => rows.AddRange(Ui.Get<Paravit.FastObjectListView>(d, "olv_export_response").Objects.Cast<savingLogProgress>()));
+                string output = Export(main, "pdf", d => d.FormClosing += (s, e) => rows.AddRange(Ui.Get<BrightIdeasSoftware.FastObjectListView>(d, "olv_export_response").Objects.Cast<savingLogProgress>()));
                 Directory.SetCurrentDirectory(cwd);
                 main.Close();
                 Assert.Equal(Directory.GetFiles(output, "*.pdf", SearchOption.AllDirectories).Length, rows.Sum(r => r.saved_message_count));
@@ -216,7 +216,7 @@ namespace braroNix.Tests
                     Ui.Get<CheckBox>(d, "VBjPzcnPpQ").Checked = true;
                     Ui.WhenShown<SMTPConfigration>(c =>
                     {
-                        Ui.Get<Paravit.FastObjectListView>(c, "lvwNames").SelectedIndex = c.nscnList.FindIndex(n => n.cn_address == "CN=Ben Kraus/O=Acme");
+                        Ui.Get<BrightIdeasSoftware.FastObjectListView>(c, "lvwNames").SelectedIndex = c.nscnList.FindIndex(n => n.cn_address == "CN=Ben Kraus/O=Acme");
                         Ui.WhenShown<SMTPCNMapping>(m =>
                         {
                             // An empty address is refused and the dialog stays.
@@ -247,7 +247,7 @@ namespace braroNix.Tests
                 {
                     Ui.Get<Button>(d, "btn_export").PerformClick();
                     Ui.Until(() => shown.Count > 0);
-                    Assert.Equal(0, Ui.Get<Paravit.FastObjectListView>(d, "olv_export_response").GetItemCount());
+                    Assert.Equal(0, Ui.Get<BrightIdeasSoftware.FastObjectListView>(d, "olv_export_response").GetItemCount());
                     d.Close();
                 });
                 Ui.Click(main, "mnuFileExport");

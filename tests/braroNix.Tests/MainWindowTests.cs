@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Paravit;
+using BrightIdeasSoftware;
 using Xunit;
 
 namespace braroNix.Tests

@@ -72,14 +72,14 @@ namespace braroNix.Tests
 
         private static sourceFileList Row(MigrateToOffice365 m) => Ui.Get<System.Collections.Generic.List<sourceFileList>>(m, "sourceFileListData").Single();
 
-        private static savingLogProgress[] Log(MigrateToOffice365 m) => Ui.Get<Paravit.FastObjectListView>(m, "savingLogList").Objects.Cast<savingLogProgress>().ToArray();
+        private static savingLogProgress[] Log(MigrateToOffice365 m) => Ui.Get<BrightIdeasSoftware.FastObjectListView>(m, "savingLogList").Objects.Cast<savingLogProgress>().ToArray();
 
         private static void Start(MigrateToOffice365 m) => Ui.Get<Button>(m, "cmdProcess").PerformClick();
 
         private static void OpenMapping(MigrateToOffice365 m, Action<EWS_Mapping> drive)
         {
             Ui.WhenShown<EWS_Mapping>(drive);
-            Ui.Call(Ui.Get<Paravit.FastObjectListView>(m, "PSTFilelist"), "OnClick", EventArgs.Empty);
+            Ui.Call(Ui.Get<BrightIdeasSoftware.FastObjectListView>(m, "PSTFilelist"), "OnClick", EventArgs.Empty);
         }
 
         [Fact]
@@ -210,8 +210,8 @@ namespace braroNix.Tests
             {
                 Ui.WhenShown<SMTPConfigration>(c =>
                 {
-                    var names = Ui.Get<Paravit.FastObjectListView>(c, "lvwNames");
-                    names.Items.Cast<Paravit.OLVListItem>().Single(i => ((NSSMTPCN)i.RowObject).cn_address == "CN=Anna Berg/O=Acme").Selected = true;
+                    var names = Ui.Get<BrightIdeasSoftware.FastObjectListView>(c, "lvwNames");
+                    names.Items.Cast<BrightIdeasSoftware.OLVListItem>().Single(i => ((NSSMTPCN)i.RowObject).cn_address == "CN=Anna Berg/O=Acme").Selected = true;
                     Ui.WhenShown<SMTPCNMapping>(e =>
                     {
                         Ui.Get<TextBox>(e, "txtSmtpAddress").Text = "anna.berg@acme.example";

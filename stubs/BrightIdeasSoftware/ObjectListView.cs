@@ -1,4 +1,4 @@
-// Stand-in for ObjectListView (the Paravit copy is not served): a WinForms ListView in Details view
+// Stand-in for ObjectListView (namespace BrightIdeasSoftware; not served): a WinForms ListView in Details view
 // whose rows are objects; each OLVColumn shows the row object's property or field named by AspectName,
 // an ImageGetter gives the row's image (index or key into SmallImageList), CheckedAspectName binds the
 // row checkbox to a bool property. Rows are real items (VirtualMode is only stored).
@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace Paravit
+namespace BrightIdeasSoftware
 {
     public delegate object ImageGetterDelegate(object rowObject);
 
