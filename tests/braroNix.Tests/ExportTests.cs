@@ -19,11 +19,7 @@ namespace braroNix.Tests
         static braroNix Open(string db)
         {
             shown = Ui.CatchMessages();
-            var main = new braroNix();
-            bool evaluation = false;
-            Ui.WhenShown<EvaluationsDlg>(d => { evaluation = true; d.Close(); });
-            main.Show();
-            Ui.Until(() => evaluation);
+            var main = MainWindowTests.Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
                 d.sourceFileListData.Add(new sourceFileList { FilePath = db, FileName = Path.GetFileNameWithoutExtension(db) });

@@ -144,7 +144,7 @@ service imap-login {{
                 Assert.Contains("sample.Projects.2024: Nordlicht: budget 2024", messages.Keys);
             }
         }
-    
+
         [Fact]
         public void StopEndsTheRun()
         {

@@ -9,16 +9,6 @@ namespace braroNix.Tests
     /// <summary>File > Office 365 / Exchange: the login dialog, then the migration window (the mailbox is a folder tree here).</summary>
     public class Office365Tests
     {
-        private static braroNix StartMain()
-        {
-            var main = new braroNix();
-            bool evaluationShown = false;
-            Ui.WhenShown<EvaluationsDlg>(d => { evaluationShown = true; d.Close(); });
-            main.Show();
-            Ui.Until(() => evaluationShown);
-            return main;
-        }
-
         private static void LogIn(string url, string user, string password)
         {
             Ui.WhenShown<EWS_Office365Login>(d =>
@@ -44,7 +34,7 @@ namespace braroNix.Tests
         /// </summary>
         private static void Migrate(string box, Action<MigrateToOffice365> drive, string db = null)
         {
-            var main = StartMain();
+            var main = MainWindowTests.Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
                 d.sourceFileListData.Add(new sourceFileList { FilePath = db ?? Ui.SampleDb, FileName = "sample" });
@@ -87,7 +77,7 @@ namespace braroNix.Tests
         {
             Ui.Run(() =>
             {
-                var main = StartMain();
+                var main = MainWindowTests.Start();
                 CatchMessages();
                 bool stayedOpen = false;
                 Ui.WhenShown<EWS_Office365Login>(d =>
@@ -199,7 +189,6 @@ namespace braroNix.Tests
             Assert.True(stayedOpen);
             Assert.Contains(messages, t => t.Contains("Please select a mapping"));
         }
-    
 
         /// <summary>MailBoxOnly reaches the converter's Notes-name rule: a name given an address through the CN->SMTP link is written with it.</summary>
         [Fact]
