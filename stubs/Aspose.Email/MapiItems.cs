@@ -192,13 +192,13 @@ namespace Aspose.Email.Mapi
         internal static MapiContact Read(MsgStorage.Message s)
         {
             var k = s.Contact; var c = new MapiContact();
-            string P(string id) => s.GetMapiProperty(id) as string;
+            string TextProperty(string id) => s.GetMapiProperty(id) as string;
             var n = c.NameInfo; var p = c.ProfessionalInfo; var t = c.Telephones; var e = c.ElectronicAddresses; var a = c.PhysicalAddresses;
             n.DisplayName = k.DisplayName; n.GivenName = k.GivenName; n.MiddleName = k.MiddleName; n.Surname = k.SurName;
-            n.Initials = k.Initials; n.Nickname = P("3A4F");
-            p.CompanyName = k.Company; p.Title = k.Function; p.DepartmentName = k.Department; p.ManagerName = P("3A4E");
-            p.OfficeLocation = P("3A19"); p.Profession = k.Profession; p.Assistant = k.AssistantName;
-            c.PersonalInfo.PersonalHomePage = P("3A50"); c.PersonalInfo.BusinessHomePage = k.BusinessHomePage;
+            n.Initials = k.Initials; n.Nickname = TextProperty("3A4F");
+            p.CompanyName = k.Company; p.Title = k.Function; p.DepartmentName = k.Department; p.ManagerName = TextProperty("3A4E");
+            p.OfficeLocation = TextProperty("3A19"); p.Profession = k.Profession; p.Assistant = k.AssistantName;
+            c.PersonalInfo.PersonalHomePage = TextProperty("3A50"); c.PersonalInfo.BusinessHomePage = k.BusinessHomePage;
             c.PersonalInfo.SpouseName = k.SpouseName;
             if (s.GetMapiProperty("3A58") is IEnumerable<string> kids) c.PersonalInfo.Children = kids.ToArray();
             t.AssistantTelephoneNumber = k.AssistantTelephoneNumber; t.BusinessTelephoneNumber = k.BusinessTelephoneNumber;
@@ -215,7 +215,7 @@ namespace Aspose.Email.Mapi
             Addr(a.HomeAddress, k.HomeAddress, k.HomeAddressStreet, k.HomeAddressCity, k.HomeAddressState, k.HomeAddressPostalCode, k.HomeAddressCountry);
             Addr(a.WorkAddress, k.WorkAddress, k.BusinessAddressStreet, k.BusinessAddressCity, k.BusinessAddressState, k.BusinessAddressPostalCode, k.BusinessAddressCountry);
             Addr(a.OtherAddress, k.OtherAddress, k.OtherAddressStreet, k.OtherAddressCity, k.OtherAddressState, k.OtherAddressPostalCode, k.OtherAddressCountry);
-            a.WorkAddress.PostOfficeBox = P("3A2B");
+            a.WorkAddress.PostOfficeBox = TextProperty("3A2B");
             if (k.Birthday.HasValue) c.Events.Birthday = k.Birthday.Value.DateTime;
             if (k.WeddingAnniversary.HasValue) c.Events.WeddingAnniversary = k.WeddingAnniversary.Value.DateTime;
             return c;
@@ -230,32 +230,32 @@ namespace Aspose.Email.Mapi
         internal string ToVCard()
         {
             var sb = new StringBuilder();
-            void L(string name, params string[] v) { if (v.Any(x => !string.IsNullOrEmpty(x))) sb.Append(Ical.Fold(name + ":" + string.Join(";", v.Select(Ical.Esc)))); }
+            void Property(string name, params string[] v) { if (v.Any(x => !string.IsNullOrEmpty(x))) sb.Append(Ical.Fold(name + ":" + string.Join(";", v.Select(Ical.Esc)))); }
             var n = NameInfo; var t = Telephones; var a = PhysicalAddresses; var e = ElectronicAddresses;
             sb.Append("BEGIN:VCARD\r\nVERSION:3.0\r\n");
             sb.Append(Ical.Fold("N:" + string.Join(";", new[] { n.Surname, n.GivenName, n.MiddleName, "", "" }.Select(Ical.Esc))));
             sb.Append(Ical.Fold("FN:" + Ical.Esc(FullName())));
-            L("NICKNAME", n.Nickname);
-            L("ORG", ProfessionalInfo.CompanyName, ProfessionalInfo.DepartmentName);
-            L("TITLE", ProfessionalInfo.Title); L("ROLE", ProfessionalInfo.Profession);
-            foreach (var m in new[] { e.Email1, e.Email2, e.Email3 }) L("EMAIL;TYPE=INTERNET", m.EmailAddress);
-            L("TEL;TYPE=WORK,VOICE", t.BusinessTelephoneNumber); L("TEL;TYPE=WORK,VOICE", t.Business2TelephoneNumber);
-            L("TEL;TYPE=HOME,VOICE", t.HomeTelephoneNumber); L("TEL;TYPE=HOME,VOICE", t.Home2TelephoneNumber);
-            L("TEL;TYPE=CELL", t.MobileTelephoneNumber); L("TEL;TYPE=CAR", t.CarTelephoneNumber); L("TEL;TYPE=PAGER", t.PagerTelephoneNumber);
-            L("TEL;TYPE=ISDN", t.IsdnNumber); L("TEL;TYPE=PREF", t.PrimaryTelephoneNumber); L("TEL;TYPE=VOICE", t.OtherTelephoneNumber);
-            L("TEL;TYPE=VOICE", t.CompanyMainTelephoneNumber); L("TEL;TYPE=VOICE", t.AssistantTelephoneNumber); L("TEL;TYPE=VOICE", t.CallbackTelephoneNumber);
-            L("TEL;TYPE=VOICE", t.RadioTelephoneNumber); L("TEL;TYPE=VOICE", t.TtyTddPhoneNumber); L("TEL;TYPE=VOICE", t.TelexNumber);
-            L("TEL;TYPE=WORK,FAX", e.BusinessFax.FaxNumber); L("TEL;TYPE=HOME,FAX", e.HomeFax.FaxNumber);
+            Property("NICKNAME", n.Nickname);
+            Property("ORG", ProfessionalInfo.CompanyName, ProfessionalInfo.DepartmentName);
+            Property("TITLE", ProfessionalInfo.Title); Property("ROLE", ProfessionalInfo.Profession);
+            foreach (var m in new[] { e.Email1, e.Email2, e.Email3 }) Property("EMAIL;TYPE=INTERNET", m.EmailAddress);
+            Property("TEL;TYPE=WORK,VOICE", t.BusinessTelephoneNumber); Property("TEL;TYPE=WORK,VOICE", t.Business2TelephoneNumber);
+            Property("TEL;TYPE=HOME,VOICE", t.HomeTelephoneNumber); Property("TEL;TYPE=HOME,VOICE", t.Home2TelephoneNumber);
+            Property("TEL;TYPE=CELL", t.MobileTelephoneNumber); Property("TEL;TYPE=CAR", t.CarTelephoneNumber); Property("TEL;TYPE=PAGER", t.PagerTelephoneNumber);
+            Property("TEL;TYPE=ISDN", t.IsdnNumber); Property("TEL;TYPE=PREF", t.PrimaryTelephoneNumber); Property("TEL;TYPE=VOICE", t.OtherTelephoneNumber);
+            Property("TEL;TYPE=VOICE", t.CompanyMainTelephoneNumber); Property("TEL;TYPE=VOICE", t.AssistantTelephoneNumber); Property("TEL;TYPE=VOICE", t.CallbackTelephoneNumber);
+            Property("TEL;TYPE=VOICE", t.RadioTelephoneNumber); Property("TEL;TYPE=VOICE", t.TtyTddPhoneNumber); Property("TEL;TYPE=VOICE", t.TelexNumber);
+            Property("TEL;TYPE=WORK,FAX", e.BusinessFax.FaxNumber); Property("TEL;TYPE=HOME,FAX", e.HomeFax.FaxNumber);
             foreach (var (type, ad) in new[] { ("HOME", a.HomeAddress), ("WORK", a.WorkAddress), ("POSTAL", a.OtherAddress) })
             {
-                L("ADR;TYPE=" + type, ad.PostOfficeBox, "", ad.Street, ad.City, ad.StateOrProvince, ad.PostalCode, ad.Country);
-                L("LABEL;TYPE=" + type, ad.Address);
+                Property("ADR;TYPE=" + type, ad.PostOfficeBox, "", ad.Street, ad.City, ad.StateOrProvince, ad.PostalCode, ad.Country);
+                Property("LABEL;TYPE=" + type, ad.Address);
             }
-            L("URL", PersonalInfo.PersonalHomePage); L("URL;TYPE=WORK", PersonalInfo.BusinessHomePage);
-            if (Events.Birthday != default(DateTime)) L("BDAY", Events.Birthday.ToString("yyyy-MM-dd"));
-            if (Events.WeddingAnniversary != default(DateTime)) L("X-ANNIVERSARY", Events.WeddingAnniversary.ToString("yyyy-MM-dd"));
-            L("X-SPOUSE", PersonalInfo.SpouseName); L("X-MANAGER", ProfessionalInfo.ManagerName); L("X-ASSISTANT", ProfessionalInfo.Assistant);
-            L("NOTE", Body);
+            Property("URL", PersonalInfo.PersonalHomePage); Property("URL;TYPE=WORK", PersonalInfo.BusinessHomePage);
+            if (Events.Birthday != default(DateTime)) Property("BDAY", Events.Birthday.ToString("yyyy-MM-dd"));
+            if (Events.WeddingAnniversary != default(DateTime)) Property("X-ANNIVERSARY", Events.WeddingAnniversary.ToString("yyyy-MM-dd"));
+            Property("X-SPOUSE", PersonalInfo.SpouseName); Property("X-MANAGER", ProfessionalInfo.ManagerName); Property("X-ASSISTANT", ProfessionalInfo.Assistant);
+            Property("NOTE", Body);
             return sb.Append("END:VCARD\r\n").ToString();
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for ObjectListView (namespace BrightIdeasSoftware; not served): a WinForms ListView in Details view
+// Stand-in for ObjectListView (BrightIdeasSoftware; not served): a WinForms ListView in Details view
 // whose rows are objects; each OLVColumn shows the row object's property or field named by AspectName,
 // an ImageGetter gives the row's image (index or key into SmallImageList), CheckedAspectName binds the
 // row checkbox to a bool property. Rows are real items (VirtualMode is only stored).
