@@ -122,8 +122,8 @@ namespace BrightIdeasSoftware
 
         public static ArrayList EnumerableToArray(IEnumerable collection, bool alwaysCreate)
         {
-            if (!alwaysCreate && collection is ArrayList)
-                return (ArrayList)collection;
+            if (!alwaysCreate && collection is ArrayList arrayList)
+                return arrayList;
             ArrayList list = new ArrayList();
             if (collection != null)
                 foreach (object x in collection)
@@ -223,13 +223,12 @@ namespace BrightIdeasSoftware
                 if (image == null && column != null && column.ImageGetter != null)
                     image = column.ImageGetter(item.RowObject);
             }
-            if (image is int)
-                item.ImageIndex = (int)image;
-            else if (image is string)
-                item.ImageKey = (string)image;
-            object check = GetAspect(item.RowObject, CheckedAspectName);
-            if (check is bool)
-                item.Checked = (bool)check;
+            if (image is int index)
+                item.ImageIndex = index;
+            else if (image is string key)
+                item.ImageKey = key;
+            if (GetAspect(item.RowObject, CheckedAspectName) is bool check)
+                item.Checked = check;
             building = false;
         }
 
@@ -257,8 +256,8 @@ namespace BrightIdeasSoftware
             OLVColumn filler = null;
             foreach (ColumnHeader column in Columns)
             {
-                if (filler == null && column is OLVColumn && ((OLVColumn)column).FillsFreeSpace)
-                    filler = (OLVColumn)column;
+                if (filler == null && column is OLVColumn olvColumn && olvColumn.FillsFreeSpace)
+                    filler = olvColumn;
                 else
                     used += column.Width;
             }

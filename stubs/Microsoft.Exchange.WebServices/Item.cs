@@ -127,7 +127,7 @@ namespace Microsoft.Exchange.WebServices.Data
                 all["Attachment" + n + ".Content"] = Convert.ToBase64String(Attachments.Files[n].Value ?? new byte[0]);
             }
             foreach (var p in Extended)
-                all["ExtendedProperty.0x" + p.Key.ToString("X4")] = p.Value is DateTime ? ((DateTime)p.Value).ToString("o") : Convert.ToString(p.Value, CultureInfo.InvariantCulture);
+                all["ExtendedProperty.0x" + p.Key.ToString("X4")] = p.Value is DateTime date ? date.ToString("o") : Convert.ToString(p.Value, CultureInfo.InvariantCulture);
             AddFields(all);
             File.WriteAllLines(file, ItemText.Write(all));
         }
@@ -166,9 +166,8 @@ namespace Microsoft.Exchange.WebServices.Data
                 return;
             }
             File.WriteAllBytes(file, MimeContent.Content);
-            object delivered;
-            if (Extended.TryGetValue(0x0E06, out delivered) && delivered is DateTime && ((DateTime)delivered).Year > 1601)
-                File.SetLastWriteTime(file, (DateTime)delivered);
+            if (Extended.TryGetValue(0x0E06, out object delivered) && delivered is DateTime time && time.Year > 1601)
+                File.SetLastWriteTime(file, time);
         }
     }
 
