@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's runtime (not recovered): the hidden-string table answers "#" + id
+// Stand-in for the obfuscator's runtime (missing here): the hidden-string table answers "#" + id
 // under every name the code calls it by; the start-up call does nothing.
 namespace zxcrquaSc4ppjABKML
 {
