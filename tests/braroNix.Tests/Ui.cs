@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -15,9 +18,9 @@ namespace braroNix.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly string SampleDb = System.IO.Path.GetFullPath(System.IO.Path.Combine(SourceFolder(), "../data/sample.nsf"));
+        public static readonly string SampleDb = Path.GetFullPath(Path.Combine(SourceFolder(), "../data/sample.nsf"));
 
-        private static string SourceFolder([System.Runtime.CompilerServices.CallerFilePath] string path = "") => System.IO.Path.GetDirectoryName(path);
+        private static string SourceFolder([CallerFilePath] string path = "") => Path.GetDirectoryName(path);
 
         private static readonly Control marshal = StartUiThread();
 
@@ -150,10 +153,10 @@ namespace braroNix.Tests
         /// <summary>Clicks a designer-wired menu item or tool button, as a user would.</summary>
         public static void Click(object owner, string item) => Get<ToolStripItem>(owner, item).PerformClick();
 
-        private static System.Collections.Generic.List<string> messages;
+        private static List<string> messages;
 
         /// <summary>From now on closes every message box that opens and records its text in the list returned.</summary>
-        public static System.Collections.Generic.List<string> CatchMessages()
+        public static List<string> CatchMessages()
         {
             if (messages == null)
             {
@@ -168,7 +171,7 @@ namespace braroNix.Tests
                 };
                 timer.Start();
             }
-            messages = new System.Collections.Generic.List<string>();
+            messages = new List<string>();
             return messages;
         }
     }
