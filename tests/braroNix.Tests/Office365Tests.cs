@@ -9,16 +9,6 @@ namespace braroNix.Tests
     /// <summary>File > Office 365 / Exchange: the login dialog, then the migration window (the mailbox is a folder tree here).</summary>
     public class Office365Tests
     {
-        private static braroNix StartMain()
-        {
-            var main = new braroNix();
-            bool evaluationShown = false;
-            Ui.WhenShown<EvaluationsDlg>(d => { evaluationShown = true; d.Close(); });
-            main.Show();
-            Ui.Until(() => evaluationShown);
-            return main;
-        }
-
         private static void LogIn(string url, string user, string password)
         {
             Ui.WhenShown<EWS_Office365Login>(d =>
@@ -44,7 +34,7 @@ namespace braroNix.Tests
         /// </summary>
         private static void Migrate(string box, Action<MigrateToOffice365> drive, string db = null)
         {
-            var main = StartMain();
+            var main = MainWindowTests.Start();
             Ui.WhenShown<BrowseLoadDialog>(d =>
             {
                 d.sourceFileListData.Add(new sourceFileList { FilePath = db ?? Ui.SampleDb, FileName = "sample" });
@@ -72,14 +62,14 @@ namespace braroNix.Tests
 
         private static sourceFileList Row(MigrateToOffice365 m) => Ui.Get<System.Collections.Generic.List<sourceFileList>>(m, "sourceFileListData").Single();
 
-        private static savingLogProgress[] Log(MigrateToOffice365 m) => Ui.Get<Paravit.FastObjectListView>(m, "savingLogList").Objects.Cast<savingLogProgress>().ToArray();
+        private static savingLogProgress[] Log(MigrateToOffice365 m) => Ui.Get<BrightIdeasSoftware.FastObjectListView>(m, "savingLogList").Objects.Cast<savingLogProgress>().ToArray();
 
         private static void Start(MigrateToOffice365 m) => Ui.Get<Button>(m, "cmdProcess").PerformClick();
 
         private static void OpenMapping(MigrateToOffice365 m, Action<EWS_Mapping> drive)
         {
             Ui.WhenShown<EWS_Mapping>(drive);
-            Ui.Call(Ui.Get<Paravit.FastObjectListView>(m, "PSTFilelist"), "OnClick", EventArgs.Empty);
+            Ui.Call(Ui.Get<BrightIdeasSoftware.FastObjectListView>(m, "PSTFilelist"), "OnClick", EventArgs.Empty);
         }
 
         [Fact]
@@ -87,7 +77,7 @@ namespace braroNix.Tests
         {
             Ui.Run(() =>
             {
-                var main = StartMain();
+                var main = MainWindowTests.Start();
                 CatchMessages();
                 bool stayedOpen = false;
                 Ui.WhenShown<EWS_Office365Login>(d =>
@@ -199,7 +189,6 @@ namespace braroNix.Tests
             Assert.True(stayedOpen);
             Assert.Contains(messages, t => t.Contains("Please select a mapping"));
         }
-    
 
         /// <summary>MailBoxOnly reaches the converter's Notes-name rule: a name given an address through the CN->SMTP link is written with it.</summary>
         [Fact]
@@ -210,8 +199,8 @@ namespace braroNix.Tests
             {
                 Ui.WhenShown<SMTPConfigration>(c =>
                 {
-                    var names = Ui.Get<Paravit.FastObjectListView>(c, "lvwNames");
-                    names.Items.Cast<Paravit.OLVListItem>().Single(i => ((NSSMTPCN)i.RowObject).cn_address == "CN=Anna Berg/O=Acme").Selected = true;
+                    var names = Ui.Get<BrightIdeasSoftware.FastObjectListView>(c, "lvwNames");
+                    names.Items.Cast<BrightIdeasSoftware.OLVListItem>().Single(i => ((NSSMTPCN)i.RowObject).cn_address == "CN=Anna Berg/O=Acme").Selected = true;
                     Ui.WhenShown<SMTPCNMapping>(e =>
                     {
                         Ui.Get<TextBox>(e, "txtSmtpAddress").Text = "anna.berg@acme.example";
