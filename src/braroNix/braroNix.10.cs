@@ -30,7 +30,7 @@ namespace braroNix
         private void btnLoadFiles_Click(object sender, EventArgs e)
         {
             // With no nodes in the tree there is nothing to export, so no window is opened.
-            if (EoDNCaCkHQ.Nodes.Count == 0)
+            if (tvwTree.Nodes.Count == 0)
             {
                 return;
             }
@@ -42,11 +42,11 @@ namespace braroNix
                 ExportData frmExportData = new ExportData();
                 frmExportData.StartPosition = FormStartPosition.CenterParent;
                 frmExportData.tempPath = BEONUYsVeM;
-                frmExportData.treeView = EoDNCaCkHQ;
+                frmExportData.treeView = tvwTree;
                 frmExportData.pd = eVmNdWSgnk;
                 frmExportData.SoftwareAs = ih8NiC383X;
                 frmExportData.sourceFileListData = aJvRExp5gx;
-                frmExportData.treeView = EoDNCaCkHQ;
+                frmExportData.treeView = tvwTree;
                 frmExportData.FolderList = rHlN9CT3eU;
                 frmExportData.sqldata = OqgRQXB6pE;
                 frmExportData.nscnList = A6nROTPl7s;
@@ -163,7 +163,7 @@ namespace braroNix
                     frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
                     frmMigrateTopST.tempPath = BEONUYsVeM;
                     frmMigrateTopST.sourceFileListData = aJvRExp5gx;
-                    frmMigrateTopST.treeView = EoDNCaCkHQ;
+                    frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.pd = eVmNdWSgnk;
                     frmMigrateTopST.destination_exchange_client_ews = exservices;
                     frmMigrateTopST.destination_exchange_client = exchange_client;
@@ -172,7 +172,7 @@ namespace braroNix
                     frmMigrateTopST.defaultusername = defaultusername;
                     frmMigrateTopST.connecting_thread = EFFNFVuklE;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
-                    frmMigrateTopST.treeView = EoDNCaCkHQ;
+                    frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.FolderList = rHlN9CT3eU;
                     frmMigrateTopST.sqldata = OqgRQXB6pE;
                     frmMigrateTopST.nscnList = A6nROTPl7s;
@@ -227,7 +227,7 @@ namespace braroNix
                     frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
                     frmMigrateTopST.tempPath = BEONUYsVeM;
                     frmMigrateTopST.sourceFileListData = aJvRExp5gx;
-                    frmMigrateTopST.treeView = EoDNCaCkHQ;
+                    frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.pd = eVmNdWSgnk;
                     frmMigrateTopST.imapclientservices = imap_client;
                     frmMigrateTopST.MailBoxList = MailBoxList;
@@ -235,7 +235,7 @@ namespace braroNix
                     frmMigrateTopST.defaultusername = defaultusername;
                     frmMigrateTopST.connecting_thread = EFFNFVuklE;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
-                    frmMigrateTopST.treeView = EoDNCaCkHQ;
+                    frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.sqldata = OqgRQXB6pE;
                     frmMigrateTopST.nscnList = A6nROTPl7s;
                     frmMigrateTopST.FolderList = rHlN9CT3eU;
@@ -265,9 +265,9 @@ namespace braroNix
         {
             // The field is disposed only on an explicit Dispose, not from the finalizer path. The
             // base call always runs so the form's own resources are released.
-            if (disposing && (OYWN2tyD6J != null))
+            if (disposing && (components != null))
             {
-                OYWN2tyD6J.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

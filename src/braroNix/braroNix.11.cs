@@ -73,17 +73,17 @@ namespace braroNix
             iltItem = new ImageList(components);
             lvwAttachment = new ListView();
             pnlAttachment = new Panel();
-            txtCode = new TextBox();
-            txtCodebn = new TextBox();
+            txtToList = new TextBox();
+            txtDate = new TextBox();
             label8 = new Label();
             label3 = new Label();
             PnlImport = new Panel();
             label6 = new Label();
             label5 = new Label();
-            txtOriginalSpeicherOrt = new TextBox();
+            txtCCList = new TextBox();
             lblOriginalSpeicherOrt = new Label();
-            txtGroup = new TextBox();
-            lblTitle = new TextBox();
+            txtFrom = new TextBox();
+            txtSubject = new TextBox();
             wbrHTML = new WebBrowser();
             peLogo = new PictureBox();
             mnuMain.SuspendLayout();
@@ -528,17 +528,17 @@ namespace braroNix
             // 
             // pnlAttachment
             // 
-            this.pnlAttachment.Controls.Add(this.txtCode);
-            this.pnlAttachment.Controls.Add(this.txtCodebn);
+            this.pnlAttachment.Controls.Add(this.txtToList);
+            this.pnlAttachment.Controls.Add(this.txtDate);
             this.pnlAttachment.Controls.Add(this.label8);
             this.pnlAttachment.Controls.Add(this.label3);
             this.pnlAttachment.Controls.Add(this.PnlImport);
             this.pnlAttachment.Controls.Add(this.label6);
             this.pnlAttachment.Controls.Add(this.label5);
-            this.pnlAttachment.Controls.Add(this.txtOriginalSpeicherOrt);
+            this.pnlAttachment.Controls.Add(this.txtCCList);
             this.pnlAttachment.Controls.Add(this.lblOriginalSpeicherOrt);
-            this.pnlAttachment.Controls.Add(this.txtGroup);
-            this.pnlAttachment.Controls.Add(this.lblTitle);
+            this.pnlAttachment.Controls.Add(this.txtFrom);
+            this.pnlAttachment.Controls.Add(this.txtSubject);
             this.pnlAttachment.Dock = DockStyle.Top;
             this.pnlAttachment.Location = new System.Drawing.Point(0, 0);
             this.pnlAttachment.Margin = new Padding(2);
@@ -546,32 +546,32 @@ namespace braroNix
             this.pnlAttachment.Size = new System.Drawing.Size(760, 63);
             this.pnlAttachment.TabIndex = 19;
             // 
-            // txtCode
+            // txtToList
             // 
-            this.txtCode.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
+            this.txtToList.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
             | AnchorStyles.Right)));
-            this.txtCode.BackColor = SystemColors.ButtonFace;
-            this.txtCode.BorderStyle = BorderStyle.None;
-            this.txtCode.Enabled = false;
-            this.txtCode.Location = new System.Drawing.Point(43, 41);
-            this.txtCode.Margin = new Padding(2);
-            this.txtCode.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28028);
-            this.txtCode.Size = new System.Drawing.Size(715, 13);
-            this.txtCode.TabIndex = 12;
-            this.txtCode.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
+            this.txtToList.BackColor = SystemColors.ButtonFace;
+            this.txtToList.BorderStyle = BorderStyle.None;
+            this.txtToList.Enabled = false;
+            this.txtToList.Location = new System.Drawing.Point(43, 41);
+            this.txtToList.Margin = new Padding(2);
+            this.txtToList.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28028);
+            this.txtToList.Size = new System.Drawing.Size(715, 13);
+            this.txtToList.TabIndex = 12;
+            this.txtToList.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
             // 
-            // txtCodebn
+            // txtDate
             // 
-            this.txtCodebn.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            this.txtCodebn.BackColor = SystemColors.ButtonFace;
-            this.txtCodebn.BorderStyle = BorderStyle.None;
-            this.txtCodebn.Enabled = false;
-            this.txtCodebn.Location = new System.Drawing.Point(594, 3);
-            this.txtCodebn.Margin = new Padding(2);
-            this.txtCodebn.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28054);
-            this.txtCodebn.Size = new System.Drawing.Size(164, 13);
-            this.txtCodebn.TabIndex = 14;
-            this.txtCodebn.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
+            this.txtDate.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.txtDate.BackColor = SystemColors.ButtonFace;
+            this.txtDate.BorderStyle = BorderStyle.None;
+            this.txtDate.Enabled = false;
+            this.txtDate.Location = new System.Drawing.Point(594, 3);
+            this.txtDate.Margin = new Padding(2);
+            this.txtDate.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28054);
+            this.txtDate.Size = new System.Drawing.Size(164, 13);
+            this.txtDate.TabIndex = 14;
+            this.txtDate.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
             // 
             // label8
             // 
@@ -625,18 +625,18 @@ namespace braroNix
             this.label5.TabIndex = 7;
             this.label5.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28234);
             // 
-            // txtOriginalSpeicherOrt
+            // txtCCList
             // 
-            this.txtOriginalSpeicherOrt.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            this.txtOriginalSpeicherOrt.BackColor = SystemColors.ButtonFace;
-            this.txtOriginalSpeicherOrt.BorderStyle = BorderStyle.None;
-            this.txtOriginalSpeicherOrt.Enabled = false;
-            this.txtOriginalSpeicherOrt.Location = new System.Drawing.Point(591, 22);
-            this.txtOriginalSpeicherOrt.Margin = new Padding(2);
-            this.txtOriginalSpeicherOrt.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28248);
-            this.txtOriginalSpeicherOrt.Size = new System.Drawing.Size(166, 13);
-            this.txtOriginalSpeicherOrt.TabIndex = 13;
-            this.txtOriginalSpeicherOrt.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
+            this.txtCCList.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.txtCCList.BackColor = SystemColors.ButtonFace;
+            this.txtCCList.BorderStyle = BorderStyle.None;
+            this.txtCCList.Enabled = false;
+            this.txtCCList.Location = new System.Drawing.Point(591, 22);
+            this.txtCCList.Margin = new Padding(2);
+            this.txtCCList.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28248);
+            this.txtCCList.Size = new System.Drawing.Size(166, 13);
+            this.txtCCList.TabIndex = 13;
+            this.txtCCList.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
             // 
             // lblOriginalSpeicherOrt
             // 
@@ -649,33 +649,33 @@ namespace braroNix
             this.lblOriginalSpeicherOrt.TabIndex = 8;
             this.lblOriginalSpeicherOrt.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28294);
             // 
-            // txtGroup
+            // txtFrom
             // 
-            this.txtGroup.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
+            this.txtFrom.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
             | AnchorStyles.Right)));
-            this.txtGroup.BackColor = SystemColors.ButtonFace;
-            this.txtGroup.BorderStyle = BorderStyle.None;
-            this.txtGroup.Enabled = false;
-            this.txtGroup.Location = new System.Drawing.Point(47, 3);
-            this.txtGroup.Margin = new Padding(2);
-            this.txtGroup.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28312);
-            this.txtGroup.Size = new System.Drawing.Size(500, 13);
-            this.txtGroup.TabIndex = 10;
-            this.txtGroup.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
+            this.txtFrom.BackColor = SystemColors.ButtonFace;
+            this.txtFrom.BorderStyle = BorderStyle.None;
+            this.txtFrom.Enabled = false;
+            this.txtFrom.Location = new System.Drawing.Point(47, 3);
+            this.txtFrom.Margin = new Padding(2);
+            this.txtFrom.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28312);
+            this.txtFrom.Size = new System.Drawing.Size(500, 13);
+            this.txtFrom.TabIndex = 10;
+            this.txtFrom.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(2006);
             // 
-            // lblTitle
+            // txtSubject
             // 
-            this.lblTitle.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
+            this.txtSubject.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
             | AnchorStyles.Right)));
-            this.lblTitle.BackColor = SystemColors.ButtonFace;
-            this.lblTitle.BorderStyle = BorderStyle.None;
-            this.lblTitle.Enabled = false;
-            this.lblTitle.Location = new System.Drawing.Point(55, 20);
-            this.lblTitle.Margin = new Padding(2);
-            this.lblTitle.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28342);
-            this.lblTitle.Size = new System.Drawing.Size(500, 13);
-            this.lblTitle.TabIndex = 11;
-            this.lblTitle.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28378);
+            this.txtSubject.BackColor = SystemColors.ButtonFace;
+            this.txtSubject.BorderStyle = BorderStyle.None;
+            this.txtSubject.Enabled = false;
+            this.txtSubject.Location = new System.Drawing.Point(55, 20);
+            this.txtSubject.Margin = new Padding(2);
+            this.txtSubject.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28342);
+            this.txtSubject.Size = new System.Drawing.Size(500, 13);
+            this.txtSubject.TabIndex = 11;
+            this.txtSubject.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(28378);
             // 
             // wbrHTML
             // 

@@ -87,13 +87,13 @@ namespace braroNix
 				// still leaves the form usable.
 				try
 				{
-					EoDNCaCkHQ.ExpandAll();
+					tvwTree.ExpandAll();
 					// Only top-level nodes are checked; the SelectedNode ends as the last root
 					// node.
-					foreach (TreeNode node in EoDNCaCkHQ.Nodes)
+					foreach (TreeNode node in tvwTree.Nodes)
 					{
 						node.Checked = true;
-						EoDNCaCkHQ.SelectedNode = node;
+						tvwTree.SelectedNode = node;
 					}
 						
 					
@@ -107,7 +107,7 @@ namespace braroNix
 		
 		private void ClearListView()
 		{
-            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
+            ((Paravit.ObjectListView)this.ovlMail).ClearObjects();
 		}
 
 
@@ -117,22 +117,22 @@ namespace braroNix
         /// </summary>
         private void DisableEnableControl()
         {
-            this.EoDNCaCkHQ.Enabled = false;
+            this.tvwTree.Enabled = false;
             // Blocks style is set before showing the bar; EnableControl hides it before switching
             // it back to Marquee, so the style change is never seen.
-            this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
-            this.GHDK9QmfbO.Visible = true;
-            ((Paravit.ObjectListView)this.fyGNXwn77X).ClearObjects();
-            vgENzRtTKQ.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18372);
+            this.pbbAction.Style = ProgressBarStyle.Blocks;
+            this.pbbAction.Visible = true;
+            ((Paravit.ObjectListView)this.ovlMail).ClearObjects();
+            lblStatus.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18372);
         }
 
 
         private void EnableControl()
         {
-            this.EoDNCaCkHQ.Enabled = true;
-            GHDK9QmfbO.Visible = false;
-            GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
-            vgENzRtTKQ.Text = "";
+            this.tvwTree.Enabled = true;
+            pbbAction.Visible = false;
+            pbbAction.Style = ProgressBarStyle.Marquee;
+            lblStatus.Text = "";
         }
 	}
 }

@@ -31,30 +31,11 @@ namespace braroNix
         private OLVColumn olvColumn1, notizen, olvColumn2, olvColumn3, olvColumn4, olvColumn5;
         private ListView lvwAttachment;
         private Panel pnlAttachment, PnlImport;
-        private TextBox txtCode, txtCodebn, txtOriginalSpeicherOrt, txtGroup, lblTitle;
         private Label label8, lblOriginalSpeicherOrt;
         private WebBrowser wbrHTML;
         private PictureBox peLogo;
 
         // The logic parts' names for the controls on screen.
-        private TreeView EoDNCaCkHQ => tvwTree;
-        private FastObjectListView fyGNXwn77X => ovlMail;
-        private ToolStripProgressBar GHDK9QmfbO => pbbAction;
-        private ToolStripStatusLabel vgENzRtTKQ => lblStatus;
-        private ListView L9lKb58j7J => lvwAttachment;
-        private ListView lvAttachments => lvwAttachment;
-        private WebBrowser webBrowserPreview => wbrHTML;
-        private TextBox lblFrom => txtGroup;
-        private TextBox lblSubject => lblTitle;
-        private TextBox lblDate => txtCodebn;
-        private TextBox lblTo => txtCode;
-        private TextBox lblCc => txtOriginalSpeicherOrt;
-        private IContainer OYWN2tyD6J => components;
-        private Control rkvKIv7dET => this;
-        private ImageList wUsN5bRD2q => smallImageList;
-        private ImageList cUaNfS62le => largeImageList;
-        private IconListManager SY1NL3oVOw { get => cl; set => cl = value; }
-        private IconListManager fileIconList => cl;
         // The licence state toggles the buy button and the activation item.
         private ToolStripItem zrANvS8gn6 => tbShopping;
         private ToolStripItem mMtNGRX6ns => mnuServiceUserLizenz;
@@ -189,7 +170,7 @@ namespace braroNix
             FolderBrowserDialog dialog = new FolderBrowserDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                PopulateTreeView2(dialog.SelectedPath, EoDNCaCkHQ.Nodes.Add(dialog.SelectedPath, dialog.SelectedPath, 0, 0));
+                PopulateTreeView2(dialog.SelectedPath, tvwTree.Nodes.Add(dialog.SelectedPath, dialog.SelectedPath, 0, 0));
             }
         }
 

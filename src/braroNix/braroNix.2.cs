@@ -396,7 +396,7 @@ namespace braroNix
             if (!this.wYhNKQnqQL)
             {
                 this.rHlN9CT3eU = new List<clsFolderList>();
-                this.EoDNCaCkHQ.Nodes.Clear();
+                this.tvwTree.Nodes.Clear();
                 ProgressWindow progressWindow = new ProgressWindow();
                 progressWindow.Text = base64_d("TG9hZGluZw==");
                 ThreadPool.QueueUserWorkItem(new WaitCallback(loadData), progressWindow);
@@ -508,19 +508,19 @@ namespace braroNix
                             {
                                 try
                                 {
-                                    if (this.EoDNCaCkHQ.InvokeRequired)
+                                    if (this.tvwTree.InvokeRequired)
                                     {
-                                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                                        this.tvwTree.Invoke((MethodInvoker)delegate
                                         {
                                             BsGRze9M60.SetText("Loading view information...");
-                                            rootnode = EoDNCaCkHQ.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
+                                            rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                             sl.RootNode = rootnode;
                                         });
                                     }
                                     else
                                     {
                                         BsGRze9M60.SetText(base64_d("TG9hZGluZyB2aWV3IGluZm9ybWF0aW9uLi4u"));
-                                        rootnode = EoDNCaCkHQ.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
+                                        rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                         sl.RootNode = rootnode;
                                     }
                                 }
@@ -537,16 +537,16 @@ namespace braroNix
                             {
                                 try
                                 {
-                                    if (EoDNCaCkHQ.InvokeRequired)
+                                    if (tvwTree.InvokeRequired)
                                     {
-                                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                                        this.tvwTree.Invoke((MethodInvoker)delegate
                                         {
-                                            EoDNCaCkHQ.Nodes.Add(sl.RootNode);
+                                            tvwTree.Nodes.Add(sl.RootNode);
                                         });
                                     }
                                     else
                                     {
-                                        EoDNCaCkHQ.Nodes.Add(sl.RootNode);
+                                        tvwTree.Nodes.Add(sl.RootNode);
                                     }
                                     populateTree(sl, sl.RootNode);
                                     sl.exporter = O4VRysiCYf;
@@ -557,17 +557,17 @@ namespace braroNix
                         catch { }
                     }
 
-                    if (this.EoDNCaCkHQ.InvokeRequired)
+                    if (this.tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                        this.tvwTree.Invoke((MethodInvoker)delegate
                         {
                             try
                             {
-                                EoDNCaCkHQ.ExpandAll();
-                                foreach (TreeNode xyz in EoDNCaCkHQ.Nodes)
+                                tvwTree.ExpandAll();
+                                foreach (TreeNode xyz in tvwTree.Nodes)
                                 {
                                     xyz.Checked = true;
-                                    EoDNCaCkHQ.SelectedNode = xyz;
+                                    tvwTree.SelectedNode = xyz;
                                 }
                             }
                             catch { }
@@ -577,11 +577,11 @@ namespace braroNix
                     {
                         try
                         {
-                            EoDNCaCkHQ.ExpandAll();
-                            foreach (TreeNode xyz in EoDNCaCkHQ.Nodes)
+                            tvwTree.ExpandAll();
+                            foreach (TreeNode xyz in tvwTree.Nodes)
                             {
                                 xyz.Checked = true;
-                                EoDNCaCkHQ.SelectedNode = xyz;
+                                tvwTree.SelectedNode = xyz;
                             }
                         }
                         catch { }

@@ -21,16 +21,16 @@ namespace braroNix
                 PopulateFolderTreeView(e1, tn);
                 // From a worker thread the whole tree is expanded. On the UI thread only tn is
                 // expanded and selected, and only when tn is not null.
-                if (EoDNCaCkHQ.InvokeRequired == true)
+                if (tvwTree.InvokeRequired == true)
                 {
-                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { EoDNCaCkHQ.ExpandAll(); }));
+                    tvwTree.Invoke(new MethodInvoker(delegate { tvwTree.ExpandAll(); }));
                 }
                 else
                 {
                     if (tn != null)
                     {
                         tn.Expand();
-                        EoDNCaCkHQ.SelectedNode = tn;
+                        tvwTree.SelectedNode = tn;
                     }
                 }
             }
@@ -71,9 +71,9 @@ namespace braroNix
                             rHlN9CT3eU.Add(folder);
                             // Tree nodes must be added on the UI thread, so calls from a worker
                             // thread are marshalled through Invoke.
-                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            if (tvwTree.InvokeRequired == true)
                             {
-                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add(tn); }));
+                                tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add(tn); }));
                             }
                             else
                             {
@@ -88,9 +88,9 @@ namespace braroNix
                                 {
                                     // Off the UI thread the tree node is added through Invoke;
                                     // either way a clsFolderList entry is recorded for it.
-                                    if (EoDNCaCkHQ.InvokeRequired == true)
+                                    if (tvwTree.InvokeRequired == true)
                                     {
-                                        trn = (TreeNode)EoDNCaCkHQ.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
+                                        trn = (TreeNode)tvwTree.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
                                     }
                                     else
                                     {
@@ -118,9 +118,9 @@ namespace braroNix
                         }
                         catch (UnauthorizedAccessException)
                         {
-                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            if (tvwTree.InvokeRequired == true)
                             {
-                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                                tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
                             }
                             else
                             {
@@ -132,9 +132,9 @@ namespace braroNix
             }
             catch (UnauthorizedAccessException)
             {
-                if (EoDNCaCkHQ.InvokeRequired == true)
+                if (tvwTree.InvokeRequired == true)
                 {
-                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                    tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
                 }
                 else
                 {

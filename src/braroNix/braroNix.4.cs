@@ -39,8 +39,8 @@ namespace braroNix
                             // The node may have been created by another thread, so removal is
                             // marshalled onto the control's UI thread whenever InvokeRequired is
                             // true.
-                            if (EoDNCaCkHQ.InvokeRequired)
-                                EoDNCaCkHQ.Invoke((MethodInvoker)delegate { n.Remove(); });
+                            if (tvwTree.InvokeRequired)
+                                tvwTree.Invoke((MethodInvoker)delegate { n.Remove(); });
                             else
                                 n.Remove();
                             // Returning here skips the catch block, so FolderList is not cleared
@@ -54,8 +54,8 @@ namespace braroNix
                         if (BKCRMLoOHc == null)
                         {
                             MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            if (EoDNCaCkHQ.InvokeRequired)
-                                EoDNCaCkHQ.Invoke((MethodInvoker)delegate { n.Remove(); });
+                            if (tvwTree.InvokeRequired)
+                                tvwTree.Invoke((MethodInvoker)delegate { n.Remove(); });
                             else
                                 n.Remove();
                             return;

@@ -114,7 +114,7 @@ namespace braroNix
 
                     // Node creation must run on the tree control's thread. Invoke is synchronous,
                     // so treeView set inside the delegate is visible on the next segment.
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
                         methodInvoker = new MethodInvoker(delegate ()
                         {
@@ -137,7 +137,7 @@ namespace braroNix
                                 tempFolderList.type = findFolderType(dir);
                             }
                         });
-                        EoDNCaCkHQ.Invoke(methodInvoker);
+                        tvwTree.Invoke(methodInvoker);
                     }
                     else
                     {
@@ -350,7 +350,7 @@ namespace braroNix
         /// </summary>
         private void foldersTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            TreeNode selectedNode = EoDNCaCkHQ.SelectedNode;
+            TreeNode selectedNode = tvwTree.SelectedNode;
             try
             {
                 if (selectedNode != null)
@@ -416,7 +416,7 @@ namespace braroNix
                     {
                         //Execute On Background ThreadPool
 
-                        fyGNXwn77X.ClearObjects();
+                        ovlMail.ClearObjects();
                         tempMessageHeaderList = new List<clsMessageHeader>();
                         dv2RvvVd8v = new List<Aspose.Email.Mapi.MapiMessage>();
                         ProgressWindow pw = new ProgressWindow();
@@ -458,14 +458,14 @@ namespace braroNix
             if (!BsGRze9M60.IsAborting)
             {
                 // The list control belongs to the UI thread, so it is cleared through Invoke.
-                if (EoDNCaCkHQ.InvokeRequired)
+                if (tvwTree.InvokeRequired)
                 {
                     methodInvoker = new MethodInvoker(clearMessageListView);
-                    EoDNCaCkHQ.Invoke(methodInvoker);
+                    tvwTree.Invoke(methodInvoker);
                 }
                 else
                 {
-                    fyGNXwn77X.ClearObjects();
+                    ovlMail.ClearObjects();
                 }
 
                 try
@@ -543,18 +543,18 @@ namespace braroNix
 
                                             // The row goes to the list on the UI thread, as the
                                             // progress below does.
-                                            if (fyGNXwn77X.InvokeRequired)
+                                            if (ovlMail.InvokeRequired)
                                             {
-                                                fyGNXwn77X.Invoke(new MethodInvoker(delegate () { fyGNXwn77X.AddObject(tempItem); }));
+                                                ovlMail.Invoke(new MethodInvoker(delegate () { ovlMail.AddObject(tempItem); }));
                                             }
                                             else
                                             {
-                                                fyGNXwn77X.AddObject(tempItem);
+                                                ovlMail.AddObject(tempItem);
                                             }
                                             LwCR4L7a8R.Add(tempItem);
                                             if (!BsGRze9M60.IsAborting)
                                             {
-                                                if (EoDNCaCkHQ.InvokeRequired)
+                                                if (tvwTree.InvokeRequired)
                                                 {
                                                     // The counter and progress text are updated on the
                                                     // UI thread. Invoke waits until they are done, so
@@ -565,7 +565,7 @@ namespace braroNix
                                                         BsGRze9M60.StepTo(tempI);
                                                         BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
                                                     });
-                                                    EoDNCaCkHQ.Invoke(methodInvoker);
+                                                    tvwTree.Invoke(methodInvoker);
                                                 }
                                                 else
                                                 {
@@ -597,7 +597,7 @@ namespace braroNix
         //Convert RTF To HTML
         private string ConvertRtfToHtml(string body)
         {
-            // Converts RTF to HTML on rkvKIv7dET's UI thread. Invoke is synchronous, so the result
+            // Converts RTF to HTML on the window's UI thread. Invoke is synchronous, so the result
             // is set before the method returns. On failure it shows the error and returns an empty
             // string.
             MethodInvoker methodInvoker = null;
@@ -610,9 +610,9 @@ namespace braroNix
                     convertIntoHTML = convert.ConvertRtfToHtml(body);
                 });
 
-                if (rkvKIv7dET.InvokeRequired)
+                if (this.InvokeRequired)
                 {
-                    rkvKIv7dET.Invoke(methodInvoker);
+                    this.Invoke(methodInvoker);
                 }
                 else
                 {

@@ -29,24 +29,24 @@ namespace braroNix
         /// </summary>
         private void MoveMailBoxList(object sender, DoWorkEventArgs e)
         {
-            if (this.EoDNCaCkHQ.InvokeRequired)
+            if (this.tvwTree.InvokeRequired)
             {
-                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                this.tvwTree.Invoke((MethodInvoker)(delegate
                 {
-                    this.EoDNCaCkHQ.Enabled = false;
-                    this.GHDK9QmfbO.Visible = true;
-                    this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
-                    this.fyGNXwn77X.ClearObjects();
-                    this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+                    this.tvwTree.Enabled = false;
+                    this.pbbAction.Visible = true;
+                    this.pbbAction.Style = ProgressBarStyle.Blocks;
+                    this.ovlMail.ClearObjects();
+                    this.lblStatus.Text = "zenvarel NSF TO PST 실행중입니다..";
                 }));
             }
             else
             {
-                this.EoDNCaCkHQ.Enabled = false;
-                this.GHDK9QmfbO.Visible = true;
-                this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
-                this.fyGNXwn77X.ClearObjects();
-                this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+                this.tvwTree.Enabled = false;
+                this.pbbAction.Visible = true;
+                this.pbbAction.Style = ProgressBarStyle.Blocks;
+                this.ovlMail.ClearObjects();
+                this.lblStatus.Text = "zenvarel NSF TO PST 실행중입니다..";
             }
 
             try
@@ -78,22 +78,22 @@ namespace braroNix
 
             // Runs after the export returns, including after a stop request or a caught error,
             // because both export routines handle their own exceptions.
-            if (this.EoDNCaCkHQ.InvokeRequired)
+            if (this.tvwTree.InvokeRequired)
             {
-                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                this.tvwTree.Invoke((MethodInvoker)(delegate
                 {
-                    this.EoDNCaCkHQ.Enabled = true;
-                    this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
-                    this.GHDK9QmfbO.Visible = false;
-                    this.vgENzRtTKQ.Text = "";
+                    this.tvwTree.Enabled = true;
+                    this.pbbAction.Style = ProgressBarStyle.Marquee;
+                    this.pbbAction.Visible = false;
+                    this.lblStatus.Text = "";
                 }));
             }
             else
             {
-                this.EoDNCaCkHQ.Enabled = true;
-                this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
-                this.GHDK9QmfbO.Visible = false;
-                this.vgENzRtTKQ.Text = "";
+                this.tvwTree.Enabled = true;
+                this.pbbAction.Style = ProgressBarStyle.Marquee;
+                this.pbbAction.Visible = false;
+                this.lblStatus.Text = "";
             }
         }
 
@@ -131,23 +131,23 @@ namespace braroNix
                     int count = 0;
 
                     List<AttachmentList> attachs = new List<AttachmentList>();
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        this.tvwTree.Invoke((MethodInvoker)(delegate ()
                         {
                             // The bar maximum is raised only above 100 entries. For 100 or fewer,
                             // the existing maximum is kept, which is assumed to be at least the
                             // entry count, because Value = i would throw past Maximum.
                             if (views.Count > 100)
                             {
-                                this.GHDK9QmfbO.Maximum = views.Count;
+                                this.pbbAction.Maximum = views.Count;
                                 SqFRCx9LJ0.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
-                        this.GHDK9QmfbO.Maximum = views.Count;
+                        this.pbbAction.Maximum = views.Count;
                         SqFRCx9LJ0.ProgressMaximumValue = views.Count;
                     }
                     // View entries are 1-based in Domino, so i runs from 1 to Count and also
@@ -262,20 +262,20 @@ namespace braroNix
                         YXiRJ4J2ql.Add(AuiRWCrawb);
                         // The row object is captured by the delegate; Invoke is synchronous, so it
                         // is added before the next iteration replaces AuiRWCrawb.
-                        if (fyGNXwn77X.InvokeRequired)
+                        if (ovlMail.InvokeRequired)
                         {
-                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                                this.GHDK9QmfbO.Value = i;
+                                this.ovlMail.AddObject(AuiRWCrawb);
+                                this.pbbAction.Value = i;
                                 SqFRCx9LJ0.prStatus = Subject;
                                 SqFRCx9LJ0.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                            this.GHDK9QmfbO.Value = i;
+                            this.ovlMail.AddObject(AuiRWCrawb);
+                            this.pbbAction.Value = i;
                             SqFRCx9LJ0.prStatus = Subject;
                             SqFRCx9LJ0.ProgressValue = i;
                         }
@@ -318,20 +318,20 @@ namespace braroNix
                     int count = 0;
 
                     List<AttachmentList> attachs = new List<AttachmentList>();
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        this.tvwTree.Invoke((MethodInvoker)(delegate ()
                         {
                             if (views.Count > 100)
                             {
-                                this.GHDK9QmfbO.Maximum = views.Count;
+                                this.pbbAction.Maximum = views.Count;
                                 SqFRCx9LJ0.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
-                        this.GHDK9QmfbO.Maximum = views.Count;
+                        this.pbbAction.Maximum = views.Count;
                         SqFRCx9LJ0.ProgressMaximumValue = views.Count;
                     }
                     for (int i = 1; i <= views.Count; i++)
@@ -412,20 +412,20 @@ namespace braroNix
                         AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
                         AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
                         YXiRJ4J2ql.Add(AuiRWCrawb);
-                        if (fyGNXwn77X.InvokeRequired)
+                        if (ovlMail.InvokeRequired)
                         {
-                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                                this.GHDK9QmfbO.Value = i;
+                                this.ovlMail.AddObject(AuiRWCrawb);
+                                this.pbbAction.Value = i;
                                 SqFRCx9LJ0.prStatus = Subject;
                                 SqFRCx9LJ0.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                            this.GHDK9QmfbO.Value = i;
+                            this.ovlMail.AddObject(AuiRWCrawb);
+                            this.pbbAction.Value = i;
                             SqFRCx9LJ0.prStatus = Subject;
                             SqFRCx9LJ0.ProgressValue = i;
                         }

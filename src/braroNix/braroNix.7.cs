@@ -56,7 +56,7 @@ namespace braroNix
                     // belong to the UI thread. When called off that thread, the maximum is set
                     // through Invoke, and the else branch covers a call made directly on the UI
                     // thread.
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
                         MethodInvoker m = delegate
                         {
@@ -65,16 +65,16 @@ namespace braroNix
                             // had.
                             if (ove.Count > 100)
                             {
-                                GHDK9QmfbO.Maximum = ove.Count;
+                                pbbAction.Maximum = ove.Count;
                                 SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
                             }
                         };
-                        EoDNCaCkHQ.Invoke(m);
+                        tvwTree.Invoke(m);
                     }
                     // set min-max progress
                     else if (ove.Count > 100)
                     {
-                        GHDK9QmfbO.Maximum = ove.Count;
+                        pbbAction.Maximum = ove.Count;
                         SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
                     }
                     // Notes view entry collections are 1-based, so i runs from 1 to Count
@@ -328,21 +328,21 @@ namespace braroNix
 
                             // The row is added to the grid and the progress updated on the UI
                             // thread. The Invoke call blocks until that is done.
-                            if (fyGNXwn77X.InvokeRequired)
+                            if (ovlMail.InvokeRequired)
                             {
                                 MethodInvoker m = delegate
                                 {
-                                    fyGNXwn77X.AddObject(AuiRWCrawb);
-                                    GHDK9QmfbO.Value = i;
+                                    ovlMail.AddObject(AuiRWCrawb);
+                                    pbbAction.Value = i;
                                     SqFRCx9LJ0.prStatus = FullName;
                                     SqFRCx9LJ0.ProgressValue = i;
                                 };
-                                fyGNXwn77X.Invoke(m);
+                                ovlMail.Invoke(m);
                             }
                             else
                             {
-                                fyGNXwn77X.AddObject(AuiRWCrawb);
-                                GHDK9QmfbO.Value = i;
+                                ovlMail.AddObject(AuiRWCrawb);
+                                pbbAction.Value = i;
                                 SqFRCx9LJ0.prStatus = FullName;
                                 SqFRCx9LJ0.ProgressValue = i;
                             }

@@ -34,14 +34,14 @@ namespace braroNix
                     NotesViewEntryCollection entries = BKCRMLoOHc.GetView(e).AllEntries;
                     List<AttachmentList> list = new List<AttachmentList>();
                     int num = 1;
-                    if (EoDNCaCkHQ.InvokeRequired) EoDNCaCkHQ.Invoke((System.Windows.Forms.MethodInvoker)delegate
+                    if (tvwTree.InvokeRequired) tvwTree.Invoke((System.Windows.Forms.MethodInvoker)delegate
                     {
-                        GHDK9QmfbO.Maximum = entries.Count;
+                        pbbAction.Maximum = entries.Count;
                         SqFRCx9LJ0.ProgressMaximumValue = entries.Count;
                     });
                     else if (entries.Count > 100)
                     {
-                        GHDK9QmfbO.Maximum = entries.Count;
+                        pbbAction.Maximum = entries.Count;
                         SqFRCx9LJ0.ProgressMaximumValue = entries.Count;
                     }
                     // GetNthEntry is 1-based, so num runs from 1 to Count inclusive. The same num
@@ -353,22 +353,22 @@ namespace braroNix
                         // The list and progress controls must be updated on the UI thread. When
                         // this runs on a worker thread, the update is marshalled with Invoke,
                         // which blocks until the update is done.
-                        if (EoDNCaCkHQ.InvokeRequired)
+                        if (tvwTree.InvokeRequired)
                         {
-                            EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                            tvwTree.Invoke((MethodInvoker)delegate
                             {
-                                fyGNXwn77X.AddObject(mailLink);
-                                GHDK9QmfbO.Value = num;
-                                vgENzRtTKQ.Text = "비교 Merge 중입니다... : " + value + " ";
+                                ovlMail.AddObject(mailLink);
+                                pbbAction.Value = num;
+                                lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
                                 SqFRCx9LJ0.prStatus = value;
                                 SqFRCx9LJ0.ProgressValue = num;
                             });
                         }
                         else
                         {
-                            fyGNXwn77X.AddObject(mailLink);
-                            GHDK9QmfbO.Value = num;
-                            vgENzRtTKQ.Text = "비교 Merge 중입니다... : " + value + " ";
+                            ovlMail.AddObject(mailLink);
+                            pbbAction.Value = num;
+                            lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
                             SqFRCx9LJ0.prStatus = value;
                             SqFRCx9LJ0.ProgressValue = num;
                         }
@@ -482,7 +482,7 @@ namespace braroNix
         /// </summary>
         private void treeView_AfterCheck(object e, TreeViewEventArgs m)
         {
-            EoDNCaCkHQ.BeginUpdate();
+            tvwTree.BeginUpdate();
             if (m.Node.Checked)
             {
                 SetChildNodesChecked(m.Node, true);
@@ -491,7 +491,7 @@ namespace braroNix
             {
                 SetChildNodesChecked(m.Node, false);
             }
-            EoDNCaCkHQ.EndUpdate();
+            tvwTree.EndUpdate();
         }
 
         /// <summary>
@@ -530,15 +530,15 @@ namespace braroNix
             // Startup order matters: the image lists are sized and set to 32-bit colour before
             // IconListManager and the list view take them, and SQLData is initialised before
             // GetSTMPCNList reads from it.
-            EsklcgZ9ME(fyGNXwn77X);
+            EsklcgZ9ME(ovlMail);
             aJvRExp5gx = new List<sourceFileList>();
-            wUsN5bRD2q.ColorDepth = ColorDepth.Depth32Bit;
-            cUaNfS62le.ColorDepth = ColorDepth.Depth32Bit;
-            wUsN5bRD2q.ImageSize = new Size(16, 16);
-            cUaNfS62le.ImageSize = new Size(16, 16);
-            SY1NL3oVOw = new IconListManager(wUsN5bRD2q, cUaNfS62le);
-            L9lKb58j7J.SmallImageList = wUsN5bRD2q;
-            L9lKb58j7J.LargeImageList = cUaNfS62le;
+            smallImageList.ColorDepth = ColorDepth.Depth32Bit;
+            largeImageList.ColorDepth = ColorDepth.Depth32Bit;
+            smallImageList.ImageSize = new Size(16, 16);
+            largeImageList.ImageSize = new Size(16, 16);
+            fileIconList = new IconListManager(smallImageList, largeImageList);
+            lvwAttachment.SmallImageList = smallImageList;
+            lvwAttachment.LargeImageList = largeImageList;
             IX4lFdaTuj();
             n63laJXCyJ();
             MaximizeBox = true;
@@ -572,7 +572,7 @@ namespace braroNix
 
         private void mailList_SelectionChanged(object e, EventArgs m)
         {
-            object selectedObject = fyGNXwn77X.SelectedObject;
+            object selectedObject = ovlMail.SelectedObject;
             if (selectedObject == null)
             {
                 return;

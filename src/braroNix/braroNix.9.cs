@@ -27,14 +27,14 @@ namespace braroNix
 
 		private void ShowMessagePreview(clsMessageHeader e)
 		{
-			lblFrom.Text = e.szFrom;
-			lblSubject.Text = e.szSubject;
-			lblDate.Text = e.szDate;
-			lblTo.Text = e.szTO;
-			lblCc.Text = e.szCC;
+			txtFrom.Text = e.szFrom;
+			txtSubject.Text = e.szSubject;
+			txtDate.Text = e.szDate;
+			txtToList.Text = e.szTO;
+			txtCCList.Text = e.szCC;
 			NotesViewEntry viewEntry = e.viewEntry;
 			MapiMessage myMessege = nsfReader.GetMapiMessage(viewEntry);
-			lvAttachments.Items.Clear();
+			lvwAttachment.Items.Clear();
 			if (myMessege != null)
 			{
 				string text = "";
@@ -88,7 +88,7 @@ namespace braroNix
 							}
 							string text6 = GetUniqueFilePath(tempFolder, ToAttachmentFileName(text5));
 							WriteBytesToFile(text6, attachment2.BinaryData);
-							lvAttachments.Items.Add(text5, fileIconList.AddFileIcon(text6));
+							lvwAttachment.Items.Add(text5, fileIconList.AddFileIcon(text6));
 						}
 						catch
 						{
@@ -476,7 +476,7 @@ namespace braroNix
 					}
 					if (text10 != "" && File.Exists(text10))
 					{
-						webBrowserPreview.Url = new Uri(text10);
+						wbrHTML.Url = new Uri(text10);
 					}
 				}
 				else if (myMessege.MessageClass.ToLower().Contains("appointment"))
@@ -541,7 +541,7 @@ namespace braroNix
 					}
 					if (text15 != "" && File.Exists(text15))
 					{
-						webBrowserPreview.Url = new Uri(text15);
+						wbrHTML.Url = new Uri(text15);
 					}
 				}
 				else if (myMessege.MessageClass.ToLower().Contains("task"))
@@ -598,12 +598,12 @@ namespace braroNix
 					}
 					if (text20 != "" && File.Exists(text20))
 					{
-						webBrowserPreview.Url = new Uri(text20);
+						wbrHTML.Url = new Uri(text20);
 					}
 				}
 				else if (text7 != "" && File.Exists(text7))
 				{
-					webBrowserPreview.Url = new Uri(text7);
+					wbrHTML.Url = new Uri(text7);
 				}
 			}
 		}

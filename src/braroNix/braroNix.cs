@@ -133,7 +133,7 @@ namespace braroNix
 
         private ImageList largeImageList = new ImageList();
 
-        private IconListManager cl;
+        private IconListManager fileIconList;
 
         private string exTempUniqueid = "";
 

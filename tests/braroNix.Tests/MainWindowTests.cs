@@ -164,8 +164,8 @@ namespace braroNix.Tests
                 Assert.Equal("Meeting notes Nordlicht", header.szSubject);
                 list.Items[0].Selected = true;
                 Ui.Until(() => Ui.Get<ListView>(main, "lvwAttachment").Items.Count == 1);
-                Assert.Equal("Meeting notes Nordlicht", Ui.Get<TextBox>(main, "lblTitle").Text);
-                Assert.Contains("Anna Berg", Ui.Get<TextBox>(main, "txtGroup").Text);
+                Assert.Equal("Meeting notes Nordlicht", Ui.Get<TextBox>(main, "txtSubject").Text);
+                Assert.Contains("Anna Berg", Ui.Get<TextBox>(main, "txtFrom").Text);
                 Assert.Equal("notes.txt", Ui.Get<ListView>(main, "lvwAttachment").Items[0].Text);
                 Assert.True(File.Exists(Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "notes.txt")));
                 main.Close();
