@@ -63,7 +63,7 @@ namespace braroNix
                 mainWindow.MailBoxList = new List<string> { user };
                 mainWindow.defaultusername = user;
                 mainWindow.usertype = "User Credential";
-                mainWindow.EFFNFVuklE = true;
+                mainWindow.isConnected = true;
                 Close();
             }
             catch (Exception ex)

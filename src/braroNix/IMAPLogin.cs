@@ -66,7 +66,7 @@ namespace braroNix
 
                 braroNix mainWindow = Application.OpenForms.OfType<braroNix>().FirstOrDefault();
                 mainWindow.imap_client = client;
-                mainWindow.EFFNFVuklE = true;
+                mainWindow.isConnected = true;
                 Close();
             }
             catch (Exception ex)

@@ -37,19 +37,19 @@ namespace braroNix
 
             // The export window opens only when the source list holds at least one entry. This
             // form's tree, list and settings objects are passed in as they are.
-            if (aJvRExp5gx.Count > 0)
+            if (sourceFilelist.Count > 0)
             {
                 ExportData frmExportData = new ExportData();
                 frmExportData.StartPosition = FormStartPosition.CenterParent;
-                frmExportData.tempPath = BEONUYsVeM;
+                frmExportData.tempPath = tempFolder;
                 frmExportData.treeView = tvwTree;
                 frmExportData.pd = eVmNdWSgnk;
                 frmExportData.SoftwareAs = ih8NiC383X;
-                frmExportData.sourceFileListData = aJvRExp5gx;
+                frmExportData.sourceFileListData = sourceFilelist;
                 frmExportData.treeView = tvwTree;
-                frmExportData.FolderList = rHlN9CT3eU;
-                frmExportData.sqldata = OqgRQXB6pE;
-                frmExportData.nscnList = A6nROTPl7s;
+                frmExportData.FolderList = folderList;
+                frmExportData.sqldata = objSQLData;
+                frmExportData.nscnList = mailoutsettings;
                 frmExportData.FormClosed += frmExportData_FormClosed;
                 frmExportData.ShowDialog();
             }
@@ -59,7 +59,7 @@ namespace braroNix
         {
             // Forwards with a null sender and null arguments, so the target handler must not read
             // either.
-            btnAddFiles_Click(null, null);
+            btnLoad_Click(null, null);
         }
 
         private void helpWebButton_Click(object sender, EventArgs e)
@@ -154,15 +154,15 @@ namespace braroNix
             // Both values are read again after the login dialog has returned, because ShowDialog
             // blocks until it closes. If either is still unset, the click ends quietly with no
             // window and no message.
-            if (EFFNFVuklE && exservices != null)
+            if (isConnected && exservices != null)
             {
                 MigrateToOffice365 frmMigrateTopST = null;
                 if (frmMigrateTopST == null)
                 {
                     frmMigrateTopST = new MigrateToOffice365();
                     frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
-                    frmMigrateTopST.tempPath = BEONUYsVeM;
-                    frmMigrateTopST.sourceFileListData = aJvRExp5gx;
+                    frmMigrateTopST.tempPath = tempFolder;
+                    frmMigrateTopST.sourceFileListData = sourceFilelist;
                     frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.pd = eVmNdWSgnk;
                     frmMigrateTopST.destination_exchange_client_ews = exservices;
@@ -170,12 +170,12 @@ namespace braroNix
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = EFFNFVuklE;
+                    frmMigrateTopST.connecting_thread = isConnected;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.FolderList = rHlN9CT3eU;
-                    frmMigrateTopST.sqldata = OqgRQXB6pE;
-                    frmMigrateTopST.nscnList = A6nROTPl7s;
+                    frmMigrateTopST.FolderList = folderList;
+                    frmMigrateTopST.sqldata = objSQLData;
+                    frmMigrateTopST.nscnList = mailoutsettings;
                     frmMigrateTopST.FormClosed += (ss, ee) =>
                     {
                     };
@@ -218,27 +218,27 @@ namespace braroNix
             }
             // As with Office 365, the migration window opens only after the modal login has closed
             // and both conditions hold. Otherwise the click does nothing more.
-            if (EFFNFVuklE && imap_client != null)
+            if (isConnected && imap_client != null)
             {
                 MigrateToGmail frmMigrateTopST = null;
                 if (frmMigrateTopST == null)
                 {
                     frmMigrateTopST = new MigrateToGmail();
                     frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
-                    frmMigrateTopST.tempPath = BEONUYsVeM;
-                    frmMigrateTopST.sourceFileListData = aJvRExp5gx;
+                    frmMigrateTopST.tempPath = tempFolder;
+                    frmMigrateTopST.sourceFileListData = sourceFilelist;
                     frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.pd = eVmNdWSgnk;
                     frmMigrateTopST.imapclientservices = imap_client;
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = EFFNFVuklE;
+                    frmMigrateTopST.connecting_thread = isConnected;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.sqldata = OqgRQXB6pE;
-                    frmMigrateTopST.nscnList = A6nROTPl7s;
-                    frmMigrateTopST.FolderList = rHlN9CT3eU;
+                    frmMigrateTopST.sqldata = objSQLData;
+                    frmMigrateTopST.nscnList = mailoutsettings;
+                    frmMigrateTopST.FolderList = folderList;
                     frmMigrateTopST.FormClosed += (ss, ee) =>
                     {
                     };

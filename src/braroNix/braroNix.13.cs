@@ -35,7 +35,6 @@ namespace braroNix
         private WebBrowser wbrHTML;
         private PictureBox peLogo;
 
-        // The logic parts' names for the controls on screen.
         // The licence state toggles the buy button and the activation item.
         private ToolStripItem zrANvS8gn6 => tbShopping;
         private ToolStripItem mMtNGRX6ns => mnuServiceUserLizenz;
@@ -44,35 +43,17 @@ namespace braroNix
         private Product eVmNdWSgnk => pd;
         private Lisense op5NbWsinf => objLicense;
         private string ih8NiC383X { get => strnplpath; set => strnplpath = value; }
-        private NotesSession i1QRYaE53t { get => session; set => session = value; }
-        private NotesDatabase BKCRMLoOHc { get => nersole_strNsfPath; set => nersole_strNsfPath = value; }
-        private NotesDXLExporter O4VRysiCYf { get => nse; set => nse = value; }
-        private SQLData OqgRQXB6pE { get => objSQLData; set => objSQLData = value; }
-        private List<NSSMTPCN> A6nROTPl7s { get => mailoutsettings; set => mailoutsettings = value; }
-        private AlertForm SqFRCx9LJ0 { get => objFrm; set => objFrm = value; }
-        private IProgressCallback BsGRze9M60 { get => callbak; set => callbak = value; }
-        private List<sourceFileList> aJvRExp5gx { get => sourceFilelist; set => sourceFilelist = value; }
-        private sourceFileList iFxRTYeJIU { get => sSorceFile; set => sSorceFile = value; }
-        private List<clsFolderList> rHlN9CT3eU { get => _TremoveFolderList; set => _TremoveFolderList = value; }
-        private clsFolderList s9eNluNlN1 { get => FloderInfo; set => FloderInfo = value; }
-        private List<clsMessageHeader> LwCR4L7a8R { get => lstMessageHeaderList; set => lstMessageHeaderList = value; }
-        private List<MapiMessage> dv2RvvVd8v { get => mList; set => mList = value; }
-        private List<MailLinkList> YXiRJ4J2ql { get => _FilterMailLinkList; set => _FilterMailLinkList = value; }
-        private MailLinkList AuiRWCrawb { get => FilterMailLinkList; set => FilterMailLinkList = value; }
-        private clsConvertHelper.ConvertData WxMRtFgKaW;
-        private clsConvertHelper.ConvertData nsfReader => WxMRtFgKaW;
-        private string BEONUYsVeM { get => EDBTempPath; set => EDBTempPath = value; }
-        private string tempFolder => EDBTempPath;
+        private clsConvertHelper.ConvertData nsfReader;
         private string I1ZNpKrNqG => strPd_KEY;
         private string p7EN7c2w4S => strConfigValue1;
-        private string b2yR1mJqjB = "";
-        private bool wYhNKQnqQL;
+        private string currentViewName = "";
+        private bool isStopped;
         private string qwXRmQPInT;
 
         /// <summary>
         /// Set by the login dialogs once they are connected.
         /// </summary>
-        public bool EFFNFVuklE;
+        public bool isConnected;
 
         /// <summary>
         /// Stand-in for the obfuscator's string decoder, whose runtime is missing: the argument is
@@ -102,19 +83,8 @@ namespace braroNix
         internal string DecryptLicenseKey(string key) => "";
         private string cipherHandler(string text) => "";
 
-        private void IX4lFdaTuj() => listobjectview();
-        private void n63laJXCyJ() => setupLicenseFile();
-        private void JenlQAs8qp() => VerifiedID();
-        private void EsklcgZ9ME(FastObjectListView list) => listview_autoresizelistview(list);
-        private void populateTree(sourceFileList obj, TreeNode n) => GetDominoFolder(obj, n);
-        private TreeNode AddNodes(TreeNode tree, string path, char pathSeparator, clsFolderList folder) => AddPathToTree(tree, path, pathSeparator, folder);
-        private void clearMessageListView() => ClearListView();
         private void ApplyLicenseState() => Update_TreeSignerToolBar();
         private void ShowEvaluationDialog() => ShowEvaluationLeft();
-        private void MkqRlCSHIL(clsMessageHeader header) => ShowMessagePreview(header);
-        private void btnAddFiles_Click(object sender, EventArgs e) => btnLoad_Click(sender, e);
-        private void ExportMailFromView(string view) => UpdateFolderTable(view);
-        private void ExportToRFC822Default(string view) => LoadFolderMails(view);
 
         private static string GetFirstStringItem(object value)
         {
@@ -187,16 +157,16 @@ namespace braroNix
                 bckProcessPST.DoWork += MoveMailBoxList;
                 bckProcessPST.ProgressChanged += ProgressDisplay;
                 bckProcessPST.RunWorkerCompleted += BackgroundProcessComplete;
-                bckProcessPST.RunWorkerCompleted += (s, a) => wYhNKQnqQL = false;
+                bckProcessPST.RunWorkerCompleted += (s, a) => isStopped = false;
             }
-            if (string.IsNullOrEmpty(b2yR1mJqjB) || bckProcessPST.IsBusy)
+            if (string.IsNullOrEmpty(currentViewName) || bckProcessPST.IsBusy)
             {
                 return;
             }
-            SqFRCx9LJ0 = new AlertForm();
-            SqFRCx9LJ0.Canceled += (s, a) => wYhNKQnqQL = true;
-            wYhNKQnqQL = false;
-            SqFRCx9LJ0.Show(this);
+            objFrm = new AlertForm();
+            objFrm.Canceled += (s, a) => isStopped = true;
+            isStopped = false;
+            objFrm.Show(this);
             bckProcessPST.RunWorkerAsync();
         }
     }

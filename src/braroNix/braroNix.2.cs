@@ -366,7 +366,7 @@ namespace braroNix
             browseLoadDialog.Owner = this;
             browseLoadDialog.pd = this.eVmNdWSgnk;
             browseLoadDialog.StartPosition = FormStartPosition.CenterScreen;
-            browseLoadDialog.sourceFileListData = this.aJvRExp5gx;
+            browseLoadDialog.sourceFileListData = this.sourceFilelist;
             browseLoadDialog.showpredefineFolder = this.showpredefineFolder;
             browseLoadDialog.FormClosed += (object sender2, FormClosedEventArgs e2) =>
             {
@@ -379,23 +379,23 @@ namespace braroNix
             }
             this.DominoServer = browseLoadDialog.DominoServer;
             this.showpredefineFolder = browseLoadDialog.showpredefineFolder;
-            this.BEONUYsVeM = browseLoadDialog.tempPath;
+            this.tempFolder = browseLoadDialog.tempPath;
 
-            if (String.IsNullOrEmpty(this.BEONUYsVeM))
+            if (String.IsNullOrEmpty(this.tempFolder))
             {
-                BEONUYsVeM = Path.Combine(Path.GetTempPath(), base64_d("SEQxMk1PVl9OU0ZfVE9fUFNU"));
-                System.IO.Directory.CreateDirectory(BEONUYsVeM);
+                tempFolder = Path.Combine(Path.GetTempPath(), base64_d("SEQxMk1PVl9OU0ZfVE9fUFNU"));
+                System.IO.Directory.CreateDirectory(tempFolder);
             }
             try
             {
-                EraseDirectory(BEONUYsVeM, true);
-                System.IO.Directory.CreateDirectory(BEONUYsVeM);
+                EraseDirectory(tempFolder, true);
+                System.IO.Directory.CreateDirectory(tempFolder);
             }
             catch { }
 
-            if (!this.wYhNKQnqQL)
+            if (!this.isStopped)
             {
-                this.rHlN9CT3eU = new List<clsFolderList>();
+                this.folderList = new List<clsFolderList>();
                 this.tvwTree.Nodes.Clear();
                 ProgressWindow progressWindow = new ProgressWindow();
                 progressWindow.Text = base64_d("TG9hZGluZw==");
@@ -410,8 +410,8 @@ namespace braroNix
         {
             try
             {
-                this.SqFRCx9LJ0.Message = base64_d("UGxlYXNlIHdhaXQuLi4=");
-                this.SqFRCx9LJ0.ProgressPercent = e.ProgressPercentage.ToString();
+                this.objFrm.Message = base64_d("UGxlYXNlIHdhaXQuLi4=");
+                this.objFrm.ProgressPercent = e.ProgressPercentage.ToString();
             }
             catch (Exception w)
             {
@@ -425,7 +425,7 @@ namespace braroNix
                 //cursor to normal
                 this.Cursor = Cursors.Default;
 
-                this.SqFRCx9LJ0.Close();
+                this.objFrm.Close();
             }
             catch (Exception ex)
             {
@@ -453,8 +453,8 @@ namespace braroNix
                 {
                     iSession.ConvertMime = false;
                     iSession.CreateDXLExporter();
-                    this.O4VRysiCYf = iSession.CreateDXLExporter();
-                    ((IDXLExporter)this.O4VRysiCYf).ConvertNotesbitmapsToGIF = true;
+                    this.dxlExporter = iSession.CreateDXLExporter();
+                    ((IDXLExporter)this.dxlExporter).ConvertNotesbitmapsToGIF = true;
                 }
                 catch (Exception ex)
                 {
@@ -485,20 +485,20 @@ namespace braroNix
         private void loadData(object callback)
         {
             int i;
-            wYhNKQnqQL = true;
-            this.i1QRYaE53t = CreateNotesSession("");
-            if (this.i1QRYaE53t == null)
+            isStopped = true;
+            this.session = CreateNotesSession("");
+            if (this.session == null)
             {
                 ((IProgressCallback)callback).End();
             }
             else
             {
-                BsGRze9M60 = callback as IProgressCallback;
+                progressCallback = callback as IProgressCallback;
                 try
                 {
                     TreeNode rootnode = null;
                     i = 0;
-                    foreach (sourceFileList sl in aJvRExp5gx)
+                    foreach (sourceFileList sl in sourceFilelist)
                     {
                         try
                         {
@@ -512,14 +512,14 @@ namespace braroNix
                                     {
                                         this.tvwTree.Invoke((MethodInvoker)delegate
                                         {
-                                            BsGRze9M60.SetText("Loading view information...");
+                                            progressCallback.SetText("Loading view information...");
                                             rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                             sl.RootNode = rootnode;
                                         });
                                     }
                                     else
                                     {
-                                        BsGRze9M60.SetText(base64_d("TG9hZGluZyB2aWV3IGluZm9ybWF0aW9uLi4u"));
+                                        progressCallback.SetText(base64_d("TG9hZGluZyB2aWV3IGluZm9ybWF0aW9uLi4u"));
                                         rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                         sl.RootNode = rootnode;
                                     }
@@ -528,8 +528,8 @@ namespace braroNix
 
                                 try
                                 {
-                                    populateTree(sl, rootnode);
-                                    sl.exporter = O4VRysiCYf;
+                                    GetDominoFolder(sl, rootnode);
+                                    sl.exporter = dxlExporter;
                                 }
                                 catch { }
                             }
@@ -548,8 +548,8 @@ namespace braroNix
                                     {
                                         tvwTree.Nodes.Add(sl.RootNode);
                                     }
-                                    populateTree(sl, sl.RootNode);
-                                    sl.exporter = O4VRysiCYf;
+                                    GetDominoFolder(sl, sl.RootNode);
+                                    sl.exporter = dxlExporter;
                                 }
                                 catch { }
                             }
@@ -587,17 +587,17 @@ namespace braroNix
                         catch { }
                     }
 
-                    BsGRze9M60.End();
-                    BsGRze9M60 = null;
+                    progressCallback.End();
+                    progressCallback = null;
                 }
                 catch
                 {
-                    BsGRze9M60.End();
-                    BsGRze9M60 = null;
+                    progressCallback.End();
+                    progressCallback = null;
                 }
             }
 
-            wYhNKQnqQL = false;
+            isStopped = false;
         }
     }
 }

@@ -14,10 +14,10 @@ namespace braroNix
             try
             {
                 // The root node is registered before its children, so it comes first in
-                // rHlN9CT3eU.
+                // folderList.
                 folder = new clsFolderList();
                 folder.TreeNode = tn;
-                rHlN9CT3eU.Add(folder);
+                folderList.Add(folder);
                 PopulateFolderTreeView(e1, tn);
                 // From a worker thread the whole tree is expanded. On the UI thread only tn is
                 // expanded and selected, and only when tn is not null.
@@ -68,7 +68,7 @@ namespace braroNix
                             folder = new clsFolderList();
                             folder.TreeNode = tn;
                             folder.type = "Directory";
-                            rHlN9CT3eU.Add(folder);
+                            folderList.Add(folder);
                             // Tree nodes must be added on the UI thread, so calls from a worker
                             // thread are marshalled through Invoke.
                             if (tvwTree.InvokeRequired == true)
@@ -101,7 +101,7 @@ namespace braroNix
                                     folder = new clsFolderList();
                                     folder.TreeNode = trn;
                                     folder.type = "NotesMail";
-                                    rHlN9CT3eU.Add(folder);
+                                    folderList.Add(folder);
                                 }
                             }
                             // The recursion is depth-first. An exception from a subtree is shown

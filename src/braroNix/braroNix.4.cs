@@ -20,10 +20,10 @@ namespace braroNix
         {
             // A fresh list on each call, so folders from an earlier database never carry over. It
             // is filled before any tree node is built.
-            rHlN9CT3eU = new List<clsFolderList>();
+            folderList = new List<clsFolderList>();
             // Without a session nothing happens: no node is removed and obj.FolderList keeps its
             // previous value.
-            if (i1QRYaE53t != null)
+            if (session != null)
             {
                 try
                 {
@@ -32,8 +32,8 @@ namespace braroNix
                     // empty string is passed, which opens it locally.
                     if (!string.IsNullOrEmpty(DominoServer))
                     {
-                        BKCRMLoOHc = i1QRYaE53t.GetDatabase(DominoServer, obj.FilePath, false);
-                        if (BKCRMLoOHc == null)
+                        notesDatabase = session.GetDatabase(DominoServer, obj.FilePath, false);
+                        if (notesDatabase == null)
                         {
                             MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // The node may have been created by another thread, so removal is
@@ -50,8 +50,8 @@ namespace braroNix
                     }
                     else
                     {
-                        BKCRMLoOHc = i1QRYaE53t.GetDatabase("", obj.FilePath, false);
-                        if (BKCRMLoOHc == null)
+                        notesDatabase = session.GetDatabase("", obj.FilePath, false);
+                        if (notesDatabase == null)
                         {
                             MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             if (tvwTree.InvokeRequired)
@@ -64,31 +64,31 @@ namespace braroNix
                     }
                     // Both branches above already return when the database is null, so the else
                     // branch below is reached only if that changes.
-                    if (BKCRMLoOHc != null)
+                    if (notesDatabase != null)
                     {
                         // The open database is kept on obj so later steps can read documents
                         // without reopening it.
-                        obj.notesDatabase = BKCRMLoOHc;
+                        obj.notesDatabase = notesDatabase;
                         try
                         {
                             // Setting this can throw, for example when the database does not
                             // support folder references. The failure is ignored so the views can
                             // still be listed.
-                            BKCRMLoOHc.FolderReferencesEnabled = true;
+                            notesDatabase.FolderReferencesEnabled = true;
                         }
                         catch { }
-                        if (BKCRMLoOHc.Views != null)
+                        if (notesDatabase.Views != null)
                         {
                             // Views is returned as a COM array. If the cast fails, no nodes are
                             // built, yet FolderList is still set to the empty list.
-                            var objView = BKCRMLoOHc.Views as object[];
+                            var objView = notesDatabase.Views as object[];
                             if (objView != null)
                             {
                                 int cnt = objView.Count();
                                 // The progress range is the raw view count. Entries that are not
                                 // NotesView are skipped without advancing i, so the bar may stop
                                 // short of its end.
-                                BsGRze9M60.Begin(0, cnt);
+                                progressCallback.Begin(0, cnt);
                                 int i = 0;
                                 foreach (var obje in objView)
                                 {
@@ -100,19 +100,19 @@ namespace braroNix
                                         f.folderInfo = objDBView;
                                         f.FullPath = objDBView.Name;
                                         // The name is assigned both to the folder entry and to the
-                                        // working field b2yR1mJqjB. Only the working copy is
+                                        // working field currentViewName. Only the working copy is
                                         // cleaned below; FolderName keeps the raw name.
-                                        f.FolderName = b2yR1mJqjB = objDBView.Name;
+                                        f.FolderName = currentViewName = objDBView.Name;
                                         f.MessageCount = objDBView.EntryCount;
                                         // The replacements run in this order: the GUID prefix
                                         // first, then the "($...)" wrapping, then every other
                                         // "$", so "($Inbox)" becomes "Inbox".
-                                        b2yR1mJqjB = b2yR1mJqjB.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
-                                        if (b2yR1mJqjB.StartsWith("($") && b2yR1mJqjB.EndsWith(")"))
-                                            b2yR1mJqjB = b2yR1mJqjB.Substring(2, b2yR1mJqjB.Length - 3);
-                                        b2yR1mJqjB = b2yR1mJqjB.Replace("$", "");
+                                        currentViewName = currentViewName.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
+                                        if (currentViewName.StartsWith("($") && currentViewName.EndsWith(")"))
+                                            currentViewName = currentViewName.Substring(2, currentViewName.Length - 3);
+                                        currentViewName = currentViewName.Replace("$", "");
                                         // The comparison is exact, after lowercasing.
-                                        if (b2yR1mJqjB.ToLower() == "calendar" || b2yR1mJqjB.ToLower() == "mail" || b2yR1mJqjB.ToLower() == "bookmarks" || b2yR1mJqjB.ToLower() == "by category" || b2yR1mJqjB.ToLower() == "by location" || b2yR1mJqjB.ToLower() == "by author" || b2yR1mJqjB.ToLower() == "by date created" || b2yR1mJqjB.ToLower() == "by date modified" || b2yR1mJqjB.ToLower() == "by server" || b2yR1mJqjB.ToLower() == "by subject" || b2yR1mJqjB.ToLower() == "inbox")
+                                        if (currentViewName.ToLower() == "calendar" || currentViewName.ToLower() == "mail" || currentViewName.ToLower() == "bookmarks" || currentViewName.ToLower() == "by category" || currentViewName.ToLower() == "by location" || currentViewName.ToLower() == "by author" || currentViewName.ToLower() == "by date created" || currentViewName.ToLower() == "by date modified" || currentViewName.ToLower() == "by server" || currentViewName.ToLower() == "by subject" || currentViewName.ToLower() == "inbox")
                                         {
                                             f.isFolder = "__Folder0";
                                         }
@@ -132,7 +132,7 @@ namespace braroNix
                                         // This check runs after the classification above and can
                                         // override it. Each hit forces "__FolderU"; names that
                                         // just matched the standard list keep their class.
-                                        if (b2yR1mJqjB.ToLower() == "section 12 webu" || b2yR1mJqjB.ToLower() == "calendaring & scheduling (all docs by view date)")
+                                        if (currentViewName.ToLower() == "section 12 webu" || currentViewName.ToLower() == "calendaring & scheduling (all docs by view date)")
                                         {
                                             f.isFolder = "__FolderU";
                                         }
@@ -142,155 +142,155 @@ namespace braroNix
                                             // "mac" and "sip" match only as whole words, so
                                             // "conference" or "receipts" stay where they are. All
                                             // views that match become user folders.
-                                            if (b2yR1mJqjB.ToLower().Contains("correspondence"))
+                                            if (currentViewName.ToLower().Contains("correspondence"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("section"))
+                                            else if (currentViewName.ToLower().Contains("section"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("web"))
+                                            else if (currentViewName.ToLower().Contains("web"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("imprivata"))
+                                            else if (currentViewName.ToLower().Contains("imprivata"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("configservices"))
+                                            else if (currentViewName.ToLower().Contains("configservices"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("ndsqldemo"))
+                                            else if (currentViewName.ToLower().Contains("ndsqldemo"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("ndsqlproduction"))
+                                            else if (currentViewName.ToLower().Contains("ndsqlproduction"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("analytics"))
+                                            else if (currentViewName.ToLower().Contains("analytics"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("mfadatabase"))
+                                            else if (currentViewName.ToLower().Contains("mfadatabase"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("configuration"))
+                                            else if (currentViewName.ToLower().Contains("configuration"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("lmu [view]"))
+                                            else if (currentViewName.ToLower().Contains("lmu [view]"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("citrix"))
+                                            else if (currentViewName.ToLower().Contains("citrix"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("dell_system_info"))
+                                            else if (currentViewName.ToLower().Contains("dell_system_info"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("symantec"))
+                                            else if (currentViewName.ToLower().Contains("symantec"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("microsoft"))
+                                            else if (currentViewName.ToLower().Contains("microsoft"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("ibm"))
+                                            else if (currentViewName.ToLower().Contains("ibm"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bmac\b"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(currentViewName.ToLower(), @"\bmac\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("support"))
+                                            else if (currentViewName.ToLower().Contains("support"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("admincp"))
+                                            else if (currentViewName.ToLower().Contains("admincp"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("2010preapp"))
+                                            else if (currentViewName.ToLower().Contains("2010preapp"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("live status"))
+                                            else if (currentViewName.ToLower().Contains("live status"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("startup"))
+                                            else if (currentViewName.ToLower().Contains("startup"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("channels"))
+                                            else if (currentViewName.ToLower().Contains("channels"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("voicelink"))
+                                            else if (currentViewName.ToLower().Contains("voicelink"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("sharepoint"))
+                                            else if (currentViewName.ToLower().Contains("sharepoint"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bsip\b"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(currentViewName.ToLower(), @"\bsip\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("getusd"))
+                                            else if (currentViewName.ToLower().Contains("getusd"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("estreamer"))
+                                            else if (currentViewName.ToLower().Contains("estreamer"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("summit"))
+                                            else if (currentViewName.ToLower().Contains("summit"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("server"))
+                                            else if (currentViewName.ToLower().Contains("server"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("exchange"))
+                                            else if (currentViewName.ToLower().Contains("exchange"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("sharepoint"))
+                                            else if (currentViewName.ToLower().Contains("sharepoint"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("sccm"))
+                                            else if (currentViewName.ToLower().Contains("sccm"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("release"))
+                                            else if (currentViewName.ToLower().Contains("release"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("mailboxes"))
+                                            else if (currentViewName.ToLower().Contains("mailboxes"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("agile"))
+                                            else if (currentViewName.ToLower().Contains("agile"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("voice"))
+                                            else if (currentViewName.ToLower().Contains("voice"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("site"))
+                                            else if (currentViewName.ToLower().Contains("site"))
                                             {
                                                 // Every branch sets the same value, so only whether
                                                 // some key matches matters, not the order. Later
@@ -299,87 +299,87 @@ namespace braroNix
                                                 // "web", are never the deciding match.
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("site-preavctive"))
+                                            else if (currentViewName.ToLower().Contains("site-preavctive"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("ti-"))
+                                            else if (currentViewName.ToLower().Contains("ti-"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("fd"))
+                                            else if (currentViewName.ToLower().Contains("fd"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("announcements"))
+                                            else if (currentViewName.ToLower().Contains("announcements"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("new domain"))
+                                            else if (currentViewName.ToLower().Contains("new domain"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("share"))
+                                            else if (currentViewName.ToLower().Contains("share"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("imaging"))
+                                            else if (currentViewName.ToLower().Contains("imaging"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("history"))
+                                            else if (currentViewName.ToLower().Contains("history"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("checklist"))
+                                            else if (currentViewName.ToLower().Contains("checklist"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("mss"))
+                                            else if (currentViewName.ToLower().Contains("mss"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("network"))
+                                            else if (currentViewName.ToLower().Contains("network"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("track"))
+                                            else if (currentViewName.ToLower().Contains("track"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("perimeter"))
+                                            else if (currentViewName.ToLower().Contains("perimeter"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("dlp"))
+                                            else if (currentViewName.ToLower().Contains("dlp"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bfe\b"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(currentViewName.ToLower(), @"\bfe\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("webex"))
+                                            else if (currentViewName.ToLower().Contains("webex"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (System.Text.RegularExpressions.Regex.IsMatch(b2yR1mJqjB.ToLower(), @"\bpt\b"))
+                                            else if (System.Text.RegularExpressions.Regex.IsMatch(currentViewName.ToLower(), @"\bpt\b"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("start-safelist"))
+                                            else if (currentViewName.ToLower().Contains("start-safelist"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("backup"))
+                                            else if (currentViewName.ToLower().Contains("backup"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("templates"))
+                                            else if (currentViewName.ToLower().Contains("templates"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
-                                            else if (b2yR1mJqjB.ToLower().Contains("database"))
+                                            else if (currentViewName.ToLower().Contains("database"))
                                             {
                                                 f.isFolder = "__FolderU";
                                             }
@@ -387,53 +387,53 @@ namespace braroNix
 
                                         // The entry is kept whatever its class. Later steps choose
                                         // which classes get tree nodes.
-                                        rHlN9CT3eU.Add(f);
+                                        folderList.Add(f);
                                         // i is the index before it is incremented, so the bar
                                         // reaches cnt - 1 at most within this loop.
-                                        BsGRze9M60.StepTo(i);
-                                        BsGRze9M60.SetText("Adding folder info: " + objDBView.Name);
+                                        progressCallback.StepTo(i);
+                                        progressCallback.SetText("Adding folder info: " + objDBView.Name);
                                         i++;
                                     }
                                 }
 
                                 // The three build passes share one range equal to the list size.
                                 // Each pass restarts i at 0 and sweeps the bar again.
-                                BsGRze9M60.Begin(0, rHlN9CT3eU.Count);
+                                progressCallback.Begin(0, folderList.Count);
                                 i = 0;
-                                foreach (var tn in rHlN9CT3eU)
+                                foreach (var tn in folderList)
                                 {
                                     // The cleaning from the classification step is repeated,
                                     // because FolderName holds the raw view name. Changes to the
                                     // cleaning must be made in every pass to keep tree paths
                                     // matching the names that were classified.
-                                    string st = b2yR1mJqjB = tn.FolderName;
+                                    string st = currentViewName = tn.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
                                     if (st.StartsWith("($") && st.EndsWith(")"))
                                         st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
                                     // Standard folders go at the root of n. A '\\' in the name
-                                    // makes AddNodes nest it one level per segment; for example
+                                    // makes AddPathToTree nest it one level per segment; for example
                                     // "Projects\\2019" becomes node Projects with child 2019.
                                     if (tn.isFolder == "__Folder0")
-                                        tn.TreeNode = AddNodes(n, st, '\\', tn);
-                                    BsGRze9M60.StepTo(i);
-                                    BsGRze9M60.SetText("Adding folder info: " + st);
+                                        tn.TreeNode = AddPathToTree(n, st, '\\', tn);
+                                    progressCallback.StepTo(i);
+                                    progressCallback.SetText("Adding folder info: " + st);
                                     i++;
                                 }
                                 // Standard folders are added before system folders, so they appear
                                 // first among n's children.
                                 i = 0;
-                                foreach (var tn in rHlN9CT3eU)
+                                foreach (var tn in folderList)
                                 {
-                                    string st = b2yR1mJqjB = tn.FolderName;
+                                    string st = currentViewName = tn.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
                                     if (st.StartsWith("($") && st.EndsWith(")"))
                                         st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
                                     if (tn.isFolder == "__FolderS")
-                                        tn.TreeNode = AddNodes(n, "__System\\" + st, '\\', tn);
-                                    BsGRze9M60.StepTo(i);
-                                    BsGRze9M60.SetText("Adding folder info: " + st);
+                                        tn.TreeNode = AddPathToTree(n, "__System\\" + st, '\\', tn);
+                                    progressCallback.StepTo(i);
+                                    progressCallback.SetText("Adding folder info: " + st);
                                     i++;
                                 }
 
@@ -442,10 +442,10 @@ namespace braroNix
                                 if (!showpredefineFolder)
                                 {
                                     i = 0;
-                                    foreach (var tn in rHlN9CT3eU)
+                                    foreach (var tn in folderList)
                                     {
                                         // Unlike the two passes before it, this pass does not
-                                        // update b2yR1mJqjB, so that field keeps the last name
+                                        // update currentViewName, so that field keeps the last name
                                         // from the system pass.
                                         string st = tn.FolderName;
                                         st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
@@ -453,9 +453,9 @@ namespace braroNix
                                             st = st.Substring(2, st.Length - 3);
                                         st = st.Replace("$", "");
                                         if (tn.isFolder == "__FolderU")
-                                            tn.TreeNode = AddNodes(n, "__User Folder\\" + st, '\\', tn);
-                                        BsGRze9M60.StepTo(i);
-                                        BsGRze9M60.SetText("Adding folder info: " + st);
+                                            tn.TreeNode = AddPathToTree(n, "__User Folder\\" + st, '\\', tn);
+                                        progressCallback.StepTo(i);
+                                        progressCallback.SetText("Adding folder info: " + st);
                                         i++;
                                     }
                                 }
@@ -463,7 +463,7 @@ namespace braroNix
                         }
                         // The list holds all views, including any class not drawn in the tree, so
                         // consumers should check TreeNode before using it.
-                        obj.FolderList = rHlN9CT3eU;
+                        obj.FolderList = folderList;
 
                     }
                     else

@@ -356,9 +356,9 @@ namespace braroNix
                 if (selectedNode != null)
                 {
                     string parentSource = "";
-                    b2yR1mJqjB = "";
+                    currentViewName = "";
                     parentSource = selectedNode.FullPath;
-                    s9eNluNlN1 = null;
+                    selectedFolder = null;
                     TreeNode loop = selectedNode;
                     try
                     {
@@ -370,34 +370,34 @@ namespace braroNix
                         }
 
 
-                        // If no file matches, iFxRTYeJIU keeps the file from the previous
+                        // If no file matches, selectedSourceFile keeps the file from the previous
                         // selection.
-                        foreach (sourceFileList item in aJvRExp5gx)
+                        foreach (sourceFileList item in sourceFilelist)
                         {
                             if (item.FilePath == loop.Text)
                             {
-                                iFxRTYeJIU = item;
+                                selectedSourceFile = item;
                                 break;
                             }
                         }
 
 
 
-                        b2yR1mJqjB = "";
+                        currentViewName = "";
                         parentSource = selectedNode.FullPath;
                         if (!string.IsNullOrEmpty(parentSource))
                         {
-                            if (iFxRTYeJIU.FolderList != null)
+                            if (selectedSourceFile.FolderList != null)
                             {
-                                foreach (clsFolderList item2 in iFxRTYeJIU.FolderList)
+                                foreach (clsFolderList item2 in selectedSourceFile.FolderList)
                                 {
                                     // The folder is matched by node reference, not by text, so it
                                     // must be the same TreeNode instance that AddPathToTree
                                     // stored.
                                     if (item2.TreeNode == selectedNode)
                                     {
-                                        b2yR1mJqjB = item2.FullPath;
-                                        s9eNluNlN1 = item2;
+                                        currentViewName = item2.FullPath;
+                                        selectedFolder = item2;
                                         break;
                                     }
                                 }
@@ -410,17 +410,17 @@ namespace braroNix
                     }
 
 
-                    // An empty b2yR1mJqjB means the node is not a known folder, such as a root
+                    // An empty currentViewName means the node is not a known folder, such as a root
                     // file node, so nothing is loaded.
-                    if (!string.IsNullOrEmpty(b2yR1mJqjB))
+                    if (!string.IsNullOrEmpty(currentViewName))
                     {
                         //Execute On Background ThreadPool
 
                         ovlMail.ClearObjects();
                         tempMessageHeaderList = new List<clsMessageHeader>();
-                        dv2RvvVd8v = new List<Aspose.Email.Mapi.MapiMessage>();
+                        mList = new List<Aspose.Email.Mapi.MapiMessage>();
                         ProgressWindow pw = new ProgressWindow();
-                        pw.Text = "Opening folder - " + GetLastPathSegment(b2yR1mJqjB);
+                        pw.Text = "Opening folder - " + GetLastPathSegment(currentViewName);
 
                         // The work item is queued before ShowDialog. ShowDialog blocks this
                         // handler but keeps pumping messages, which lets the worker's Invoke calls
@@ -453,14 +453,14 @@ namespace braroNix
             Aspose.Email.Mapi.MapiMessage msg;
             string fromSender;
 
-            BsGRze9M60 = state as IProgressCallback;
+            progressCallback = state as IProgressCallback;
             MethodInvoker methodInvoker = null;
-            if (!BsGRze9M60.IsAborting)
+            if (!progressCallback.IsAborting)
             {
                 // The list control belongs to the UI thread, so it is cleared through Invoke.
                 if (tvwTree.InvokeRequired)
                 {
-                    methodInvoker = new MethodInvoker(clearMessageListView);
+                    methodInvoker = new MethodInvoker(ClearListView);
                     tvwTree.Invoke(methodInvoker);
                 }
                 else
@@ -470,7 +470,7 @@ namespace braroNix
 
                 try
                 {
-                    LwCR4L7a8R = new List<clsMessageHeader>();
+                    lstMessageHeaderList = new List<clsMessageHeader>();
 
                 }
                 catch (Exception)
@@ -478,9 +478,9 @@ namespace braroNix
 
                 }
 
-                if (!BsGRze9M60.IsAborting)
+                if (!progressCallback.IsAborting)
                 {
-                    BsGRze9M60.SetText("Populating Message Headers");
+                    progressCallback.SetText("Populating Message Headers");
                 }
 
                 int tempI = 0;
@@ -489,18 +489,18 @@ namespace braroNix
                 // the progress window closes and the rows read so far stay.
                 try
                 {
-                    if (iFxRTYeJIU != null && iFxRTYeJIU.notesDatabase != null)
+                    if (selectedSourceFile != null && selectedSourceFile.notesDatabase != null)
                     {
-                        WxMRtFgKaW = new clsConvertHelper.ConvertData();
-                        WxMRtFgKaW.openDatabase(iFxRTYeJIU.notesDatabase);
-                        WxMRtFgKaW.setExporter(iFxRTYeJIU.exporter);
-                        WxMRtFgKaW.setExtractBodyByDXL(iFxRTYeJIU.extactBodyByDXL);
-                        WxMRtFgKaW.setParentFileName(BEONUYsVeM);
-                        WxMRtFgKaW.setFolderPath(s9eNluNlN1.FullPath);
+                        nsfReader = new clsConvertHelper.ConvertData();
+                        nsfReader.openDatabase(selectedSourceFile.notesDatabase);
+                        nsfReader.setExporter(selectedSourceFile.exporter);
+                        nsfReader.setExtractBodyByDXL(selectedSourceFile.extactBodyByDXL);
+                        nsfReader.setParentFileName(tempFolder);
+                        nsfReader.setFolderPath(selectedFolder.FullPath);
 
                         // The folder's full path is used as the Notes view name. A null view skips
                         // loading and goes straight to End.
-                        notesView = iFxRTYeJIU.notesDatabase.GetView(s9eNluNlN1.FullPath);
+                        notesView = selectedSourceFile.notesDatabase.GetView(selectedFolder.FullPath);
                         if (notesView != null)
                         {
 
@@ -509,7 +509,7 @@ namespace braroNix
                             if (viewCollection != null)
                             {
                                 totalTempI = viewCollection.Count;
-                                BsGRze9M60.Begin(0, totalTempI);
+                                progressCallback.Begin(0, totalTempI);
 
                                 // Notes view entry collections are 1-based, so the loop runs from 1 to
                                 // Count inclusive.
@@ -517,7 +517,7 @@ namespace braroNix
                                 {
                                     // After an abort the loop still runs to the end but does no
                                     // further work in each pass.
-                                    if (!BsGRze9M60.IsAborting)
+                                    if (!progressCallback.IsAborting)
                                     {
                                         methodInvoker = null;
                                         entryView = viewCollection.GetNthEntry(i);
@@ -525,7 +525,7 @@ namespace braroNix
                                         clsMessageHeader tempItem = new clsMessageHeader();
                                         // A null message is skipped and does not advance the progress
                                         // counter, so the bar can stop short of totalTempI.
-                                        msg = WxMRtFgKaW.ConvertEntryToMessage(entryView, tempItem);
+                                        msg = nsfReader.ConvertEntryToMessage(entryView, tempItem);
 
                                         if (msg != null)
                                         {
@@ -551,8 +551,8 @@ namespace braroNix
                                             {
                                                 ovlMail.AddObject(tempItem);
                                             }
-                                            LwCR4L7a8R.Add(tempItem);
-                                            if (!BsGRze9M60.IsAborting)
+                                            lstMessageHeaderList.Add(tempItem);
+                                            if (!progressCallback.IsAborting)
                                             {
                                                 if (tvwTree.InvokeRequired)
                                                 {
@@ -562,16 +562,16 @@ namespace braroNix
                                                     methodInvoker = new MethodInvoker(delegate ()
                                                     {
                                                         tempI++;
-                                                        BsGRze9M60.StepTo(tempI);
-                                                        BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                        progressCallback.StepTo(tempI);
+                                                        progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
                                                     });
                                                     tvwTree.Invoke(methodInvoker);
                                                 }
                                                 else
                                                 {
                                                     tempI++;
-                                                    BsGRze9M60.StepTo(tempI);
-                                                    BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                    progressCallback.StepTo(tempI);
+                                                    progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
                                                 }
                                             }
                                         }
@@ -588,10 +588,10 @@ namespace braroNix
                 }
             }
 
-            BsGRze9M60.End();
+            progressCallback.End();
 
             // Clears the shared callback so a later load starts from a fresh progress window.
-            BsGRze9M60 = null;
+            progressCallback = null;
         }
 
         //Convert RTF To HTML

@@ -24,7 +24,7 @@ namespace braroNix
     {
         /// <summary>
         /// Background worker body: locks the start control and shows a block progress bar, picks an
-        /// export routine from the view name in b2yR1mJqjB, then restores the controls. Each UI
+        /// export routine from the view name in currentViewName, then restores the controls. Each UI
         /// step is marshalled with Invoke when called off the UI thread.
         /// </summary>
         private void MoveMailBoxList(object sender, DoWorkEventArgs e)
@@ -53,27 +53,27 @@ namespace braroNix
             {
                 // The collected item list is replaced before every run, so rows from an earlier
                 // run never mix into this one.
-                YXiRJ4J2ql = new List<MailLinkList>();
+                _FilterMailLinkList = new List<MailLinkList>();
             }
             catch (Exception)
             {
             }
 
             // Branch order matters: the tests are substring matches, so a name that contains both
-            // "RO." and "RFC822LETTER" goes to ExportMailFromView. Only "($Inbox)" is compared
+            // "RO." and "RFC822LETTER" goes to UpdateFolderTable. Only "($Inbox)" is compared
             // exactly.
-            if (b2yR1mJqjB.IndexOf("RO.") != -1) {
-                ExportMailFromView(b2yR1mJqjB);
-            } else if (b2yR1mJqjB.IndexOf("RFC822LETTER") != -1) {
-                ExportToRFC822(b2yR1mJqjB);
-            }else if(b2yR1mJqjB == "($Inbox)") {
-                ExportToRFC822(b2yR1mJqjB);
-            } else if (b2yR1mJqjB.IndexOf("시간/날짜") != -1) {
-                ExportToRFC822HomeView(b2yR1mJqjB);
-            }else if (b2yR1mJqjB.IndexOf("RFC822북마크") != -1) {
-                ExportToRFC822HomeView(b2yR1mJqjB);
+            if (currentViewName.IndexOf("RO.") != -1) {
+                UpdateFolderTable(currentViewName);
+            } else if (currentViewName.IndexOf("RFC822LETTER") != -1) {
+                ExportToRFC822(currentViewName);
+            }else if(currentViewName == "($Inbox)") {
+                ExportToRFC822(currentViewName);
+            } else if (currentViewName.IndexOf("시간/날짜") != -1) {
+                ExportToRFC822HomeView(currentViewName);
+            }else if (currentViewName.IndexOf("RFC822북마크") != -1) {
+                ExportToRFC822HomeView(currentViewName);
             } else {
-                ExportToRFC822Default(b2yR1mJqjB);
+                LoadFolderMails(currentViewName);
             }
 
             // Runs after the export returns, including after a stop request or a caught error,
@@ -107,13 +107,13 @@ namespace braroNix
             {
                 // Starts a new list when the previous one holds entries, so this routine can also
                 // be called on its own.
-                if (YXiRJ4J2ql.Count > 0)
+                if (_FilterMailLinkList.Count > 0)
                 {
-                    YXiRJ4J2ql = new List<MailLinkList>();
+                    _FilterMailLinkList = new List<MailLinkList>();
                 }
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesView view = BKCRMLoOHc.GetView(e2);
+                    NotesView view = notesDatabase.GetView(e2);
                     String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
                     String a = views.Count.ToString();
@@ -141,22 +141,22 @@ namespace braroNix
                             if (views.Count > 100)
                             {
                                 this.pbbAction.Maximum = views.Count;
-                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                                objFrm.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
                         this.pbbAction.Maximum = views.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                        objFrm.ProgressMaximumValue = views.Count;
                     }
                     // View entries are 1-based in Domino, so i runs from 1 to Count and also
                     // serves as the progress value and the temp subfolder suffix.
                     for (int i = 1; i <= views.Count; i++)
                     {
-                        // wYhNKQnqQL is checked once per document, so a stop request takes effect
+                        // isStopped is checked once per document, so a stop request takes effect
                         // only after the current document finishes.
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                             break;
 
                         // The fields are cleared per document, so a document lacking an item
@@ -216,9 +216,9 @@ namespace braroNix
                                         JNAME = JNAME + andArray[0].ToString() + " ";
                                         var fileName = andArray[0].ToString();
                                         // Each document gets a subfolder named after its position,
-                                        // for example EDBTempPath + "7", so equal file names from
+                                        // for example tempFolder + "7", so equal file names from
                                         // different documents do not collide.
-                                        var filePath = EDBTempPath + i.ToString();
+                                        var filePath = tempFolder + i.ToString();
                                         Directory.CreateDirectory(filePath);
                                         var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
                                         if (fullfilePath == null)
@@ -238,46 +238,46 @@ namespace braroNix
                         // count differs from i only when the loop breaks early, since every
                         // visited document produces one row.
                         count++;
-                        AuiRWCrawb = new MailLinkList();
-                        AuiRWCrawb.szNo = count;
-                        AuiRWCrawb.szFrom = From;
-                        AuiRWCrawb.locations = locations;
-                        AuiRWCrawb.szSubject = Subject;
-                        AuiRWCrawb.body = body;
-                        AuiRWCrawb.szDate = Date;
-                        AuiRWCrawb.startdate = startdate;
-                        AuiRWCrawb.enddate = enddate;
-                        AuiRWCrawb.szTYPE = "TABLE2";
+                        FilterMailLinkList = new MailLinkList();
+                        FilterMailLinkList.szNo = count;
+                        FilterMailLinkList.szFrom = From;
+                        FilterMailLinkList.locations = locations;
+                        FilterMailLinkList.szSubject = Subject;
+                        FilterMailLinkList.body = body;
+                        FilterMailLinkList.szDate = Date;
+                        FilterMailLinkList.startdate = startdate;
+                        FilterMailLinkList.enddate = enddate;
+                        FilterMailLinkList.szTYPE = "TABLE2";
                         if (attachs.Count > 0)
                         {
-                            AuiRWCrawb.szATTSTAT = "OK";
-                            AuiRWCrawb.List_Attachment = attachs;
+                            FilterMailLinkList.szATTSTAT = "OK";
+                            FilterMailLinkList.List_Attachment = attachs;
                         }
                         else
                         {
-                            AuiRWCrawb.szATTSTAT = "NO";
+                            FilterMailLinkList.szATTSTAT = "NO";
                         }
-                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
-                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
-                        YXiRJ4J2ql.Add(AuiRWCrawb);
+                        FilterMailLinkList.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        FilterMailLinkList.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        _FilterMailLinkList.Add(FilterMailLinkList);
                         // The row object is captured by the delegate; Invoke is synchronous, so it
-                        // is added before the next iteration replaces AuiRWCrawb.
+                        // is added before the next iteration replaces FilterMailLinkList.
                         if (ovlMail.InvokeRequired)
                         {
                             this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.ovlMail.AddObject(AuiRWCrawb);
+                                this.ovlMail.AddObject(FilterMailLinkList);
                                 this.pbbAction.Value = i;
-                                SqFRCx9LJ0.prStatus = Subject;
-                                SqFRCx9LJ0.ProgressValue = i;
+                                objFrm.prStatus = Subject;
+                                objFrm.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.ovlMail.AddObject(AuiRWCrawb);
+                            this.ovlMail.AddObject(FilterMailLinkList);
                             this.pbbAction.Value = i;
-                            SqFRCx9LJ0.prStatus = Subject;
-                            SqFRCx9LJ0.ProgressValue = i;
+                            objFrm.prStatus = Subject;
+                            objFrm.ProgressValue = i;
                         }
                     }
                 }
@@ -298,9 +298,9 @@ namespace braroNix
         {
             try
             {
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesView view = BKCRMLoOHc.GetView(e);
+                    NotesView view = notesDatabase.GetView(e);
                     String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
                     String a = views.Count.ToString();
@@ -325,18 +325,18 @@ namespace braroNix
                             if (views.Count > 100)
                             {
                                 this.pbbAction.Maximum = views.Count;
-                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                                objFrm.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
                         this.pbbAction.Maximum = views.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                        objFrm.ProgressMaximumValue = views.Count;
                     }
                     for (int i = 1; i <= views.Count; i++)
                     {
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                             break;
 
                         JNAME = "";
@@ -369,7 +369,7 @@ namespace braroNix
                                     Object[] andArray = (Object[])k.Values;
                                     JNAME = JNAME + andArray[0].ToString() + " ";
                                     var fileName = andArray[0].ToString();
-                                    var filePath = EDBTempPath + i.ToString();
+                                    var filePath = tempFolder + i.ToString();
                                     Directory.CreateDirectory(filePath);
                                     var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
                                     // Rejected names are skipped before being added to the list,
@@ -388,46 +388,46 @@ namespace braroNix
                         }
 
                         count++;
-                        AuiRWCrawb = new MailLinkList();
-                        AuiRWCrawb.szNo = count;
-                        AuiRWCrawb.szFrom = From;
-                        AuiRWCrawb.locations = locations;
-                        AuiRWCrawb.szSubject = Subject;
-                        AuiRWCrawb.body = body;
+                        FilterMailLinkList = new MailLinkList();
+                        FilterMailLinkList.szNo = count;
+                        FilterMailLinkList.szFrom = From;
+                        FilterMailLinkList.locations = locations;
+                        FilterMailLinkList.szSubject = Subject;
+                        FilterMailLinkList.body = body;
                         // Date is never assigned in this routine, so szDate stays empty for these
                         // rows.
-                        AuiRWCrawb.szDate = Date;
-                        AuiRWCrawb.startdate = startdate;
-                        AuiRWCrawb.enddate = enddate;
-                        AuiRWCrawb.szTYPE = "NOTE";
+                        FilterMailLinkList.szDate = Date;
+                        FilterMailLinkList.startdate = startdate;
+                        FilterMailLinkList.enddate = enddate;
+                        FilterMailLinkList.szTYPE = "NOTE";
                         if (attachs.Count > 0)
                         {
-                            AuiRWCrawb.szATTSTAT = "OK";
-                            AuiRWCrawb.List_Attachment = attachs;
+                            FilterMailLinkList.szATTSTAT = "OK";
+                            FilterMailLinkList.List_Attachment = attachs;
                         }
                         else
                         {
-                            AuiRWCrawb.szATTSTAT = "NO";
+                            FilterMailLinkList.szATTSTAT = "NO";
                         }
-                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
-                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
-                        YXiRJ4J2ql.Add(AuiRWCrawb);
+                        FilterMailLinkList.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        FilterMailLinkList.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        _FilterMailLinkList.Add(FilterMailLinkList);
                         if (ovlMail.InvokeRequired)
                         {
                             this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.ovlMail.AddObject(AuiRWCrawb);
+                                this.ovlMail.AddObject(FilterMailLinkList);
                                 this.pbbAction.Value = i;
-                                SqFRCx9LJ0.prStatus = Subject;
-                                SqFRCx9LJ0.ProgressValue = i;
+                                objFrm.prStatus = Subject;
+                                objFrm.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.ovlMail.AddObject(AuiRWCrawb);
+                            this.ovlMail.AddObject(FilterMailLinkList);
                             this.pbbAction.Value = i;
-                            SqFRCx9LJ0.prStatus = Subject;
-                            SqFRCx9LJ0.ProgressValue = i;
+                            objFrm.prStatus = Subject;
+                            objFrm.ProgressValue = i;
                         }
                     }
                 }

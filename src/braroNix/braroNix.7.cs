@@ -40,12 +40,12 @@ namespace braroNix
             {
                 // The list is replaced only when it already holds rows. An empty list is kept as
                 // it is, so callers that hold a reference to it still see the rows added below.
-                if (YXiRJ4J2ql.Count > 0)
-                    YXiRJ4J2ql = new List<MailLinkList>();
+                if (_FilterMailLinkList.Count > 0)
+                    _FilterMailLinkList = new List<MailLinkList>();
                
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesView v = BKCRMLoOHc.GetView(m_strFolder);
+                    NotesView v = notesDatabase.GetView(m_strFolder);
                     NotesViewEntryCollection ove;
                     NotesViewEntry entry;
                     //Populate the MailGrid
@@ -66,7 +66,7 @@ namespace braroNix
                             if (ove.Count > 100)
                             {
                                 pbbAction.Maximum = ove.Count;
-                                SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
+                                objFrm.ProgressMaximumValue = ove.Count;
                             }
                         };
                         tvwTree.Invoke(m);
@@ -75,7 +75,7 @@ namespace braroNix
                     else if (ove.Count > 100)
                     {
                         pbbAction.Maximum = ove.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = ove.Count;
+                        objFrm.ProgressMaximumValue = ove.Count;
                     }
                     // Notes view entry collections are 1-based, so i runs from 1 to Count
                     // inclusive. The same i also serves as the row number and the progress value.
@@ -84,7 +84,7 @@ namespace braroNix
                         // The flag is checked once per entry, before any Notes call. Setting it
                         // stops the loop at the next entry, and rows already added stay in the
                         // list.
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                             break;
                         // Both bodies start empty on every pass. txtplainbody is never filled in
                         // this method, so each row's plainbody is always empty.
@@ -248,83 +248,83 @@ namespace braroNix
                             // Dropping the reference here keeps a stale entry from the last pass
                             // from being used on the next one.
                             entry = null;
-                            // AuiRWCrawb is a field, not a local. The delegate below reads it, and
+                            // FilterMailLinkList is a field, not a local. The delegate below reads it, and
                             // because Invoke waits for the delegate to finish, the delegate sees
                             // this pass's row and this pass's i.
-                            AuiRWCrawb = new MailLinkList();
-                            AuiRWCrawb.szNo = i;
+                            FilterMailLinkList = new MailLinkList();
+                            FilterMailLinkList.szNo = i;
                             // When FullName is empty, FirstName is shown as the sender. If both
                             // are empty, the sender shows as empty.
                             if (FullName == "")
-                                AuiRWCrawb.szFrom = FirstName;
+                                FilterMailLinkList.szFrom = FirstName;
                             else
-                                AuiRWCrawb.szFrom = FullName;
+                                FilterMailLinkList.szFrom = FullName;
                             // The subject column shows the company name, so contacts can be listed
                             // in the same grid as mail.
-                            AuiRWCrawb.szSubject = Cmp;
-                            AuiRWCrawb.ShortName = ShortName;
-                            AuiRWCrawb.CompanyName = Cmp;
-                            AuiRWCrawb.JobTitle = Title_1;
-                            AuiRWCrawb.Department = Department;
-                            AuiRWCrawb.Location = Location;
-                            AuiRWCrawb.Comment = Comment;
-                            AuiRWCrawb.Assistant = Assistant;
-                            AuiRWCrawb.Manager = Manager;
-                            AuiRWCrawb.Spouse = Spouse;
-                            AuiRWCrawb.Children = Children;
-                            AuiRWCrawb.OfficePhoneNumber = OfficePhoneNumber;
-                            AuiRWCrawb.OfficeFAXPhoneNumber = OfficeFAXPhoneNumber;
-                            AuiRWCrawb.CellPhoneNumber = CellPhoneNumber;
-                            AuiRWCrawb.PhoneNumber_6 = PhoneNumber_6;
-                            AuiRWCrawb.PhoneNumber = PhoneNumber;
-                            AuiRWCrawb.HomeFAXPhoneNumber = HomeFAXPhoneNumber;
-                            AuiRWCrawb.WebSite = WebSite;
-                            AuiRWCrawb.OfficeZIP = OfficeZIP;
-                            AuiRWCrawb.OfficeCountry = OfficeCountry;
-                            AuiRWCrawb.Zip = HomeZip;
-                            AuiRWCrawb.country = HomeCountry;
-                            AuiRWCrawb.Birthday = Birthday;
-                            AuiRWCrawb.Form = Form;
-                            AuiRWCrawb.HomeAddress = HomeAddress;
-                            AuiRWCrawb.FullName = FullName;
+                            FilterMailLinkList.szSubject = Cmp;
+                            FilterMailLinkList.ShortName = ShortName;
+                            FilterMailLinkList.CompanyName = Cmp;
+                            FilterMailLinkList.JobTitle = Title_1;
+                            FilterMailLinkList.Department = Department;
+                            FilterMailLinkList.Location = Location;
+                            FilterMailLinkList.Comment = Comment;
+                            FilterMailLinkList.Assistant = Assistant;
+                            FilterMailLinkList.Manager = Manager;
+                            FilterMailLinkList.Spouse = Spouse;
+                            FilterMailLinkList.Children = Children;
+                            FilterMailLinkList.OfficePhoneNumber = OfficePhoneNumber;
+                            FilterMailLinkList.OfficeFAXPhoneNumber = OfficeFAXPhoneNumber;
+                            FilterMailLinkList.CellPhoneNumber = CellPhoneNumber;
+                            FilterMailLinkList.PhoneNumber_6 = PhoneNumber_6;
+                            FilterMailLinkList.PhoneNumber = PhoneNumber;
+                            FilterMailLinkList.HomeFAXPhoneNumber = HomeFAXPhoneNumber;
+                            FilterMailLinkList.WebSite = WebSite;
+                            FilterMailLinkList.OfficeZIP = OfficeZIP;
+                            FilterMailLinkList.OfficeCountry = OfficeCountry;
+                            FilterMailLinkList.Zip = HomeZip;
+                            FilterMailLinkList.country = HomeCountry;
+                            FilterMailLinkList.Birthday = Birthday;
+                            FilterMailLinkList.Form = Form;
+                            FilterMailLinkList.HomeAddress = HomeAddress;
+                            FilterMailLinkList.FullName = FullName;
 
-                            AuiRWCrawb.AreaCodeFromLoc = AreaCodeFromLoc;
-                            AuiRWCrawb.MiscPhone1 = MiscPhone1;
-                            AuiRWCrawb.MiscPhone2 = MiscPhone2;
-                            AuiRWCrawb.MiscPhone3 = MiscPhone3;
-                            AuiRWCrawb.PersPager = PersPager;
-                            AuiRWCrawb.Anniversary = Anniversary;
-                            AuiRWCrawb.AltFullNameSort = AltFullNameSort;
-                            AuiRWCrawb.MailDomain = MailDomain;
-                            AuiRWCrawb.MailSystem = MailSystem;
-                            AuiRWCrawb.NameDisplayPref = NameDisplayPref;
-                            AuiRWCrawb.Title = Title;
-                            AuiRWCrawb.Suffix = Suffix;
-                            AuiRWCrawb.Categories = Categories;
-                            AuiRWCrawb.OfficeStreetAddress = OfficeStreetAddress;
-                            AuiRWCrawb.OfficeCity = OfficeCity;
-                            AuiRWCrawb.OfficeState = OfficeState;
-                            AuiRWCrawb.StreetAddress = HomeAddressStreet;
-                            AuiRWCrawb.City = HomeCity;
-                            AuiRWCrawb.State = HomeState;
-                            AuiRWCrawb.FirstName = FirstName;
-                            AuiRWCrawb.MiddleInitial = MiddleInitial;
-                            AuiRWCrawb.LastName = LastName;
+                            FilterMailLinkList.AreaCodeFromLoc = AreaCodeFromLoc;
+                            FilterMailLinkList.MiscPhone1 = MiscPhone1;
+                            FilterMailLinkList.MiscPhone2 = MiscPhone2;
+                            FilterMailLinkList.MiscPhone3 = MiscPhone3;
+                            FilterMailLinkList.PersPager = PersPager;
+                            FilterMailLinkList.Anniversary = Anniversary;
+                            FilterMailLinkList.AltFullNameSort = AltFullNameSort;
+                            FilterMailLinkList.MailDomain = MailDomain;
+                            FilterMailLinkList.MailSystem = MailSystem;
+                            FilterMailLinkList.NameDisplayPref = NameDisplayPref;
+                            FilterMailLinkList.Title = Title;
+                            FilterMailLinkList.Suffix = Suffix;
+                            FilterMailLinkList.Categories = Categories;
+                            FilterMailLinkList.OfficeStreetAddress = OfficeStreetAddress;
+                            FilterMailLinkList.OfficeCity = OfficeCity;
+                            FilterMailLinkList.OfficeState = OfficeState;
+                            FilterMailLinkList.StreetAddress = HomeAddressStreet;
+                            FilterMailLinkList.City = HomeCity;
+                            FilterMailLinkList.State = HomeState;
+                            FilterMailLinkList.FirstName = FirstName;
+                            FilterMailLinkList.MiddleInitial = MiddleInitial;
+                            FilterMailLinkList.LastName = LastName;
 
-                            AuiRWCrawb.MailAddress = MailAddress;
-                            AuiRWCrawb.AltFullName = AltFullName;
-                            AuiRWCrawb.AltFullNameLanguage = AltFullNameLanguage;
-                            AuiRWCrawb.InternetAddress = InternetAddress;
-                            AuiRWCrawb.BusinessAddress = BusinessAddress;
-                            AuiRWCrawb.body = m_MIMEcontent;
-                            AuiRWCrawb.plainbody = txtplainbody;
+                            FilterMailLinkList.MailAddress = MailAddress;
+                            FilterMailLinkList.AltFullName = AltFullName;
+                            FilterMailLinkList.AltFullNameLanguage = AltFullNameLanguage;
+                            FilterMailLinkList.InternetAddress = InternetAddress;
+                            FilterMailLinkList.BusinessAddress = BusinessAddress;
+                            FilterMailLinkList.body = m_MIMEcontent;
+                            FilterMailLinkList.plainbody = txtplainbody;
 
-                            AuiRWCrawb.szDate = ContactDate;
+                            FilterMailLinkList.szDate = ContactDate;
                             // These fixed markers tag the row as a contact record rather than a
                             // mail message.
-                            AuiRWCrawb.szTYPE = "tstNullSafe";
-                            AuiRWCrawb.szATTSTAT =  "c";
-                            YXiRJ4J2ql.Add(AuiRWCrawb);
+                            FilterMailLinkList.szTYPE = "tstNullSafe";
+                            FilterMailLinkList.szATTSTAT =  "c";
+                            _FilterMailLinkList.Add(FilterMailLinkList);
 
                             // The row is added to the grid and the progress updated on the UI
                             // thread. The Invoke call blocks until that is done.
@@ -332,19 +332,19 @@ namespace braroNix
                             {
                                 MethodInvoker m = delegate
                                 {
-                                    ovlMail.AddObject(AuiRWCrawb);
+                                    ovlMail.AddObject(FilterMailLinkList);
                                     pbbAction.Value = i;
-                                    SqFRCx9LJ0.prStatus = FullName;
-                                    SqFRCx9LJ0.ProgressValue = i;
+                                    objFrm.prStatus = FullName;
+                                    objFrm.ProgressValue = i;
                                 };
                                 ovlMail.Invoke(m);
                             }
                             else
                             {
-                                ovlMail.AddObject(AuiRWCrawb);
+                                ovlMail.AddObject(FilterMailLinkList);
                                 pbbAction.Value = i;
-                                SqFRCx9LJ0.prStatus = FullName;
-                                SqFRCx9LJ0.ProgressValue = i;
+                                objFrm.prStatus = FullName;
+                                objFrm.ProgressValue = i;
                             }
                         }
                         catch (Exception ex)
@@ -371,11 +371,11 @@ namespace braroNix
         {
             try
             {
-                // The new document is created in the same database as BKCRMLoOHc, and every item
+                // The new document is created in the same database as notesDatabase, and every item
                 // of docSend is copied into it. The false argument tells CopyAllItems to add items
                 // rather than replace them.
-                NotesDocument OutlookDrafts = BKCRMLoOHc.CreateDocument(); //create a new document in the server mail file
-                i1QRYaE53t.ConvertMime = true;
+                NotesDocument OutlookDrafts = notesDatabase.CreateDocument(); //create a new document in the server mail file
+                session.ConvertMime = true;
                 docSend.CopyAllItems(OutlookDrafts, false);
                 
                 // Running the form's logic with both flags off computes the fields without raising
@@ -409,13 +409,13 @@ namespace braroNix
             string DXLstr = "";
             try
             {
-                if (O4VRysiCYf != null && BKCRMLoOHc != null)
+                if (dxlExporter != null && notesDatabase != null)
                 {
                     // A scratch document holds only a copy of Body, so the export contains just
                     // that item and not the whole message.
-                    NotesDocument outDoc = BKCRMLoOHc.CreateDocument();
+                    NotesDocument outDoc = notesDatabase.CreateDocument();
                     outDoc.CopyItem(doc.GetFirstItem("Body"), "Body");
-                    string ExistingBodyHtml = O4VRysiCYf.Export(outDoc);
+                    string ExistingBodyHtml = dxlExporter.Export(outDoc);
                     // The DOCTYPE line is removed before parsing so the parser never sees a
                     // reference to the DTD. Only the exact form followed by "\n" is matched, and
                     // any other line ending leaves it in place.

@@ -25,32 +25,32 @@ namespace braroNix
             {
                 // Messages from a previous folder are dropped, and a fresh list is created, before
                 // this folder is read.
-                if (YXiRJ4J2ql.Count > 0)
+                if (_FilterMailLinkList.Count > 0)
                 {
-                    YXiRJ4J2ql = new List<MailLinkList>();
+                    _FilterMailLinkList = new List<MailLinkList>();
                 }
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesViewEntryCollection entries = BKCRMLoOHc.GetView(e).AllEntries;
+                    NotesViewEntryCollection entries = notesDatabase.GetView(e).AllEntries;
                     List<AttachmentList> list = new List<AttachmentList>();
                     int num = 1;
                     if (tvwTree.InvokeRequired) tvwTree.Invoke((System.Windows.Forms.MethodInvoker)delegate
                     {
                         pbbAction.Maximum = entries.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = entries.Count;
+                        objFrm.ProgressMaximumValue = entries.Count;
                     });
                     else if (entries.Count > 100)
                     {
                         pbbAction.Maximum = entries.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = entries.Count;
+                        objFrm.ProgressMaximumValue = entries.Count;
                     }
                     // GetNthEntry is 1-based, so num runs from 1 to Count inclusive. The same num
                     // is used as the row number, the progress value and the temp folder name.
                     while (num <= entries.Count)
                     {
-                        // wYhNKQnqQL is checked once per message, so stopping takes effect between
+                        // isStopped is checked once per message, so stopping takes effect between
                         // messages, never partway through one.
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                         {
                             break;
                         }
@@ -289,10 +289,10 @@ namespace braroNix
                                             string text13 = values[0].ToString();
                                             // Each message gets its own folder, named by its
                                             // 1-based position in the view; message 7 goes to
-                                            // EDBTempPath + "7". No separator is added, so the
+                                            // tempFolder + "7". No separator is added, so the
                                             // base path's trailing characters decide where the
                                             // folder lands.
-                                            string text14 = EDBTempPath + num.ToString();
+                                            string text14 = tempFolder + num.ToString();
                                             Directory.CreateDirectory(text14);
                                             string text15 = Path.Combine(text14, Path.GetFileName(text13));
                                             // Trailing separators are trimmed so this matches what
@@ -349,7 +349,7 @@ namespace braroNix
                         {
                             mailLink.szATTSTAT = "TXT";
                         }
-                        YXiRJ4J2ql.Add(mailLink);
+                        _FilterMailLinkList.Add(mailLink);
                         // The list and progress controls must be updated on the UI thread. When
                         // this runs on a worker thread, the update is marshalled with Invoke,
                         // which blocks until the update is done.
@@ -360,8 +360,8 @@ namespace braroNix
                                 ovlMail.AddObject(mailLink);
                                 pbbAction.Value = num;
                                 lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
-                                SqFRCx9LJ0.prStatus = value;
-                                SqFRCx9LJ0.ProgressValue = num;
+                                objFrm.prStatus = value;
+                                objFrm.ProgressValue = num;
                             });
                         }
                         else
@@ -369,8 +369,8 @@ namespace braroNix
                             ovlMail.AddObject(mailLink);
                             pbbAction.Value = num;
                             lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
-                            SqFRCx9LJ0.prStatus = value;
-                            SqFRCx9LJ0.ProgressValue = num;
+                            objFrm.prStatus = value;
+                            objFrm.ProgressValue = num;
                         }
                         num++;
                     }
@@ -530,8 +530,8 @@ namespace braroNix
             // Startup order matters: the image lists are sized and set to 32-bit colour before
             // IconListManager and the list view take them, and SQLData is initialised before
             // GetSTMPCNList reads from it.
-            EsklcgZ9ME(ovlMail);
-            aJvRExp5gx = new List<sourceFileList>();
+            listview_autoresizelistview(ovlMail);
+            sourceFilelist = new List<sourceFileList>();
             smallImageList.ColorDepth = ColorDepth.Depth32Bit;
             largeImageList.ColorDepth = ColorDepth.Depth32Bit;
             smallImageList.ImageSize = new Size(16, 16);
@@ -539,13 +539,13 @@ namespace braroNix
             fileIconList = new IconListManager(smallImageList, largeImageList);
             lvwAttachment.SmallImageList = smallImageList;
             lvwAttachment.LargeImageList = largeImageList;
-            IX4lFdaTuj();
-            n63laJXCyJ();
+            listobjectview();
+            setupLicenseFile();
             MaximizeBox = true;
-            JenlQAs8qp();
-            OqgRQXB6pE = new SQLData();
-            OqgRQXB6pE.Init();
-            A6nROTPl7s = OqgRQXB6pE.GetSTMPCNList();
+            VerifiedID();
+            objSQLData = new SQLData();
+            objSQLData.Init();
+            mailoutsettings = objSQLData.GetSTMPCNList();
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace braroNix
             clsMessageHeader header = selectedObject as clsMessageHeader;
             if (header != null)
             {
-                MkqRlCSHIL(header);
+                ShowMessagePreview(header);
             }
         }
 

@@ -39,7 +39,7 @@ namespace braroNix
 
         private string NotesPath = "";
 
-        private NotesDXLExporter nse;
+        private NotesDXLExporter dxlExporter;
 
         private string strPd_KEY;
 
@@ -55,7 +55,7 @@ namespace braroNix
 
         private string OfficePath = "";
 
-        private sourceFileList sSorceFile;
+        private sourceFileList selectedSourceFile;
 
         private string msNotesIDPath;
 
@@ -71,7 +71,7 @@ namespace braroNix
 
         private List<FolderList> _FilterFolderNameList = new List<FolderList>();
 
-        private NotesDatabase nersole_strNsfPath;
+        private NotesDatabase notesDatabase;
 
         private NotesSession session;
 
@@ -83,15 +83,15 @@ namespace braroNix
 
         private MailLinkList FilterMailLinkList;
 
-        private IProgressCallback callbak;
+        private IProgressCallback progressCallback;
 
         private PersonalStorage spst;
 
-        private List<clsFolderList> _TremoveFolderList = new List<clsFolderList>();
+        private List<clsFolderList> folderList = new List<clsFolderList>();
 
         public List<clsMessageHeader> tempMessageHeaderList = new List<clsMessageHeader>();
 
-        private clsFolderList FloderInfo;
+        private clsFolderList selectedFolder;
 
         private static string gstrSkipString;
 
@@ -119,7 +119,7 @@ namespace braroNix
 
         private string lnkDate = "";
 
-        public string EDBTempPath;
+        public string tempFolder;
 
         private int MSOfficeVersion = 2003;
 

@@ -43,7 +43,7 @@ namespace braroNix.Tests
                 Assert.Contains("Please select NSF files", messages[0]);
                 Assert.Contains("valid server name", messages[1]);
                 Assert.Equal(new[] { "anna" }, seen);
-                Assert.Empty(Ui.Get<List<sourceFileList>>(main, "aJvRExp5gx"));
+                Assert.Empty(Ui.Get<List<sourceFileList>>(main, "sourceFilelist"));
                 main.Close();
             });
         }

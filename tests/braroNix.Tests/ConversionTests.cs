@@ -21,7 +21,7 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = MainWindowTests.OpenSample();
-                sl = Ui.Get<List<sourceFileList>>(main, "aJvRExp5gx")[0];
+                sl = Ui.Get<List<sourceFileList>>(main, "sourceFilelist")[0];
                 main.Close();
             });
             return sl;

@@ -103,7 +103,7 @@ namespace braroNix.Tests
                 main = OpenSample(defaultFolders: false, server: "domino01");
                 Assert.Equal("domino01", main.DominoServer);
                 Assert.NotNull(Node(main, "Internal contacts"));
-                Assert.EndsWith("galnoRo\\", Ui.Get<string>(main, "EDBTempPath"));
+                Assert.EndsWith("galnoRo\\", Ui.Get<string>(main, "tempFolder"));
                 main.Close();
             });
         }
@@ -147,7 +147,7 @@ namespace braroNix.Tests
                 Task scan = Task.Run(() => Ui.Call(main, "PopulateTreeView2", root, again));
                 Ui.Until(() => scan.IsCompleted);
                 TreeNode found = again.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "anna.nsf");
-                Assert.Contains(Ui.Get<List<clsFolderList>>(main, "rHlN9CT3eU"), f => f.TreeNode == found && f.type == "NotesMail");
+                Assert.Contains(Ui.Get<List<clsFolderList>>(main, "folderList"), f => f.TreeNode == found && f.type == "NotesMail");
                 main.Close();
             });
         }
@@ -167,7 +167,7 @@ namespace braroNix.Tests
                 Assert.Equal("Meeting notes Nordlicht", Ui.Get<TextBox>(main, "txtSubject").Text);
                 Assert.Contains("Anna Berg", Ui.Get<TextBox>(main, "txtFrom").Text);
                 Assert.Equal("notes.txt", Ui.Get<ListView>(main, "lvwAttachment").Items[0].Text);
-                Assert.True(File.Exists(Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "notes.txt")));
+                Assert.True(File.Exists(Path.Combine(Ui.Get<string>(main, "tempFolder").TrimEnd('\\'), "notes.txt")));
                 main.Close();
             });
         }
@@ -178,8 +178,8 @@ namespace braroNix.Tests
             Ui.Run(() =>
             {
                 var main = OpenSample(defaultFolders: false);
-                string summary = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "INFO_010101.txt");
-                string page = Path.Combine(Ui.Get<string>(main, "EDBTempPath").TrimEnd('\\'), "CONTACT_SAVE.html");
+                string summary = Path.Combine(Ui.Get<string>(main, "tempFolder").TrimEnd('\\'), "INFO_010101.txt");
+                string page = Path.Combine(Ui.Get<string>(main, "tempFolder").TrimEnd('\\'), "CONTACT_SAVE.html");
                 foreach (var view in new[] { ("Internal contacts", "Company: Partner GmbH"), ("Calendar", "Location: Room 3"), ("Robot tasks", "Due Date: ") })
                 {
                     File.Delete(summary);
@@ -222,7 +222,7 @@ namespace braroNix.Tests
                 bool kept = Control.CheckForIllegalCrossThreadCalls;
                 Control.CheckForIllegalCrossThreadCalls = checks;
                 Assert.True(kept);
-                Assert.NotNull(Ui.Get<AlertForm>(main, "SqFRCx9LJ0"));
+                Assert.NotNull(Ui.Get<AlertForm>(main, "objFrm"));
                 Ui.Until(() => !Application.OpenForms.OfType<AlertForm>().Any());
                 var row = (MailLinkList)((OLVListItem)list.Items.Cast<ListViewItem>().Single()).RowObject;
                 Assert.Equal("ATT", row.szATTSTAT);

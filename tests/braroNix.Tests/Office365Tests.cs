@@ -103,7 +103,7 @@ namespace braroNix.Tests
                 Assert.True(stayedOpen);
                 Assert.Contains(messages, t => t.Contains("Please enter"));
                 Assert.Null(main.exservices);
-                Assert.False(main.EFFNFVuklE);
+                Assert.False(main.isConnected);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MigrateToOffice365);
                 main.Close();
             });
