@@ -17,7 +17,7 @@ namespace Launcher
       Application.EnableVisualStyles();
       // Has to be called before any window is created.
       Application.SetCompatibleTextRenderingDefault(false);
-      Application.Run((Form) new braroNix.braroNix());
+      Application.Run(new braroNix.braroNix());
     }
   }
 }

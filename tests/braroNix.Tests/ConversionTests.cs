@@ -11,7 +11,7 @@ namespace braroNix.Tests
 {
     /// <summary>
     /// The NSF -> MAPI converter as the program calls it: Domino_Link set up as ExportData.6.cs does,
-    /// clsConvertHelper.ConvertData as braroNix.5.cs does, on the sample opened through File > Open.
+    /// clsConvertHelper.ConvertData as braroNix.FolderTree.cs does, on the sample opened through File > Open.
     /// </summary>
     public class ConversionTests
     {

@@ -10,9 +10,9 @@ using Paravit;
 namespace braroNix
 {
     /// <summary>
-    /// Declarations the other parts use but no part holds: the controls InitializeComponent (.11)
-    /// creates, the names the logic parts use for them and for the window's state, and the members
-    /// called under another name than the one written.
+    /// Declarations the other parts use but no part holds: the controls InitializeComponent
+    /// creates, the names the licence code uses for them and for the window's state, and the
+    /// members no other part defines.
     /// </summary>
     public partial class braroNix : Form
     {

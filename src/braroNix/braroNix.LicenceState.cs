@@ -107,7 +107,7 @@ namespace braroNix
 		
 		private void ClearListView()
 		{
-            ((Paravit.ObjectListView)this.ovlMail).ClearObjects();
+            this.ovlMail.ClearObjects();
 		}
 
 
@@ -122,7 +122,7 @@ namespace braroNix
             // it back to Marquee, so the style change is never seen.
             this.pbbAction.Style = ProgressBarStyle.Blocks;
             this.pbbAction.Visible = true;
-            ((Paravit.ObjectListView)this.ovlMail).ClearObjects();
+            this.ovlMail.ClearObjects();
             lblStatus.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18372);
         }
 
