@@ -140,7 +140,7 @@ namespace braroNix
             FolderBrowserDialog dialog = new FolderBrowserDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                PopulateTreeView2(dialog.SelectedPath, tvwTree.Nodes.Add(dialog.SelectedPath, dialog.SelectedPath, 0, 0));
+                ScanFolderForDatabases(dialog.SelectedPath, tvwTree.Nodes.Add(dialog.SelectedPath, dialog.SelectedPath, 0, 0));
             }
         }
 

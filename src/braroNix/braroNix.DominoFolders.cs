@@ -10,18 +10,18 @@ namespace braroNix
     public partial class braroNix : Form
     {
         /// <summary>
-        /// Reads every view of the Domino database named by obj.FilePath, classifies each as
+        /// Reads every view of the Domino database named by sourceFile.FilePath, classifies each as
         /// standard ("__Folder0"), system ("__FolderS") or user ("__FolderU"), and adds tree nodes
-        /// under n. On success obj.FolderList receives the list; on an exception it is set to null
-        /// and the message is logged. If the database cannot be opened, n is removed and FolderList
+        /// under rootNode. On success sourceFile.FolderList receives the list; on an exception it is set to null
+        /// and the message is logged. If the database cannot be opened, rootNode is removed and FolderList
         /// is left as it was.
         /// </summary>
-        void GetDominoFolder(sourceFileList obj, TreeNode n)
+        void GetDominoFolder(sourceFileList sourceFile, TreeNode rootNode)
         {
             // A fresh list on each call, so folders from an earlier database never carry over. It
             // is filled before any tree node is built.
             folderList = new List<clsFolderList>();
-            // Without a session nothing happens: no node is removed and obj.FolderList keeps its
+            // Without a session nothing happens: no node is removed and sourceFile.FolderList keeps its
             // previous value.
             if (session != null)
             {
@@ -32,7 +32,7 @@ namespace braroNix
                     // empty string is passed, which opens it locally.
                     if (!string.IsNullOrEmpty(DominoServer))
                     {
-                        notesDatabase = session.GetDatabase(DominoServer, obj.FilePath, false);
+                        notesDatabase = session.GetDatabase(DominoServer, sourceFile.FilePath, false);
                         if (notesDatabase == null)
                         {
                             MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -40,9 +40,9 @@ namespace braroNix
                             // marshalled onto the control's UI thread whenever InvokeRequired is
                             // true.
                             if (tvwTree.InvokeRequired)
-                                tvwTree.Invoke((MethodInvoker)delegate { n.Remove(); });
+                                tvwTree.Invoke((MethodInvoker)delegate { rootNode.Remove(); });
                             else
-                                n.Remove();
+                                rootNode.Remove();
                             // Returning here skips the catch block, so FolderList is not cleared
                             // on this path.
                             return;
@@ -50,14 +50,14 @@ namespace braroNix
                     }
                     else
                     {
-                        notesDatabase = session.GetDatabase("", obj.FilePath, false);
+                        notesDatabase = session.GetDatabase("", sourceFile.FilePath, false);
                         if (notesDatabase == null)
                         {
                             MessageBox.Show("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.", PdName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             if (tvwTree.InvokeRequired)
-                                tvwTree.Invoke((MethodInvoker)delegate { n.Remove(); });
+                                tvwTree.Invoke((MethodInvoker)delegate { rootNode.Remove(); });
                             else
-                                n.Remove();
+                                rootNode.Remove();
                             return;
                         }
 
@@ -66,9 +66,9 @@ namespace braroNix
                     // branch below is reached only if that changes.
                     if (notesDatabase != null)
                     {
-                        // The open database is kept on obj so later steps can read documents
+                        // The open database is kept on sourceFile so later steps can read documents
                         // without reopening it.
-                        obj.notesDatabase = notesDatabase;
+                        sourceFile.notesDatabase = notesDatabase;
                         try
                         {
                             // Setting this can throw, for example when the database does not
@@ -411,17 +411,17 @@ namespace braroNix
                                     if (st.StartsWith("($") && st.EndsWith(")"))
                                         st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
-                                    // Standard folders go at the root of n. A '\\' in the name
+                                    // Standard folders go at the root of rootNode. A '\\' in the name
                                     // makes AddPathToTree nest it one level per segment; for example
                                     // "Projects\\2019" becomes node Projects with child 2019.
                                     if (tn.isFolder == "__Folder0")
-                                        tn.TreeNode = AddPathToTree(n, st, '\\', tn);
+                                        tn.TreeNode = AddPathToTree(rootNode, st, '\\', tn);
                                     progressCallback.StepTo(i);
                                     progressCallback.SetText("Adding folder info: " + st);
                                     i++;
                                 }
                                 // Standard folders are added before system folders, so they appear
-                                // first among n's children.
+                                // first among rootNode's children.
                                 i = 0;
                                 foreach (var tn in folderList)
                                 {
@@ -431,7 +431,7 @@ namespace braroNix
                                         st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
                                     if (tn.isFolder == "__FolderS")
-                                        tn.TreeNode = AddPathToTree(n, "__System\\" + st, '\\', tn);
+                                        tn.TreeNode = AddPathToTree(rootNode, "__System\\" + st, '\\', tn);
                                     progressCallback.StepTo(i);
                                     progressCallback.SetText("Adding folder info: " + st);
                                     i++;
@@ -453,7 +453,7 @@ namespace braroNix
                                             st = st.Substring(2, st.Length - 3);
                                         st = st.Replace("$", "");
                                         if (tn.isFolder == "__FolderU")
-                                            tn.TreeNode = AddPathToTree(n, "__User Folder\\" + st, '\\', tn);
+                                            tn.TreeNode = AddPathToTree(rootNode, "__User Folder\\" + st, '\\', tn);
                                         progressCallback.StepTo(i);
                                         progressCallback.SetText("Adding folder info: " + st);
                                         i++;
@@ -463,21 +463,21 @@ namespace braroNix
                         }
                         // The list holds all views, including any class not drawn in the tree, so
                         // consumers should check TreeNode before using it.
-                        obj.FolderList = folderList;
+                        sourceFile.FolderList = folderList;
 
                     }
                     else
                     {
-                        obj.FolderList = null;
+                        sourceFile.FolderList = null;
                         LogInformation("No Mail Database found, possible causes: Domino server is not a mail server, or you do not have access to this server.");
                     }
                 }
                 catch (Exception eq)
                 {
                     // Any COM or interop failure while opening the database or reading views ends
-                    // up here. Nodes already added to n are left in place, while FolderList is
+                    // up here. Nodes already added to rootNode are left in place, while FolderList is
                     // cleared.
-                    obj.FolderList = null;
+                    sourceFile.FolderList = null;
                     LogInformation(eq.Message);
 
                 }

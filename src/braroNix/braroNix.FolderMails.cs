@@ -19,7 +19,7 @@ namespace braroNix
     {
         // Methods
         
-        private void LoadFolderMails(string e)
+        private void LoadFolderMails(string viewName)
         {
             try
             {
@@ -31,7 +31,7 @@ namespace braroNix
                 }
                 if (notesDatabase != null)
                 {
-                    NotesViewEntryCollection entries = notesDatabase.GetView(e).AllEntries;
+                    NotesViewEntryCollection entries = notesDatabase.GetView(viewName).AllEntries;
                     List<AttachmentList> list = new List<AttachmentList>();
                     int num = 1;
                     if (tvwTree.InvokeRequired) tvwTree.Invoke((System.Windows.Forms.MethodInvoker)delegate
@@ -55,17 +55,17 @@ namespace braroNix
                             break;
                         }
                         MailLinkList mailLink = new MailLinkList();
-                        string text = "";
-                        string text2 = "";
-                        string text3 = "";
-                        string text4 = "";
+                        string htmlBody = "";
+                        string partText = "";
+                        string plainText = "";
+                        string plainBody = "";
                         try
                         {
                             NotesViewEntry nthEntry = entries.GetNthEntry(num);
                             if (nthEntry != null)
                             {
                                 NotesDocument document = nthEntry.Document;
-                                string text5 = "";
+                                string htmlText = "";
                                 var obj = document.GetFirstItem("Body");
                                 if (obj != null)
                                 {
@@ -92,30 +92,30 @@ namespace braroNix
                                                 {
                                                     if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "html")
                                                     {
-                                                        text2 = notesMIMEEntity2.ContentAsText;
-                                                        text2 = DecodeBase64(text2);
+                                                        partText = notesMIMEEntity2.ContentAsText;
+                                                        partText = DecodeBase64(partText);
                                                         // In the HTML body, CRLF line breaks become <br> so
                                                         // that the line layout survives in HTML.
-                                                        text2 = text2.Replace("\r\n", "<br>");
-                                                        text2 = text2.Replace("<br>\r\n", "");
-                                                        text5 += text2;
+                                                        partText = partText.Replace("\r\n", "<br>");
+                                                        partText = partText.Replace("<br>\r\n", "");
+                                                        htmlText += partText;
                                                     }
                                                     else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "plain")
                                                     {
-                                                        text2 = notesMIMEEntity2.ContentAsText;
-                                                        text3 += DecodeBase64(text2);
+                                                        partText = notesMIMEEntity2.ContentAsText;
+                                                        plainText += DecodeBase64(partText);
                                                     }
                                                 }
                                                 else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "html")
                                                 {
-                                                    text2 = notesMIMEEntity2.ContentAsText;
-                                                    text2 = text2.Replace("\r\n", "<br>");
-                                                    text2 = text2.Replace("<br>\r\n", "");
-                                                    text5 += text2;
+                                                    partText = notesMIMEEntity2.ContentAsText;
+                                                    partText = partText.Replace("\r\n", "<br>");
+                                                    partText = partText.Replace("<br>\r\n", "");
+                                                    htmlText += partText;
                                                 }
                                                 else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "plain")
                                                 {
-                                                    text3 += notesMIMEEntity2.ContentAsText;
+                                                    plainText += notesMIMEEntity2.ContentAsText;
                                                 }
                                                 // This finds the next entity depth-first: first
                                                 // child, else next sibling, else the parent's next
@@ -148,16 +148,16 @@ namespace braroNix
                                                 {
                                                     if (notesMIMEEntity.ContentSubType.ToLower().ToString() == "html")
                                                     {
-                                                        text2 = notesMIMEEntity.ContentAsText;
-                                                        text2 = DecodeBase64(text2);
-                                                        text2 = text2.Replace("\r\n", "<br>");
-                                                        text2 = text2.Replace("<br>\r\n", "");
-                                                        text5 += text2;
+                                                        partText = notesMIMEEntity.ContentAsText;
+                                                        partText = DecodeBase64(partText);
+                                                        partText = partText.Replace("\r\n", "<br>");
+                                                        partText = partText.Replace("<br>\r\n", "");
+                                                        htmlText += partText;
                                                     }
                                                     else if (notesMIMEEntity.ContentSubType.ToLower().ToString() == "plain")
                                                     {
-                                                        text2 = notesMIMEEntity.ContentAsText;
-                                                        text3 += DecodeBase64(text2);
+                                                        partText = notesMIMEEntity.ContentAsText;
+                                                        plainText += DecodeBase64(partText);
                                                     }
                                                 }
                                                 catch (Exception)
@@ -172,20 +172,20 @@ namespace braroNix
                                                     {
                                                         // A non-base64 single html part replaces the HTML
                                                         // body instead of being appended to it.
-                                                        text5 = notesMIMEEntity.ContentAsText;
+                                                        htmlText = notesMIMEEntity.ContentAsText;
                                                     }
                                                     else if (notesMIMEEntity.ContentSubType.ToLower().ToString() == "plain")
                                                     {
-                                                        text3 += notesMIMEEntity.ContentAsText;
+                                                        plainText += notesMIMEEntity.ContentAsText;
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
                                                 }
                                             }
-                                            if (text5 == null)
+                                            if (htmlText == null)
                                             {
-                                                text5 = obj.Text;
+                                                htmlText = obj.Text;
                                             }
                                         }
                                     }
@@ -199,23 +199,23 @@ namespace braroNix
                                         {
                                             if (extactBodyByDXL)
                                             {
-                                                text5 = extactDXLBody(document);
+                                                htmlText = extactDXLBody(document);
                                             }
                                             else
                                             {
-                                                text3 = obj.Values.ToString();
+                                                plainText = obj.Values.ToString();
                                             }
-                                            if (string.IsNullOrEmpty(text5))
+                                            if (string.IsNullOrEmpty(htmlText))
                                             {
-                                                text3 = obj.Values.ToString();
+                                                plainText = obj.Values.ToString();
                                             }
                                         }
                                         catch
                                         {
                                         }
                                     }
-                                    text = text5;
-                                    text4 = text3;
+                                    htmlBody = htmlText;
+                                    plainBody = plainText;
                                 }
                             }
                         }
@@ -225,13 +225,12 @@ namespace braroNix
                         // The entry is fetched again by the same position, so header fields are
                         // still read when the body block above failed.
                         NotesViewEntry nthEntry2 = entries.GetNthEntry(num);
-                        string text6 = "";
-                        string text7 = "";
-                        string text8 = "";
-                        string text9 = "";
-                        string text10 = "";
-                        string text11 = "";
-                        string value = "";
+                        string fromName = "";
+                        string toList = "";
+                        string ccList = "";
+                        string bccList = "";
+                        string postedDate = "";
+                        string subject = "";
                         if (nthEntry2 != null)
                         {
                             try
@@ -240,25 +239,25 @@ namespace braroNix
 
                                 // Each of these values is flattened to one comma-joined string,
                                 // with "CN=" and the bracketed group tags removed.
-                                value = ItemValueToString(document2.GetItemValue("Subject"));
-                                text8 = ItemValueToString(document2.GetItemValue("DLNickname"));
-                                text9 = ItemValueToString(document2.GetItemValue("DLCc"));
-                                text10 = ItemValueToString(document2.GetItemValue("DLBcc"));
-                                text7 = ItemValueToString(document2.GetItemValue("Principal"));
-                                text11 = ItemValueToString(document2.GetItemValue("PostedDate"));
+                                subject = ItemValueToString(document2.GetItemValue("Subject"));
+                                toList = ItemValueToString(document2.GetItemValue("DLNickname"));
+                                ccList = ItemValueToString(document2.GetItemValue("DLCc"));
+                                bccList = ItemValueToString(document2.GetItemValue("DLBcc"));
+                                fromName = ItemValueToString(document2.GetItemValue("Principal"));
+                                postedDate = ItemValueToString(document2.GetItemValue("PostedDate"));
                                 try
                                 {
                                     // Principal names look like "CN=name/OU=.../O=...". The aim is
                                     // to keep only the part before the first "/".
-                                    if (text7.Contains("CN="))
+                                    if (fromName.Contains("CN="))
                                     {
                                         string pattern = "\\/?\\bCN=(?:\\\\ ,|[^,]*)*";
-                                        Match match = new Regex(pattern).Match(text7);
-                                        text7 = match.Groups[1].ToString();
-                                        if (text7.Contains("/"))
+                                        Match match = new Regex(pattern).Match(fromName);
+                                        fromName = match.Groups[1].ToString();
+                                        if (fromName.Contains("/"))
                                         {
-                                            string[] array = Regex.Split(text7, "/");
-                                            text7 = array[0];
+                                            string[] array = Regex.Split(fromName, "/");
+                                            fromName = array[0];
                                         }
                                     }
                                 }
@@ -268,11 +267,11 @@ namespace braroNix
                                 // When PostedDate is absent, ItemValueToString returns "nodata",
                                 // not an empty string, so this fallback to _ReceivedOn runs only
                                 // when the item exists but is empty.
-                                if (text11 == "" || text11 == null)
+                                if (postedDate == "" || postedDate == null)
                                 {
-                                    text11 = ItemValueToString(document2.GetItemValue("_ReceivedOn"));
+                                    postedDate = ItemValueToString(document2.GetItemValue("_ReceivedOn"));
                                 }
-                                string text12 = "";
+                                string attachmentNames = "";
                                 // The attachment list is reset for every message. Without this, a
                                 // message with no attachments would inherit the previous message's
                                 // list and be marked "ATT".
@@ -285,27 +284,27 @@ namespace braroNix
                                         if (notesItem.Name.Equals("$FILE"))
                                         {
                                             object[] values = (object[])notesItem.Values;
-                                            text12 = text12 + values[0].ToString() + ",";
-                                            string text13 = values[0].ToString();
+                                            attachmentNames = attachmentNames + values[0].ToString() + ",";
+                                            string attachmentName = values[0].ToString();
                                             // Each message gets its own folder, named by its
                                             // 1-based position in the view; message 7 goes to
                                             // tempFolder + "7". No separator is added, so the
                                             // base path's trailing characters decide where the
                                             // folder lands.
-                                            string text14 = tempFolder + num.ToString();
-                                            Directory.CreateDirectory(text14);
-                                            string text15 = Path.Combine(text14, Path.GetFileName(text13));
+                                            string attachmentFolder = tempFolder + num.ToString();
+                                            Directory.CreateDirectory(attachmentFolder);
+                                            string attachmentPath = Path.Combine(attachmentFolder, Path.GetFileName(attachmentName));
                                             // Trailing separators are trimmed so this matches what
                                             // Path.GetDirectoryName returns on the next line,
                                             // which never ends in a separator.
-                                            string fullDir = Path.GetFullPath(text14).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                                            string fullDir = Path.GetFullPath(attachmentFolder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                                             // Attachment names come from the document. An
                                             // attachment is skipped unless its resolved path sits
                                             // directly inside this message's folder.
                                             // Path.GetFileName already drops any directory part,
                                             // and the case-insensitive compare follows Windows
                                             // path rules.
-                                            if (!string.Equals(Path.GetDirectoryName(Path.GetFullPath(text15)), fullDir, StringComparison.OrdinalIgnoreCase))
+                                            if (!string.Equals(Path.GetDirectoryName(Path.GetFullPath(attachmentPath)), fullDir, StringComparison.OrdinalIgnoreCase))
                                             {
                                                 continue;
                                             }
@@ -314,10 +313,10 @@ namespace braroNix
                                             // catch skips the rest of this message's attachments.
                                             list.Add(new AttachmentList
                                             {
-                                                fileName = text13,
-                                                filepath = text15
+                                                fileName = attachmentName,
+                                                filepath = attachmentPath
                                             });
-                                            document2.GetAttachment(values[0].ToString()).ExtractFile(text15);
+                                            document2.GetAttachment(values[0].ToString()).ExtractFile(attachmentPath);
                                         }
                                     }
                                 }
@@ -329,14 +328,14 @@ namespace braroNix
                         nthEntry2 = null;
 
                         mailLink.szNo = num;
-                        mailLink.szFrom = text7;
-                        mailLink.szTo = text8;
-                        mailLink.szCc = text9;
-                        mailLink.szBcc = text10;
-                        mailLink.szSubject = value;
-                        mailLink.body = text;
-                        mailLink.plainbody = text4;
-                        mailLink.szDate = text11;
+                        mailLink.szFrom = fromName;
+                        mailLink.szTo = toList;
+                        mailLink.szCc = ccList;
+                        mailLink.szBcc = bccList;
+                        mailLink.szSubject = subject;
+                        mailLink.body = htmlBody;
+                        mailLink.plainbody = plainBody;
+                        mailLink.szDate = postedDate;
                         mailLink.szTYPE = "MAIL";
                         // szATTSTAT is "ATT" only when at least one attachment passed the path
                         // check. Otherwise it is "TXT", and List_Attachment is left unset.
@@ -359,8 +358,8 @@ namespace braroNix
                             {
                                 ovlMail.AddObject(mailLink);
                                 pbbAction.Value = num;
-                                lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
-                                objFrm.prStatus = value;
+                                lblStatus.Text = "비교 Merge 중입니다... : " + subject + " ";
+                                objFrm.prStatus = subject;
                                 objFrm.ProgressValue = num;
                             });
                         }
@@ -368,8 +367,8 @@ namespace braroNix
                         {
                             ovlMail.AddObject(mailLink);
                             pbbAction.Value = num;
-                            lblStatus.Text = "비교 Merge 중입니다... : " + value + " ";
-                            objFrm.prStatus = value;
+                            lblStatus.Text = "비교 Merge 중입니다... : " + subject + " ";
+                            objFrm.prStatus = subject;
                             objFrm.ProgressValue = num;
                         }
                         num++;
@@ -389,19 +388,19 @@ namespace braroNix
         /// commas, for example {"a","b"} gives "a,b". Null gives "nodata". A cast failure, such as
         /// a non-string element among several, is swallowed and gives an empty string.
         /// </summary>
-        private static string ItemValueToString(object e)
+        private static string ItemValueToString(object value)
         {
             string text = "";
-            if(e == null)
+            if(value == null)
             {
                 return "nodata";
             }
             try
             {
-                e.GetType();
+                value.GetType();
                 // Values that are not object arrays fail this cast, and an empty string is
                 // returned.
-                object[] array = (object[])e;
+                object[] array = (object[])value;
                 if (array.Count<object>() != 0)
                 {
                     if (array.Count<object>() == 1)
@@ -439,9 +438,9 @@ namespace braroNix
         /// Convert.FromBase64String throws FormatException on input that is not valid base64.
         /// Callers rely on their own try blocks.
         /// </summary>
-        private string DecodeBase64(string e)
+        private string DecodeBase64(string base64Text)
         {
-            byte[] bytes = Convert.FromBase64String(e);
+            byte[] bytes = Convert.FromBase64String(base64Text);
             Encoding encoding = Encoding.UTF8;
             return encoding.GetString(bytes);
         }
@@ -451,10 +450,10 @@ namespace braroNix
         /// nothing has been collected yet, so it serves as a fallback when no plain part comes
         /// first.
         /// </summary>
-        private string GetMimeBodyText(NotesMIMEEntity e)
+        private string GetMimeBodyText(NotesMIMEEntity entity)
         {
             string str = "";
-            for (NotesMIMEEntity notesMIMEEntity = e.GetFirstChildEntity(); notesMIMEEntity != null; notesMIMEEntity = notesMIMEEntity.GetFirstChildEntity() == null ? (notesMIMEEntity.GetNextSibling() == null ? (notesMIMEEntity.GetParentEntity() == null ? null : notesMIMEEntity.GetParentEntity().GetNextSibling()) : notesMIMEEntity.GetNextSibling()) : notesMIMEEntity.GetFirstChildEntity())
+            for (NotesMIMEEntity notesMIMEEntity = entity.GetFirstChildEntity(); notesMIMEEntity != null; notesMIMEEntity = notesMIMEEntity.GetFirstChildEntity() == null ? (notesMIMEEntity.GetNextSibling() == null ? (notesMIMEEntity.GetParentEntity() == null ? null : notesMIMEEntity.GetParentEntity().GetNextSibling()) : notesMIMEEntity.GetNextSibling()) : notesMIMEEntity.GetFirstChildEntity())
             {
                 // The subtype compare here is case-sensitive, unlike the lowercased compares in
                 // LoadFolderMails.
@@ -470,7 +469,7 @@ namespace braroNix
             return str;
         }
 
-        private string ProcessFolderEntries(string e)
+        private string ProcessFolderEntries(string viewName)
         {
             string str = "";
             return str;
@@ -480,16 +479,16 @@ namespace braroNix
         /// BeginUpdate and EndUpdate stop the tree from redrawing once per node while a whole
         /// subtree's check state changes.
         /// </summary>
-        private void treeView_AfterCheck(object e, TreeViewEventArgs m)
+        private void treeView_AfterCheck(object sender, TreeViewEventArgs e)
         {
             tvwTree.BeginUpdate();
-            if (m.Node.Checked)
+            if (e.Node.Checked)
             {
-                SetChildNodesChecked(m.Node, true);
+                SetChildNodesChecked(e.Node, true);
             }
             else
             {
-                SetChildNodesChecked(m.Node, false);
+                SetChildNodesChecked(e.Node, false);
             }
             tvwTree.EndUpdate();
         }
@@ -498,16 +497,16 @@ namespace braroNix
         /// This recurses through every descendant and gives each one the parent's check state.
         /// Setting Checked raises AfterCheck again for each node.
         /// </summary>
-        private bool SetChildNodesChecked(TreeNode e, bool m)
+        private bool SetChildNodesChecked(TreeNode parentNode, bool isChecked)
         {
-            if (e.Nodes.Count == 0)
+            if (parentNode.Nodes.Count == 0)
             {
                 return false;
             }
-            foreach (TreeNode node in e.Nodes)
+            foreach (TreeNode node in parentNode.Nodes)
             {
-                node.Checked = m;
-                if (SetChildNodesChecked(node, m))
+                node.Checked = isChecked;
+                if (SetChildNodesChecked(node, isChecked))
                 {
                     return true;
                 }
@@ -516,16 +515,16 @@ namespace braroNix
         }
 
         /// <summary>
-        /// m is a regular expression pattern, not literal text, so characters such as "." or "["
+        /// pattern is a regular expression, not literal text, so characters such as "." or "["
         /// keep their regex meaning.
         /// </summary>
-        private string ReplaceIgnoreCase(string e, string m, string o)
+        private string ReplaceIgnoreCase(string input, string pattern, string replacement)
         {
-            e = Regex.Replace(e, m, o, RegexOptions.IgnoreCase);
-            return e;
+            input = Regex.Replace(input, pattern, replacement, RegexOptions.IgnoreCase);
+            return input;
         }
 
-        private void Form_Load(object e, EventArgs m)
+        private void Form_Load(object sender, EventArgs e)
         {
             // Startup order matters: the image lists are sized and set to 32-bit colour before
             // IconListManager and the list view take them, and SQLData is initialised before
@@ -549,17 +548,17 @@ namespace braroNix
         }
 
         /// <summary>
-        /// This creates or overwrites file e. It returns false on any I/O error after logging the
+        /// This creates or overwrites the file at path. It returns false on any I/O error after logging the
         /// error to the console, and never throws.
         /// </summary>
-        private bool WriteBytesToFile(string e, byte[] m)
+        private bool WriteBytesToFile(string path, byte[] bytes)
         {
             try
             {
                 // The stream is closed whether or not Write throws.
-                using (FileStream fileStream = new FileStream(e, FileMode.Create, FileAccess.Write))
+                using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
                 {
-                    fileStream.Write(m, 0, m.Length);
+                    fileStream.Write(bytes, 0, bytes.Length);
                 }
                 return true;
             }
@@ -570,7 +569,7 @@ namespace braroNix
             return false;
         }
 
-        private void mailList_SelectionChanged(object e, EventArgs m)
+        private void mailList_SelectionChanged(object sender, EventArgs e)
         {
             object selectedObject = ovlMail.SelectedObject;
             if (selectedObject == null)
@@ -590,32 +589,32 @@ namespace braroNix
         /// These are the raw UTF-16 little-endian code units, two bytes per char, with no BOM. For
         /// example, "ab" gives 61 00 62 00.
         /// </summary>
-        private static byte[] StringToBytes(string e)
+        private static byte[] StringToBytes(string text)
         {
-            byte[] dst = new byte[e.Length * 2];
-            Buffer.BlockCopy(e.ToCharArray(), 0, dst, 0, dst.Length);
+            byte[] dst = new byte[text.Length * 2];
+            Buffer.BlockCopy(text.ToCharArray(), 0, dst, 0, dst.Length);
             return dst;
         }
 
         /// <summary>
-        /// Each backslash-separated piece of m is appended with Path.Combine, and empty pieces are
+        /// Each backslash-separated piece of relativePath is appended with Path.Combine, and empty pieces are
         /// skipped, so "\\x\\\\y" under "C:\\t" gives "C:\\t\\x\\y". A rooted piece such as "C:"
         /// would make Path.Combine discard everything before it.
         /// </summary>
-        private string CombinePath(string e, string m)
+        private string CombinePath(string basePath, string relativePath)
         {
-            if (!string.IsNullOrEmpty(m))
+            if (!string.IsNullOrEmpty(relativePath))
             {
-                string[] strArray = m.Split(new char[] { '\\' });
+                string[] strArray = relativePath.Split(new char[] { '\\' });
                 foreach (string str in strArray)
                 {
                     if (!string.IsNullOrEmpty(str))
                     {
-                        e = Path.Combine(e, str);
+                        basePath = Path.Combine(basePath, str);
                     }
                 }
             }
-            return e;
+            return basePath;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace braroNix
 {
     public partial class braroNix : Form
     {
-        private void PopulateTreeView2(string e1, TreeNode tn)
+        private void ScanFolderForDatabases(string folderPath, TreeNode tn)
         {
             clsFolderList folder;
             // A failed scan shows its error and leaves whatever nodes were already added.
@@ -18,7 +18,7 @@ namespace braroNix
                 folder = new clsFolderList();
                 folder.TreeNode = tn;
                 folderList.Add(folder);
-                PopulateFolderTreeView(e1, tn);
+                PopulateFolderTreeView(folderPath, tn);
                 // From a worker thread the whole tree is expanded. On the UI thread only tn is
                 // expanded and selected, and only when tn is not null.
                 if (tvwTree.InvokeRequired == true)
@@ -143,11 +143,11 @@ namespace braroNix
             }
         }
 
-        private bool IsLotusNotesDB(string fInfo)
+        private bool IsLotusNotesDB(string filePath)
         {
             try
             {
-                using (System.IO.StreamReader sr = System.IO.File.OpenText(fInfo))
+                using (System.IO.StreamReader sr = System.IO.File.OpenText(filePath))
                 {
                     if (sr != null)
                     {
@@ -184,154 +184,154 @@ namespace braroNix
         /// "bin". Every branch returns true, so the order of the checks does not change the result.
         /// A null argument throws on ToLower.
         /// </summary>
-        private bool isSystemDirToSkip(string e)
+        private bool isSystemDirToSkip(string path)
         {
             bool retVal = false;
-            if (e.ToLower().Contains("library"))
+            if (path.ToLower().Contains("library"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("windows"))
+            else if (path.ToLower().Contains("windows"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("newsgroups_caches"))
+            else if (path.ToLower().Contains("newsgroups_caches"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("novell"))
+            else if (path.ToLower().Contains("novell"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("application support"))
+            else if (path.ToLower().Contains("application support"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("users"))
+            else if (path.ToLower().Contains("users"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("runtime"))
+            else if (path.ToLower().Contains("runtime"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("ssl"))
+            else if (path.ToLower().Contains("ssl"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("mozilla"))
+            else if (path.ToLower().Contains("mozilla"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("spanish"))
+            else if (path.ToLower().Contains("spanish"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("msoffice"))
+            else if (path.ToLower().Contains("msoffice"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("application_data"))
+            else if (path.ToLower().Contains("application_data"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("webcache"))
+            else if (path.ToLower().Contains("webcache"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("minidump"))
+            else if (path.ToLower().Contains("minidump"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("skype"))
+            else if (path.ToLower().Contains("skype"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("macromedia"))
+            else if (path.ToLower().Contains("macromedia"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("destinations"))
+            else if (path.ToLower().Contains("destinations"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("thunderbird"))
+            else if (path.ToLower().Contains("thunderbird"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("outlook"))
+            else if (path.ToLower().Contains("outlook"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("python34"))
+            else if (path.ToLower().Contains("python34"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("appdata"))
+            else if (path.ToLower().Contains("appdata"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("temp"))
+            else if (path.ToLower().Contains("temp"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("bin"))
+            else if (path.ToLower().Contains("bin"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("sys"))
+            else if (path.ToLower().Contains("sys"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("perflogs"))
+            else if (path.ToLower().Contains("perflogs"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("recycle"))
+            else if (path.ToLower().Contains("recycle"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("nubden"))
+            else if (path.ToLower().Contains("nubden"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("system"))
+            else if (path.ToLower().Contains("system"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("$recycle.bin"))
+            else if (path.ToLower().Contains("$recycle.bin"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("config.msi"))
+            else if (path.ToLower().Contains("config.msi"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("_webresources"))
+            else if (path.ToLower().Contains("_webresources"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("x64"))
+            else if (path.ToLower().Contains("x64"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("msocache"))
+            else if (path.ToLower().Contains("msocache"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("wifi"))
+            else if (path.ToLower().Contains("wifi"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("games"))
+            else if (path.ToLower().Contains("games"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("documents and settings"))
+            else if (path.ToLower().Contains("documents and settings"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("predownloaded"))
+            else if (path.ToLower().Contains("predownloaded"))
             {
                 retVal = true;
             }

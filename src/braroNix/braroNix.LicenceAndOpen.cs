@@ -273,17 +273,17 @@ namespace braroNix
             rk_base.SetValue(base64_d("a2V5"), val, RegistryValueKind.String);
         }
 
-        private void listview_autoresizelistview(FastObjectListView dbw)
+        private void listview_autoresizelistview(FastObjectListView listView)
         {
-            dbw.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
-            int width = dbw.Width / 15 == 0 ? 1 : dbw.Width / 15;
-            dbw.Columns[0].Width = width;
-            dbw.Columns[1].Width = width * 2;
-            dbw.Columns[2].Width = width * 2;
-            dbw.Columns[3].Width = width * 4;
-            dbw.Columns[4].Width = width * 4;
-            dbw.Columns[5].Width = width * 4;
+            int width = listView.Width / 15 == 0 ? 1 : listView.Width / 15;
+            listView.Columns[0].Width = width;
+            listView.Columns[1].Width = width * 2;
+            listView.Columns[2].Width = width * 2;
+            listView.Columns[3].Width = width * 4;
+            listView.Columns[4].Width = width * 4;
+            listView.Columns[5].Width = width * 4;
 
         }
 
@@ -433,22 +433,22 @@ namespace braroNix
             }
         }
 
-        private void show_db_error(string iydksa)
+        private void show_db_error(string message)
         {
-            if (!string.IsNullOrEmpty(iydksa))
+            if (!string.IsNullOrEmpty(message))
             {
-                System.Windows.Forms.MessageBox.Show(iydksa, base64_d("REIgRXJyb3I="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(message, base64_d("REIgRXJyb3I="), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
-        private NotesSession CreateNotesSession(string val)
+        private NotesSession CreateNotesSession(string password)
         {
             NotesSession session = null;
             try
             {
                 session = new NotesSessionClass();
                 ISession iSession = (ISession)session;
-                iSession.Initialize(val);
+                iSession.Initialize(password);
                 try
                 {
                     iSession.ConvertMime = false;

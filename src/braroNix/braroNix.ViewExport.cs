@@ -101,7 +101,7 @@ namespace braroNix
         /// Exports a calendar-style view by scanning every item of each document by name. The rows
         /// are tagged "TABLE2", and body is always left empty here.
         /// </summary>
-        private void ExportToRFC822HomeView(String e2)
+        private void ExportToRFC822HomeView(String viewName)
         {
             try
             {
@@ -113,7 +113,7 @@ namespace braroNix
                 }
                 if (notesDatabase != null)
                 {
-                    NotesView view = notesDatabase.GetView(e2);
+                    NotesView view = notesDatabase.GetView(viewName);
                     String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
                     String a = views.Count.ToString();
@@ -294,13 +294,13 @@ namespace braroNix
         /// Exports mail-style views by reading named items directly; rows are tagged "NOTE".
         /// Each field takes the first value of its item.
         /// </summary>
-        private void ExportToRFC822(String e)
+        private void ExportToRFC822(String viewName)
         {
             try
             {
                 if (notesDatabase != null)
                 {
-                    NotesView view = notesDatabase.GetView(e);
+                    NotesView view = notesDatabase.GetView(viewName);
                     String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
                     String a = views.Count.ToString();
@@ -432,9 +432,9 @@ namespace braroNix
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                MessageBox.Show(e2.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 

@@ -136,7 +136,7 @@ namespace braroNix.Tests
                 File.WriteAllText(Path.Combine(root, "mail", "readme.txt"), "NSF is not this");
                 var main = Start();
                 TreeNode top = Ui.Get<TreeView>(main, "tvwTree").Nodes.Add(root);
-                Ui.Call(main, "PopulateTreeView2", root, top);
+                Ui.Call(main, "ScanFolderForDatabases", root, top);
                 TreeNode mail = top.Nodes.Cast<TreeNode>().Single();
                 Assert.EndsWith("mail", mail.Text);
                 Assert.Equal(2, mail.Nodes.Count);
@@ -144,7 +144,7 @@ namespace braroNix.Tests
 
                 // From a worker thread the nodes come through Invoke, and the database is recorded too.
                 TreeNode again = Ui.Get<TreeView>(main, "tvwTree").Nodes.Add(root);
-                Task scan = Task.Run(() => Ui.Call(main, "PopulateTreeView2", root, again));
+                Task scan = Task.Run(() => Ui.Call(main, "ScanFolderForDatabases", root, again));
                 Ui.Until(() => scan.IsCompleted);
                 TreeNode found = again.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "anna.nsf");
                 Assert.Contains(Ui.Get<List<clsFolderList>>(main, "folderList"), f => f.TreeNode == found && f.type == "NotesMail");
