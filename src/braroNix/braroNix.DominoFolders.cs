@@ -90,10 +90,10 @@ namespace braroNix
                                 // short of its end.
                                 progressCallback.Begin(0, cnt);
                                 int i = 0;
-                                foreach (var obje in objView)
+                                foreach (var viewObject in objView)
                                 {
 
-                                    NotesView objDBView = obje as NotesView;
+                                    NotesView objDBView = viewObject as NotesView;
                                     if (objDBView != null)
                                     {
                                         clsFolderList f = new clsFolderList();

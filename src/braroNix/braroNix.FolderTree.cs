@@ -49,10 +49,10 @@ namespace braroNix
         /// segment. Each node's key is the accumulated path with a trailing separator, so
         /// "Mail/Inbox" with '/' gives keys "Mail/" and "Mail/Inbox/".
         /// </summary>
-        private TreeNode AddPathToTree(TreeNode tree, string path, char pathSeparator, clsFolderList tempFolderList)
+        private TreeNode AddPathToTree(TreeNode tree, string path, char pathSeparator, clsFolderList folder)
         {
             // Where the node will end up.
-            TreeNode treeView = null;
+            TreeNode node = null;
             TreeNode[] tnArray;
             int iconIndex = 0;
             string absolutePath = string.Empty;
@@ -113,45 +113,45 @@ namespace braroNix
                         iconIndex = 0;
 
                     // Node creation must run on the tree control's thread. Invoke is synchronous,
-                    // so treeView set inside the delegate is visible on the next segment.
+                    // so node set inside the delegate is visible on the next segment.
                     if (tvwTree.InvokeRequired)
                     {
                         methodInvoker = new MethodInvoker(delegate ()
                         {
-                            // A null treeView means this is the first segment to be created, so it
+                            // A null node means this is the first segment to be created, so it
                             // goes under tree. Later segments nest under the node made or found
                             // for the previous segment.
-                            if (treeView == null)
+                            if (node == null)
                             {
-                                treeView = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                                // tempFolderList ends up holding the deepest node created in this
+                                node = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                                // folder ends up holding the deepest node created in this
                                 // call. If every segment already existed, its TreeNode and type
                                 // are left unchanged.
-                                tempFolderList.TreeNode = treeView;
-                                tempFolderList.type = findFolderType(dir);
+                                folder.TreeNode = node;
+                                folder.type = findFolderType(dir);
                             }
                             else
                             {
-                                treeView = treeView.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                                tempFolderList.TreeNode = treeView;
-                                tempFolderList.type = findFolderType(dir);
+                                node = node.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                                folder.TreeNode = node;
+                                folder.type = findFolderType(dir);
                             }
                         });
                         tvwTree.Invoke(methodInvoker);
                     }
                     else
                     {
-                        if (treeView == null)
+                        if (node == null)
                         {
-                            treeView = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                            tempFolderList.TreeNode = treeView;
-                            tempFolderList.type = findFolderType(dir);
+                            node = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                            folder.TreeNode = node;
+                            folder.type = findFolderType(dir);
                         }
                         else
                         {
-                            treeView = treeView.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                            tempFolderList.TreeNode = treeView;
-                            tempFolderList.type = findFolderType(dir);
+                            node = node.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                            folder.TreeNode = node;
+                            folder.type = findFolderType(dir);
                         }
                     }
                 }
@@ -159,11 +159,11 @@ namespace braroNix
                 {
                     // Find searches all levels, so when more than one node has this key the first
                     // match is used as the parent.
-                    treeView = tnArray[0];
+                    node = tnArray[0];
                 }
             }
 
-            return treeView;
+            return node;
         }
         /// <summary>
         /// Maps a folder name to a category string. Exact names are tested before substrings, and
@@ -172,59 +172,59 @@ namespace braroNix
         /// </summary>
         private string findFolderType(string foldername)
         {
-            string iconIndex = "Mail";
+            string folderType = "Mail";
 
             if (foldername == "Drafts" || foldername == "Bandeja de entrada")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "$Conflict" || foldername == "Conflicts")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Sent")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "$Inbox")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Junk E-mail")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Archives")
             {
                 // Only the exact name "Archives" gives "Archive". Every name not matched below
                 // falls back to "Mail".
-                iconIndex = "Archive";
+                folderType = "Archive";
             }
             else if (foldername == "Deleted Items")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Outbox" || foldername == "Tasks" || foldername.Contains("Task") || foldername.Contains("ToDo"))
             {
-                iconIndex = "Task";
+                folderType = "Task";
             }
             else if (foldername == "Unsent" || foldername.Contains("Calendar") || foldername.Contains("Appointment"))
             {
-                iconIndex = "Calendar";
+                folderType = "Calendar";
             }
             else if (foldername == "Conversation History" || foldername.Contains("Conversation") || foldername.Contains("Chat"))
             {
-                iconIndex = "Conversation";
+                folderType = "Conversation";
             }
             else if (foldername == "Contacts" || foldername.Contains("Contact") || foldername.Contains("Address"))
             {
-                iconIndex = "Contact";
+                folderType = "Contact";
             }
             else
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
-            return iconIndex;
+            return folderType;
 
         }
         /// <summary>

@@ -564,10 +564,10 @@ namespace braroNix
                             try
                             {
                                 tvwTree.ExpandAll();
-                                foreach (TreeNode xyz in tvwTree.Nodes)
+                                foreach (TreeNode node in tvwTree.Nodes)
                                 {
-                                    xyz.Checked = true;
-                                    tvwTree.SelectedNode = xyz;
+                                    node.Checked = true;
+                                    tvwTree.SelectedNode = node;
                                 }
                             }
                             catch { }
@@ -578,10 +578,10 @@ namespace braroNix
                         try
                         {
                             tvwTree.ExpandAll();
-                            foreach (TreeNode xyz in tvwTree.Nodes)
+                            foreach (TreeNode node in tvwTree.Nodes)
                             {
-                                xyz.Checked = true;
-                                tvwTree.SelectedNode = xyz;
+                                node.Checked = true;
+                                tvwTree.SelectedNode = node;
                             }
                         }
                         catch { }
