@@ -39,7 +39,7 @@ namespace braroNix
         private ToolStripItem zrANvS8gn6 => tbShopping;
         private ToolStripItem mMtNGRX6ns => mnuServiceUserLizenz;
 
-        // The logic parts' names for the window's state.
+        // The licence code's names for the window's state, and state no other part declares.
         private Product eVmNdWSgnk => pd;
         private Lisense op5NbWsinf => objLicense;
         private string ih8NiC383X { get => strnplpath; set => strnplpath = value; }

@@ -137,7 +137,7 @@ namespace braroNix
             mnuFileExport.Name = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25080);
             mnuFileExport.Size = new Size(154, 22);
             mnuFileExport.Text = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(25144);
-            mnuFileExport.Click += btnLoadFiles_Click;
+            mnuFileExport.Click += btnExport_Click;
             // 
             // mnuFileExit
             // 

@@ -27,7 +27,7 @@ namespace braroNix
             frmActiveSoftware.ShowDialog();
         }
 
-        private void btnLoadFiles_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             // With no nodes in the tree there is nothing to export, so no window is opened.
             if (tvwTree.Nodes.Count == 0)
@@ -94,9 +94,9 @@ namespace braroNix
 
         private void InstallWebButton_Click(object sender, EventArgs e)
         {
-            // Reuses the load handler with null arguments. That handler reads only form fields, so
+            // Reuses the export handler with null arguments. That handler reads only form fields, so
             // the nulls are never touched.
-            btnLoadFiles_Click(null, null);
+            btnExport_Click(null, null);
         }
 
         private void btnRegister_Click_1(object sender, EventArgs e)

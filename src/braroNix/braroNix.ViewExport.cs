@@ -114,9 +114,7 @@ namespace braroNix
                 if (notesDatabase != null)
                 {
                     NotesView view = notesDatabase.GetView(viewName);
-                    String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
-                    String a = views.Count.ToString();
 
                     String body = "";
                     String startdate = "";
@@ -301,9 +299,7 @@ namespace braroNix
                 if (notesDatabase != null)
                 {
                     NotesView view = notesDatabase.GetView(viewName);
-                    String cnt = view.EntryCount.ToString();
                     NotesViewEntryCollection views = view.AllEntries;
-                    String a = views.Count.ToString();
 
                     String body = "";
                     String startdate = "";
