@@ -441,8 +441,7 @@ namespace braroNix
         private string DecodeBase64(string base64Text)
         {
             byte[] bytes = Convert.FromBase64String(base64Text);
-            Encoding encoding = Encoding.UTF8;
-            return encoding.GetString(bytes);
+            return Encoding.UTF8.GetString(bytes);
         }
 
         /// <summary>
@@ -471,8 +470,7 @@ namespace braroNix
 
         private string ProcessFolderEntries(string viewName)
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         /// <summary>
@@ -520,8 +518,7 @@ namespace braroNix
         /// </summary>
         private string ReplaceIgnoreCase(string input, string pattern, string replacement)
         {
-            input = Regex.Replace(input, pattern, replacement, RegexOptions.IgnoreCase);
-            return input;
+            return Regex.Replace(input, pattern, replacement, RegexOptions.IgnoreCase);
         }
 
         private void Form_Load(object sender, EventArgs e)

@@ -260,7 +260,7 @@ namespace braroNix
         /// "Archive" gets 10 before the substring "Archive" test can give 13, and a name with both
         /// "Task" and "Contact" gets 4.
         /// </summary>
-        private int getFolderType(string TypeEmail, string ms)
+        private int getFolderIconIndex(string TypeEmail, string ms)
         {
             int iconIndex = 0;
 
@@ -340,8 +340,7 @@ namespace braroNix
         /// </summary>
         public string GetLastPathSegment(string path)
         {
-            var lastPathSegment = path.Split(new[] { "\\", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
-            return lastPathSegment;
+            return path.Split(new[] { "\\", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace braroNix
         /// Paired with EnableControl: call this before a scan and EnableControl after, or the tree
         /// stays disabled.
         /// </summary>
-        private void DisableEnableControl()
+        private void DisableControl()
         {
             this.tvwTree.Enabled = false;
             // Blocks style is set before showing the bar; EnableControl hides it before switching
