@@ -7,30 +7,30 @@ namespace braroNix
 {
     public partial class braroNix : Form
     {
-        private void PopulateTreeView2(string e1, TreeNode tn)
+        private void ScanFolderForDatabases(string folderPath, TreeNode tn)
         {
             clsFolderList folder;
             // A failed scan shows its error and leaves whatever nodes were already added.
             try
             {
                 // The root node is registered before its children, so it comes first in
-                // rHlN9CT3eU.
+                // folderList.
                 folder = new clsFolderList();
                 folder.TreeNode = tn;
-                rHlN9CT3eU.Add(folder);
-                PopulateFolderTreeView(e1, tn);
+                folderList.Add(folder);
+                PopulateFolderTreeView(folderPath, tn);
                 // From a worker thread the whole tree is expanded. On the UI thread only tn is
                 // expanded and selected, and only when tn is not null.
-                if (EoDNCaCkHQ.InvokeRequired == true)
+                if (tvwTree.InvokeRequired == true)
                 {
-                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { EoDNCaCkHQ.ExpandAll(); }));
+                    tvwTree.Invoke(new MethodInvoker(delegate { tvwTree.ExpandAll(); }));
                 }
                 else
                 {
                     if (tn != null)
                     {
                         tn.Expand();
-                        EoDNCaCkHQ.SelectedNode = tn;
+                        tvwTree.SelectedNode = tn;
                     }
                 }
             }
@@ -68,12 +68,12 @@ namespace braroNix
                             folder = new clsFolderList();
                             folder.TreeNode = tn;
                             folder.type = "Directory";
-                            rHlN9CT3eU.Add(folder);
+                            folderList.Add(folder);
                             // Tree nodes must be added on the UI thread, so calls from a worker
                             // thread are marshalled through Invoke.
-                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            if (tvwTree.InvokeRequired == true)
                             {
-                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add(tn); }));
+                                tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add(tn); }));
                             }
                             else
                             {
@@ -88,9 +88,9 @@ namespace braroNix
                                 {
                                     // Off the UI thread the tree node is added through Invoke;
                                     // either way a clsFolderList entry is recorded for it.
-                                    if (EoDNCaCkHQ.InvokeRequired == true)
+                                    if (tvwTree.InvokeRequired == true)
                                     {
-                                        trn = (TreeNode)EoDNCaCkHQ.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
+                                        trn = (TreeNode)tvwTree.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
                                     }
                                     else
                                     {
@@ -101,7 +101,7 @@ namespace braroNix
                                     folder = new clsFolderList();
                                     folder.TreeNode = trn;
                                     folder.type = "NotesMail";
-                                    rHlN9CT3eU.Add(folder);
+                                    folderList.Add(folder);
                                 }
                             }
                             // The recursion is depth-first. An exception from a subtree is shown
@@ -118,9 +118,9 @@ namespace braroNix
                         }
                         catch (UnauthorizedAccessException)
                         {
-                            if (EoDNCaCkHQ.InvokeRequired == true)
+                            if (tvwTree.InvokeRequired == true)
                             {
-                                EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                                tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
                             }
                             else
                             {
@@ -132,9 +132,9 @@ namespace braroNix
             }
             catch (UnauthorizedAccessException)
             {
-                if (EoDNCaCkHQ.InvokeRequired == true)
+                if (tvwTree.InvokeRequired == true)
                 {
-                    EoDNCaCkHQ.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
+                    tvwTree.Invoke(new MethodInvoker(delegate { parentNode.Nodes.Add("Access denied"); }));
                 }
                 else
                 {
@@ -143,11 +143,11 @@ namespace braroNix
             }
         }
 
-        private bool IsLotusNotesDB(string fInfo)
+        private bool IsLotusNotesDB(string filePath)
         {
             try
             {
-                using (System.IO.StreamReader sr = System.IO.File.OpenText(fInfo))
+                using (System.IO.StreamReader sr = System.IO.File.OpenText(filePath))
                 {
                     if (sr != null)
                     {
@@ -184,154 +184,154 @@ namespace braroNix
         /// "bin". Every branch returns true, so the order of the checks does not change the result.
         /// A null argument throws on ToLower.
         /// </summary>
-        private bool isSystemDirToSkip(string e)
+        private bool isSystemDirToSkip(string path)
         {
             bool retVal = false;
-            if (e.ToLower().Contains("library"))
+            if (path.ToLower().Contains("library"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("windows"))
+            else if (path.ToLower().Contains("windows"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("newsgroups_caches"))
+            else if (path.ToLower().Contains("newsgroups_caches"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("novell"))
+            else if (path.ToLower().Contains("novell"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("application support"))
+            else if (path.ToLower().Contains("application support"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("users"))
+            else if (path.ToLower().Contains("users"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("runtime"))
+            else if (path.ToLower().Contains("runtime"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("ssl"))
+            else if (path.ToLower().Contains("ssl"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("mozilla"))
+            else if (path.ToLower().Contains("mozilla"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("spanish"))
+            else if (path.ToLower().Contains("spanish"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("msoffice"))
+            else if (path.ToLower().Contains("msoffice"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("application_data"))
+            else if (path.ToLower().Contains("application_data"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("webcache"))
+            else if (path.ToLower().Contains("webcache"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("minidump"))
+            else if (path.ToLower().Contains("minidump"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("skype"))
+            else if (path.ToLower().Contains("skype"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("macromedia"))
+            else if (path.ToLower().Contains("macromedia"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("destinations"))
+            else if (path.ToLower().Contains("destinations"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("thunderbird"))
+            else if (path.ToLower().Contains("thunderbird"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("outlook"))
+            else if (path.ToLower().Contains("outlook"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("python34"))
+            else if (path.ToLower().Contains("python34"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("appdata"))
+            else if (path.ToLower().Contains("appdata"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("temp"))
+            else if (path.ToLower().Contains("temp"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("bin"))
+            else if (path.ToLower().Contains("bin"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("sys"))
+            else if (path.ToLower().Contains("sys"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("perflogs"))
+            else if (path.ToLower().Contains("perflogs"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("recycle"))
+            else if (path.ToLower().Contains("recycle"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("nubden"))
+            else if (path.ToLower().Contains("nubden"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("system"))
+            else if (path.ToLower().Contains("system"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("$recycle.bin"))
+            else if (path.ToLower().Contains("$recycle.bin"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("config.msi"))
+            else if (path.ToLower().Contains("config.msi"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("_webresources"))
+            else if (path.ToLower().Contains("_webresources"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("x64"))
+            else if (path.ToLower().Contains("x64"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("msocache"))
+            else if (path.ToLower().Contains("msocache"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("wifi"))
+            else if (path.ToLower().Contains("wifi"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("games"))
+            else if (path.ToLower().Contains("games"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("documents and settings"))
+            else if (path.ToLower().Contains("documents and settings"))
             {
                 retVal = true;
             }
-            else if (e.ToLower().Contains("predownloaded"))
+            else if (path.ToLower().Contains("predownloaded"))
             {
                 retVal = true;
             }

@@ -273,17 +273,17 @@ namespace braroNix
             rk_base.SetValue(base64_d("a2V5"), val, RegistryValueKind.String);
         }
 
-        private void listview_autoresizelistview(FastObjectListView dbw)
+        private void listview_autoresizelistview(FastObjectListView listView)
         {
-            dbw.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
-            int width = dbw.Width / 15 == 0 ? 1 : dbw.Width / 15;
-            dbw.Columns[0].Width = width;
-            dbw.Columns[1].Width = width * 2;
-            dbw.Columns[2].Width = width * 2;
-            dbw.Columns[3].Width = width * 4;
-            dbw.Columns[4].Width = width * 4;
-            dbw.Columns[5].Width = width * 4;
+            int width = listView.Width / 15 == 0 ? 1 : listView.Width / 15;
+            listView.Columns[0].Width = width;
+            listView.Columns[1].Width = width * 2;
+            listView.Columns[2].Width = width * 2;
+            listView.Columns[3].Width = width * 4;
+            listView.Columns[4].Width = width * 4;
+            listView.Columns[5].Width = width * 4;
 
         }
 
@@ -366,7 +366,7 @@ namespace braroNix
             browseLoadDialog.Owner = this;
             browseLoadDialog.pd = this.eVmNdWSgnk;
             browseLoadDialog.StartPosition = FormStartPosition.CenterScreen;
-            browseLoadDialog.sourceFileListData = this.aJvRExp5gx;
+            browseLoadDialog.sourceFileListData = this.sourceFilelist;
             browseLoadDialog.showpredefineFolder = this.showpredefineFolder;
             browseLoadDialog.FormClosed += (object sender2, FormClosedEventArgs e2) =>
             {
@@ -379,24 +379,24 @@ namespace braroNix
             }
             this.DominoServer = browseLoadDialog.DominoServer;
             this.showpredefineFolder = browseLoadDialog.showpredefineFolder;
-            this.BEONUYsVeM = browseLoadDialog.tempPath;
+            this.tempFolder = browseLoadDialog.tempPath;
 
-            if (String.IsNullOrEmpty(this.BEONUYsVeM))
+            if (String.IsNullOrEmpty(this.tempFolder))
             {
-                BEONUYsVeM = Path.Combine(Path.GetTempPath(), base64_d("SEQxMk1PVl9OU0ZfVE9fUFNU"));
-                System.IO.Directory.CreateDirectory(BEONUYsVeM);
+                tempFolder = Path.Combine(Path.GetTempPath(), base64_d("SEQxMk1PVl9OU0ZfVE9fUFNU"));
+                System.IO.Directory.CreateDirectory(tempFolder);
             }
             try
             {
-                EraseDirectory(BEONUYsVeM, true);
-                System.IO.Directory.CreateDirectory(BEONUYsVeM);
+                EraseDirectory(tempFolder, true);
+                System.IO.Directory.CreateDirectory(tempFolder);
             }
             catch { }
 
-            if (!this.wYhNKQnqQL)
+            if (!this.isStopped)
             {
-                this.rHlN9CT3eU = new List<clsFolderList>();
-                this.EoDNCaCkHQ.Nodes.Clear();
+                this.folderList = new List<clsFolderList>();
+                this.tvwTree.Nodes.Clear();
                 ProgressWindow progressWindow = new ProgressWindow();
                 progressWindow.Text = base64_d("TG9hZGluZw==");
                 ThreadPool.QueueUserWorkItem(new WaitCallback(loadData), progressWindow);
@@ -410,8 +410,8 @@ namespace braroNix
         {
             try
             {
-                this.SqFRCx9LJ0.Message = base64_d("UGxlYXNlIHdhaXQuLi4=");
-                this.SqFRCx9LJ0.ProgressPercent = e.ProgressPercentage.ToString();
+                this.objFrm.Message = base64_d("UGxlYXNlIHdhaXQuLi4=");
+                this.objFrm.ProgressPercent = e.ProgressPercentage.ToString();
             }
             catch (Exception w)
             {
@@ -425,7 +425,7 @@ namespace braroNix
                 //cursor to normal
                 this.Cursor = Cursors.Default;
 
-                this.SqFRCx9LJ0.Close();
+                this.objFrm.Close();
             }
             catch (Exception ex)
             {
@@ -433,28 +433,28 @@ namespace braroNix
             }
         }
 
-        private void show_db_error(string iydksa)
+        private void show_db_error(string message)
         {
-            if (!string.IsNullOrEmpty(iydksa))
+            if (!string.IsNullOrEmpty(message))
             {
-                System.Windows.Forms.MessageBox.Show(iydksa, base64_d("REIgRXJyb3I="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(message, base64_d("REIgRXJyb3I="), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
-        private NotesSession CreateNotesSession(string val)
+        private NotesSession CreateNotesSession(string password)
         {
             NotesSession session = null;
             try
             {
                 session = new NotesSessionClass();
                 ISession iSession = (ISession)session;
-                iSession.Initialize(val);
+                iSession.Initialize(password);
                 try
                 {
                     iSession.ConvertMime = false;
                     iSession.CreateDXLExporter();
-                    this.O4VRysiCYf = iSession.CreateDXLExporter();
-                    ((IDXLExporter)this.O4VRysiCYf).ConvertNotesbitmapsToGIF = true;
+                    this.dxlExporter = iSession.CreateDXLExporter();
+                    ((IDXLExporter)this.dxlExporter).ConvertNotesbitmapsToGIF = true;
                 }
                 catch (Exception ex)
                 {
@@ -485,20 +485,20 @@ namespace braroNix
         private void loadData(object callback)
         {
             int i;
-            wYhNKQnqQL = true;
-            this.i1QRYaE53t = CreateNotesSession("");
-            if (this.i1QRYaE53t == null)
+            isStopped = true;
+            this.session = CreateNotesSession("");
+            if (this.session == null)
             {
                 ((IProgressCallback)callback).End();
             }
             else
             {
-                BsGRze9M60 = callback as IProgressCallback;
+                progressCallback = callback as IProgressCallback;
                 try
                 {
                     TreeNode rootnode = null;
                     i = 0;
-                    foreach (sourceFileList sl in aJvRExp5gx)
+                    foreach (sourceFileList sl in sourceFilelist)
                     {
                         try
                         {
@@ -508,19 +508,19 @@ namespace braroNix
                             {
                                 try
                                 {
-                                    if (this.EoDNCaCkHQ.InvokeRequired)
+                                    if (this.tvwTree.InvokeRequired)
                                     {
-                                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                                        this.tvwTree.Invoke((MethodInvoker)delegate
                                         {
-                                            BsGRze9M60.SetText("Loading view information...");
-                                            rootnode = EoDNCaCkHQ.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
+                                            progressCallback.SetText("Loading view information...");
+                                            rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                             sl.RootNode = rootnode;
                                         });
                                     }
                                     else
                                     {
-                                        BsGRze9M60.SetText(base64_d("TG9hZGluZyB2aWV3IGluZm9ybWF0aW9uLi4u"));
-                                        rootnode = EoDNCaCkHQ.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
+                                        progressCallback.SetText(base64_d("TG9hZGluZyB2aWV3IGluZm9ybWF0aW9uLi4u"));
+                                        rootnode = tvwTree.Nodes.Add(sl.FilePath, sl.FilePath, treeNodeIconIndex, treeNodeIconIndex);
                                         sl.RootNode = rootnode;
                                     }
                                 }
@@ -528,8 +528,8 @@ namespace braroNix
 
                                 try
                                 {
-                                    populateTree(sl, rootnode);
-                                    sl.exporter = O4VRysiCYf;
+                                    GetDominoFolder(sl, rootnode);
+                                    sl.exporter = dxlExporter;
                                 }
                                 catch { }
                             }
@@ -537,19 +537,19 @@ namespace braroNix
                             {
                                 try
                                 {
-                                    if (EoDNCaCkHQ.InvokeRequired)
+                                    if (tvwTree.InvokeRequired)
                                     {
-                                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                                        this.tvwTree.Invoke((MethodInvoker)delegate
                                         {
-                                            EoDNCaCkHQ.Nodes.Add(sl.RootNode);
+                                            tvwTree.Nodes.Add(sl.RootNode);
                                         });
                                     }
                                     else
                                     {
-                                        EoDNCaCkHQ.Nodes.Add(sl.RootNode);
+                                        tvwTree.Nodes.Add(sl.RootNode);
                                     }
-                                    populateTree(sl, sl.RootNode);
-                                    sl.exporter = O4VRysiCYf;
+                                    GetDominoFolder(sl, sl.RootNode);
+                                    sl.exporter = dxlExporter;
                                 }
                                 catch { }
                             }
@@ -557,17 +557,17 @@ namespace braroNix
                         catch { }
                     }
 
-                    if (this.EoDNCaCkHQ.InvokeRequired)
+                    if (this.tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)delegate
+                        this.tvwTree.Invoke((MethodInvoker)delegate
                         {
                             try
                             {
-                                EoDNCaCkHQ.ExpandAll();
-                                foreach (TreeNode xyz in EoDNCaCkHQ.Nodes)
+                                tvwTree.ExpandAll();
+                                foreach (TreeNode node in tvwTree.Nodes)
                                 {
-                                    xyz.Checked = true;
-                                    EoDNCaCkHQ.SelectedNode = xyz;
+                                    node.Checked = true;
+                                    tvwTree.SelectedNode = node;
                                 }
                             }
                             catch { }
@@ -577,27 +577,27 @@ namespace braroNix
                     {
                         try
                         {
-                            EoDNCaCkHQ.ExpandAll();
-                            foreach (TreeNode xyz in EoDNCaCkHQ.Nodes)
+                            tvwTree.ExpandAll();
+                            foreach (TreeNode node in tvwTree.Nodes)
                             {
-                                xyz.Checked = true;
-                                EoDNCaCkHQ.SelectedNode = xyz;
+                                node.Checked = true;
+                                tvwTree.SelectedNode = node;
                             }
                         }
                         catch { }
                     }
 
-                    BsGRze9M60.End();
-                    BsGRze9M60 = null;
+                    progressCallback.End();
+                    progressCallback = null;
                 }
                 catch
                 {
-                    BsGRze9M60.End();
-                    BsGRze9M60 = null;
+                    progressCallback.End();
+                    progressCallback = null;
                 }
             }
 
-            wYhNKQnqQL = false;
+            isStopped = false;
         }
     }
 }

@@ -49,10 +49,10 @@ namespace braroNix
         /// segment. Each node's key is the accumulated path with a trailing separator, so
         /// "Mail/Inbox" with '/' gives keys "Mail/" and "Mail/Inbox/".
         /// </summary>
-        private TreeNode AddPathToTree(TreeNode tree, string path, char pathSeparator, clsFolderList tempFolderList)
+        private TreeNode AddPathToTree(TreeNode tree, string path, char pathSeparator, clsFolderList folder)
         {
             // Where the node will end up.
-            TreeNode treeView = null;
+            TreeNode node = null;
             TreeNode[] tnArray;
             int iconIndex = 0;
             string absolutePath = string.Empty;
@@ -113,45 +113,45 @@ namespace braroNix
                         iconIndex = 0;
 
                     // Node creation must run on the tree control's thread. Invoke is synchronous,
-                    // so treeView set inside the delegate is visible on the next segment.
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    // so node set inside the delegate is visible on the next segment.
+                    if (tvwTree.InvokeRequired)
                     {
                         methodInvoker = new MethodInvoker(delegate ()
                         {
-                            // A null treeView means this is the first segment to be created, so it
+                            // A null node means this is the first segment to be created, so it
                             // goes under tree. Later segments nest under the node made or found
                             // for the previous segment.
-                            if (treeView == null)
+                            if (node == null)
                             {
-                                treeView = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                                // tempFolderList ends up holding the deepest node created in this
+                                node = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                                // folder ends up holding the deepest node created in this
                                 // call. If every segment already existed, its TreeNode and type
                                 // are left unchanged.
-                                tempFolderList.TreeNode = treeView;
-                                tempFolderList.type = findFolderType(dir);
+                                folder.TreeNode = node;
+                                folder.type = findFolderType(dir);
                             }
                             else
                             {
-                                treeView = treeView.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                                tempFolderList.TreeNode = treeView;
-                                tempFolderList.type = findFolderType(dir);
+                                node = node.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                                folder.TreeNode = node;
+                                folder.type = findFolderType(dir);
                             }
                         });
-                        EoDNCaCkHQ.Invoke(methodInvoker);
+                        tvwTree.Invoke(methodInvoker);
                     }
                     else
                     {
-                        if (treeView == null)
+                        if (node == null)
                         {
-                            treeView = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                            tempFolderList.TreeNode = treeView;
-                            tempFolderList.type = findFolderType(dir);
+                            node = tree.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                            folder.TreeNode = node;
+                            folder.type = findFolderType(dir);
                         }
                         else
                         {
-                            treeView = treeView.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
-                            tempFolderList.TreeNode = treeView;
-                            tempFolderList.type = findFolderType(dir);
+                            node = node.Nodes.Add(absolutePath, dir, iconIndex, iconIndex);
+                            folder.TreeNode = node;
+                            folder.type = findFolderType(dir);
                         }
                     }
                 }
@@ -159,11 +159,11 @@ namespace braroNix
                 {
                     // Find searches all levels, so when more than one node has this key the first
                     // match is used as the parent.
-                    treeView = tnArray[0];
+                    node = tnArray[0];
                 }
             }
 
-            return treeView;
+            return node;
         }
         /// <summary>
         /// Maps a folder name to a category string. Exact names are tested before substrings, and
@@ -172,59 +172,59 @@ namespace braroNix
         /// </summary>
         private string findFolderType(string foldername)
         {
-            string iconIndex = "Mail";
+            string folderType = "Mail";
 
             if (foldername == "Drafts" || foldername == "Bandeja de entrada")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "$Conflict" || foldername == "Conflicts")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Sent")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "$Inbox")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Junk E-mail")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Archives")
             {
                 // Only the exact name "Archives" gives "Archive". Every name not matched below
                 // falls back to "Mail".
-                iconIndex = "Archive";
+                folderType = "Archive";
             }
             else if (foldername == "Deleted Items")
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
             else if (foldername == "Outbox" || foldername == "Tasks" || foldername.Contains("Task") || foldername.Contains("ToDo"))
             {
-                iconIndex = "Task";
+                folderType = "Task";
             }
             else if (foldername == "Unsent" || foldername.Contains("Calendar") || foldername.Contains("Appointment"))
             {
-                iconIndex = "Calendar";
+                folderType = "Calendar";
             }
             else if (foldername == "Conversation History" || foldername.Contains("Conversation") || foldername.Contains("Chat"))
             {
-                iconIndex = "Conversation";
+                folderType = "Conversation";
             }
             else if (foldername == "Contacts" || foldername.Contains("Contact") || foldername.Contains("Address"))
             {
-                iconIndex = "Contact";
+                folderType = "Contact";
             }
             else
             {
-                iconIndex = "Mail";
+                folderType = "Mail";
             }
-            return iconIndex;
+            return folderType;
 
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace braroNix
         /// "Archive" gets 10 before the substring "Archive" test can give 13, and a name with both
         /// "Task" and "Contact" gets 4.
         /// </summary>
-        private int getFolderType(string TypeEmail, string ms)
+        private int getFolderIconIndex(string TypeEmail, string ms)
         {
             int iconIndex = 0;
 
@@ -340,8 +340,7 @@ namespace braroNix
         /// </summary>
         public string GetLastPathSegment(string path)
         {
-            var lastPathSegment = path.Split(new[] { "\\", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
-            return lastPathSegment;
+            return path.Split(new[] { "\\", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
         }
 
         /// <summary>
@@ -350,15 +349,15 @@ namespace braroNix
         /// </summary>
         private void foldersTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            TreeNode selectedNode = EoDNCaCkHQ.SelectedNode;
+            TreeNode selectedNode = tvwTree.SelectedNode;
             try
             {
                 if (selectedNode != null)
                 {
                     string parentSource = "";
-                    b2yR1mJqjB = "";
+                    currentViewName = "";
                     parentSource = selectedNode.FullPath;
-                    s9eNluNlN1 = null;
+                    selectedFolder = null;
                     TreeNode loop = selectedNode;
                     try
                     {
@@ -370,34 +369,34 @@ namespace braroNix
                         }
 
 
-                        // If no file matches, iFxRTYeJIU keeps the file from the previous
+                        // If no file matches, selectedSourceFile keeps the file from the previous
                         // selection.
-                        foreach (sourceFileList item in aJvRExp5gx)
+                        foreach (sourceFileList item in sourceFilelist)
                         {
                             if (item.FilePath == loop.Text)
                             {
-                                iFxRTYeJIU = item;
+                                selectedSourceFile = item;
                                 break;
                             }
                         }
 
 
 
-                        b2yR1mJqjB = "";
+                        currentViewName = "";
                         parentSource = selectedNode.FullPath;
                         if (!string.IsNullOrEmpty(parentSource))
                         {
-                            if (iFxRTYeJIU.FolderList != null)
+                            if (selectedSourceFile.FolderList != null)
                             {
-                                foreach (clsFolderList item2 in iFxRTYeJIU.FolderList)
+                                foreach (clsFolderList item2 in selectedSourceFile.FolderList)
                                 {
                                     // The folder is matched by node reference, not by text, so it
                                     // must be the same TreeNode instance that AddPathToTree
                                     // stored.
                                     if (item2.TreeNode == selectedNode)
                                     {
-                                        b2yR1mJqjB = item2.FullPath;
-                                        s9eNluNlN1 = item2;
+                                        currentViewName = item2.FullPath;
+                                        selectedFolder = item2;
                                         break;
                                     }
                                 }
@@ -410,17 +409,17 @@ namespace braroNix
                     }
 
 
-                    // An empty b2yR1mJqjB means the node is not a known folder, such as a root
+                    // An empty currentViewName means the node is not a known folder, such as a root
                     // file node, so nothing is loaded.
-                    if (!string.IsNullOrEmpty(b2yR1mJqjB))
+                    if (!string.IsNullOrEmpty(currentViewName))
                     {
                         //Execute On Background ThreadPool
 
-                        fyGNXwn77X.ClearObjects();
+                        ovlMail.ClearObjects();
                         tempMessageHeaderList = new List<clsMessageHeader>();
-                        dv2RvvVd8v = new List<Aspose.Email.Mapi.MapiMessage>();
+                        mList = new List<Aspose.Email.Mapi.MapiMessage>();
                         ProgressWindow pw = new ProgressWindow();
-                        pw.Text = "Opening folder - " + GetLastPathSegment(b2yR1mJqjB);
+                        pw.Text = "Opening folder - " + GetLastPathSegment(currentViewName);
 
                         // The work item is queued before ShowDialog. ShowDialog blocks this
                         // handler but keeps pumping messages, which lets the worker's Invoke calls
@@ -453,24 +452,24 @@ namespace braroNix
             Aspose.Email.Mapi.MapiMessage msg;
             string fromSender;
 
-            BsGRze9M60 = state as IProgressCallback;
+            progressCallback = state as IProgressCallback;
             MethodInvoker methodInvoker = null;
-            if (!BsGRze9M60.IsAborting)
+            if (!progressCallback.IsAborting)
             {
                 // The list control belongs to the UI thread, so it is cleared through Invoke.
-                if (EoDNCaCkHQ.InvokeRequired)
+                if (tvwTree.InvokeRequired)
                 {
-                    methodInvoker = new MethodInvoker(clearMessageListView);
-                    EoDNCaCkHQ.Invoke(methodInvoker);
+                    methodInvoker = new MethodInvoker(ClearListView);
+                    tvwTree.Invoke(methodInvoker);
                 }
                 else
                 {
-                    fyGNXwn77X.ClearObjects();
+                    ovlMail.ClearObjects();
                 }
 
                 try
                 {
-                    LwCR4L7a8R = new List<clsMessageHeader>();
+                    lstMessageHeaderList = new List<clsMessageHeader>();
 
                 }
                 catch (Exception)
@@ -478,9 +477,9 @@ namespace braroNix
 
                 }
 
-                if (!BsGRze9M60.IsAborting)
+                if (!progressCallback.IsAborting)
                 {
-                    BsGRze9M60.SetText("Populating Message Headers");
+                    progressCallback.SetText("Populating Message Headers");
                 }
 
                 int tempI = 0;
@@ -489,18 +488,18 @@ namespace braroNix
                 // the progress window closes and the rows read so far stay.
                 try
                 {
-                    if (iFxRTYeJIU != null && iFxRTYeJIU.notesDatabase != null)
+                    if (selectedSourceFile != null && selectedSourceFile.notesDatabase != null)
                     {
-                        WxMRtFgKaW = new clsConvertHelper.ConvertData();
-                        WxMRtFgKaW.openDatabase(iFxRTYeJIU.notesDatabase);
-                        WxMRtFgKaW.setExporter(iFxRTYeJIU.exporter);
-                        WxMRtFgKaW.setExtractBodyByDXL(iFxRTYeJIU.extactBodyByDXL);
-                        WxMRtFgKaW.setParentFileName(BEONUYsVeM);
-                        WxMRtFgKaW.setFolderPath(s9eNluNlN1.FullPath);
+                        nsfReader = new clsConvertHelper.ConvertData();
+                        nsfReader.openDatabase(selectedSourceFile.notesDatabase);
+                        nsfReader.setExporter(selectedSourceFile.exporter);
+                        nsfReader.setExtractBodyByDXL(selectedSourceFile.extactBodyByDXL);
+                        nsfReader.setParentFileName(tempFolder);
+                        nsfReader.setFolderPath(selectedFolder.FullPath);
 
                         // The folder's full path is used as the Notes view name. A null view skips
                         // loading and goes straight to End.
-                        notesView = iFxRTYeJIU.notesDatabase.GetView(s9eNluNlN1.FullPath);
+                        notesView = selectedSourceFile.notesDatabase.GetView(selectedFolder.FullPath);
                         if (notesView != null)
                         {
 
@@ -509,7 +508,7 @@ namespace braroNix
                             if (viewCollection != null)
                             {
                                 totalTempI = viewCollection.Count;
-                                BsGRze9M60.Begin(0, totalTempI);
+                                progressCallback.Begin(0, totalTempI);
 
                                 // Notes view entry collections are 1-based, so the loop runs from 1 to
                                 // Count inclusive.
@@ -517,7 +516,7 @@ namespace braroNix
                                 {
                                     // After an abort the loop still runs to the end but does no
                                     // further work in each pass.
-                                    if (!BsGRze9M60.IsAborting)
+                                    if (!progressCallback.IsAborting)
                                     {
                                         methodInvoker = null;
                                         entryView = viewCollection.GetNthEntry(i);
@@ -525,7 +524,7 @@ namespace braroNix
                                         clsMessageHeader tempItem = new clsMessageHeader();
                                         // A null message is skipped and does not advance the progress
                                         // counter, so the bar can stop short of totalTempI.
-                                        msg = WxMRtFgKaW.ConvertEntryToMessage(entryView, tempItem);
+                                        msg = nsfReader.ConvertEntryToMessage(entryView, tempItem);
 
                                         if (msg != null)
                                         {
@@ -543,18 +542,18 @@ namespace braroNix
 
                                             // The row goes to the list on the UI thread, as the
                                             // progress below does.
-                                            if (fyGNXwn77X.InvokeRequired)
+                                            if (ovlMail.InvokeRequired)
                                             {
-                                                fyGNXwn77X.Invoke(new MethodInvoker(delegate () { fyGNXwn77X.AddObject(tempItem); }));
+                                                ovlMail.Invoke(new MethodInvoker(delegate () { ovlMail.AddObject(tempItem); }));
                                             }
                                             else
                                             {
-                                                fyGNXwn77X.AddObject(tempItem);
+                                                ovlMail.AddObject(tempItem);
                                             }
-                                            LwCR4L7a8R.Add(tempItem);
-                                            if (!BsGRze9M60.IsAborting)
+                                            lstMessageHeaderList.Add(tempItem);
+                                            if (!progressCallback.IsAborting)
                                             {
-                                                if (EoDNCaCkHQ.InvokeRequired)
+                                                if (tvwTree.InvokeRequired)
                                                 {
                                                     // The counter and progress text are updated on the
                                                     // UI thread. Invoke waits until they are done, so
@@ -562,16 +561,16 @@ namespace braroNix
                                                     methodInvoker = new MethodInvoker(delegate ()
                                                     {
                                                         tempI++;
-                                                        BsGRze9M60.StepTo(tempI);
-                                                        BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                        progressCallback.StepTo(tempI);
+                                                        progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
                                                     });
-                                                    EoDNCaCkHQ.Invoke(methodInvoker);
+                                                    tvwTree.Invoke(methodInvoker);
                                                 }
                                                 else
                                                 {
                                                     tempI++;
-                                                    BsGRze9M60.StepTo(tempI);
-                                                    BsGRze9M60.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                    progressCallback.StepTo(tempI);
+                                                    progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
                                                 }
                                             }
                                         }
@@ -588,16 +587,16 @@ namespace braroNix
                 }
             }
 
-            BsGRze9M60.End();
+            progressCallback.End();
 
             // Clears the shared callback so a later load starts from a fresh progress window.
-            BsGRze9M60 = null;
+            progressCallback = null;
         }
 
         //Convert RTF To HTML
         private string ConvertRtfToHtml(string body)
         {
-            // Converts RTF to HTML on rkvKIv7dET's UI thread. Invoke is synchronous, so the result
+            // Converts RTF to HTML on the window's UI thread. Invoke is synchronous, so the result
             // is set before the method returns. On failure it shows the error and returns an empty
             // string.
             MethodInvoker methodInvoker = null;
@@ -610,9 +609,9 @@ namespace braroNix
                     convertIntoHTML = convert.ConvertRtfToHtml(body);
                 });
 
-                if (rkvKIv7dET.InvokeRequired)
+                if (this.InvokeRequired)
                 {
-                    rkvKIv7dET.Invoke(methodInvoker);
+                    this.Invoke(methodInvoker);
                 }
                 else
                 {

@@ -24,76 +24,76 @@ namespace braroNix
     {
         /// <summary>
         /// Background worker body: locks the start control and shows a block progress bar, picks an
-        /// export routine from the view name in b2yR1mJqjB, then restores the controls. Each UI
+        /// export routine from the view name in currentViewName, then restores the controls. Each UI
         /// step is marshalled with Invoke when called off the UI thread.
         /// </summary>
         private void MoveMailBoxList(object sender, DoWorkEventArgs e)
         {
-            if (this.EoDNCaCkHQ.InvokeRequired)
+            if (this.tvwTree.InvokeRequired)
             {
-                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                this.tvwTree.Invoke((MethodInvoker)(delegate
                 {
-                    this.EoDNCaCkHQ.Enabled = false;
-                    this.GHDK9QmfbO.Visible = true;
-                    this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
-                    this.fyGNXwn77X.ClearObjects();
-                    this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+                    this.tvwTree.Enabled = false;
+                    this.pbbAction.Visible = true;
+                    this.pbbAction.Style = ProgressBarStyle.Blocks;
+                    this.ovlMail.ClearObjects();
+                    this.lblStatus.Text = "zenvarel NSF TO PST 실행중입니다..";
                 }));
             }
             else
             {
-                this.EoDNCaCkHQ.Enabled = false;
-                this.GHDK9QmfbO.Visible = true;
-                this.GHDK9QmfbO.Style = ProgressBarStyle.Blocks;
-                this.fyGNXwn77X.ClearObjects();
-                this.vgENzRtTKQ.Text = "zenvarel NSF TO PST 실행중입니다..";
+                this.tvwTree.Enabled = false;
+                this.pbbAction.Visible = true;
+                this.pbbAction.Style = ProgressBarStyle.Blocks;
+                this.ovlMail.ClearObjects();
+                this.lblStatus.Text = "zenvarel NSF TO PST 실행중입니다..";
             }
 
             try
             {
                 // The collected item list is replaced before every run, so rows from an earlier
                 // run never mix into this one.
-                YXiRJ4J2ql = new List<MailLinkList>();
+                _FilterMailLinkList = new List<MailLinkList>();
             }
             catch (Exception)
             {
             }
 
             // Branch order matters: the tests are substring matches, so a name that contains both
-            // "RO." and "RFC822LETTER" goes to ExportMailFromView. Only "($Inbox)" is compared
+            // "RO." and "RFC822LETTER" goes to UpdateFolderTable. Only "($Inbox)" is compared
             // exactly.
-            if (b2yR1mJqjB.IndexOf("RO.") != -1) {
-                ExportMailFromView(b2yR1mJqjB);
-            } else if (b2yR1mJqjB.IndexOf("RFC822LETTER") != -1) {
-                ExportToRFC822(b2yR1mJqjB);
-            }else if(b2yR1mJqjB == "($Inbox)") {
-                ExportToRFC822(b2yR1mJqjB);
-            } else if (b2yR1mJqjB.IndexOf("시간/날짜") != -1) {
-                ExportToRFC822HomeView(b2yR1mJqjB);
-            }else if (b2yR1mJqjB.IndexOf("RFC822북마크") != -1) {
-                ExportToRFC822HomeView(b2yR1mJqjB);
+            if (currentViewName.IndexOf("RO.") != -1) {
+                UpdateFolderTable(currentViewName);
+            } else if (currentViewName.IndexOf("RFC822LETTER") != -1) {
+                ExportToRFC822(currentViewName);
+            }else if(currentViewName == "($Inbox)") {
+                ExportToRFC822(currentViewName);
+            } else if (currentViewName.IndexOf("시간/날짜") != -1) {
+                ExportToRFC822HomeView(currentViewName);
+            }else if (currentViewName.IndexOf("RFC822북마크") != -1) {
+                ExportToRFC822HomeView(currentViewName);
             } else {
-                ExportToRFC822Default(b2yR1mJqjB);
+                LoadFolderMails(currentViewName);
             }
 
             // Runs after the export returns, including after a stop request or a caught error,
             // because both export routines handle their own exceptions.
-            if (this.EoDNCaCkHQ.InvokeRequired)
+            if (this.tvwTree.InvokeRequired)
             {
-                this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate
+                this.tvwTree.Invoke((MethodInvoker)(delegate
                 {
-                    this.EoDNCaCkHQ.Enabled = true;
-                    this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
-                    this.GHDK9QmfbO.Visible = false;
-                    this.vgENzRtTKQ.Text = "";
+                    this.tvwTree.Enabled = true;
+                    this.pbbAction.Style = ProgressBarStyle.Marquee;
+                    this.pbbAction.Visible = false;
+                    this.lblStatus.Text = "";
                 }));
             }
             else
             {
-                this.EoDNCaCkHQ.Enabled = true;
-                this.GHDK9QmfbO.Style = ProgressBarStyle.Marquee;
-                this.GHDK9QmfbO.Visible = false;
-                this.vgENzRtTKQ.Text = "";
+                this.tvwTree.Enabled = true;
+                this.pbbAction.Style = ProgressBarStyle.Marquee;
+                this.pbbAction.Visible = false;
+                this.lblStatus.Text = "";
             }
         }
 
@@ -101,22 +101,20 @@ namespace braroNix
         /// Exports a calendar-style view by scanning every item of each document by name. The rows
         /// are tagged "TABLE2", and body is always left empty here.
         /// </summary>
-        private void ExportToRFC822HomeView(String e2)
+        private void ExportToRFC822HomeView(String viewName)
         {
             try
             {
                 // Starts a new list when the previous one holds entries, so this routine can also
                 // be called on its own.
-                if (YXiRJ4J2ql.Count > 0)
+                if (_FilterMailLinkList.Count > 0)
                 {
-                    YXiRJ4J2ql = new List<MailLinkList>();
+                    _FilterMailLinkList = new List<MailLinkList>();
                 }
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesView view = BKCRMLoOHc.GetView(e2);
-                    String cnt = view.EntryCount.ToString();
+                    NotesView view = notesDatabase.GetView(viewName);
                     NotesViewEntryCollection views = view.AllEntries;
-                    String a = views.Count.ToString();
 
                     String body = "";
                     String startdate = "";
@@ -131,32 +129,32 @@ namespace braroNix
                     int count = 0;
 
                     List<AttachmentList> attachs = new List<AttachmentList>();
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        this.tvwTree.Invoke((MethodInvoker)(delegate ()
                         {
                             // The bar maximum is raised only above 100 entries. For 100 or fewer,
                             // the existing maximum is kept, which is assumed to be at least the
                             // entry count, because Value = i would throw past Maximum.
                             if (views.Count > 100)
                             {
-                                this.GHDK9QmfbO.Maximum = views.Count;
-                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                                this.pbbAction.Maximum = views.Count;
+                                objFrm.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
-                        this.GHDK9QmfbO.Maximum = views.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                        this.pbbAction.Maximum = views.Count;
+                        objFrm.ProgressMaximumValue = views.Count;
                     }
                     // View entries are 1-based in Domino, so i runs from 1 to Count and also
                     // serves as the progress value and the temp subfolder suffix.
                     for (int i = 1; i <= views.Count; i++)
                     {
-                        // wYhNKQnqQL is checked once per document, so a stop request takes effect
+                        // isStopped is checked once per document, so a stop request takes effect
                         // only after the current document finishes.
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                             break;
 
                         // The fields are cleared per document, so a document lacking an item
@@ -216,9 +214,9 @@ namespace braroNix
                                         JNAME = JNAME + andArray[0].ToString() + " ";
                                         var fileName = andArray[0].ToString();
                                         // Each document gets a subfolder named after its position,
-                                        // for example EDBTempPath + "7", so equal file names from
+                                        // for example tempFolder + "7", so equal file names from
                                         // different documents do not collide.
-                                        var filePath = EDBTempPath + i.ToString();
+                                        var filePath = tempFolder + i.ToString();
                                         Directory.CreateDirectory(filePath);
                                         var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
                                         if (fullfilePath == null)
@@ -238,46 +236,46 @@ namespace braroNix
                         // count differs from i only when the loop breaks early, since every
                         // visited document produces one row.
                         count++;
-                        AuiRWCrawb = new MailLinkList();
-                        AuiRWCrawb.szNo = count;
-                        AuiRWCrawb.szFrom = From;
-                        AuiRWCrawb.locations = locations;
-                        AuiRWCrawb.szSubject = Subject;
-                        AuiRWCrawb.body = body;
-                        AuiRWCrawb.szDate = Date;
-                        AuiRWCrawb.startdate = startdate;
-                        AuiRWCrawb.enddate = enddate;
-                        AuiRWCrawb.szTYPE = "TABLE2";
+                        FilterMailLinkList = new MailLinkList();
+                        FilterMailLinkList.szNo = count;
+                        FilterMailLinkList.szFrom = From;
+                        FilterMailLinkList.locations = locations;
+                        FilterMailLinkList.szSubject = Subject;
+                        FilterMailLinkList.body = body;
+                        FilterMailLinkList.szDate = Date;
+                        FilterMailLinkList.startdate = startdate;
+                        FilterMailLinkList.enddate = enddate;
+                        FilterMailLinkList.szTYPE = "TABLE2";
                         if (attachs.Count > 0)
                         {
-                            AuiRWCrawb.szATTSTAT = "OK";
-                            AuiRWCrawb.List_Attachment = attachs;
+                            FilterMailLinkList.szATTSTAT = "OK";
+                            FilterMailLinkList.List_Attachment = attachs;
                         }
                         else
                         {
-                            AuiRWCrawb.szATTSTAT = "NO";
+                            FilterMailLinkList.szATTSTAT = "NO";
                         }
-                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
-                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
-                        YXiRJ4J2ql.Add(AuiRWCrawb);
+                        FilterMailLinkList.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        FilterMailLinkList.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        _FilterMailLinkList.Add(FilterMailLinkList);
                         // The row object is captured by the delegate; Invoke is synchronous, so it
-                        // is added before the next iteration replaces AuiRWCrawb.
-                        if (fyGNXwn77X.InvokeRequired)
+                        // is added before the next iteration replaces FilterMailLinkList.
+                        if (ovlMail.InvokeRequired)
                         {
-                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                                this.GHDK9QmfbO.Value = i;
-                                SqFRCx9LJ0.prStatus = Subject;
-                                SqFRCx9LJ0.ProgressValue = i;
+                                this.ovlMail.AddObject(FilterMailLinkList);
+                                this.pbbAction.Value = i;
+                                objFrm.prStatus = Subject;
+                                objFrm.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                            this.GHDK9QmfbO.Value = i;
-                            SqFRCx9LJ0.prStatus = Subject;
-                            SqFRCx9LJ0.ProgressValue = i;
+                            this.ovlMail.AddObject(FilterMailLinkList);
+                            this.pbbAction.Value = i;
+                            objFrm.prStatus = Subject;
+                            objFrm.ProgressValue = i;
                         }
                     }
                 }
@@ -294,16 +292,14 @@ namespace braroNix
         /// Exports mail-style views by reading named items directly; rows are tagged "NOTE".
         /// Each field takes the first value of its item.
         /// </summary>
-        private void ExportToRFC822(String e)
+        private void ExportToRFC822(String viewName)
         {
             try
             {
-                if (BKCRMLoOHc != null)
+                if (notesDatabase != null)
                 {
-                    NotesView view = BKCRMLoOHc.GetView(e);
-                    String cnt = view.EntryCount.ToString();
+                    NotesView view = notesDatabase.GetView(viewName);
                     NotesViewEntryCollection views = view.AllEntries;
-                    String a = views.Count.ToString();
 
                     String body = "";
                     String startdate = "";
@@ -318,25 +314,25 @@ namespace braroNix
                     int count = 0;
 
                     List<AttachmentList> attachs = new List<AttachmentList>();
-                    if (EoDNCaCkHQ.InvokeRequired)
+                    if (tvwTree.InvokeRequired)
                     {
-                        this.EoDNCaCkHQ.Invoke((MethodInvoker)(delegate ()
+                        this.tvwTree.Invoke((MethodInvoker)(delegate ()
                         {
                             if (views.Count > 100)
                             {
-                                this.GHDK9QmfbO.Maximum = views.Count;
-                                SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                                this.pbbAction.Maximum = views.Count;
+                                objFrm.ProgressMaximumValue = views.Count;
                             }
                         }));
                     }
                     else if (views.Count > 100)
                     {
-                        this.GHDK9QmfbO.Maximum = views.Count;
-                        SqFRCx9LJ0.ProgressMaximumValue = views.Count;
+                        this.pbbAction.Maximum = views.Count;
+                        objFrm.ProgressMaximumValue = views.Count;
                     }
                     for (int i = 1; i <= views.Count; i++)
                     {
-                        if (wYhNKQnqQL)
+                        if (isStopped)
                             break;
 
                         JNAME = "";
@@ -369,7 +365,7 @@ namespace braroNix
                                     Object[] andArray = (Object[])k.Values;
                                     JNAME = JNAME + andArray[0].ToString() + " ";
                                     var fileName = andArray[0].ToString();
-                                    var filePath = EDBTempPath + i.ToString();
+                                    var filePath = tempFolder + i.ToString();
                                     Directory.CreateDirectory(filePath);
                                     var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
                                     // Rejected names are skipped before being added to the list,
@@ -388,53 +384,53 @@ namespace braroNix
                         }
 
                         count++;
-                        AuiRWCrawb = new MailLinkList();
-                        AuiRWCrawb.szNo = count;
-                        AuiRWCrawb.szFrom = From;
-                        AuiRWCrawb.locations = locations;
-                        AuiRWCrawb.szSubject = Subject;
-                        AuiRWCrawb.body = body;
+                        FilterMailLinkList = new MailLinkList();
+                        FilterMailLinkList.szNo = count;
+                        FilterMailLinkList.szFrom = From;
+                        FilterMailLinkList.locations = locations;
+                        FilterMailLinkList.szSubject = Subject;
+                        FilterMailLinkList.body = body;
                         // Date is never assigned in this routine, so szDate stays empty for these
                         // rows.
-                        AuiRWCrawb.szDate = Date;
-                        AuiRWCrawb.startdate = startdate;
-                        AuiRWCrawb.enddate = enddate;
-                        AuiRWCrawb.szTYPE = "NOTE";
+                        FilterMailLinkList.szDate = Date;
+                        FilterMailLinkList.startdate = startdate;
+                        FilterMailLinkList.enddate = enddate;
+                        FilterMailLinkList.szTYPE = "NOTE";
                         if (attachs.Count > 0)
                         {
-                            AuiRWCrawb.szATTSTAT = "OK";
-                            AuiRWCrawb.List_Attachment = attachs;
+                            FilterMailLinkList.szATTSTAT = "OK";
+                            FilterMailLinkList.List_Attachment = attachs;
                         }
                         else
                         {
-                            AuiRWCrawb.szATTSTAT = "NO";
+                            FilterMailLinkList.szATTSTAT = "NO";
                         }
-                        AuiRWCrawb.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
-                        AuiRWCrawb.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
-                        YXiRJ4J2ql.Add(AuiRWCrawb);
-                        if (fyGNXwn77X.InvokeRequired)
+                        FilterMailLinkList.startdate_timezone = STARTDATE_TIMEZONE_IDENTITY;
+                        FilterMailLinkList.enddate_timezone = ENDDATE_TIMEZONE_IDENTITY;
+                        _FilterMailLinkList.Add(FilterMailLinkList);
+                        if (ovlMail.InvokeRequired)
                         {
-                            this.fyGNXwn77X.Invoke((MethodInvoker)(delegate ()
+                            this.ovlMail.Invoke((MethodInvoker)(delegate ()
                             {
-                                this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                                this.GHDK9QmfbO.Value = i;
-                                SqFRCx9LJ0.prStatus = Subject;
-                                SqFRCx9LJ0.ProgressValue = i;
+                                this.ovlMail.AddObject(FilterMailLinkList);
+                                this.pbbAction.Value = i;
+                                objFrm.prStatus = Subject;
+                                objFrm.ProgressValue = i;
                             }));
                         }
                         else
                         {
-                            this.fyGNXwn77X.AddObject(AuiRWCrawb);
-                            this.GHDK9QmfbO.Value = i;
-                            SqFRCx9LJ0.prStatus = Subject;
-                            SqFRCx9LJ0.ProgressValue = i;
+                            this.ovlMail.AddObject(FilterMailLinkList);
+                            this.pbbAction.Value = i;
+                            objFrm.prStatus = Subject;
+                            objFrm.ProgressValue = i;
                         }
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                MessageBox.Show(e2.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
