@@ -37,14 +37,14 @@ namespace braroNix
         {
             // Empty strings and new lists give the form a non-null starting state before
             // DGEgGCguRU runs.
-            vFd59fmLje = "";
+            exportLocationPath = "";
             LqV5NCEFFR = "";
             Fnn57GvQKd = new List<clsMessageHeader>();
             xJJ5b8b7J8 = Utility.getSubString(60104);            
-            tJB5FBnbwI = new List<ExportDataOption>();
+            _explist = new List<ExportDataOption>();
             yyM5gEpaOd = "";
-            yfI5Px6P6P = "";
-            QtM555AWYm = new List<TreeNode>();
+            pstPathFilePath = "";
+            Nodelist = new List<TreeNode>();
             RBo5fl3qCR = new Hashtable();
             J8x5LtdMtB = "";
             CIU5cJZaS3 = true;

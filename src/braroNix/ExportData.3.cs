@@ -48,7 +48,7 @@ namespace braroNix
 
             // Selecting index 0 needs the list to hold at least one option. The Email entry above
             // guarantees that, and it also makes Email the item highlighted when the window opens.
-            exportoption.AddObjects(_explist); exportoption.SelectedIndex = 0;
+            lstExportOptionList.AddObjects(_explist); lstExportOptionList.SelectedIndex = 0;
             #endregion
 
             // The flag is cleared before the browse handler is called. Whatever that handler does
@@ -57,7 +57,7 @@ namespace braroNix
             // select_rooth and the enabled button must be set before the handler is invoked
             // directly. The sender and event arguments are null here, so the handler must not read
             // them.
-            select_rooth = Uri.UnescapeDataString("All Folders and Items"); btnbrows.Enabled = true; btnbrows_Click(null,null);
+            select_rooth = Uri.UnescapeDataString("All Folders and Items"); cmd_save_location_path.Enabled = true; btnbrows_Click(null,null);
             // FindString does a prefix match that ignores case and returns -1 when no item starts
             // with this text. Assigning -1 to SelectedIndex clears the selection instead of
             // throwing.

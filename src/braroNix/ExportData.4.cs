@@ -22,7 +22,7 @@ namespace braroNix
         {
             if (MejPD8Bu7B.Text == Lng.Get(238))
             {
-                cxv5Z8lNIA = true;
+                isStopped = true;
                 return;
             }
             this.Close();
@@ -34,7 +34,7 @@ namespace braroNix
         /// </summary>
         private void initPST(string PSTFileName1, string PSTFileName_new)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
                 PSTFileName_new = yyM5gEpaOd;
             }
@@ -161,10 +161,10 @@ namespace braroNix
                 }
                 // If the store is null, the target folder is never updated and the previous
                 // target's path is returned.
-                tHv5l5yQKs = NewFolder;
+                currentPSTFolder = NewFolder;
             }
             catch { }
-            return tHv5l5yQKs.RetrieveFullPath();
+            return currentPSTFolder.RetrieveFullPath();
         }
         /// <summary>
         /// Like CreateCategoryFolder, but newly created folders get a container class derived from
@@ -278,11 +278,11 @@ namespace braroNix
             result = fbd.ShowDialog();
             if (result == DialogResult.OK)
             {
-                vFd59fmLje = fbd.SelectedPath.ToString();
+                exportLocationPath = fbd.SelectedPath.ToString();
 
-                if (vFd59fmLje != "")
+                if (exportLocationPath != "")
                 {
-                    this.BENPV7EklP.Text = vFd59fmLje;
+                    this.BENPV7EklP.Text = exportLocationPath;
                 }
             }
             fbd.Dispose();
@@ -295,22 +295,22 @@ namespace braroNix
         private void btnstart_Click(object sender, EventArgs e)
         {
             // Only an empty path is rejected; a null path passes this test.
-            if (vFd59fmLje == "")
+            if (exportLocationPath == "")
             {
                 MessageBox.Show(Lng.Get(85280), TmX5wwS6W3);
                 return;
             }
 
-            if (JkrPMbnETo.Text == Lng.Get(61636))
+            if (btn_export.Text == Lng.Get(61636))
             {
                 if (SoftwareAs != Lng.Get(5368))
                 {
                     MessageBox.Show(Lng.Get(85406), TmX5wwS6W3);
                 }
-                wc5P1s4ZrM.ClearObjects();
+                olv_export_response.ClearObjects();
                 fnupdatectrom();
                 var BGWExtract = new BackgroundWorker();
-                BGWExtract.DoWork += new DoWorkEventHandler(CallExportMethod);
+                BGWExtract.DoWork += new DoWorkEventHandler(backgroundWorker_Export_DoWork);
                 BGWExtract.RunWorkerAsync();
             }
         }
@@ -796,7 +796,7 @@ namespace braroNix
         {
             byte[] byteData;
 
-            if (tHv5l5yQKs != null)
+            if (currentPSTFolder != null)
             {
                 Mime mimeMessage = Mime.Parse(emlfile);
                 MimeEntity[] mimeMessageEntities = mimeMessage.MimeEntities;
@@ -881,7 +881,7 @@ namespace braroNix
                     {
                     }
                 }
-                tHv5l5yQKs.AddMessage(message);
+                currentPSTFolder.AddMessage(message);
             }
         }
         /// <summary>
@@ -909,7 +909,7 @@ namespace braroNix
         /// </summary>
         public string getPSTPath(string SelectedFolder)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
                 yyM5gEpaOd = DestinationStoreName;
                 yyM5gEpaOd = yyM5gEpaOd.Replace(Lng.Get(85620), "");
@@ -938,7 +938,7 @@ namespace braroNix
                 fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + NewAppendName + Lng.Get(85644);
             }
 
-            yfI5Px6P6P = fullPath;
+            pstPathFilePath = fullPath;
             return fullPath;
         }
 
@@ -960,7 +960,7 @@ namespace braroNix
         private bool isfolderchequed(string foldername)
         {
             bool ret = false;
-            foreach (TreeNode Node in QtM555AWYm)
+            foreach (TreeNode Node in Nodelist)
             {
                 if (Node.FullPath == foldername)
                 {

@@ -186,7 +186,7 @@ namespace braroNix
                                 if (exportToType == MAPMailDTOPST)
                                 {
                                     //OutGlook PST file
-                                    CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
+                                    initPST(getPSTPath(exportLocationPath), DestinationStoreName);
                                     foreach (clsFolderList clsTree in this.FolderList)
                                     {
                                         // isStopped is checked between folders and again per
@@ -199,9 +199,9 @@ namespace braroNix
                                         try
                                         {
                                             // Only folders selected in the tree are exported;
-                                            // isFolderchk is matched on the tree node path, not on
+                                            // isfolderchequed is matched on the tree node path, not on
                                             // clsTree.FullPath.
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 // A new Domino_Link is created per folder so that
                                                 // its folder path and duplicate state start fresh
@@ -229,7 +229,7 @@ namespace braroNix
                                                 // itself, which holds no messages and is skipped.
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
-                                                    CreatePSTFolder(currentFolderPath, "");
+                                                    MapFolder(currentFolderPath, "");
 
                                                     int holderNumber = 0;
 
@@ -251,7 +251,7 @@ namespace braroNix
                                                     }
 
                                                     //Begin Screen action
-                                                    SetCurrentPSTFolder(currentFolderPath.ToString());
+                                                    CreateCategoryFolder(currentFolderPath.ToString());
 
                                                     // Each folder gets a new status row; the list view
                                                     // holds the row object, so later changes to
@@ -320,14 +320,14 @@ namespace braroNix
                                                                             // current folder so the remaining messages continue
                                                                             // in the same folder name. Any failure is swallowed
                                                                             // and export continues in the current file.
-                                                                            long fsize = GetFileSize(pstPathFilePath);
+                                                                            long fsize = getitemsize(pstPathFilePath);
                                                                             if (fsize >= _dsize)
                                                                             {
-                                                                                ClosePSTFile();
+                                                                                DisposePST();
 
-                                                                                CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
-                                                                                CreatePSTFolder(currentFolderPath, "");
-                                                                                SetCurrentPSTFolder(currentFolderPath);
+                                                                                initPST(getPSTPath(exportLocationPath), DestinationStoreName);
+                                                                                MapFolder(currentFolderPath, "");
+                                                                                CreateCategoryFolder(currentFolderPath);
                                                                             }
                                                                         }
                                                                         catch { }
@@ -424,7 +424,7 @@ namespace braroNix
 
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new Domino_Link();
                                                 dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
@@ -447,8 +447,8 @@ namespace braroNix
                                                     // path. Every double backslash after the first
                                                     // character is then collapsed to one, so a share's
                                                     // leading \\ stays.
-                                                    string pasteEMlFile = xMailresolver(exportLocationPath, filename);
-                                                    pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    string pasteEMlFile = JoinDesinationFileName(exportLocationPath, filename);
+                                                    pasteEMlFile = JoinDesinationFileName(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (pasteEMlFile.IndexOf(@"\\", 1) > 0)
                                                     {
                                                         pasteEMlFile = pasteEMlFile.Substring(0, 1) + pasteEMlFile.Substring(1).Replace(@"\\", @"\");
@@ -851,7 +851,7 @@ namespace braroNix
                                         }
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new Domino_Link();
                                                 dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
@@ -871,8 +871,8 @@ namespace braroNix
 
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
-                                                    string outputPath = xMailresolver(exportLocationPath, filename);
-                                                    outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    string outputPath = JoinDesinationFileName(exportLocationPath, filename);
+                                                    outputPath = JoinDesinationFileName(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
                                                         outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
@@ -915,7 +915,7 @@ namespace braroNix
                                                     // file.
                                                     string lastfolder = GetLastPathSegment(currentFolderPath);
 
-                                                    string folderlocation = xMailresolver(outputPath, lastfolder + ".mbox");
+                                                    string folderlocation = JoinDesinationFileName(outputPath, lastfolder + ".mbox");
 
                                                     try
                                                     {
@@ -1041,7 +1041,7 @@ namespace braroNix
                             // including when a stop breaks the folder loop.
                             if (exportToType == MAPMailDTOPST)
                             {
-                                ClosePSTFile();
+                                DisposePST();
                             }
 
                         }

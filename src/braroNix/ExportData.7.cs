@@ -414,21 +414,21 @@ namespace braroNix
         }
 
         /// <summary>
-        /// The three dependent controls are enabled only while gsuPO3hqFY is checked, and are
+        /// The three dependent controls are enabled only while ckh_maximize_file_size is checked, and are
         /// disabled again as soon as it is cleared.
         /// </summary>
         private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
                 YmDPynJPEj.Enabled = true;
-                donPQLrtjy.Enabled = true;
+                comboBox1.Enabled = true;
                 CuVPXLgBjc.Enabled = true;
             }
             else
             {
                 YmDPynJPEj.Enabled = false;
-                donPQLrtjy.Enabled = false;
+                comboBox1.Enabled = false;
                 CuVPXLgBjc.Enabled = false;
             }
         }

@@ -34,12 +34,12 @@ namespace braroNix
             {
                 if (e.Item.Checked == true)
                 {
-                    this.FeEPYyarTi.SelectedItem = item;
+                    this.lstExportOptionList.SelectedItem = item;
                     // The list is rebuilt from all objects each time, so rows that are already
                     // unchecked are passed to UncheckObjects again as well.
-                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.lstExportOptionList.Objects, true);
                     arrayList.Remove(item.RowObject);
-                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                    this.lstExportOptionList.UncheckObjects(arrayList);
                 }
             }
         }
@@ -50,17 +50,17 @@ namespace braroNix
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            OLVListItem item = (OLVListItem)this.FeEPYyarTi.SelectedItem;
+            OLVListItem item = (OLVListItem)this.lstExportOptionList.SelectedItem;
             if (item != null)
             {
                 {
                     item.Checked = true;
-                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.lstExportOptionList.Objects, true);
                     arrayList.Remove(item.RowObject);
-                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                    this.lstExportOptionList.UncheckObjects(arrayList);
                 }
             }
-            object obj = this.FeEPYyarTi.SelectedObject;
+            object obj = this.lstExportOptionList.SelectedObject;
             if (obj == null)
             {
                 return;
@@ -139,11 +139,11 @@ namespace braroNix
         /// </summary>
         private void fnupdatectrom()
         {
-            this.R3ePxbxW9f.Enabled = false;
+            this.mnu_import.Enabled = false;
 
-            this.FeEPYyarTi.Enabled = false;
+            this.lstExportOptionList.Enabled = false;
             p1nPW5vUM8.Enabled = false;
-            this.ayR56u80ff.Enabled = false;
+            this.btn_save_release_note.Enabled = false;
             if (VBjPzcnPpQ.Checked == true)
             {
                 oup5I7WH4A = true;
@@ -157,29 +157,29 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Restores the controls, resets the progress value to 0 and opens the folder in vFd59fmLje
+        /// Restores the controls, resets the progress value to 0 and opens the folder in exportLocationPath
         /// through the shell, so that path must be set before this runs.
         /// </summary>
         private void fnenablectrl()
         {
-            this.ayR56u80ff.Enabled = true;
-            this.R3ePxbxW9f.Enabled = true;
-            this.GsgPGyJeiQ.Value = 0;
+            this.btn_save_release_note.Enabled = true;
+            this.mnu_import.Enabled = true;
+            this.progressBar_export.Value = 0;
 
             MejPD8Bu7B.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
 
-            JkrPMbnETo.Enabled = true;
-            this.FeEPYyarTi.Enabled = true;
+            btn_export.Enabled = true;
+            this.lstExportOptionList.Enabled = true;
             p1nPW5vUM8.Enabled = true;
-            System.Diagnostics.Process.Start(vFd59fmLje);
+            System.Diagnostics.Process.Start(exportLocationPath);
 
-            K1XPA7O4BK.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);
+            lbl_progress_status.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);
         }
 
 
         private void lv_RecivestatusIn_ItemActivate()
         {
-            this.FeEPYyarTi.Enabled = true;
+            this.lstExportOptionList.Enabled = true;
         }
 
         private void btnExisting_Click()

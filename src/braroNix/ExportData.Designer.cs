@@ -29,22 +29,22 @@ namespace braroNix
         private SevenZipExtractor cxW5OlEs7P;
         private List<sourceFileList> fHV5CdQeMf;
 
-        private string vFd59fmLje;
+        private string exportLocationPath;
         private string LqV5NCEFFR;
         private List<clsMessageHeader> Fnn57GvQKd;
         private string xJJ5b8b7J8;
-        private List<ExportDataOption> tJB5FBnbwI;
+        private List<ExportDataOption> _explist;
         private string yyM5gEpaOd;
-        private string yfI5Px6P6P;
-        private List<TreeNode> QtM555AWYm;
+        private string pstPathFilePath;
+        private List<TreeNode> Nodelist;
         private Hashtable RBo5fl3qCR;
         private string J8x5LtdMtB;
         private bool CIU5cJZaS3;
         private string TmX5wwS6W3;
         private PersonalStorage pJe5RlBUZk;
-        private FolderInfo tHv5l5yQKs;
+        private FolderInfo currentPSTFolder;
         private int O8Z58QMlOm;
-        private bool cxv5Z8lNIA;
+        private bool isStopped;
         private bool oup5I7WH4A;
         private Hashtable DefineCommonFolder = new Hashtable();
         private string select_rooth;
@@ -73,33 +73,7 @@ namespace braroNix
         private string lastExportLocation;
         #endregion
 
-        #region ----Joins: engine names to the other parts' names--
-        private string exportLocationPath => vFd59fmLje;
-        private string pstPathFilePath => yfI5Px6P6P;
-        private bool isStopped => cxv5Z8lNIA;
-        private FolderInfo currentPSTFolder => tHv5l5yQKs;
-        private List<TreeNode> Nodelist => QtM555AWYm;
-        private List<ExportDataOption> _explist => tJB5FBnbwI;
-        private Paravit.ObjectListView exportoption => FeEPYyarTi;
-        private CheckBox ckh_maximize_file_size => gsuPO3hqFY;
-        private Button JkrPMbnETo => btn_export;
-        private Paravit.FastObjectListView wc5P1s4ZrM => olv_export_response;
-        private ProgressBar GsgPGyJeiQ => progressBar_export;
-        private Label K1XPA7O4BK => lbl_progress_status;
-        private ComboBox donPQLrtjy => comboBox1;
-        private GroupBox R3ePxbxW9f => mnu_import;
-        private GroupBox ayR56u80ff => btn_save_release_note;
-        private Button btnbrows => cmd_save_location_path;
-
-        private void CallExportMethod(object sender, DoWorkEventArgs e) { backgroundWorker_Export_DoWork(sender, e); }
-        private void CreatePSTOutGlook(string PSTFileName1, string PSTFileName_new) { initPST(PSTFileName1, PSTFileName_new); }
-        private string CreatePSTFolder(string currentFolder, string containerClassName) { return MapFolder(currentFolder, containerClassName); }
-        private string SetCurrentPSTFolder(string CategoryName) { return CreateCategoryFolder(CategoryName); }
-        private void ClosePSTFile() { DisposePST(); }
-        private long GetFileSize(string itemsize) { return getitemsize(itemsize); }
-        private bool isFolderchk(string foldername) { return isfolderchequed(foldername); }
-        private string xMailresolver(string destpath, string DesfileName) { return JoinDesinationFileName(destpath, DesfileName); }
-
+        #region ----Native--
         [System.Runtime.InteropServices.DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr XwggEPvaTy(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
         [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
@@ -143,7 +117,7 @@ namespace braroNix
 
         #region ----Controls--
         private Panel a4yPEXyywD;
-        private Paravit.ObjectListView FeEPYyarTi;
+        private Paravit.ObjectListView lstExportOptionList;
         private Paravit.OLVColumn colExportOption;
         private Paravit.OLVColumn colExportDesc;
         private GroupBox mnu_import;
@@ -158,7 +132,7 @@ namespace braroNix
         private RadioButton FormatOption9;
         private RadioButton FormatOption10;
         private GroupBox U4mPCb2w1N;
-        private CheckBox gsuPO3hqFY;
+        private CheckBox ckh_maximize_file_size;
         private Label YmDPynJPEj;
         private ComboBox comboBox1;
         private Label CuVPXLgBjc;
@@ -191,7 +165,7 @@ namespace braroNix
         private void DGEgGCguRU()
         {
             this.a4yPEXyywD = new Panel();
-            this.FeEPYyarTi = new Paravit.ObjectListView();
+            this.lstExportOptionList = new Paravit.ObjectListView();
             this.colExportOption = new Paravit.OLVColumn();
             this.colExportDesc = new Paravit.OLVColumn();
             this.mnu_import = new GroupBox();
@@ -206,7 +180,7 @@ namespace braroNix
             this.FormatOption9 = new RadioButton();
             this.FormatOption10 = new RadioButton();
             this.U4mPCb2w1N = new GroupBox();
-            this.gsuPO3hqFY = new CheckBox();
+            this.ckh_maximize_file_size = new CheckBox();
             this.YmDPynJPEj = new Label();
             this.comboBox1 = new ComboBox();
             this.CuVPXLgBjc = new Label();
@@ -236,7 +210,7 @@ namespace braroNix
             this.btn_save_release_note.SuspendLayout();
             this.SuspendLayout();
             // 
-            // FeEPYyarTi: item types (ExportDataOption rows), one checked at a time
+            // lstExportOptionList: item types (ExportDataOption rows), one checked at a time
             // 
             this.colExportOption.AspectName = "ExportOption";
             this.colExportOption.Text = "Item";
@@ -244,19 +218,19 @@ namespace braroNix
             this.colExportDesc.AspectName = "ExportDesc";
             this.colExportDesc.Text = "Description";
             this.colExportDesc.Width = 200;
-            this.FeEPYyarTi.AllColumns.Add(this.colExportOption);
-            this.FeEPYyarTi.AllColumns.Add(this.colExportDesc);
-            this.FeEPYyarTi.Columns.AddRange(new ColumnHeader[] { this.colExportOption, this.colExportDesc });
-            this.FeEPYyarTi.CheckBoxes = true;
-            this.FeEPYyarTi.CheckedAspectName = "exportcheck";
-            this.FeEPYyarTi.FullRowSelect = true;
-            this.FeEPYyarTi.HideSelection = false;
-            this.FeEPYyarTi.Location = new Point(8, 8);
-            this.FeEPYyarTi.Name = "FeEPYyarTi";
-            this.FeEPYyarTi.Size = new Size(310, 230);
-            this.FeEPYyarTi.UseCompatibleStateImageBehavior = false;
-            this.FeEPYyarTi.View = View.Details;
-            this.FeEPYyarTi.ItemChecked += new ItemCheckedEventHandler(this.lstExportOptionList_ItemChecked);
+            this.lstExportOptionList.AllColumns.Add(this.colExportOption);
+            this.lstExportOptionList.AllColumns.Add(this.colExportDesc);
+            this.lstExportOptionList.Columns.AddRange(new ColumnHeader[] { this.colExportOption, this.colExportDesc });
+            this.lstExportOptionList.CheckBoxes = true;
+            this.lstExportOptionList.CheckedAspectName = "exportcheck";
+            this.lstExportOptionList.FullRowSelect = true;
+            this.lstExportOptionList.HideSelection = false;
+            this.lstExportOptionList.Location = new Point(8, 8);
+            this.lstExportOptionList.Name = "lstExportOptionList";
+            this.lstExportOptionList.Size = new Size(310, 230);
+            this.lstExportOptionList.UseCompatibleStateImageBehavior = false;
+            this.lstExportOptionList.View = View.Details;
+            this.lstExportOptionList.ItemChecked += new ItemCheckedEventHandler(this.lstExportOptionList_ItemChecked);
             // 
             // mnu_import: output format; each button's Tag is the engine's format name
             // 
@@ -284,11 +258,11 @@ namespace braroNix
             // 
             // U4mPCb2w1N: PST only, split by size
             // 
-            this.gsuPO3hqFY.AutoSize = true;
-            this.gsuPO3hqFY.Location = new Point(10, 20);
-            this.gsuPO3hqFY.Name = "gsuPO3hqFY";
-            this.gsuPO3hqFY.Text = "Split PST";
-            this.gsuPO3hqFY.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
+            this.ckh_maximize_file_size.AutoSize = true;
+            this.ckh_maximize_file_size.Location = new Point(10, 20);
+            this.ckh_maximize_file_size.Name = "ckh_maximize_file_size";
+            this.ckh_maximize_file_size.Text = "Split PST";
+            this.ckh_maximize_file_size.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             this.YmDPynJPEj.AutoSize = true;
             this.YmDPynJPEj.Enabled = false;
             this.YmDPynJPEj.Location = new Point(10, 50);
@@ -306,7 +280,7 @@ namespace braroNix
             this.CuVPXLgBjc.Location = new Point(136, 50);
             this.CuVPXLgBjc.Name = "CuVPXLgBjc";
             this.CuVPXLgBjc.Text = "a file";
-            this.U4mPCb2w1N.Controls.Add(this.gsuPO3hqFY);
+            this.U4mPCb2w1N.Controls.Add(this.ckh_maximize_file_size);
             this.U4mPCb2w1N.Controls.Add(this.YmDPynJPEj);
             this.U4mPCb2w1N.Controls.Add(this.comboBox1);
             this.U4mPCb2w1N.Controls.Add(this.CuVPXLgBjc);
@@ -365,7 +339,7 @@ namespace braroNix
             // a4yPEXyywD: the options panel
             // 
             this.a4yPEXyywD.BackColor = SystemColors.Window;
-            this.a4yPEXyywD.Controls.Add(this.FeEPYyarTi);
+            this.a4yPEXyywD.Controls.Add(this.lstExportOptionList);
             this.a4yPEXyywD.Controls.Add(this.mnu_import);
             this.a4yPEXyywD.Controls.Add(this.U4mPCb2w1N);
             this.a4yPEXyywD.Controls.Add(this.btn_save_release_note);

@@ -46,7 +46,7 @@ namespace braroNix.Tests
             {
                 Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == format).PerformClick();
                 setup?.Invoke(d);
-                Ui.Set(d, "vFd59fmLje", output);
+                Ui.Set(d, "exportLocationPath", output);
                 Ui.Get<Button>(d, "btn_export").PerformClick();
                 Ui.Until(() => Ui.Get<Label>(d, "lbl_Read_Mail").Text == "Finished..");
                 d.Close();
@@ -271,7 +271,7 @@ namespace braroNix.Tests
                     Label progress = Ui.Get<Label>(d, "lbl_Read_Mail");
                     progress.TextChanged += (s, e) => { if (progress.Text.StartsWith("Saving 1 ")) Ui.Get<Button>(d, "MejPD8Bu7B").PerformClick(); };
                     Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "eml").PerformClick();
-                    Ui.Set(d, "vFd59fmLje", output);
+                    Ui.Set(d, "exportLocationPath", output);
                     Ui.Get<Button>(d, "btn_export").PerformClick();
                 });
                 Ui.Click(main, "mnuFileExport");
