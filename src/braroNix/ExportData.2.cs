@@ -16,58 +16,58 @@ namespace braroNix
         /// These properties pass straight through to their backing fields with no checks, so
         /// callers may assign null and readers must allow for it.
         /// </summary>
-        public TreeView treeView { get { return Jkg5hqCo4C; } set { Jkg5hqCo4C = value; } }
+        public TreeView treeView { get { return _treeView; } set { _treeView = value; } }
         public string SoftwareAs { get { return evP5rZIqLG; } set { evP5rZIqLG = value; } }
-        public string DestinationStoreName { get { return KWX5sueG1K; } set { KWX5sueG1K = value; } }
-        public string SourceOSTPath { get { return Ske522xaHU; } set { Ske522xaHU = value; } }
-        public List<clsFolderList> FolderList { get { return ITO5BbrQDm; } set { ITO5BbrQDm = value; } }
-        public Product pd { get { return stX5S3f1Tw; } set { stX5S3f1Tw = value; } }
-        public List<string> LstSpecialCharaters { get { return xVS5nvr6tX; } set { xVS5nvr6tX = value; } }
-        public string tempPath { get { return O6i5jFLqEK; } set { O6i5jFLqEK = value; } }
-        public List<NSSMTPCN> nscnList { get { return CK15uIRFA6; } set { CK15uIRFA6 = value; } }
-        public SQLData sqldata { get { return O8n5QnuVM2; } set { O8n5QnuVM2 = value; } }
-        public SevenZipExtractor zipfile { get { return cxW5OlEs7P; } set { cxW5OlEs7P = value; } }
-        public List<sourceFileList> sourceFileListData { get { return fHV5CdQeMf; } set { fHV5CdQeMf = value; } }
+        public string DestinationStoreName { get { return _destinationStoreName; } set { _destinationStoreName = value; } }
+        public string SourceOSTPath { get { return _sourceOSTPath; } set { _sourceOSTPath = value; } }
+        public List<clsFolderList> FolderList { get { return _folderList; } set { _folderList = value; } }
+        public Product pd { get { return _pd; } set { _pd = value; } }
+        public List<string> LstSpecialCharaters { get { return _lstSpecialCharaters; } set { _lstSpecialCharaters = value; } }
+        public string tempPath { get { return _tempPath; } set { _tempPath = value; } }
+        public List<NSSMTPCN> nscnList { get { return _nscnList; } set { _nscnList = value; } }
+        public SQLData sqldata { get { return _sqldata; } set { _sqldata = value; } }
+        public SevenZipExtractor zipfile { get { return _zipfile; } set { _zipfile = value; } }
+        public List<sourceFileList> sourceFileListData { get { return _sourceFileListData; } set { _sourceFileListData = value; } }
         #endregion
         /// <summary>
-        /// Default field values are set first, then DGEgGCguRU runs, and the panel outline is
+        /// Default field values are set first, then InitializeComponent runs, and the panel outline is
         /// applied last.
         /// </summary>
         public ExportData()
         {
             // Empty strings and new lists give the form a non-null starting state before
-            // DGEgGCguRU runs.
+            // InitializeComponent runs.
             exportLocationPath = "";
             LqV5NCEFFR = "";
-            Fnn57GvQKd = new List<clsMessageHeader>();
-            xJJ5b8b7J8 = Utility.getSubString(60104);            
+            messageHeaderList = new List<clsMessageHeader>();
+            exportFormatKey = Utility.getSubString(60104);            
             _explist = new List<ExportDataOption>();
-            yyM5gEpaOd = "";
+            pstStoreName = "";
             pstPathFilePath = "";
             Nodelist = new List<TreeNode>();
-            RBo5fl3qCR = new Hashtable();
+            extensionTypes = new Hashtable();
             J8x5LtdMtB = "";
             CIU5cJZaS3 = true;
-            TmX5wwS6W3 = Utility.getSubString(61704);
-            DGEgGCguRU();            
+            dialogTitle = Utility.getSubString(61704);
+            InitializeComponent();            
             
             // The panel's region is built once, from its Width and Height at this point, with
             // corner arguments of 4. If the panel is resized later, the region keeps its old shape
-            // until it is set again. This runs after DGEgGCguRU, so a4yPEXyywD must already exist
+            // until it is set again. This runs after InitializeComponent, so pnlExportoption must already exist
             // and be sized by then.
-            // XwggEPvaTy is Gdi32, which only Windows has. The Region copies the native region,
+            // CreateRoundRectRgn is Gdi32, which only Windows has. The Region copies the native region,
             // whose handle is then deleted.
             if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
             {
-            System.IntPtr hRgn = XwggEPvaTy(
+            System.IntPtr hRgn = CreateRoundRectRgn(
                                                                                   0,
                                                                                   0,
-                                                                                  a4yPEXyywD.Width,
-                                                                                  a4yPEXyywD.Height,
+                                                                                  pnlExportoption.Width,
+                                                                                  pnlExportoption.Height,
                                                                                   4,
                                                                                   4
                                                                                  );
-            this.a4yPEXyywD.Region = System.Drawing.Region.FromHrgn(hRgn);
+            this.pnlExportoption.Region = System.Drawing.Region.FromHrgn(hRgn);
             DeleteObject(hRgn);
             }
         }

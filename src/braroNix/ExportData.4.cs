@@ -20,7 +20,7 @@ namespace braroNix
         /// </summary>
         private void btncancel_Click(object sender, EventArgs e)
         {
-            if (MejPD8Bu7B.Text == Lng.Get(238))
+            if (btnStop.Text == Lng.Get(238))
             {
                 isStopped = true;
                 return;
@@ -36,38 +36,38 @@ namespace braroNix
         {
             if (ckh_maximize_file_size.Checked)
             {
-                PSTFileName_new = yyM5gEpaOd;
+                PSTFileName_new = pstStoreName;
             }
             else
             {
-                PSTFileName_new = yyM5gEpaOd;
+                PSTFileName_new = pstStoreName;
             }
 
             // A file that exists but cannot be opened is left as it is; the error reaches the
             // caller.
             if (!File.Exists(PSTFileName1))
             {
-                pJe5RlBUZk = PersonalStorage.Create(PSTFileName1, 0);
+                personalStorage = PersonalStorage.Create(PSTFileName1, 0);
             }
             else
             {
-                pJe5RlBUZk = PersonalStorage.FromFile(PSTFileName1, true);
+                personalStorage = PersonalStorage.FromFile(PSTFileName1, true);
             }
 
             // Standard folders are created only when a display name is set; if one already exists
             // the rest of the list is skipped silently.
             if (PSTFileName_new != "")
             {
-                pJe5RlBUZk.Store.ChangeDisplayName(PSTFileName_new);
+                personalStorage.Store.ChangeDisplayName(PSTFileName_new);
                 try
                 {
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12256), StandardIpmFolder.Appointments);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12236), StandardIpmFolder.Contacts);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12364), StandardIpmFolder.DeletedItems);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(368), 0);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(85172), StandardIpmFolder.Journal);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12464), StandardIpmFolder.Notes);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12220), StandardIpmFolder.Tasks);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12256), StandardIpmFolder.Appointments);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12236), StandardIpmFolder.Contacts);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12364), StandardIpmFolder.DeletedItems);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(368), 0);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(85172), StandardIpmFolder.Journal);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12464), StandardIpmFolder.Notes);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12220), StandardIpmFolder.Tasks);
                 }
                 catch { }
             }
@@ -80,7 +80,7 @@ namespace braroNix
         {
             try
             {
-                pJe5RlBUZk.Dispose();
+                personalStorage.Dispose();
             }
             catch { }
         }
@@ -129,10 +129,10 @@ namespace braroNix
                     CategoryName = CategoryName.Replace(Lng.Get(85188), "");
                 }
                 string[] Sections = CategoryName.Split('\\');
-                FolderInfo NewFolder = pJe5RlBUZk.RootFolder;
+                FolderInfo NewFolder = personalStorage.RootFolder;
                 foreach (string Section in Sections)
                 {
-                    if (pJe5RlBUZk != null)
+                    if (personalStorage != null)
                     {
                         try
                         {
@@ -202,10 +202,10 @@ namespace braroNix
                 containerClassName = Lng.Get(5108);
             }
 
-            FolderInfo @NewFolder = pJe5RlBUZk.RootFolder;
+            FolderInfo @NewFolder = personalStorage.RootFolder;
             foreach (string Section in Sections)
             {
-                if (pJe5RlBUZk != null)
+                if (personalStorage != null)
                 {
                     try
                     {
@@ -282,7 +282,7 @@ namespace braroNix
 
                 if (exportLocationPath != "")
                 {
-                    this.BENPV7EklP.Text = exportLocationPath;
+                    this.txtExportLocationPath.Text = exportLocationPath;
                 }
             }
             fbd.Dispose();
@@ -297,7 +297,7 @@ namespace braroNix
             // Only an empty path is rejected; a null path passes this test.
             if (exportLocationPath == "")
             {
-                MessageBox.Show(Lng.Get(85280), TmX5wwS6W3);
+                MessageBox.Show(Lng.Get(85280), dialogTitle);
                 return;
             }
 
@@ -305,7 +305,7 @@ namespace braroNix
             {
                 if (SoftwareAs != Lng.Get(5368))
                 {
-                    MessageBox.Show(Lng.Get(85406), TmX5wwS6W3);
+                    MessageBox.Show(Lng.Get(85406), dialogTitle);
                 }
                 olv_export_response.ClearObjects();
                 fnupdatectrom();
@@ -911,18 +911,18 @@ namespace braroNix
         {
             if (ckh_maximize_file_size.Checked)
             {
-                yyM5gEpaOd = DestinationStoreName;
-                yyM5gEpaOd = yyM5gEpaOd.Replace(Lng.Get(85620), "");
-                yyM5gEpaOd = yyM5gEpaOd.Replace(Lng.Get(85632), "");
-                yyM5gEpaOd = yyM5gEpaOd + Lng.Get(442) + O8Z58QMlOm.ToString() + Lng.Get(448);
-                O8Z58QMlOm++;
+                pstStoreName = DestinationStoreName;
+                pstStoreName = pstStoreName.Replace(Lng.Get(85620), "");
+                pstStoreName = pstStoreName.Replace(Lng.Get(85632), "");
+                pstStoreName = pstStoreName + Lng.Get(442) + splitPSTNumber.ToString() + Lng.Get(448);
+                splitPSTNumber++;
             }
             else
             {
-                yyM5gEpaOd = DestinationStoreName;
+                pstStoreName = DestinationStoreName;
             }
 
-            string fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + Lng.Get(85644);
+            string fullPath = SelectedFolder + Lng.Get(400) + pstStoreName + Lng.Get(85644);
 
             if (File.Exists(fullPath))
             {
@@ -935,7 +935,7 @@ namespace braroNix
                 NewAppendName = NewAppendName.Replace(Lng.Get(400), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(406), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(31422), "");
-                fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + NewAppendName + Lng.Get(85644);
+                fullPath = SelectedFolder + Lng.Get(400) + pstStoreName + NewAppendName + Lng.Get(85644);
             }
 
             pstPathFilePath = fullPath;

@@ -289,7 +289,7 @@ namespace braroNix
             {
                 // The scan does not stop at a match, so if the same key appears more than once,
                 // the last entry wins.
-                foreach (DictionaryEntry item in RBo5fl3qCR)
+                foreach (DictionaryEntry item in extensionTypes)
                 {
                     // The key comparison is an exact, case-sensitive string match.
                     if (item.Key.ToString() == strType)
@@ -354,63 +354,63 @@ namespace braroNix
             return FullSavePath;
         }
         /// <summary>
-        /// Each format handler stores its format key in xJJ5b8b7J8. Only this choice enables
-        /// U4mPCb2w1N; every other format disables it.
+        /// Each format handler stores its format key in exportFormatKey. Only this choice enables
+        /// grpPSTSplit; every other format disables it.
         /// </summary>
         private void FormatWithOptions_CheckedChanged(object sender, EventArgs e)
         {
             // These handlers fire on CheckedChanged, so they also run when a button is being
             // unchecked. The last handler to run decides the stored key.
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(60104);
-            U4mPCb2w1N.Enabled = true;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(60104);
+            grpPSTSplit.Enabled = true;
         }
 
         private void FormatOption2_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85732);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85732);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption3_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85808);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85808);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption4_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85708);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85708);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption5_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85764);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85764);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption6_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85742);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85742);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption7_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85754);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85754);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption8_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20158);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20158);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption9_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85774);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85774);
+            grpPSTSplit.Enabled = false;
         }
 
         /// <summary>
@@ -421,26 +421,26 @@ namespace braroNix
         {
             if (ckh_maximize_file_size.Checked)
             {
-                YmDPynJPEj.Enabled = true;
+                lblSplitSize.Enabled = true;
                 comboBox1.Enabled = true;
-                CuVPXLgBjc.Enabled = true;
+                lblPerFile.Enabled = true;
             }
             else
             {
-                YmDPynJPEj.Enabled = false;
+                lblSplitSize.Enabled = false;
                 comboBox1.Enabled = false;
-                CuVPXLgBjc.Enabled = false;
+                lblPerFile.Enabled = false;
             }
         }
 
         /// <summary>
         /// This format follows the same rule as the others: it sets its own key and disables
-        /// U4mPCb2w1N.
+        /// grpPSTSplit.
         /// </summary>
         private void FormatOption10_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87834);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87834);
+            grpPSTSplit.Enabled = false;
         }
     }
 }

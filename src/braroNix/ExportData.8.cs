@@ -14,8 +14,8 @@ namespace braroNix
     {
         private void button1_Click(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
-            this.U4mPCb2w1N.Enabled = false;
+            exportFormatKey = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
+            this.grpPSTSplit.Enabled = false;
         }
 
         private void pnlExportoption_Paint(object sender, PaintEventArgs e)
@@ -46,7 +46,7 @@ namespace braroNix
 
         /// <summary>
         /// Forces the selected row to be the only checked one, then reads the option from
-        /// SelectedObject; with no selection the method returns before touching U4mPCb2w1N.
+        /// SelectedObject; with no selection the method returns before touching grpPSTSplit.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
@@ -69,17 +69,17 @@ namespace braroNix
             ExportDataOption od = (ExportDataOption)obj;
             // The option text is lower-cased before the comparison below, so the stored option may
             // use any casing.
-            xJJ5b8b7J8 = od.ExportOption.ToLower();
+            exportFormatKey = od.ExportOption.ToLower();
 
-            if (xJJ5b8b7J8 == EncodingCode.ExportwTpSt.itidSMUDqF(60104))
+            if (exportFormatKey == EncodingCode.ExportwTpSt.itidSMUDqF(60104))
             {
 
-                this.U4mPCb2w1N.Enabled = true;
+                this.grpPSTSplit.Enabled = true;
             }
             else
             {
 
-                this.U4mPCb2w1N.Enabled = false;
+                this.grpPSTSplit.Enabled = false;
             }
         }
 
@@ -118,14 +118,14 @@ namespace braroNix
         private void chkUploadSMTP_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (VBjPzcnPpQ.Checked == true)
+            if (chkUploadSMTP.Checked == true)
             {
-                p1nPW5vUM8.Enabled = true;
+                lbl_SMTPFTP.Enabled = true;
                 return;
             }
             else
             {
-                p1nPW5vUM8.Enabled = false;
+                lbl_SMTPFTP.Enabled = false;
                 return;
             }
 
@@ -134,7 +134,7 @@ namespace braroNix
 
         /// <summary>
         /// Locks the option list and related controls while an export runs, and records the upload
-        /// checkbox state in oup5I7WH4A at that moment, so later toggling does not change the
+        /// checkbox state in uploadSMTP at that moment, so later toggling does not change the
         /// running export.
         /// </summary>
         private void fnupdatectrom()
@@ -142,16 +142,16 @@ namespace braroNix
             this.mnu_import.Enabled = false;
 
             this.lstExportOptionList.Enabled = false;
-            p1nPW5vUM8.Enabled = false;
+            lbl_SMTPFTP.Enabled = false;
             this.btn_save_release_note.Enabled = false;
-            if (VBjPzcnPpQ.Checked == true)
+            if (chkUploadSMTP.Checked == true)
             {
-                oup5I7WH4A = true;
+                uploadSMTP = true;
                 return;
             }
             else
             {
-                oup5I7WH4A = false;
+                uploadSMTP = false;
                 return;
             }
         }
@@ -166,11 +166,11 @@ namespace braroNix
             this.mnu_import.Enabled = true;
             this.progressBar_export.Value = 0;
 
-            MejPD8Bu7B.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
+            btnStop.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
 
             btn_export.Enabled = true;
             this.lstExportOptionList.Enabled = true;
-            p1nPW5vUM8.Enabled = true;
+            lbl_SMTPFTP.Enabled = true;
             System.Diagnostics.Process.Start(exportLocationPath);
 
             lbl_progress_status.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);

@@ -1,6 +1,5 @@
-// ExportData's own designer DGEgGCguRU (missing from the recovered source; ExportData.cs's
-// InitializeComponent builds another program's dialog) with the fields the other parts use, and the
-// joins of the export engine's names (ExportData.6.cs) to the names of ExportData.2-5/7/8.
+// ExportData's designer InitializeComponent (ExportData.cs's InitializeComponent builds another
+// program's dialog and is left out of the build) with the fields the other parts use.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,36 +15,36 @@ namespace braroNix
     public partial class ExportData : Form
     {
         #region ----Fields--
-        private TreeView Jkg5hqCo4C;
+        private TreeView _treeView;
         private string evP5rZIqLG;
-        private string KWX5sueG1K;
-        private string Ske522xaHU;
-        private List<clsFolderList> ITO5BbrQDm;
-        private Product stX5S3f1Tw;
-        private List<string> xVS5nvr6tX;
-        private string O6i5jFLqEK;
-        private List<NSSMTPCN> CK15uIRFA6;
-        private SQLData O8n5QnuVM2;
-        private SevenZipExtractor cxW5OlEs7P;
-        private List<sourceFileList> fHV5CdQeMf;
+        private string _destinationStoreName;
+        private string _sourceOSTPath;
+        private List<clsFolderList> _folderList;
+        private Product _pd;
+        private List<string> _lstSpecialCharaters;
+        private string _tempPath;
+        private List<NSSMTPCN> _nscnList;
+        private SQLData _sqldata;
+        private SevenZipExtractor _zipfile;
+        private List<sourceFileList> _sourceFileListData;
 
         private string exportLocationPath;
         private string LqV5NCEFFR;
-        private List<clsMessageHeader> Fnn57GvQKd;
-        private string xJJ5b8b7J8;
+        private List<clsMessageHeader> messageHeaderList;
+        private string exportFormatKey;
         private List<ExportDataOption> _explist;
-        private string yyM5gEpaOd;
+        private string pstStoreName;
         private string pstPathFilePath;
         private List<TreeNode> Nodelist;
-        private Hashtable RBo5fl3qCR;
+        private Hashtable extensionTypes;
         private string J8x5LtdMtB;
         private bool CIU5cJZaS3;
-        private string TmX5wwS6W3;
-        private PersonalStorage pJe5RlBUZk;
+        private string dialogTitle;
+        private PersonalStorage personalStorage;
         private FolderInfo currentPSTFolder;
-        private int O8Z58QMlOm;
+        private int splitPSTNumber;
         private bool isStopped;
-        private bool oup5I7WH4A;
+        private bool uploadSMTP;
         private Hashtable DefineCommonFolder = new Hashtable();
         private string select_rooth;
         private bool isFirstTreeLoad = true;
@@ -54,7 +53,7 @@ namespace braroNix
         private const string MAPMailDTOPST = "pst";
         private const string MBOXRD = "mbox";
         // The engine's plain format name, set by the format choice below (the hidden keys of
-        // xJJ5b8b7J8 can never equal it).
+        // exportFormatKey can never equal it).
         private string exportToType = MAPMailDTOPST;
         // The full-edition marker (#5368, as ExportData.4.cs:313 tests); SoftwareAs holds the
         // evaluation marker here, so the trial caps apply.
@@ -75,7 +74,7 @@ namespace braroNix
 
         #region ----Native--
         [System.Runtime.InteropServices.DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
-        private static extern IntPtr XwggEPvaTy(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
         [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
         private static extern bool DeleteObject(IntPtr hObject);
         #endregion
@@ -116,7 +115,7 @@ namespace braroNix
         }
 
         #region ----Controls--
-        private Panel a4yPEXyywD;
+        private Panel pnlExportoption;
         private Paravit.ObjectListView lstExportOptionList;
         private Paravit.OLVColumn colExportOption;
         private Paravit.OLVColumn colExportDesc;
@@ -131,17 +130,17 @@ namespace braroNix
         private RadioButton FormatOption8;
         private RadioButton FormatOption9;
         private RadioButton FormatOption10;
-        private GroupBox U4mPCb2w1N;
+        private GroupBox grpPSTSplit;
         private CheckBox ckh_maximize_file_size;
-        private Label YmDPynJPEj;
+        private Label lblSplitSize;
         private ComboBox comboBox1;
-        private Label CuVPXLgBjc;
+        private Label lblPerFile;
         private GroupBox btn_save_release_note;
         private CheckBox ckh_advance_option;
-        private CheckBox VBjPzcnPpQ;
-        private LinkLabel p1nPW5vUM8;
+        private CheckBox chkUploadSMTP;
+        private LinkLabel lbl_SMTPFTP;
         private Label lblOutput;
-        private TextBox BENPV7EklP;
+        private TextBox txtExportLocationPath;
         private Button cmd_save_location_path;
         private ComboBox Cmbfolderdefine;
         private Paravit.FastObjectListView olv_export_response;
@@ -154,7 +153,7 @@ namespace braroNix
         private Label lbl_Read_Mail;
         private Label lbl_Progress_Percent;
         private Button btn_export;
-        private Button MejPD8Bu7B;
+        private Button btnStop;
         private Button btn_cancel;
         #endregion
 
@@ -162,9 +161,9 @@ namespace braroNix
         /// The dialog's designer: item types, output format, PST split, options, output folder,
         /// the per-folder log, progress, and Start / Stop / Close.
         /// </summary>
-        private void DGEgGCguRU()
+        private void InitializeComponent()
         {
-            this.a4yPEXyywD = new Panel();
+            this.pnlExportoption = new Panel();
             this.lstExportOptionList = new Paravit.ObjectListView();
             this.colExportOption = new Paravit.OLVColumn();
             this.colExportDesc = new Paravit.OLVColumn();
@@ -179,17 +178,17 @@ namespace braroNix
             this.FormatOption8 = new RadioButton();
             this.FormatOption9 = new RadioButton();
             this.FormatOption10 = new RadioButton();
-            this.U4mPCb2w1N = new GroupBox();
+            this.grpPSTSplit = new GroupBox();
             this.ckh_maximize_file_size = new CheckBox();
-            this.YmDPynJPEj = new Label();
+            this.lblSplitSize = new Label();
             this.comboBox1 = new ComboBox();
-            this.CuVPXLgBjc = new Label();
+            this.lblPerFile = new Label();
             this.btn_save_release_note = new GroupBox();
             this.ckh_advance_option = new CheckBox();
-            this.VBjPzcnPpQ = new CheckBox();
-            this.p1nPW5vUM8 = new LinkLabel();
+            this.chkUploadSMTP = new CheckBox();
+            this.lbl_SMTPFTP = new LinkLabel();
             this.lblOutput = new Label();
-            this.BENPV7EklP = new TextBox();
+            this.txtExportLocationPath = new TextBox();
             this.cmd_save_location_path = new Button();
             this.Cmbfolderdefine = new ComboBox();
             this.olv_export_response = new Paravit.FastObjectListView();
@@ -202,11 +201,11 @@ namespace braroNix
             this.lbl_Read_Mail = new Label();
             this.lbl_Progress_Percent = new Label();
             this.btn_export = new Button();
-            this.MejPD8Bu7B = new Button();
+            this.btnStop = new Button();
             this.btn_cancel = new Button();
-            this.a4yPEXyywD.SuspendLayout();
+            this.pnlExportoption.SuspendLayout();
             this.mnu_import.SuspendLayout();
-            this.U4mPCb2w1N.SuspendLayout();
+            this.grpPSTSplit.SuspendLayout();
             this.btn_save_release_note.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -256,18 +255,18 @@ namespace braroNix
             this.mnu_import.Size = new Size(190, 146);
             this.mnu_import.Text = "Output format";
             // 
-            // U4mPCb2w1N: PST only, split by size
+            // grpPSTSplit: PST only, split by size
             // 
             this.ckh_maximize_file_size.AutoSize = true;
             this.ckh_maximize_file_size.Location = new Point(10, 20);
             this.ckh_maximize_file_size.Name = "ckh_maximize_file_size";
             this.ckh_maximize_file_size.Text = "Split PST";
             this.ckh_maximize_file_size.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
-            this.YmDPynJPEj.AutoSize = true;
-            this.YmDPynJPEj.Enabled = false;
-            this.YmDPynJPEj.Location = new Point(10, 50);
-            this.YmDPynJPEj.Name = "YmDPynJPEj";
-            this.YmDPynJPEj.Text = "Size";
+            this.lblSplitSize.AutoSize = true;
+            this.lblSplitSize.Enabled = false;
+            this.lblSplitSize.Location = new Point(10, 50);
+            this.lblSplitSize.Name = "lblSplitSize";
+            this.lblSplitSize.Text = "Size";
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox1.Enabled = false;
             this.comboBox1.Items.AddRange(new object[] { "100 MB", "200 MB", "500 MB", "1 GB", "2 GB", "3 GB", "4 GB", "5 GB", "6 GB", "7 GB", "8 GB", "9 GB", "10 GB", "15 GB" });
@@ -275,19 +274,19 @@ namespace braroNix
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new Size(80, 21);
             this.comboBox1.SelectedIndex = 3;
-            this.CuVPXLgBjc.AutoSize = true;
-            this.CuVPXLgBjc.Enabled = false;
-            this.CuVPXLgBjc.Location = new Point(136, 50);
-            this.CuVPXLgBjc.Name = "CuVPXLgBjc";
-            this.CuVPXLgBjc.Text = "a file";
-            this.U4mPCb2w1N.Controls.Add(this.ckh_maximize_file_size);
-            this.U4mPCb2w1N.Controls.Add(this.YmDPynJPEj);
-            this.U4mPCb2w1N.Controls.Add(this.comboBox1);
-            this.U4mPCb2w1N.Controls.Add(this.CuVPXLgBjc);
-            this.U4mPCb2w1N.Location = new Point(528, 8);
-            this.U4mPCb2w1N.Name = "U4mPCb2w1N";
-            this.U4mPCb2w1N.Size = new Size(180, 80);
-            this.U4mPCb2w1N.Text = "PST";
+            this.lblPerFile.AutoSize = true;
+            this.lblPerFile.Enabled = false;
+            this.lblPerFile.Location = new Point(136, 50);
+            this.lblPerFile.Name = "lblPerFile";
+            this.lblPerFile.Text = "a file";
+            this.grpPSTSplit.Controls.Add(this.ckh_maximize_file_size);
+            this.grpPSTSplit.Controls.Add(this.lblSplitSize);
+            this.grpPSTSplit.Controls.Add(this.comboBox1);
+            this.grpPSTSplit.Controls.Add(this.lblPerFile);
+            this.grpPSTSplit.Location = new Point(528, 8);
+            this.grpPSTSplit.Name = "grpPSTSplit";
+            this.grpPSTSplit.Size = new Size(180, 80);
+            this.grpPSTSplit.Text = "PST";
             // 
             // btn_save_release_note: duplicates and the CN->SMTP link
             // 
@@ -295,20 +294,20 @@ namespace braroNix
             this.ckh_advance_option.Location = new Point(10, 20);
             this.ckh_advance_option.Name = "ckh_advance_option";
             this.ckh_advance_option.Text = "Remove duplicate mails";
-            this.VBjPzcnPpQ.AutoSize = true;
-            this.VBjPzcnPpQ.Location = new Point(10, 46);
-            this.VBjPzcnPpQ.Name = "VBjPzcnPpQ";
-            this.VBjPzcnPpQ.Text = "CN -> SMTP";
-            this.VBjPzcnPpQ.CheckedChanged += new EventHandler(this.chkUploadSMTP_CheckedChanged);
-            this.p1nPW5vUM8.AutoSize = true;
-            this.p1nPW5vUM8.Enabled = false;
-            this.p1nPW5vUM8.Location = new Point(110, 48);
-            this.p1nPW5vUM8.Name = "p1nPW5vUM8";
-            this.p1nPW5vUM8.Text = "Mapping...";
-            this.p1nPW5vUM8.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lbl_SMTPFTP_LinkClicked);
+            this.chkUploadSMTP.AutoSize = true;
+            this.chkUploadSMTP.Location = new Point(10, 46);
+            this.chkUploadSMTP.Name = "chkUploadSMTP";
+            this.chkUploadSMTP.Text = "CN -> SMTP";
+            this.chkUploadSMTP.CheckedChanged += new EventHandler(this.chkUploadSMTP_CheckedChanged);
+            this.lbl_SMTPFTP.AutoSize = true;
+            this.lbl_SMTPFTP.Enabled = false;
+            this.lbl_SMTPFTP.Location = new Point(110, 48);
+            this.lbl_SMTPFTP.Name = "lbl_SMTPFTP";
+            this.lbl_SMTPFTP.Text = "Mapping...";
+            this.lbl_SMTPFTP.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lbl_SMTPFTP_LinkClicked);
             this.btn_save_release_note.Controls.Add(this.ckh_advance_option);
-            this.btn_save_release_note.Controls.Add(this.VBjPzcnPpQ);
-            this.btn_save_release_note.Controls.Add(this.p1nPW5vUM8);
+            this.btn_save_release_note.Controls.Add(this.chkUploadSMTP);
+            this.btn_save_release_note.Controls.Add(this.lbl_SMTPFTP);
             this.btn_save_release_note.Location = new Point(528, 94);
             this.btn_save_release_note.Name = "btn_save_release_note";
             this.btn_save_release_note.Size = new Size(180, 80);
@@ -320,10 +319,10 @@ namespace braroNix
             this.lblOutput.Location = new Point(328, 188);
             this.lblOutput.Name = "lblOutput";
             this.lblOutput.Text = "Output folder";
-            this.BENPV7EklP.Location = new Point(328, 208);
-            this.BENPV7EklP.Name = "BENPV7EklP";
-            this.BENPV7EklP.ReadOnly = true;
-            this.BENPV7EklP.Size = new Size(340, 20);
+            this.txtExportLocationPath.Location = new Point(328, 208);
+            this.txtExportLocationPath.Name = "txtExportLocationPath";
+            this.txtExportLocationPath.ReadOnly = true;
+            this.txtExportLocationPath.Size = new Size(340, 20);
             this.cmd_save_location_path.Location = new Point(674, 206);
             this.cmd_save_location_path.Name = "cmd_save_location_path";
             this.cmd_save_location_path.Size = new Size(34, 23);
@@ -336,20 +335,20 @@ namespace braroNix
             this.Cmbfolderdefine.Items.AddRange(new object[] { "Inbox", "Sent", "Deleted Items", "Unspecified" });
             this.Cmbfolderdefine.Name = "Cmbfolderdefine";
             // 
-            // a4yPEXyywD: the options panel
+            // pnlExportoption: the options panel
             // 
-            this.a4yPEXyywD.BackColor = SystemColors.Window;
-            this.a4yPEXyywD.Controls.Add(this.lstExportOptionList);
-            this.a4yPEXyywD.Controls.Add(this.mnu_import);
-            this.a4yPEXyywD.Controls.Add(this.U4mPCb2w1N);
-            this.a4yPEXyywD.Controls.Add(this.btn_save_release_note);
-            this.a4yPEXyywD.Controls.Add(this.lblOutput);
-            this.a4yPEXyywD.Controls.Add(this.BENPV7EklP);
-            this.a4yPEXyywD.Controls.Add(this.cmd_save_location_path);
-            this.a4yPEXyywD.Location = new Point(6, 6);
-            this.a4yPEXyywD.Name = "a4yPEXyywD";
-            this.a4yPEXyywD.Size = new Size(716, 246);
-            this.a4yPEXyywD.Paint += new PaintEventHandler(this.pnlExportoption_Paint);
+            this.pnlExportoption.BackColor = SystemColors.Window;
+            this.pnlExportoption.Controls.Add(this.lstExportOptionList);
+            this.pnlExportoption.Controls.Add(this.mnu_import);
+            this.pnlExportoption.Controls.Add(this.grpPSTSplit);
+            this.pnlExportoption.Controls.Add(this.btn_save_release_note);
+            this.pnlExportoption.Controls.Add(this.lblOutput);
+            this.pnlExportoption.Controls.Add(this.txtExportLocationPath);
+            this.pnlExportoption.Controls.Add(this.cmd_save_location_path);
+            this.pnlExportoption.Location = new Point(6, 6);
+            this.pnlExportoption.Name = "pnlExportoption";
+            this.pnlExportoption.Size = new Size(716, 246);
+            this.pnlExportoption.Paint += new PaintEventHandler(this.pnlExportoption_Paint);
             // 
             // olv_export_response: one savingLogProgress row a folder
             // 
@@ -400,13 +399,13 @@ namespace braroNix
             this.btn_export.Size = new Size(90, 26);
             this.btn_export.Text = Lng.Get(61636);
             this.btn_export.Click += new EventHandler(this.btnstart_Click);
-            this.btn_export.EnabledChanged += delegate { this.MejPD8Bu7B.Enabled = !this.btn_export.Enabled; };
-            this.MejPD8Bu7B.Enabled = false;
-            this.MejPD8Bu7B.Location = new Point(532, 512);
-            this.MejPD8Bu7B.Name = "MejPD8Bu7B";
-            this.MejPD8Bu7B.Size = new Size(90, 26);
-            this.MejPD8Bu7B.Text = Lng.Get(238);
-            this.MejPD8Bu7B.Click += new EventHandler(this.btncancel_Click);
+            this.btn_export.EnabledChanged += delegate { this.btnStop.Enabled = !this.btn_export.Enabled; };
+            this.btnStop.Enabled = false;
+            this.btnStop.Location = new Point(532, 512);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new Size(90, 26);
+            this.btnStop.Text = Lng.Get(238);
+            this.btnStop.Click += new EventHandler(this.btncancel_Click);
             this.btn_cancel.Location = new Point(632, 512);
             this.btn_cancel.Name = "btn_cancel";
             this.btn_cancel.Size = new Size(90, 26);
@@ -417,27 +416,27 @@ namespace braroNix
             // 
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(728, 546);
-            this.Controls.Add(this.a4yPEXyywD);
+            this.Controls.Add(this.pnlExportoption);
             this.Controls.Add(this.olv_export_response);
             this.Controls.Add(this.lbl_Read_Mail);
             this.Controls.Add(this.lbl_Progress_Percent);
             this.Controls.Add(this.progressBar_export);
             this.Controls.Add(this.lbl_progress_status);
             this.Controls.Add(this.btn_export);
-            this.Controls.Add(this.MejPD8Bu7B);
+            this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btn_cancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ExportData";
-            this.Text = TmX5wwS6W3;
+            this.Text = dialogTitle;
             this.Load += new EventHandler(this.ExportData_Load);
-            this.a4yPEXyywD.ResumeLayout(false);
-            this.a4yPEXyywD.PerformLayout();
+            this.pnlExportoption.ResumeLayout(false);
+            this.pnlExportoption.PerformLayout();
             this.mnu_import.ResumeLayout(false);
             this.mnu_import.PerformLayout();
-            this.U4mPCb2w1N.ResumeLayout(false);
-            this.U4mPCb2w1N.PerformLayout();
+            this.grpPSTSplit.ResumeLayout(false);
+            this.grpPSTSplit.PerformLayout();
             this.btn_save_release_note.ResumeLayout(false);
             this.btn_save_release_note.PerformLayout();
             this.ResumeLayout(false);

@@ -213,7 +213,7 @@ namespace braroNix.Tests
                 var main = Open(Ui.SampleDb);
                 string output = Export(main, "eml", d =>
                 {
-                    Ui.Get<CheckBox>(d, "VBjPzcnPpQ").Checked = true;
+                    Ui.Get<CheckBox>(d, "chkUploadSMTP").Checked = true;
                     Ui.WhenShown<SMTPConfigration>(c =>
                     {
                         Ui.Get<Paravit.FastObjectListView>(c, "lvwNames").SelectedIndex = c.nscnList.FindIndex(n => n.cn_address == "CN=Ben Kraus/O=Acme");
@@ -228,7 +228,7 @@ namespace braroNix.Tests
                         Ui.Get<Button>(c, "btnEdit").PerformClick();
                         Ui.Get<Button>(c, "btnClose").PerformClick();
                     });
-                    LinkLabel link = Ui.Get<LinkLabel>(d, "p1nPW5vUM8");
+                    LinkLabel link = Ui.Get<LinkLabel>(d, "lbl_SMTPFTP");
                     Assert.True(link.Enabled);
                     Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
                 });
@@ -269,7 +269,7 @@ namespace braroNix.Tests
                     dialog = d;
                     // Stop is clicked while the first item is being saved.
                     Label progress = Ui.Get<Label>(d, "lbl_Read_Mail");
-                    progress.TextChanged += (s, e) => { if (progress.Text.StartsWith("Saving 1 ")) Ui.Get<Button>(d, "MejPD8Bu7B").PerformClick(); };
+                    progress.TextChanged += (s, e) => { if (progress.Text.StartsWith("Saving 1 ")) Ui.Get<Button>(d, "btnStop").PerformClick(); };
                     Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "eml").PerformClick();
                     Ui.Set(d, "exportLocationPath", output);
                     Ui.Get<Button>(d, "btn_export").PerformClick();
