@@ -49,7 +49,7 @@ namespace braroNix
         private string select_rooth;
         private bool isFirstTreeLoad = true;
 
-        // The engine's state (ExportData.6.cs).
+        // The engine's state (ExportData.ExportWorker.cs).
         private const string MAPMailDTOPST = "pst";
         private const string MBOXRD = "mbox";
         // The engine's plain format name, set by the format choice below (the hidden keys of
