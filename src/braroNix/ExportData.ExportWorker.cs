@@ -33,7 +33,7 @@ namespace braroNix
 
                     this.mnu_import.Enabled = false;
                     this.btn_save_release_note.Enabled = false;
-                    ((Control)this.cmd_save_location_path).Enabled = false;
+                    this.cmd_save_location_path.Enabled = false;
                     this.btn_export.Enabled = false;
                     // removeDuplicateMail is read once here and copied into each Domino_Link, so
                     // toggling the checkbox during an export has no effect until the next run.
@@ -51,7 +51,7 @@ namespace braroNix
             {
                 this.mnu_import.Enabled = false;
                 this.btn_save_release_note.Enabled = false;
-                ((Control)this.cmd_save_location_path).Enabled = false;
+                this.cmd_save_location_path.Enabled = false;
                 this.btn_export.Enabled = false;
                 if (this.ckh_advance_option.Checked)
                 {
@@ -102,7 +102,7 @@ namespace braroNix
                                     // to the UI thread; Invoke is synchronous, so the value is set
                                     // before the size table below runs.
                                     maxSize = comboBox1.Text;
-                                    ((Control)this.cmd_save_location_path).Enabled = false;
+                                    this.cmd_save_location_path.Enabled = false;
                                 }));
                             }
                             else
@@ -111,7 +111,7 @@ namespace braroNix
                                 this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
                                 this.btn_cancel.Enabled = false;
                                 maxSize = comboBox1.Text;
-                                ((Control)this.cmd_save_location_path).Enabled = false;
+                                this.cmd_save_location_path.Enabled = false;
                             }
                             
 
@@ -251,7 +251,7 @@ namespace braroNix
                                                     }
 
                                                     //Begin Screen action
-                                                    CreateCategoryFolder(currentFolderPath.ToString());
+                                                    CreateCategoryFolder(currentFolderPath);
 
                                                     // Each folder gets a new status row; the list view
                                                     // holds the row object, so later changes to
@@ -1063,7 +1063,7 @@ namespace braroNix
                         this.progressBar_export.Value = 0;
                         this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                         this.btn_cancel.Enabled = true;
-                        ((Control)this.cmd_save_location_path).Enabled = true;
+                        this.cmd_save_location_path.Enabled = true;
                         this.btn_export.Enabled = true;
                         // Mono cannot shell-open a folder (xdg-open is never run), so only on Windows.
                         if (Environment.OSVersion.Platform == PlatformID.Win32NT)
@@ -1078,7 +1078,7 @@ namespace braroNix
                     this.progressBar_export.Value = 0;
                     this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                     this.btn_cancel.Enabled = true;
-                    ((Control)this.cmd_save_location_path).Enabled = true;
+                    this.cmd_save_location_path.Enabled = true;
                     this.btn_export.Enabled = true;
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                     System.Diagnostics.Process.Start(exportLocationPath);
@@ -1091,12 +1091,12 @@ namespace braroNix
             {
                 this.progressBar_export.Invoke(new MethodInvoker(delegate
                 {
-                    ((Control)this.cmd_save_location_path).Enabled = true;
+                    this.cmd_save_location_path.Enabled = true;
                 }));
             }
             else
             {
-                ((Control)this.cmd_save_location_path).Enabled = true;
+                this.cmd_save_location_path.Enabled = true;
             }
 
             // A stop closes the whole form once the export has finished. Close is invoked on the

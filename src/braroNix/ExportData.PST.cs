@@ -278,7 +278,7 @@ namespace braroNix
             result = fbd.ShowDialog();
             if (result == DialogResult.OK)
             {
-                exportLocationPath = fbd.SelectedPath.ToString();
+                exportLocationPath = fbd.SelectedPath;
 
                 if (exportLocationPath != "")
                 {
@@ -373,8 +373,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     // When name and address are the same text, the entry is added
                                     // once without a separate display name.
@@ -422,8 +421,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {
@@ -469,8 +467,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {
@@ -515,8 +512,7 @@ namespace braroNix
                                     {
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {

@@ -350,8 +350,7 @@ namespace braroNix
         private string CleanProfilePath(string GetProfilepath)
         {
             GetProfilepath = GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(31366), "");
-            string FullSavePath = GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
-            return FullSavePath;
+            return GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
         }
         /// <summary>
         /// Each format handler stores its format key in exportFormatKey. Only this choice enables
