@@ -12,7 +12,7 @@ namespace braroNix
 {
     public partial class ExportData : Form
     {
-        private void button1_Click(object sender, EventArgs e)
+        private void FormatOption10_Click(object sender, EventArgs e)
         {
             exportFormatKey = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
             this.grpPSTSplit.Enabled = false;
@@ -89,7 +89,7 @@ namespace braroNix
         }
 
 
-        private void lbl_SMTPFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkSMTPMapping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SMTPConfigration sMTPConfigration = new SMTPConfigration();
             sMTPConfigration.sourceFileListData = this.sourceFileListData;
@@ -120,12 +120,12 @@ namespace braroNix
 
             if (chkUploadSMTP.Checked == true)
             {
-                lbl_SMTPFTP.Enabled = true;
+                lnkSMTPMapping.Enabled = true;
                 return;
             }
             else
             {
-                lbl_SMTPFTP.Enabled = false;
+                lnkSMTPMapping.Enabled = false;
                 return;
             }
 
@@ -137,13 +137,13 @@ namespace braroNix
         /// checkbox state in uploadSMTP at that moment, so later toggling does not change the
         /// running export.
         /// </summary>
-        private void fnupdatectrom()
+        private void fndisablectrl()
         {
-            this.mnu_import.Enabled = false;
+            this.grpExportFormat.Enabled = false;
 
             this.lstExportOptionList.Enabled = false;
-            lbl_SMTPFTP.Enabled = false;
-            this.btn_save_release_note.Enabled = false;
+            lnkSMTPMapping.Enabled = false;
+            this.grpOptions.Enabled = false;
             if (chkUploadSMTP.Checked == true)
             {
                 uploadSMTP = true;
@@ -162,15 +162,15 @@ namespace braroNix
         /// </summary>
         private void fnenablectrl()
         {
-            this.btn_save_release_note.Enabled = true;
-            this.mnu_import.Enabled = true;
+            this.grpOptions.Enabled = true;
+            this.grpExportFormat.Enabled = true;
             this.progressBar_export.Value = 0;
 
             btnStop.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
 
             btn_export.Enabled = true;
             this.lstExportOptionList.Enabled = true;
-            lbl_SMTPFTP.Enabled = true;
+            lnkSMTPMapping.Enabled = true;
             System.Diagnostics.Process.Start(exportLocationPath);
 
             lbl_progress_status.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);

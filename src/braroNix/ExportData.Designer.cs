@@ -119,7 +119,7 @@ namespace braroNix
         private Paravit.ObjectListView lstExportOptionList;
         private Paravit.OLVColumn colExportOption;
         private Paravit.OLVColumn colExportDesc;
-        private GroupBox mnu_import;
+        private GroupBox grpExportFormat;
         private RadioButton FormatWithOptions;
         private RadioButton FormatOption2;
         private RadioButton FormatOption3;
@@ -133,12 +133,12 @@ namespace braroNix
         private GroupBox grpPSTSplit;
         private CheckBox ckh_maximize_file_size;
         private Label lblSplitSize;
-        private ComboBox comboBox1;
+        private ComboBox cmbSplitSize;
         private Label lblPerFile;
-        private GroupBox btn_save_release_note;
+        private GroupBox grpOptions;
         private CheckBox ckh_advance_option;
         private CheckBox chkUploadSMTP;
-        private LinkLabel lbl_SMTPFTP;
+        private LinkLabel lnkSMTPMapping;
         private Label lblOutput;
         private TextBox txtExportLocationPath;
         private Button cmd_save_location_path;
@@ -167,7 +167,7 @@ namespace braroNix
             this.lstExportOptionList = new Paravit.ObjectListView();
             this.colExportOption = new Paravit.OLVColumn();
             this.colExportDesc = new Paravit.OLVColumn();
-            this.mnu_import = new GroupBox();
+            this.grpExportFormat = new GroupBox();
             this.FormatWithOptions = new RadioButton();
             this.FormatOption2 = new RadioButton();
             this.FormatOption3 = new RadioButton();
@@ -181,12 +181,12 @@ namespace braroNix
             this.grpPSTSplit = new GroupBox();
             this.ckh_maximize_file_size = new CheckBox();
             this.lblSplitSize = new Label();
-            this.comboBox1 = new ComboBox();
+            this.cmbSplitSize = new ComboBox();
             this.lblPerFile = new Label();
-            this.btn_save_release_note = new GroupBox();
+            this.grpOptions = new GroupBox();
             this.ckh_advance_option = new CheckBox();
             this.chkUploadSMTP = new CheckBox();
-            this.lbl_SMTPFTP = new LinkLabel();
+            this.lnkSMTPMapping = new LinkLabel();
             this.lblOutput = new Label();
             this.txtExportLocationPath = new TextBox();
             this.cmd_save_location_path = new Button();
@@ -204,9 +204,9 @@ namespace braroNix
             this.btnStop = new Button();
             this.btn_cancel = new Button();
             this.pnlExportoption.SuspendLayout();
-            this.mnu_import.SuspendLayout();
+            this.grpExportFormat.SuspendLayout();
             this.grpPSTSplit.SuspendLayout();
-            this.btn_save_release_note.SuspendLayout();
+            this.grpOptions.SuspendLayout();
             this.SuspendLayout();
             // 
             // lstExportOptionList: item types (ExportDataOption rows), one checked at a time
@@ -231,7 +231,7 @@ namespace braroNix
             this.lstExportOptionList.View = View.Details;
             this.lstExportOptionList.ItemChecked += new ItemCheckedEventHandler(this.lstExportOptionList_ItemChecked);
             // 
-            // mnu_import: output format; each button's Tag is the engine's format name
+            // grpExportFormat: output format; each button's Tag is the engine's format name
             // 
             RadioButton[] formats = { this.FormatWithOptions, this.FormatOption2, this.FormatOption3, this.FormatOption4, this.FormatOption5, this.FormatOption6, this.FormatOption7, this.FormatOption8, this.FormatOption9, this.FormatOption10 };
             string[] captions = { "PST", "MSG", "EML", "EMLX", "HTML", "MHTML", "PDF", "vCard", "iCal", "MBOX" };
@@ -246,14 +246,14 @@ namespace braroNix
                 formats[i].Tag = names[i];
                 formats[i].CheckedChanged += new EventHandler(this.FormatChoice_CheckedChanged);
                 formats[i].CheckedChanged += handlers[i];
-                this.mnu_import.Controls.Add(formats[i]);
+                this.grpExportFormat.Controls.Add(formats[i]);
             }
             this.FormatWithOptions.Checked = true;
-            this.FormatOption10.Click += new EventHandler(this.button1_Click);
-            this.mnu_import.Location = new Point(328, 8);
-            this.mnu_import.Name = "mnu_import";
-            this.mnu_import.Size = new Size(190, 146);
-            this.mnu_import.Text = "Output format";
+            this.FormatOption10.Click += new EventHandler(this.FormatOption10_Click);
+            this.grpExportFormat.Location = new Point(328, 8);
+            this.grpExportFormat.Name = "grpExportFormat";
+            this.grpExportFormat.Size = new Size(190, 146);
+            this.grpExportFormat.Text = "Output format";
             // 
             // grpPSTSplit: PST only, split by size
             // 
@@ -267,13 +267,13 @@ namespace braroNix
             this.lblSplitSize.Location = new Point(10, 50);
             this.lblSplitSize.Name = "lblSplitSize";
             this.lblSplitSize.Text = "Size";
-            this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox1.Enabled = false;
-            this.comboBox1.Items.AddRange(new object[] { "100 MB", "200 MB", "500 MB", "1 GB", "2 GB", "3 GB", "4 GB", "5 GB", "6 GB", "7 GB", "8 GB", "9 GB", "10 GB", "15 GB" });
-            this.comboBox1.Location = new Point(50, 46);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new Size(80, 21);
-            this.comboBox1.SelectedIndex = 3;
+            this.cmbSplitSize.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbSplitSize.Enabled = false;
+            this.cmbSplitSize.Items.AddRange(new object[] { "100 MB", "200 MB", "500 MB", "1 GB", "2 GB", "3 GB", "4 GB", "5 GB", "6 GB", "7 GB", "8 GB", "9 GB", "10 GB", "15 GB" });
+            this.cmbSplitSize.Location = new Point(50, 46);
+            this.cmbSplitSize.Name = "cmbSplitSize";
+            this.cmbSplitSize.Size = new Size(80, 21);
+            this.cmbSplitSize.SelectedIndex = 3;
             this.lblPerFile.AutoSize = true;
             this.lblPerFile.Enabled = false;
             this.lblPerFile.Location = new Point(136, 50);
@@ -281,14 +281,14 @@ namespace braroNix
             this.lblPerFile.Text = "a file";
             this.grpPSTSplit.Controls.Add(this.ckh_maximize_file_size);
             this.grpPSTSplit.Controls.Add(this.lblSplitSize);
-            this.grpPSTSplit.Controls.Add(this.comboBox1);
+            this.grpPSTSplit.Controls.Add(this.cmbSplitSize);
             this.grpPSTSplit.Controls.Add(this.lblPerFile);
             this.grpPSTSplit.Location = new Point(528, 8);
             this.grpPSTSplit.Name = "grpPSTSplit";
             this.grpPSTSplit.Size = new Size(180, 80);
             this.grpPSTSplit.Text = "PST";
             // 
-            // btn_save_release_note: duplicates and the CN->SMTP link
+            // grpOptions: duplicates and the CN->SMTP link
             // 
             this.ckh_advance_option.AutoSize = true;
             this.ckh_advance_option.Location = new Point(10, 20);
@@ -299,19 +299,19 @@ namespace braroNix
             this.chkUploadSMTP.Name = "chkUploadSMTP";
             this.chkUploadSMTP.Text = "CN -> SMTP";
             this.chkUploadSMTP.CheckedChanged += new EventHandler(this.chkUploadSMTP_CheckedChanged);
-            this.lbl_SMTPFTP.AutoSize = true;
-            this.lbl_SMTPFTP.Enabled = false;
-            this.lbl_SMTPFTP.Location = new Point(110, 48);
-            this.lbl_SMTPFTP.Name = "lbl_SMTPFTP";
-            this.lbl_SMTPFTP.Text = "Mapping...";
-            this.lbl_SMTPFTP.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lbl_SMTPFTP_LinkClicked);
-            this.btn_save_release_note.Controls.Add(this.ckh_advance_option);
-            this.btn_save_release_note.Controls.Add(this.chkUploadSMTP);
-            this.btn_save_release_note.Controls.Add(this.lbl_SMTPFTP);
-            this.btn_save_release_note.Location = new Point(528, 94);
-            this.btn_save_release_note.Name = "btn_save_release_note";
-            this.btn_save_release_note.Size = new Size(180, 80);
-            this.btn_save_release_note.Text = "Options";
+            this.lnkSMTPMapping.AutoSize = true;
+            this.lnkSMTPMapping.Enabled = false;
+            this.lnkSMTPMapping.Location = new Point(110, 48);
+            this.lnkSMTPMapping.Name = "lnkSMTPMapping";
+            this.lnkSMTPMapping.Text = "Mapping...";
+            this.lnkSMTPMapping.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkSMTPMapping_LinkClicked);
+            this.grpOptions.Controls.Add(this.ckh_advance_option);
+            this.grpOptions.Controls.Add(this.chkUploadSMTP);
+            this.grpOptions.Controls.Add(this.lnkSMTPMapping);
+            this.grpOptions.Location = new Point(528, 94);
+            this.grpOptions.Name = "grpOptions";
+            this.grpOptions.Size = new Size(180, 80);
+            this.grpOptions.Text = "Options";
             // 
             // output folder
             // 
@@ -339,9 +339,9 @@ namespace braroNix
             // 
             this.pnlExportoption.BackColor = SystemColors.Window;
             this.pnlExportoption.Controls.Add(this.lstExportOptionList);
-            this.pnlExportoption.Controls.Add(this.mnu_import);
+            this.pnlExportoption.Controls.Add(this.grpExportFormat);
             this.pnlExportoption.Controls.Add(this.grpPSTSplit);
-            this.pnlExportoption.Controls.Add(this.btn_save_release_note);
+            this.pnlExportoption.Controls.Add(this.grpOptions);
             this.pnlExportoption.Controls.Add(this.lblOutput);
             this.pnlExportoption.Controls.Add(this.txtExportLocationPath);
             this.pnlExportoption.Controls.Add(this.cmd_save_location_path);
@@ -433,12 +433,12 @@ namespace braroNix
             this.Load += new EventHandler(this.ExportData_Load);
             this.pnlExportoption.ResumeLayout(false);
             this.pnlExportoption.PerformLayout();
-            this.mnu_import.ResumeLayout(false);
-            this.mnu_import.PerformLayout();
+            this.grpExportFormat.ResumeLayout(false);
+            this.grpExportFormat.PerformLayout();
             this.grpPSTSplit.ResumeLayout(false);
             this.grpPSTSplit.PerformLayout();
-            this.btn_save_release_note.ResumeLayout(false);
-            this.btn_save_release_note.PerformLayout();
+            this.grpOptions.ResumeLayout(false);
+            this.grpOptions.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -31,8 +31,8 @@ namespace braroNix
                 this.progressBar_export.Invoke(new MethodInvoker(delegate
                 {
 
-                    this.mnu_import.Enabled = false;
-                    this.btn_save_release_note.Enabled = false;
+                    this.grpExportFormat.Enabled = false;
+                    this.grpOptions.Enabled = false;
                     this.cmd_save_location_path.Enabled = false;
                     this.btn_export.Enabled = false;
                     // removeDuplicateMail is read once here and copied into each Domino_Link, so
@@ -49,8 +49,8 @@ namespace braroNix
             }
             else
             {
-                this.mnu_import.Enabled = false;
-                this.btn_save_release_note.Enabled = false;
+                this.grpExportFormat.Enabled = false;
+                this.grpOptions.Enabled = false;
                 this.cmd_save_location_path.Enabled = false;
                 this.btn_export.Enabled = false;
                 if (this.ckh_advance_option.Checked)
@@ -98,10 +98,10 @@ namespace braroNix
                                     this.progressBar_export.Value = 0;
                                     this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
                                     this.btn_cancel.Enabled = false;
-                                    // maxSize is read inside the Invoke because comboBox1 belongs
+                                    // maxSize is read inside the Invoke because cmbSplitSize belongs
                                     // to the UI thread; Invoke is synchronous, so the value is set
                                     // before the size table below runs.
-                                    maxSize = comboBox1.Text;
+                                    maxSize = cmbSplitSize.Text;
                                     this.cmd_save_location_path.Enabled = false;
                                 }));
                             }
@@ -110,7 +110,7 @@ namespace braroNix
                                 this.progressBar_export.Value = 0;
                                 this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
                                 this.btn_cancel.Enabled = false;
-                                maxSize = comboBox1.Text;
+                                maxSize = cmbSplitSize.Text;
                                 this.cmd_save_location_path.Enabled = false;
                             }
                             
@@ -1058,8 +1058,8 @@ namespace braroNix
                 {
                     this.progressBar_export.Invoke(new MethodInvoker(delegate
                     {
-                        this.mnu_import.Enabled = true;
-                        this.btn_save_release_note.Enabled = true;
+                        this.grpExportFormat.Enabled = true;
+                        this.grpOptions.Enabled = true;
                         this.progressBar_export.Value = 0;
                         this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                         this.btn_cancel.Enabled = true;
@@ -1073,8 +1073,8 @@ namespace braroNix
                 }
                 else
                 {
-                    this.mnu_import.Enabled = true;
-                    this.btn_save_release_note.Enabled = true;
+                    this.grpExportFormat.Enabled = true;
+                    this.grpOptions.Enabled = true;
                     this.progressBar_export.Value = 0;
                     this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                     this.btn_cancel.Enabled = true;

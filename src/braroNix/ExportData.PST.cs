@@ -308,7 +308,7 @@ namespace braroNix
                     MessageBox.Show(Lng.Get(85406), dialogTitle);
                 }
                 olv_export_response.ClearObjects();
-                fnupdatectrom();
+                fndisablectrl();
                 var BGWExtract = new BackgroundWorker();
                 BGWExtract.DoWork += new DoWorkEventHandler(backgroundWorker_Export_DoWork);
                 BGWExtract.RunWorkerAsync();

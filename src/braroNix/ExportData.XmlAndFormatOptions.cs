@@ -421,13 +421,13 @@ namespace braroNix
             if (ckh_maximize_file_size.Checked)
             {
                 lblSplitSize.Enabled = true;
-                comboBox1.Enabled = true;
+                cmbSplitSize.Enabled = true;
                 lblPerFile.Enabled = true;
             }
             else
             {
                 lblSplitSize.Enabled = false;
-                comboBox1.Enabled = false;
+                cmbSplitSize.Enabled = false;
                 lblPerFile.Enabled = false;
             }
         }

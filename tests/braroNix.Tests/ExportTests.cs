@@ -44,7 +44,7 @@ namespace braroNix.Tests
             string output = NewFolder();
             Ui.WhenShown<ExportData>(d =>
             {
-                Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == format).PerformClick();
+                Ui.Get<GroupBox>(d, "grpExportFormat").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == format).PerformClick();
                 setup?.Invoke(d);
                 Ui.Set(d, "exportLocationPath", output);
                 Ui.Get<Button>(d, "btn_export").PerformClick();
@@ -228,7 +228,7 @@ namespace braroNix.Tests
                         Ui.Get<Button>(c, "btnEdit").PerformClick();
                         Ui.Get<Button>(c, "btnClose").PerformClick();
                     });
-                    LinkLabel link = Ui.Get<LinkLabel>(d, "lbl_SMTPFTP");
+                    LinkLabel link = Ui.Get<LinkLabel>(d, "lnkSMTPMapping");
                     Assert.True(link.Enabled);
                     Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
                 });
@@ -270,7 +270,7 @@ namespace braroNix.Tests
                     // Stop is clicked while the first item is being saved.
                     Label progress = Ui.Get<Label>(d, "lbl_Read_Mail");
                     progress.TextChanged += (s, e) => { if (progress.Text.StartsWith("Saving 1 ")) Ui.Get<Button>(d, "btnStop").PerformClick(); };
-                    Ui.Get<GroupBox>(d, "mnu_import").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "eml").PerformClick();
+                    Ui.Get<GroupBox>(d, "grpExportFormat").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "eml").PerformClick();
                     Ui.Set(d, "exportLocationPath", output);
                     Ui.Get<Button>(d, "btn_export").PerformClick();
                 });
