@@ -773,9 +773,9 @@ namespace braroNix
         /// <summary>
         /// Decodes the bytes as text using StreamReader's default encoding detection.
         /// </summary>
-        private static string ReadStreamToEnd(byte[] filePath)
+        private static string ReadStreamToEnd(byte[] data)
         {
-            using (var fileStream = new MemoryStream(filePath))
+            using (var fileStream = new MemoryStream(data))
             {
                 using (var streamReader = new StreamReader(fileStream))
                 {
@@ -978,12 +978,12 @@ namespace braroNix
         /// <summary>
         /// Returns 0 when the file is missing or cannot be read.
         /// </summary>
-        private long getitemsize(string itemsize)
+        private long getitemsize(string filePath)
         {
             long filesize = 0;
             try
             {
-                FileInfo fi = new FileInfo(itemsize);
+                FileInfo fi = new FileInfo(filePath);
                 filesize = fi.Length;
             }
             catch { }

@@ -282,9 +282,9 @@ namespace braroNix
         /// Returns the value stored for an extension in the lookup table, or an empty string when
         /// no key matches.
         /// </summary>
-        private string LookupTypeByExtension(string strType)
+        private string LookupTypeByExtension(string extension)
         {
-            string iconIndex = "";
+            string typeName = "";
             try
             {
                 // The scan does not stop at a match, so if the same key appears more than once,
@@ -292,28 +292,28 @@ namespace braroNix
                 foreach (DictionaryEntry item in extensionTypes)
                 {
                     // The key comparison is an exact, case-sensitive string match.
-                    if (item.Key.ToString() == strType)
+                    if (item.Key.ToString() == extension)
                     {
-                        iconIndex = item.Value.ToString();
+                        typeName = item.Value.ToString();
                     }
                 } 
             }
             catch { }
-            return iconIndex;
+            return typeName;
         }
         /// <summary>
         /// Returns the length of the string, or 0 when it is null.
         /// </summary>
         private int GetTextLength(string value)
         {
-            int iconIndex = 0;
+            int length = 0;
             try
             {
-                iconIndex = value.Length;
+                length = value.Length;
 
             }
             catch { }
-            return iconIndex;
+            return length;
         }
 
         /// <summary>

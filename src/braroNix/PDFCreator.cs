@@ -161,7 +161,6 @@ namespace braroNix
             try
             {
                 byte[] c = System.Text.Encoding.UTF8.GetBytes(text);
-                int l = c.Length;
 
                 byte[] org = System.IO.File.ReadAllBytes(file);
                 if (org.Count() > 0)

@@ -42,14 +42,14 @@ namespace braroNix
         /// <summary>
         /// Reset changeAction on each load so a reused instance does not report an earlier save.
         /// </summary>
-        private void SMTPCNMapping_Load(object e, System.EventArgs m)
+        private void SMTPCNMapping_Load(object sender, System.EventArgs e)
         {
             changeAction = false;
             txtCnAddress.Text = cn_address;
             txtSmtpAddress.Text = smtp_address;
         }
 
-        private void btnOk_Click(object e, System.EventArgs m)
+        private void btnOk_Click(object sender, System.EventArgs e)
         {
 
             // smtp_address is overwritten before validation, so even a refused empty entry
@@ -68,7 +68,7 @@ namespace braroNix
         /// <summary>
         /// Leaves smtp_address as it was; callers must rely on changeAction being false.
         /// </summary>
-        private void btnCancel_Click(object e, System.EventArgs m)
+        private void btnCancel_Click(object sender, System.EventArgs e)
         {
             changeAction = false;
             Close();
