@@ -10,7 +10,7 @@ using Xunit;
 namespace braroNix.Tests
 {
     /// <summary>
-    /// The NSF -> MAPI converter as the program calls it: Domino_Link set up as ExportData.ExportWorker.cs does,
+    /// The NSF -> MAPI converter as the program calls it: Domino_Link set up as ExportData.6.cs does,
     /// clsConvertHelper.ConvertData as braroNix.5.cs does, on the sample opened through File > Open.
     /// </summary>
     public class ConversionTests
@@ -43,7 +43,7 @@ namespace braroNix.Tests
             return Enumerable.Range(1, entries.Count).Select(i => entries.GetNthEntry(i)).ToList();
         }
 
-        /// <summary>Converts every entry of a view with Domino_Link, set up as ExportData.ExportWorker.cs does (duplicates box unticked).</summary>
+        /// <summary>Converts every entry of a view with Domino_Link, set up as ExportData.6.cs does (duplicates box unticked).</summary>
         static List<MapiMessage> Export(string view, List<NSSMTPCN> cnList = null, string temp = null)
         {
             sourceFileList sl = Sample.Value;
