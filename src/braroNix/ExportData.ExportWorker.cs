@@ -31,9 +31,9 @@ namespace braroNix
                 this.progressBar_export.Invoke(new MethodInvoker(delegate
                 {
 
-                    this.mnu_import.Enabled = false;
-                    this.btn_save_release_note.Enabled = false;
-                    ((Control)this.cmd_save_location_path).Enabled = false;
+                    this.grpExportFormat.Enabled = false;
+                    this.grpOptions.Enabled = false;
+                    this.cmd_save_location_path.Enabled = false;
                     this.btn_export.Enabled = false;
                     // removeDuplicateMail is read once here and copied into each Domino_Link, so
                     // toggling the checkbox during an export has no effect until the next run.
@@ -49,9 +49,9 @@ namespace braroNix
             }
             else
             {
-                this.mnu_import.Enabled = false;
-                this.btn_save_release_note.Enabled = false;
-                ((Control)this.cmd_save_location_path).Enabled = false;
+                this.grpExportFormat.Enabled = false;
+                this.grpOptions.Enabled = false;
+                this.cmd_save_location_path.Enabled = false;
                 this.btn_export.Enabled = false;
                 if (this.ckh_advance_option.Checked)
                 {
@@ -98,11 +98,11 @@ namespace braroNix
                                     this.progressBar_export.Value = 0;
                                     this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
                                     this.btn_cancel.Enabled = false;
-                                    // maxSize is read inside the Invoke because comboBox1 belongs
+                                    // maxSize is read inside the Invoke because cmbSplitSize belongs
                                     // to the UI thread; Invoke is synchronous, so the value is set
                                     // before the size table below runs.
-                                    maxSize = comboBox1.Text;
-                                    ((Control)this.cmd_save_location_path).Enabled = false;
+                                    maxSize = cmbSplitSize.Text;
+                                    this.cmd_save_location_path.Enabled = false;
                                 }));
                             }
                             else
@@ -110,8 +110,8 @@ namespace braroNix
                                 this.progressBar_export.Value = 0;
                                 this.lbl_progress_status.Text = LanguageSupport.Download_Progress_Status;
                                 this.btn_cancel.Enabled = false;
-                                maxSize = comboBox1.Text;
-                                ((Control)this.cmd_save_location_path).Enabled = false;
+                                maxSize = cmbSplitSize.Text;
+                                this.cmd_save_location_path.Enabled = false;
                             }
                             
 
@@ -186,7 +186,7 @@ namespace braroNix
                                 if (exportToType == MAPMailDTOPST)
                                 {
                                     //OutGlook PST file
-                                    CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
+                                    initPST(getPSTPath(exportLocationPath), DestinationStoreName);
                                     foreach (clsFolderList clsTree in this.FolderList)
                                     {
                                         // isStopped is checked between folders and again per
@@ -199,9 +199,9 @@ namespace braroNix
                                         try
                                         {
                                             // Only folders selected in the tree are exported;
-                                            // isFolderchk is matched on the tree node path, not on
+                                            // isfolderchequed is matched on the tree node path, not on
                                             // clsTree.FullPath.
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 // A new Domino_Link is created per folder so that
                                                 // its folder path and duplicate state start fresh
@@ -229,7 +229,7 @@ namespace braroNix
                                                 // itself, which holds no messages and is skipped.
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
-                                                    CreatePSTFolder(currentFolderPath, "");
+                                                    MapFolder(currentFolderPath, "");
 
                                                     int holderNumber = 0;
 
@@ -251,7 +251,7 @@ namespace braroNix
                                                     }
 
                                                     //Begin Screen action
-                                                    SetCurrentPSTFolder(currentFolderPath.ToString());
+                                                    CreateCategoryFolder(currentFolderPath);
 
                                                     // Each folder gets a new status row; the list view
                                                     // holds the row object, so later changes to
@@ -320,14 +320,14 @@ namespace braroNix
                                                                             // current folder so the remaining messages continue
                                                                             // in the same folder name. Any failure is swallowed
                                                                             // and export continues in the current file.
-                                                                            long fsize = GetFileSize(pstPathFilePath);
+                                                                            long fsize = getitemsize(pstPathFilePath);
                                                                             if (fsize >= _dsize)
                                                                             {
-                                                                                ClosePSTFile();
+                                                                                DisposePST();
 
-                                                                                CreatePSTOutGlook(getPSTPath(exportLocationPath), DestinationStoreName);
-                                                                                CreatePSTFolder(currentFolderPath, "");
-                                                                                SetCurrentPSTFolder(currentFolderPath);
+                                                                                initPST(getPSTPath(exportLocationPath), DestinationStoreName);
+                                                                                MapFolder(currentFolderPath, "");
+                                                                                CreateCategoryFolder(currentFolderPath);
                                                                             }
                                                                         }
                                                                         catch { }
@@ -424,7 +424,7 @@ namespace braroNix
 
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new Domino_Link();
                                                 dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
@@ -447,8 +447,8 @@ namespace braroNix
                                                     // path. Every double backslash after the first
                                                     // character is then collapsed to one, so a share's
                                                     // leading \\ stays.
-                                                    string pasteEMlFile = xMailresolver(exportLocationPath, filename);
-                                                    pasteEMlFile = xMailresolver(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    string pasteEMlFile = JoinDesinationFileName(exportLocationPath, filename);
+                                                    pasteEMlFile = JoinDesinationFileName(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (pasteEMlFile.IndexOf(@"\\", 1) > 0)
                                                     {
                                                         pasteEMlFile = pasteEMlFile.Substring(0, 1) + pasteEMlFile.Substring(1).Replace(@"\\", @"\");
@@ -851,7 +851,7 @@ namespace braroNix
                                         }
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new Domino_Link();
                                                 dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
@@ -871,8 +871,8 @@ namespace braroNix
 
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
-                                                    string outputPath = xMailresolver(exportLocationPath, filename);
-                                                    outputPath = xMailresolver(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    string outputPath = JoinDesinationFileName(exportLocationPath, filename);
+                                                    outputPath = JoinDesinationFileName(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
                                                     while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
                                                         outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
@@ -915,7 +915,7 @@ namespace braroNix
                                                     // file.
                                                     string lastfolder = GetLastPathSegment(currentFolderPath);
 
-                                                    string folderlocation = xMailresolver(outputPath, lastfolder + ".mbox");
+                                                    string folderlocation = JoinDesinationFileName(outputPath, lastfolder + ".mbox");
 
                                                     try
                                                     {
@@ -1041,7 +1041,7 @@ namespace braroNix
                             // including when a stop breaks the folder loop.
                             if (exportToType == MAPMailDTOPST)
                             {
-                                ClosePSTFile();
+                                DisposePST();
                             }
 
                         }
@@ -1058,12 +1058,12 @@ namespace braroNix
                 {
                     this.progressBar_export.Invoke(new MethodInvoker(delegate
                     {
-                        this.mnu_import.Enabled = true;
-                        this.btn_save_release_note.Enabled = true;
+                        this.grpExportFormat.Enabled = true;
+                        this.grpOptions.Enabled = true;
                         this.progressBar_export.Value = 0;
                         this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                         this.btn_cancel.Enabled = true;
-                        ((Control)this.cmd_save_location_path).Enabled = true;
+                        this.cmd_save_location_path.Enabled = true;
                         this.btn_export.Enabled = true;
                         // Mono cannot shell-open a folder (xdg-open is never run), so only on Windows.
                         if (Environment.OSVersion.Platform == PlatformID.Win32NT)
@@ -1073,12 +1073,12 @@ namespace braroNix
                 }
                 else
                 {
-                    this.mnu_import.Enabled = true;
-                    this.btn_save_release_note.Enabled = true;
+                    this.grpExportFormat.Enabled = true;
+                    this.grpOptions.Enabled = true;
                     this.progressBar_export.Value = 0;
                     this.lbl_progress_status.Text = LanguageSupport.Progress_Status_Ready;
                     this.btn_cancel.Enabled = true;
-                    ((Control)this.cmd_save_location_path).Enabled = true;
+                    this.cmd_save_location_path.Enabled = true;
                     this.btn_export.Enabled = true;
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                     System.Diagnostics.Process.Start(exportLocationPath);
@@ -1091,12 +1091,12 @@ namespace braroNix
             {
                 this.progressBar_export.Invoke(new MethodInvoker(delegate
                 {
-                    ((Control)this.cmd_save_location_path).Enabled = true;
+                    this.cmd_save_location_path.Enabled = true;
                 }));
             }
             else
             {
-                ((Control)this.cmd_save_location_path).Enabled = true;
+                this.cmd_save_location_path.Enabled = true;
             }
 
             // A stop closes the whole form once the export has finished. Close is invoked on the

@@ -12,10 +12,10 @@ namespace braroNix
 {
     public partial class ExportData : Form
     {
-        private void button1_Click(object sender, EventArgs e)
+        private void FormatOption10_Click(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
-            this.U4mPCb2w1N.Enabled = false;
+            exportFormatKey = EncodingCode.ExportwTpSt.itidSMUDqF(87844);
+            this.grpPSTSplit.Enabled = false;
         }
 
         private void pnlExportoption_Paint(object sender, PaintEventArgs e)
@@ -34,33 +34,33 @@ namespace braroNix
             {
                 if (e.Item.Checked == true)
                 {
-                    this.FeEPYyarTi.SelectedItem = item;
+                    this.lstExportOptionList.SelectedItem = item;
                     // The list is rebuilt from all objects each time, so rows that are already
                     // unchecked are passed to UncheckObjects again as well.
-                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.lstExportOptionList.Objects, true);
                     arrayList.Remove(item.RowObject);
-                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                    this.lstExportOptionList.UncheckObjects(arrayList);
                 }
             }
         }
 
         /// <summary>
         /// Forces the selected row to be the only checked one, then reads the option from
-        /// SelectedObject; with no selection the method returns before touching U4mPCb2w1N.
+        /// SelectedObject; with no selection the method returns before touching grpPSTSplit.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            OLVListItem item = (OLVListItem)this.FeEPYyarTi.SelectedItem;
+            OLVListItem item = (OLVListItem)this.lstExportOptionList.SelectedItem;
             if (item != null)
             {
                 {
                     item.Checked = true;
-                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.FeEPYyarTi.Objects, true);
+                    ArrayList arrayList = ObjectListView.EnumerableToArray(this.lstExportOptionList.Objects, true);
                     arrayList.Remove(item.RowObject);
-                    this.FeEPYyarTi.UncheckObjects(arrayList);
+                    this.lstExportOptionList.UncheckObjects(arrayList);
                 }
             }
-            object obj = this.FeEPYyarTi.SelectedObject;
+            object obj = this.lstExportOptionList.SelectedObject;
             if (obj == null)
             {
                 return;
@@ -69,17 +69,17 @@ namespace braroNix
             ExportDataOption od = (ExportDataOption)obj;
             // The option text is lower-cased before the comparison below, so the stored option may
             // use any casing.
-            xJJ5b8b7J8 = od.ExportOption.ToLower();
+            exportFormatKey = od.ExportOption.ToLower();
 
-            if (xJJ5b8b7J8 == EncodingCode.ExportwTpSt.itidSMUDqF(60104))
+            if (exportFormatKey == EncodingCode.ExportwTpSt.itidSMUDqF(60104))
             {
 
-                this.U4mPCb2w1N.Enabled = true;
+                this.grpPSTSplit.Enabled = true;
             }
             else
             {
 
-                this.U4mPCb2w1N.Enabled = false;
+                this.grpPSTSplit.Enabled = false;
             }
         }
 
@@ -89,7 +89,7 @@ namespace braroNix
         }
 
 
-        private void lbl_SMTPFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkSMTPMapping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SMTPConfigration sMTPConfigration = new SMTPConfigration();
             sMTPConfigration.sourceFileListData = this.sourceFileListData;
@@ -118,14 +118,14 @@ namespace braroNix
         private void chkUploadSMTP_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (VBjPzcnPpQ.Checked == true)
+            if (chkUploadSMTP.Checked == true)
             {
-                p1nPW5vUM8.Enabled = true;
+                lnkSMTPMapping.Enabled = true;
                 return;
             }
             else
             {
-                p1nPW5vUM8.Enabled = false;
+                lnkSMTPMapping.Enabled = false;
                 return;
             }
 
@@ -134,52 +134,52 @@ namespace braroNix
 
         /// <summary>
         /// Locks the option list and related controls while an export runs, and records the upload
-        /// checkbox state in oup5I7WH4A at that moment, so later toggling does not change the
+        /// checkbox state in uploadSMTP at that moment, so later toggling does not change the
         /// running export.
         /// </summary>
-        private void fnupdatectrom()
+        private void fndisablectrl()
         {
-            this.R3ePxbxW9f.Enabled = false;
+            this.grpExportFormat.Enabled = false;
 
-            this.FeEPYyarTi.Enabled = false;
-            p1nPW5vUM8.Enabled = false;
-            this.ayR56u80ff.Enabled = false;
-            if (VBjPzcnPpQ.Checked == true)
+            this.lstExportOptionList.Enabled = false;
+            lnkSMTPMapping.Enabled = false;
+            this.grpOptions.Enabled = false;
+            if (chkUploadSMTP.Checked == true)
             {
-                oup5I7WH4A = true;
+                uploadSMTP = true;
                 return;
             }
             else
             {
-                oup5I7WH4A = false;
+                uploadSMTP = false;
                 return;
             }
         }
 
         /// <summary>
-        /// Restores the controls, resets the progress value to 0 and opens the folder in vFd59fmLje
+        /// Restores the controls, resets the progress value to 0 and opens the folder in exportLocationPath
         /// through the shell, so that path must be set before this runs.
         /// </summary>
         private void fnenablectrl()
         {
-            this.ayR56u80ff.Enabled = true;
-            this.R3ePxbxW9f.Enabled = true;
-            this.GsgPGyJeiQ.Value = 0;
+            this.grpOptions.Enabled = true;
+            this.grpExportFormat.Enabled = true;
+            this.progressBar_export.Value = 0;
 
-            MejPD8Bu7B.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
+            btnStop.Text = EncodingCode.ExportwTpSt.itidSMUDqF(778);
 
-            JkrPMbnETo.Enabled = true;
-            this.FeEPYyarTi.Enabled = true;
-            p1nPW5vUM8.Enabled = true;
-            System.Diagnostics.Process.Start(vFd59fmLje);
+            btn_export.Enabled = true;
+            this.lstExportOptionList.Enabled = true;
+            lnkSMTPMapping.Enabled = true;
+            System.Diagnostics.Process.Start(exportLocationPath);
 
-            K1XPA7O4BK.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);
+            lbl_progress_status.Text = EncodingCode.ExportwTpSt.itidSMUDqF(85834);
         }
 
 
         private void lv_RecivestatusIn_ItemActivate()
         {
-            this.FeEPYyarTi.Enabled = true;
+            this.lstExportOptionList.Enabled = true;
         }
 
         private void btnExisting_Click()

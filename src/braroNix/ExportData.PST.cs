@@ -20,9 +20,9 @@ namespace braroNix
         /// </summary>
         private void btncancel_Click(object sender, EventArgs e)
         {
-            if (MejPD8Bu7B.Text == Lng.Get(238))
+            if (btnStop.Text == Lng.Get(238))
             {
-                cxv5Z8lNIA = true;
+                isStopped = true;
                 return;
             }
             this.Close();
@@ -34,40 +34,40 @@ namespace braroNix
         /// </summary>
         private void initPST(string PSTFileName1, string PSTFileName_new)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
-                PSTFileName_new = yyM5gEpaOd;
+                PSTFileName_new = pstStoreName;
             }
             else
             {
-                PSTFileName_new = yyM5gEpaOd;
+                PSTFileName_new = pstStoreName;
             }
 
             // A file that exists but cannot be opened is left as it is; the error reaches the
             // caller.
             if (!File.Exists(PSTFileName1))
             {
-                pJe5RlBUZk = PersonalStorage.Create(PSTFileName1, 0);
+                personalStorage = PersonalStorage.Create(PSTFileName1, 0);
             }
             else
             {
-                pJe5RlBUZk = PersonalStorage.FromFile(PSTFileName1, true);
+                personalStorage = PersonalStorage.FromFile(PSTFileName1, true);
             }
 
             // Standard folders are created only when a display name is set; if one already exists
             // the rest of the list is skipped silently.
             if (PSTFileName_new != "")
             {
-                pJe5RlBUZk.Store.ChangeDisplayName(PSTFileName_new);
+                personalStorage.Store.ChangeDisplayName(PSTFileName_new);
                 try
                 {
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12256), StandardIpmFolder.Appointments);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12236), StandardIpmFolder.Contacts);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12364), StandardIpmFolder.DeletedItems);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(368), 0);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(85172), StandardIpmFolder.Journal);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12464), StandardIpmFolder.Notes);
-                    pJe5RlBUZk.CreatePredefinedFolder(Lng.Get(12220), StandardIpmFolder.Tasks);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12256), StandardIpmFolder.Appointments);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12236), StandardIpmFolder.Contacts);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12364), StandardIpmFolder.DeletedItems);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(368), 0);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(85172), StandardIpmFolder.Journal);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12464), StandardIpmFolder.Notes);
+                    personalStorage.CreatePredefinedFolder(Lng.Get(12220), StandardIpmFolder.Tasks);
                 }
                 catch { }
             }
@@ -80,7 +80,7 @@ namespace braroNix
         {
             try
             {
-                pJe5RlBUZk.Dispose();
+                personalStorage.Dispose();
             }
             catch { }
         }
@@ -129,10 +129,10 @@ namespace braroNix
                     CategoryName = CategoryName.Replace(Lng.Get(85188), "");
                 }
                 string[] Sections = CategoryName.Split('\\');
-                FolderInfo NewFolder = pJe5RlBUZk.RootFolder;
+                FolderInfo NewFolder = personalStorage.RootFolder;
                 foreach (string Section in Sections)
                 {
-                    if (pJe5RlBUZk != null)
+                    if (personalStorage != null)
                     {
                         try
                         {
@@ -161,10 +161,10 @@ namespace braroNix
                 }
                 // If the store is null, the target folder is never updated and the previous
                 // target's path is returned.
-                tHv5l5yQKs = NewFolder;
+                currentPSTFolder = NewFolder;
             }
             catch { }
-            return tHv5l5yQKs.RetrieveFullPath();
+            return currentPSTFolder.RetrieveFullPath();
         }
         /// <summary>
         /// Like CreateCategoryFolder, but newly created folders get a container class derived from
@@ -202,10 +202,10 @@ namespace braroNix
                 containerClassName = Lng.Get(5108);
             }
 
-            FolderInfo @NewFolder = pJe5RlBUZk.RootFolder;
+            FolderInfo @NewFolder = personalStorage.RootFolder;
             foreach (string Section in Sections)
             {
-                if (pJe5RlBUZk != null)
+                if (personalStorage != null)
                 {
                     try
                     {
@@ -278,11 +278,11 @@ namespace braroNix
             result = fbd.ShowDialog();
             if (result == DialogResult.OK)
             {
-                vFd59fmLje = fbd.SelectedPath.ToString();
+                exportLocationPath = fbd.SelectedPath;
 
-                if (vFd59fmLje != "")
+                if (exportLocationPath != "")
                 {
-                    this.BENPV7EklP.Text = vFd59fmLje;
+                    this.txtExportLocationPath.Text = exportLocationPath;
                 }
             }
             fbd.Dispose();
@@ -295,22 +295,22 @@ namespace braroNix
         private void btnstart_Click(object sender, EventArgs e)
         {
             // Only an empty path is rejected; a null path passes this test.
-            if (vFd59fmLje == "")
+            if (exportLocationPath == "")
             {
-                MessageBox.Show(Lng.Get(85280), TmX5wwS6W3);
+                MessageBox.Show(Lng.Get(85280), dialogTitle);
                 return;
             }
 
-            if (JkrPMbnETo.Text == Lng.Get(61636))
+            if (btn_export.Text == Lng.Get(61636))
             {
                 if (SoftwareAs != Lng.Get(5368))
                 {
-                    MessageBox.Show(Lng.Get(85406), TmX5wwS6W3);
+                    MessageBox.Show(Lng.Get(85406), dialogTitle);
                 }
-                wc5P1s4ZrM.ClearObjects();
-                fnupdatectrom();
+                olv_export_response.ClearObjects();
+                fndisablectrl();
                 var BGWExtract = new BackgroundWorker();
-                BGWExtract.DoWork += new DoWorkEventHandler(CallExportMethod);
+                BGWExtract.DoWork += new DoWorkEventHandler(backgroundWorker_Export_DoWork);
                 BGWExtract.RunWorkerAsync();
             }
         }
@@ -373,8 +373,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     // When name and address are the same text, the entry is added
                                     // once without a separate display name.
@@ -422,8 +421,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {
@@ -469,8 +467,7 @@ namespace braroNix
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
 
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {
@@ -515,8 +512,7 @@ namespace braroNix
                                     {
                                         n1 = tokens1[0];
                                         m1 = tokens1[1];
-                                        string rep = m1.Replace(Lng.Get(18192), Lng.Get(5524));
-                                        m1 = rep;
+                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     if (n1 == m1)
                                     {
@@ -777,9 +773,9 @@ namespace braroNix
         /// <summary>
         /// Decodes the bytes as text using StreamReader's default encoding detection.
         /// </summary>
-        private static string ReadStreamToEnd(byte[] filePath)
+        private static string ReadStreamToEnd(byte[] data)
         {
-            using (var fileStream = new MemoryStream(filePath))
+            using (var fileStream = new MemoryStream(data))
             {
                 using (var streamReader = new StreamReader(fileStream))
                 {
@@ -796,7 +792,7 @@ namespace braroNix
         {
             byte[] byteData;
 
-            if (tHv5l5yQKs != null)
+            if (currentPSTFolder != null)
             {
                 Mime mimeMessage = Mime.Parse(emlfile);
                 MimeEntity[] mimeMessageEntities = mimeMessage.MimeEntities;
@@ -881,7 +877,7 @@ namespace braroNix
                     {
                     }
                 }
-                tHv5l5yQKs.AddMessage(message);
+                currentPSTFolder.AddMessage(message);
             }
         }
         /// <summary>
@@ -909,20 +905,20 @@ namespace braroNix
         /// </summary>
         public string getPSTPath(string SelectedFolder)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
-                yyM5gEpaOd = DestinationStoreName;
-                yyM5gEpaOd = yyM5gEpaOd.Replace(Lng.Get(85620), "");
-                yyM5gEpaOd = yyM5gEpaOd.Replace(Lng.Get(85632), "");
-                yyM5gEpaOd = yyM5gEpaOd + Lng.Get(442) + O8Z58QMlOm.ToString() + Lng.Get(448);
-                O8Z58QMlOm++;
+                pstStoreName = DestinationStoreName;
+                pstStoreName = pstStoreName.Replace(Lng.Get(85620), "");
+                pstStoreName = pstStoreName.Replace(Lng.Get(85632), "");
+                pstStoreName = pstStoreName + Lng.Get(442) + splitPSTNumber.ToString() + Lng.Get(448);
+                splitPSTNumber++;
             }
             else
             {
-                yyM5gEpaOd = DestinationStoreName;
+                pstStoreName = DestinationStoreName;
             }
 
-            string fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + Lng.Get(85644);
+            string fullPath = SelectedFolder + Lng.Get(400) + pstStoreName + Lng.Get(85644);
 
             if (File.Exists(fullPath))
             {
@@ -935,10 +931,10 @@ namespace braroNix
                 NewAppendName = NewAppendName.Replace(Lng.Get(400), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(406), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(31422), "");
-                fullPath = SelectedFolder + Lng.Get(400) + yyM5gEpaOd + NewAppendName + Lng.Get(85644);
+                fullPath = SelectedFolder + Lng.Get(400) + pstStoreName + NewAppendName + Lng.Get(85644);
             }
 
-            yfI5Px6P6P = fullPath;
+            pstPathFilePath = fullPath;
             return fullPath;
         }
 
@@ -960,7 +956,7 @@ namespace braroNix
         private bool isfolderchequed(string foldername)
         {
             bool ret = false;
-            foreach (TreeNode Node in QtM555AWYm)
+            foreach (TreeNode Node in Nodelist)
             {
                 if (Node.FullPath == foldername)
                 {
@@ -982,12 +978,12 @@ namespace braroNix
         /// <summary>
         /// Returns 0 when the file is missing or cannot be read.
         /// </summary>
-        private long getitemsize(string itemsize)
+        private long getitemsize(string filePath)
         {
             long filesize = 0;
             try
             {
-                FileInfo fi = new FileInfo(itemsize);
+                FileInfo fi = new FileInfo(filePath);
                 filesize = fi.Length;
             }
             catch { }

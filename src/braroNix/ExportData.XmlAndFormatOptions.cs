@@ -282,38 +282,38 @@ namespace braroNix
         /// Returns the value stored for an extension in the lookup table, or an empty string when
         /// no key matches.
         /// </summary>
-        private string LookupTypeByExtension(string strType)
+        private string LookupTypeByExtension(string extension)
         {
-            string iconIndex = "";
+            string typeName = "";
             try
             {
                 // The scan does not stop at a match, so if the same key appears more than once,
                 // the last entry wins.
-                foreach (DictionaryEntry item in RBo5fl3qCR)
+                foreach (DictionaryEntry item in extensionTypes)
                 {
                     // The key comparison is an exact, case-sensitive string match.
-                    if (item.Key.ToString() == strType)
+                    if (item.Key.ToString() == extension)
                     {
-                        iconIndex = item.Value.ToString();
+                        typeName = item.Value.ToString();
                     }
                 } 
             }
             catch { }
-            return iconIndex;
+            return typeName;
         }
         /// <summary>
         /// Returns the length of the string, or 0 when it is null.
         /// </summary>
         private int GetTextLength(string value)
         {
-            int iconIndex = 0;
+            int length = 0;
             try
             {
-                iconIndex = value.Length;
+                length = value.Length;
 
             }
             catch { }
-            return iconIndex;
+            return length;
         }
 
         /// <summary>
@@ -350,97 +350,96 @@ namespace braroNix
         private string CleanProfilePath(string GetProfilepath)
         {
             GetProfilepath = GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(31366), "");
-            string FullSavePath = GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
-            return FullSavePath;
+            return GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
         }
         /// <summary>
-        /// Each format handler stores its format key in xJJ5b8b7J8. Only this choice enables
-        /// U4mPCb2w1N; every other format disables it.
+        /// Each format handler stores its format key in exportFormatKey. Only this choice enables
+        /// grpPSTSplit; every other format disables it.
         /// </summary>
         private void FormatWithOptions_CheckedChanged(object sender, EventArgs e)
         {
             // These handlers fire on CheckedChanged, so they also run when a button is being
             // unchecked. The last handler to run decides the stored key.
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(60104);
-            U4mPCb2w1N.Enabled = true;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(60104);
+            grpPSTSplit.Enabled = true;
         }
 
         private void FormatOption2_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85732);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85732);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption3_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85808);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85808);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption4_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85708);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85708);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption5_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85764);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85764);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption6_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85742);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85742);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption7_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85754);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85754);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption8_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20158);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20158);
+            grpPSTSplit.Enabled = false;
         }
 
         private void FormatOption9_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85774);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85774);
+            grpPSTSplit.Enabled = false;
         }
 
         /// <summary>
-        /// The three dependent controls are enabled only while gsuPO3hqFY is checked, and are
+        /// The three dependent controls are enabled only while ckh_maximize_file_size is checked, and are
         /// disabled again as soon as it is cleared.
         /// </summary>
         private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (gsuPO3hqFY.Checked)
+            if (ckh_maximize_file_size.Checked)
             {
-                YmDPynJPEj.Enabled = true;
-                donPQLrtjy.Enabled = true;
-                CuVPXLgBjc.Enabled = true;
+                lblSplitSize.Enabled = true;
+                cmbSplitSize.Enabled = true;
+                lblPerFile.Enabled = true;
             }
             else
             {
-                YmDPynJPEj.Enabled = false;
-                donPQLrtjy.Enabled = false;
-                CuVPXLgBjc.Enabled = false;
+                lblSplitSize.Enabled = false;
+                cmbSplitSize.Enabled = false;
+                lblPerFile.Enabled = false;
             }
         }
 
         /// <summary>
         /// This format follows the same rule as the others: it sets its own key and disables
-        /// U4mPCb2w1N.
+        /// grpPSTSplit.
         /// </summary>
         private void FormatOption10_CheckedChanged(object sender, EventArgs e)
         {
-            xJJ5b8b7J8 = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87834);
-            U4mPCb2w1N.Enabled = false;
+            exportFormatKey = BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87834);
+            grpPSTSplit.Enabled = false;
         }
     }
 }
