@@ -38,7 +38,7 @@ namespace braroNix
         private System.Windows.Forms.Panel fileBySelectionPanel;
         private System.Windows.Forms.Button addFilesButton;
         private System.Windows.Forms.Label fileHelper;
-        private System.Windows.Forms.LinkLabel migration_wrok_all_folders;
+        private System.Windows.Forms.LinkLabel lnkSmtpMapping;
         private System.Windows.Forms.CheckBox migrationWork_mail_only;
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace braroNix
             this.lblProceedingMessage = new System.Windows.Forms.Label();
             this.prgProceedingMessage = new System.Windows.Forms.ProgressBar();
             this.upperViewButtonsPanel = new System.Windows.Forms.Panel();
-            this.migration_wrok_all_folders = new System.Windows.Forms.LinkLabel();
+            this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
             this.migrationWork_mail_only = new System.Windows.Forms.CheckBox();
             this.fileBySelectionPanel = new System.Windows.Forms.Panel();
             this.addFilesButton = new System.Windows.Forms.Button();
@@ -189,8 +189,8 @@ namespace braroNix
             this.PSTFilelist.UseSubItemCheckBoxes = true;
             this.PSTFilelist.View = System.Windows.Forms.View.Details;
             this.PSTFilelist.VirtualMode = true;
-            this.PSTFilelist.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PSTFilelist_MouseDoubleClick);
-            this.PSTFilelist.Click += new System.EventHandler(this.PSTFilelist_MouseDoubleClick);
+            this.PSTFilelist.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PSTFilelist_KeyPress);
+            this.PSTFilelist.Click += new System.EventHandler(this.PSTFilelist_Click);
             // 
             // PSTFile
             // 
@@ -277,7 +277,7 @@ namespace braroNix
             this.btnBrowse.TabIndex = 74;
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.UseVisualStyleBackColor = false;
-            this.btnBrowse.Click += new System.EventHandler(this.BrowsePSTFiles);
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // cmdProcess
             // 
@@ -319,7 +319,7 @@ namespace braroNix
             // upperViewButtonsPanel
             // 
             this.upperViewButtonsPanel.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.upperViewButtonsPanel.Controls.Add(this.migration_wrok_all_folders);
+            this.upperViewButtonsPanel.Controls.Add(this.lnkSmtpMapping);
             this.upperViewButtonsPanel.Controls.Add(this.migrationWork_mail_only);
             this.upperViewButtonsPanel.Controls.Add(this.fileBySelectionPanel);
             this.upperViewButtonsPanel.Controls.Add(this.pstFileListingsInfo);
@@ -332,16 +332,16 @@ namespace braroNix
             this.upperViewButtonsPanel.Size = new System.Drawing.Size(556, 467);
             this.upperViewButtonsPanel.TabIndex = 77;
             // 
-            // migration_wrok_all_folders
+            // lnkSmtpMapping
             // 
-            this.migration_wrok_all_folders.AutoSize = true;
-            this.migration_wrok_all_folders.Location = new System.Drawing.Point(248, 398);
-            this.migration_wrok_all_folders.Name = "migration_wrok_all_folders";
-            this.migration_wrok_all_folders.Size = new System.Drawing.Size(254, 13);
-            this.migration_wrok_all_folders.TabIndex = 26;
-            this.migration_wrok_all_folders.TabStop = true;
-            this.migration_wrok_all_folders.Text = "Please check Software Settings for Other Migration";
-            this.migration_wrok_all_folders.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PutforMigrateToOffice365);
+            this.lnkSmtpMapping.AutoSize = true;
+            this.lnkSmtpMapping.Location = new System.Drawing.Point(248, 398);
+            this.lnkSmtpMapping.Name = "lnkSmtpMapping";
+            this.lnkSmtpMapping.Size = new System.Drawing.Size(254, 13);
+            this.lnkSmtpMapping.TabIndex = 26;
+            this.lnkSmtpMapping.TabStop = true;
+            this.lnkSmtpMapping.Text = "Please check Software Settings for Other Migration";
+            this.lnkSmtpMapping.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSmtpMapping_LinkClicked);
             // 
             // migrationWork_mail_only
             // 
@@ -373,7 +373,7 @@ namespace braroNix
             this.addFilesButton.TabIndex = 1;
             this.addFilesButton.Text = "Add Files";
             this.addFilesButton.UseVisualStyleBackColor = true;
-            this.addFilesButton.Click += new System.EventHandler(this.OpenFileBrowse);
+            this.addFilesButton.Click += new System.EventHandler(this.addFilesButton_Click);
             // 
             // fileHelper
             // 
@@ -403,7 +403,7 @@ namespace braroNix
             this.downMigratePanel.Name = "downMigratePanel";
             this.downMigratePanel.Size = new System.Drawing.Size(556, 45);
             this.downMigratePanel.TabIndex = 1;
-            this.downMigratePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.flickerControl1_Paint);
+            this.downMigratePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.downMigratePanel_Paint);
             // 
             // panel3
             // 
@@ -612,7 +612,7 @@ namespace braroNix
         /// The same button stops a running move or closes the window, depending on its caption. The
         /// flag is only polled, so the current item finishes first.
         /// </summary>
-        private void BrowsePSTFiles(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             if (btnBrowse.Text == "Stop")
             {
@@ -713,10 +713,9 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Handles key presses on the list, and only Enter opens the mapping. The name differs from
-        /// the event it handles.
+        /// Handles key presses on the list, and only Enter opens the mapping.
         /// </summary>
-        private void PSTFilelist_MouseDoubleClick(object sender, KeyPressEventArgs e)
+        private void PSTFilelist_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
             {
@@ -727,7 +726,7 @@ namespace braroNix
         /// <summary>
         /// Wired to Click, so a single click opens the mapping dialog.
         /// </summary>
-        private void PSTFilelist_MouseDoubleClick(object sender, EventArgs e)
+        private void PSTFilelist_Click(object sender, EventArgs e)
         {
             ColumnMapping();
         }
@@ -1183,7 +1182,7 @@ namespace braroNix
                 {
                     PSTFilelist.Enabled = false;
                     btnBrowse.Text = "Stop";
-                    migration_wrok_all_folders.Enabled = false;
+                    lnkSmtpMapping.Enabled = false;
                     if (migrationWork_mail_only.Checked)
                     {
                         onlymailBox = true;
@@ -1200,7 +1199,7 @@ namespace braroNix
             {
                 PSTFilelist.Enabled = false;
                 btnBrowse.Text = "Stop";
-                migration_wrok_all_folders.Enabled = false;
+                lnkSmtpMapping.Enabled = false;
                 if (migrationWork_mail_only.Checked)
                 {
                     onlymailBox = true;
@@ -1743,7 +1742,7 @@ namespace braroNix
                 MethodInvoker mi = delegate
                 {
                     btnBrowse.Text = "Browse";
-                    migration_wrok_all_folders.Enabled = true;
+                    lnkSmtpMapping.Enabled = true;
                     PSTFilelist.Enabled = true;
                     cmdProcess.Enabled = true;
                 };
@@ -1752,7 +1751,7 @@ namespace braroNix
             else
             {
                 btnBrowse.Text = "Browse";
-                migration_wrok_all_folders.Enabled = true;
+                lnkSmtpMapping.Enabled = true;
                 PSTFilelist.Enabled = true;
                 cmdProcess.Enabled = true;
             }
@@ -2738,12 +2737,12 @@ namespace braroNix
             }
         }
 
-        private void flickerControl1_Paint(object sender, PaintEventArgs e)
+        private void downMigratePanel_Paint(object sender, PaintEventArgs e)
         {
 
         }
 
-        private void OpenFileBrowse(object sender, EventArgs e)
+        private void addFilesButton_Click(object sender, EventArgs e)
         {
             ColumnMapping();
         }
@@ -2752,7 +2751,7 @@ namespace braroNix
         /// Opens the settings dialog modally. Its nscnList replaces this form's list only when it
         /// is non-empty, so closing with no entries keeps the earlier list.
         /// </summary>
-        private void PutforMigrateToOffice365(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkSmtpMapping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SMTPConfigration emailConfiguration = new SMTPConfigration();
             emailConfiguration.sourceFileListData = sourceFileListData;

@@ -220,7 +220,7 @@ namespace braroNix.Tests
                     Ui.Get<Button>(c, "btnEdit").PerformClick();
                     Ui.Get<Button>(c, "btnClose").PerformClick();
                 });
-                LinkLabel link = Ui.Get<LinkLabel>(m, "migration_wrok_all_folders");
+                LinkLabel link = Ui.Get<LinkLabel>(m, "lnkSmtpMapping");
                 Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
                 Ui.Get<CheckBox>(m, "migrationWork_mail_only").Checked = true;
                 Start(m);
