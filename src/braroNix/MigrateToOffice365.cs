@@ -54,21 +54,21 @@ namespace braroNix
         private EWS_Mapping columnMappingForm;
         private Aspose.Email.Storage.Pst.PersonalStorage sourceStorage;
         private Aspose.Email.Storage.Pst.PersonalStorage targetStorage;
-        private Microsoft.Exchange.WebServices.Data.Folder targetExchageFolder;
+        private Microsoft.Exchange.WebServices.Data.Folder targetExchangeFolder;
         private Aspose.Email.Storage.Pst.FolderInfo pstFolderInfo;
         private Domino.NotesSession notesSession;
-        private Enumerations eachOfMigrationFolder;
+        private Enumerations folderConverter;
         /// <summary>
         /// Copied from the mail-only checkbox at the start of each run, so changing the box mid-run
         /// has no effect until the next start.
         /// </summary>
         private bool onlymailBox;
-        private string sourcefilePath;
+        private string destinationMailbox;
         /// <summary>
         /// Flat list of every descendant node of treeView (roots excluded), filled once on Load and
         /// searched by FullPath to decide which folders to migrate.
         /// </summary>
-        private List<System.Windows.Forms.TreeNode> migrationByEwsAccountUnicodeList;
+        private List<System.Windows.Forms.TreeNode> treeNodeList;
         private Microsoft.Exchange.WebServices.Data.Folder contactFolder;
         private Microsoft.Exchange.WebServices.Data.Folder calandarFolder;
         private Microsoft.Exchange.WebServices.Data.Folder taskFolder;
@@ -98,7 +98,7 @@ namespace braroNix
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo calendarFolder_tbl;
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo taskFolder_tbl;
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo notesFolder_tbl;
-        private string searchProduct;
+        private string currentFolderPath;
         private string softwareAs;
 
         protected override void Dispose(bool disposing)
@@ -500,11 +500,11 @@ namespace braroNix
         public MigrateToOffice365()
         {
             isIdle = true;
-            sourcefilePath = string.Empty;
-            migrationByEwsAccountUnicodeList = new List<System.Windows.Forms.TreeNode>();
+            destinationMailbox = string.Empty;
+            treeNodeList = new List<System.Windows.Forms.TreeNode>();
             sourceUserMailBoxName = string.Empty;
             eachEmailFilePath = string.Empty;
-            searchProduct = string.Empty;
+            currentFolderPath = string.Empty;
             InitializeComponent();
             // Clips the panel to a rectangle with 4-pixel rounded corners. This must run after
             // InitializeComponent, because the panel's size only exists once it has been created.
@@ -591,7 +591,7 @@ namespace braroNix
             // matches a root node's path.
             foreach (TreeNode node in treeView.Nodes)
             {
-                BuildTreeNodeList(migrationByEwsAccountUnicodeList, node);
+                BuildTreeNodeList(treeNodeList, node);
             }
         }
 
@@ -688,8 +688,8 @@ namespace braroNix
                 {
                     // Column 0 is the file path and column 1 is the mailbox, following the column
                     // order set in InitializeComponent.
-                    string sfile = PSTFilelist.SelectedItem.Text.ToString();
-                    string dfolder = PSTFilelist.SelectedItem.SubItems[1].Text.ToString();
+                    string sfile = PSTFilelist.SelectedItem.Text;
+                    string dfolder = PSTFilelist.SelectedItem.SubItems[1].Text;
 
                     if (sfile != "" && MailBoxList.Count > 0 && columnMappingForm == null)
                     {
@@ -746,7 +746,7 @@ namespace braroNix
         private bool checkAllSubDirectories(string ccheck)
         {
             bool match = false;
-            foreach (TreeNode ccc in migrationByEwsAccountUnicodeList)
+            foreach (TreeNode ccc in treeNodeList)
             {
                 if (ccc.FullPath == ccheck)
                 {
@@ -828,7 +828,7 @@ namespace braroNix
                         {
                             try
                             {
-                                EraseDirectory(subDir, (recursive == true));
+                                EraseDirectory(subDir, recursive);
                             }
                             catch
                             {
@@ -866,23 +866,22 @@ namespace braroNix
         /// </summary>
         public string GetLastPathSegment(string path)
         {
-            string last = path.Split(new string[] { "::", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
-            return last;
+            return path.Split(new string[] { "::", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
         }
 
         /// <summary>
         /// Walks folderPathName ("::" or "/" separated) below the mailbox root, reusing folders
-        /// whose names match ignoring case and creating the missing ones with __iFolderType.
+        /// whose names match ignoring case and creating the missing ones with folderType.
         /// Returns the deepest folder reached, or null on any error outside the per-segment try.
         /// </summary>
-        private Aspose.Email.Clients.Exchange.ExchangeFolderInfo CreateDestinationfolder(Aspose.Email.Clients.Exchange.WebService.IEWSClient dclient, string folderPathName, Aspose.Email.Clients.Exchange.ExchangeFolderType __iFolderType, string userName)
+        private Aspose.Email.Clients.Exchange.ExchangeFolderInfo CreateDestinationfolder(Aspose.Email.Clients.Exchange.WebService.IEWSClient dclient, string folderPathName, Aspose.Email.Clients.Exchange.ExchangeFolderType folderType, string userName)
         {
             try
             {
                 // StringSplitOptions.None keeps empty pieces. They are skipped inside the loop.
                 string[] paths = folderPathName.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
-                Aspose.Email.Clients.Exchange.ExchangeFolderInfo Dparent = null;
+                Aspose.Email.Clients.Exchange.ExchangeFolderInfo parent = null;
                 try
                 {
                     if (!String.IsNullOrEmpty(userName))
@@ -904,13 +903,13 @@ namespace braroNix
                             Console.WriteLine(excp.Message);
                         }
 
-                        // If this throws, Dparent stays null and the method returns null without
+                        // If this throws, parent stays null and the method returns null without
                         // creating anything.
-                        Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).RootUri);
+                        parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).RootUri);
                     }
                     else
                     {
-                        Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.RootUri);
+                        parent = dclient.GetFolderInfo(dclient.MailboxInfo.RootUri);
                     }
                 }
                 catch (Exception excp)
@@ -919,86 +918,86 @@ namespace braroNix
                 }
 
 
-                if (Dparent != null)
+                if (parent != null)
                 {
                     Aspose.Email.Clients.Exchange.ExchangeFolderInfoCollection folders = null;
-                    bool flagFdueExist = false;
+                    bool folderFound = false;
 
                     try
                     {
                         // Calendar, Contacts, Journal and Tasks go straight to the mailbox's
                         // default folder of that kind and return early. The path in folderPathName
                         // is ignored for them.
-                        if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
+                        if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).CalendarUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).CalendarUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.CalendarUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.CalendarUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).ContactsUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).ContactsUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.ContactsUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.ContactsUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).JournalUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).JournalUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.JournalUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.JournalUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).TasksUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).TasksUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.TasksUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.TasksUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
@@ -1008,9 +1007,9 @@ namespace braroNix
 
                         // If the lookup for the default folder failed, the flag stays false and
                         // the path walk below runs from the root instead.
-                        if (flagFdueExist == true)
+                        if (folderFound == true)
                         {
-                            return Dparent;
+                            return parent;
                         }
                     }
                     catch
@@ -1024,56 +1023,55 @@ namespace braroNix
                         {
                             try
                             {
-                                // Subfolders are listed again for each segment, because Dparent
+                                // Subfolders are listed again for each segment, because parent
                                 // moves one level down after each match or creation.
-                                folders = dclient.ListSubFolders(Dparent);
-                                flagFdueExist = false;
-                                foreach (var ff in folders)
+                                folders = dclient.ListSubFolders(parent);
+                                folderFound = false;
+                                foreach (var subFolder in folders)
                                 {
                                     // There is no break after a name match. If several subfolders
                                     // have the same name ignoring case, the last one listed wins.
-                                    if (ff.DisplayName.ToLower() == path.ToLower())
+                                    if (subFolder.DisplayName.ToLower() == path.ToLower())
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                     }
 
                                     // For these four types the first listed subfolder is taken,
                                     // whatever its name.
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
 
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
 
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
                                 }
-                                // Creating under Dparent.Uri makes the new folder the parent for
+                                // Creating under parent.Uri makes the new folder the parent for
                                 // the next segment. A failed creation keeps the old parent and
                                 // moves on.
-                                if (flagFdueExist == false)
+                                if (folderFound == false)
                                 {
-                                    var lofz = dclient.CreateFolder(Dparent.Uri, path, __iFolderType);
-                                    Dparent = lofz;
+                                    parent = dclient.CreateFolder(parent.Uri, path, folderType);
                                 }
                             }
                             catch (Exception excp)
@@ -1085,7 +1083,7 @@ namespace braroNix
 
                 }
 
-                return Dparent;
+                return parent;
             }
             catch (Exception excp)
             {
@@ -1116,10 +1114,9 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiCalendar mp = new Aspose.Email.Mapi.MapiCalendar();
                     // The cast throws when the item does not convert to a MapiCalendar. The catch
                     // below then drops the item.
-                    mp = (Aspose.Email.Mapi.MapiCalendar)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiCalendar mp = (Aspose.Email.Mapi.MapiCalendar)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateAppointment(mp, efolder.Uri);
                 }
@@ -1136,8 +1133,7 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiNote mnote = new Aspose.Email.Mapi.MapiNote();
-                    mnote = (Aspose.Email.Mapi.MapiNote)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiNote mnote = (Aspose.Email.Mapi.MapiNote)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateNote(efolder.Uri, mnote);
                 }
@@ -1154,8 +1150,7 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiTask mt = new Aspose.Email.Mapi.MapiTask();
-                    mt = (Aspose.Email.Mapi.MapiTask)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiTask mt = (Aspose.Email.Mapi.MapiTask)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateTask(efolder.Uri, mt);
                 }
@@ -1232,7 +1227,7 @@ namespace braroNix
                             // "Completed" or "Stop" status below.
                             this.FolderList = currentFile.FolderList;
                             sourceFileListObjectValue = currentFile;
-                            sourcefilePath = currentFile.Mailbox;
+                            destinationMailbox = currentFile.Mailbox;
 
                             string filename = System.IO.Path.GetFileName(currentFile.FilePath);
                             // This removes every ".nsf" in the name, not just the suffix. For
@@ -1241,7 +1236,7 @@ namespace braroNix
 
                             sourceUserMailBoxName = filename;
 
-                            Domino.NotesViewEntryCollection mailBoxData = null;
+                            Domino.NotesViewEntryCollection folderEntries = null;
                             if (FolderList != null)
                             {
                                 if (cmdProcess.InvokeRequired)
@@ -1264,42 +1259,42 @@ namespace braroNix
                                     foreach (clsFolderList cfl in FolderList)
                                     {
                                         // A folder is migrated only if its tree node is in
-                                        // migrationByEwsAccountUnicodeList and is checked there.
+                                        // treeNodeList and is checked there.
                                         if (cfl.TreeNode != null && checkAllSubDirectories(cfl.TreeNode.FullPath) && stopMigration == false)
                                         {
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
                                             // ConvertRoot_Items is called.
-                                            eachOfMigrationFolder = new Enumerations();
-                                            eachOfMigrationFolder.SetExporter(currentFile.notesDatabase);
-                                            eachOfMigrationFolder.SetConverter(currentFile.exporter);
-                                            eachOfMigrationFolder.ExtactBodyByDXL(currentFile.extactBodyByDXL);
-                                            eachOfMigrationFolder.SetTempPath(tempPath);
-                                            eachOfMigrationFolder.setFolderPath(cfl.FullPath);
-                                            eachOfMigrationFolder.Mailboxdata(onlymailBox);
-                                            eachOfMigrationFolder.NetSMTPPath(nscnList);
+                                            folderConverter = new Enumerations();
+                                            folderConverter.SetExporter(currentFile.notesDatabase);
+                                            folderConverter.SetConverter(currentFile.exporter);
+                                            folderConverter.ExtactBodyByDXL(currentFile.extactBodyByDXL);
+                                            folderConverter.SetTempPath(tempPath);
+                                            folderConverter.setFolderPath(cfl.FullPath);
+                                            folderConverter.Mailboxdata(onlymailBox);
+                                            folderConverter.NetSMTPPath(nscnList);
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
                                             // "\\Mail\\Inbox". Then the segments "\\Calendar",
                                             // "\\Task" and "\\Contacts" are removed from it
                                             // wherever they appear whole, so "\\Tasks" stays.
-                                            string errorLocation = cfl.FullPath;
-                                            errorLocation = errorLocation.Replace(currentFile.FilePath, "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Calendar(?=\\|$)", "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Task(?=\\|$)", "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Contacts(?=\\|$)", "");
+                                            string relativeFolderPath = cfl.FullPath;
+                                            relativeFolderPath = relativeFolderPath.Replace(currentFile.FilePath, "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Calendar(?=\\|$)", "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Task(?=\\|$)", "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Contacts(?=\\|$)", "");
 
                                             // When the stripping leaves nothing, such as for the
                                             // database root itself, the folder is skipped.
-                                            if (!string.IsNullOrEmpty(errorLocation))
+                                            if (!string.IsNullOrEmpty(relativeFolderPath))
                                             {
                                                 // The destination path starts with the database file
                                                 // name. For example, "jdoe" plus "\\Mail\\Inbox"
                                                 // gives "jdoe\\Mail\\Inbox" and then "jdoe\\Inbox".
                                                 // Each Replace removes every whole "\\Mail" segment, so
                                                 // "\\Mailings" stays.
-                                                string destinationPath = CombinePath(sourceUserMailBoxName, errorLocation);
+                                                string destinationPath = CombinePath(sourceUserMailBoxName, relativeFolderPath);
                                                 destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 if (!string.IsNullOrEmpty(destinationPath) && stopMigration == false)
@@ -1308,18 +1303,18 @@ namespace braroNix
                                                     {
                                                         int noEmails = 0;
 
-                                                        searchProduct = cfl.FullPath;
+                                                        currentFolderPath = cfl.FullPath;
                                                         // The view is looked up by the folder's full path. A
                                                         // null view leaves noEmails at 0, so the folder only
                                                         // gets a log row.
-                                                        Domino.NotesView searchFolder = currentFile.notesDatabase.GetView(cfl.FullPath);
-                                                        if (searchFolder != null)
+                                                        Domino.NotesView folderView = currentFile.notesDatabase.GetView(cfl.FullPath);
+                                                        if (folderView != null)
                                                         {
-                                                            mailBoxData = searchFolder.AllEntries;
+                                                            folderEntries = folderView.AllEntries;
 
-                                                            if (mailBoxData != null)
+                                                            if (folderEntries != null)
                                                             {
-                                                                noEmails = mailBoxData.Count;
+                                                                noEmails = folderEntries.Count;
                                                             }
                                                         }
 
@@ -1329,7 +1324,7 @@ namespace braroNix
                                                             {
                                                                 savingLog = new savingLogProgress();
                                                                 savingLog.mailbox_name = sourceUserMailBoxName;
-                                                                savingLog.folder_path = errorLocation;
+                                                                savingLog.folder_path = relativeFolderPath;
                                                                 savingLog.loaded_message_count = noEmails;
                                                                 savingLog.saved_message_count = 0;
                                                                 lblProceedingMessage.Text = "Fetched following Emails Please wait...";
@@ -1352,7 +1347,7 @@ namespace braroNix
                                                         {
                                                             savingLog = new savingLogProgress();
                                                             savingLog.mailbox_name = sourceUserMailBoxName;
-                                                            savingLog.folder_path = errorLocation;
+                                                            savingLog.folder_path = relativeFolderPath;
                                                             savingLog.loaded_message_count = noEmails;
                                                             savingLog.saved_message_count = 0;
                                                             lblProceedingMessage.Text = "Fetched following Emails Please wait...";
@@ -1373,12 +1368,12 @@ namespace braroNix
                                                                 // Once per folder, the target folder is created or
                                                                 // found. A null result means the mail items in this
                                                                 // folder are not uploaded.
-                                                                targetExchageFolder = CreateDestinationfolder360(destinationPath, "");
+                                                                targetExchangeFolder = CreateDestinationfolderEws(destinationPath, "");
                                                                 contactFolder = taskFolder = notesFolder = null;
                                                             }
                                                             else if (destination_exchange_client != null)
                                                             {
-                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, sourcefilePath);
+                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, destinationMailbox);
                                                             }
 
                                                             // Runs from 1 through noEmails inclusive (Notes counts
@@ -1402,20 +1397,20 @@ namespace braroNix
                                                                 }
                                                                 try
                                                                 {
-                                                                    Domino.NotesViewEntry mailBoxSelectedData = mailBoxData.GetNthEntry(noEmailIndex);
-                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = eachOfMigrationFolder.ConvertRoot_Items(mailBoxSelectedData);
+                                                                    Domino.NotesViewEntry folderEntry = folderEntries.GetNthEntry(noEmailIndex);
+                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = folderConverter.ConvertRoot_Items(folderEntry);
 
                                                                     if (mapimessage != null)
                                                                     {
                                                                         // On the EWS path appointments and plain mail go
-                                                                        // through createInMailBoaloxOnPremise4 as MIME messages.
+                                                                        // through createMimeMessageInMailBox as MIME messages.
                                                                         if (destination_exchange_client_ews != null)
                                                                         {
                                                                             if (mapimessage.MessageClass == "IPM.Appointment")
                                                                             {
-                                                                                if (targetExchageFolder != null)
+                                                                                if (targetExchangeFolder != null)
                                                                                 {
-                                                                                    createInMailBoaloxOnPremise4(targetExchageFolder.Id, mapimessage);
+                                                                                    createMimeMessageInMailBox(targetExchangeFolder.Id, mapimessage);
                                                                                 }
                                                                             }
                                                                             else
@@ -1427,17 +1422,16 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (contactFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Contacts");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Contacts");
                                                                                         }
                                                                                         if (contactFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            contactFolder = CreateDestinationfolder360(mfolder, "IPM.Contact");
+                                                                                            contactFolder = CreateDestinationfolderEws(mfolder, "IPM.Contact");
                                                                                         }
 
                                                                                         if (contactFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiContact citem = new Aspose.Email.Mapi.MapiContact();
-                                                                                            citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiContact citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
 
                                                                                             createOfflineOutlook4Contact(contactFolder.Id, citem);
                                                                                         }
@@ -1454,17 +1448,16 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (taskFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Tasks");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Tasks");
                                                                                         }
                                                                                         if (taskFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            taskFolder = CreateDestinationfolder360(mfolder, "IPM.Task");
+                                                                                            taskFolder = CreateDestinationfolderEws(mfolder, "IPM.Task");
                                                                                         }
 
                                                                                         if (taskFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = new Aspose.Email.Mapi.MapiTask();
-                                                                                            taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
 
                                                                                             createOfflineOutlook4Tasks(taskFolder.Id, taskproperty);
                                                                                         }
@@ -1481,19 +1474,18 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (notesFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Notes");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Notes");
                                                                                         }
                                                                                         if (notesFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            notesFolder = CreateDestinationfolder360(mfolder, "IPM.Note");
+                                                                                            notesFolder = CreateDestinationfolderEws(mfolder, "IPM.Note");
                                                                                         }
 
                                                                                         if (notesFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiNote miessage = new Aspose.Email.Mapi.MapiNote();
-                                                                                            miessage = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiNote noteItem = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Notes(notesFolder.Id, miessage);
+                                                                                            createOfflineOutlook4Notes(notesFolder.Id, noteItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1503,9 +1495,9 @@ namespace braroNix
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (targetExchageFolder != null)
+                                                                                    if (targetExchangeFolder != null)
                                                                                     {
-                                                                                        createInMailBoaloxOnPremise4(targetExchageFolder.Id, mapimessage);
+                                                                                        createMimeMessageInMailBox(targetExchangeFolder.Id, mapimessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1517,12 +1509,12 @@ namespace braroNix
                                                                             // built for this view.
                                                                             if (mapimessage.MessageClass == "IPM.Appointment")
                                                                             {
-                                                                                Aspose.Email.MailMessage mMapiMessageItem = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
-                                                                                if (mMapiMessageItem != null)
+                                                                                Aspose.Email.MailMessage mailMessage = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                                                if (mailMessage != null)
                                                                                 {
                                                                                     if (destination_folder != null)
                                                                                     {
-                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mMapiMessageItem);
+                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mailMessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1533,12 +1525,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (contactFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Contacts");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Contacts");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, sourcefilePath);
+                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, destinationMailbox);
                                                                                     }
 
                                                                                     if (contactFolder_tbl != null)
@@ -1558,12 +1550,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (taskFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Calendar");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Calendar");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, sourcefilePath);
+                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, destinationMailbox);
                                                                                     }
 
                                                                                     if (taskFolder_tbl != null)
@@ -1583,12 +1575,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (notesFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Tasks");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Tasks");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, sourcefilePath);
+                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, destinationMailbox);
                                                                                     }
 
                                                                                     if (notesFolder_tbl != null)
@@ -1603,12 +1595,12 @@ namespace braroNix
                                                                             }
                                                                             else
                                                                             {
-                                                                                Aspose.Email.MailMessage mMapiMessageItem = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
-                                                                                if (mMapiMessageItem != null)
+                                                                                Aspose.Email.MailMessage mailMessage = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                                                if (mailMessage != null)
                                                                                 {
                                                                                     if (destination_folder != null)
                                                                                     {
-                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mMapiMessageItem);
+                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mailMessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1628,7 +1620,7 @@ namespace braroNix
                                                                                 // still moves.
                                                                                 if (mapimessage.Subject != null)
                                                                                 {
-                                                                                    lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject.ToString() + " , Please wait...";
+                                                                                    lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject + " , Please wait...";
                                                                                     if (savingLog != null)
                                                                                     {
                                                                                         savingLogList.RefreshObject(savingLog);
@@ -1641,7 +1633,7 @@ namespace braroNix
                                                                         {
                                                                             if (mapimessage.Subject != null)
                                                                             {
-                                                                                lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject.ToString() + " , Please wait...";
+                                                                                lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject + " , Please wait...";
                                                                                 if (savingLog != null)
                                                                                 {
                                                                                     savingLogList.RefreshObject(savingLog);
@@ -1760,61 +1752,61 @@ namespace braroNix
 
         /// <summary>
         /// Finds or creates each "::" or "/" separated segment below MsgFolderRoot, matching
-        /// display names exactly with case. New folders get custom_iTem_class. Returns the last
+        /// display names exactly with case. New folders get custom_item_class. Returns the last
         /// folder found or made, or null if an error escapes.
         /// </summary>
-        private Microsoft.Exchange.WebServices.Data.Folder destinationFolderCreation(string folderPath, string custom_iTem_class)
+        private Microsoft.Exchange.WebServices.Data.Folder destinationFolderCreation(string folderPath, string custom_item_class)
         {
-            bool isFolder = false;
-            bool isSubFolder = false;
+            bool overwriteContactFolder = false;
+            bool overwriteCalendarFolder = false;
 
             try
             {
-                isFolder = false;
-                isSubFolder = false;
+                overwriteContactFolder = false;
+                overwriteCalendarFolder = false;
                 string[] paths = folderPath.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
                 // This item class remap happens before the folder walk and decides the class of
                 // every folder created below.
-                if (custom_iTem_class == "IPM.Tasks" || custom_iTem_class == "Outlook.Task")
+                if (custom_item_class == "IPM.Tasks" || custom_item_class == "Outlook.Task")
                 {
-                    custom_iTem_class = "IPM.Contact";
+                    custom_item_class = "IPM.Contact";
                 }
-                else if (custom_iTem_class == "IPM.StickyNote" || custom_iTem_class == "Outlook.StickyNote")
+                else if (custom_item_class == "IPM.StickyNote" || custom_item_class == "Outlook.StickyNote")
                 {
-                    custom_iTem_class = "IPM.StickyNote";
+                    custom_item_class = "IPM.StickyNote";
                 }
-                else if (custom_iTem_class == "Outlook.Appointment" || custom_iTem_class == "IPM.Appointment")
+                else if (custom_item_class == "Outlook.Appointment" || custom_item_class == "IPM.Appointment")
                 {
-                    custom_iTem_class = "IPM.Task";
+                    custom_item_class = "IPM.Task";
                 }
-                else if (custom_iTem_class == "Tasks" || custom_iTem_class == "IPM.Reminder")
+                else if (custom_item_class == "Tasks" || custom_item_class == "IPM.Reminder")
                 {
-                    custom_iTem_class = "IPM.Note";
+                    custom_item_class = "IPM.Note";
                 }
-                else if (custom_iTem_class == "IPM.Appointment.MP3" || custom_iTem_class == "Outlook.Appointment.MP3")
+                else if (custom_item_class == "IPM.Appointment.MP3" || custom_item_class == "Outlook.Appointment.MP3")
                 {
-                    custom_iTem_class = "IPM.Contact";
+                    custom_item_class = "IPM.Contact";
                 }
 
                 // These flags only control whether contactFolder or calandarFolder are overwritten
                 // during the walk.
                 if (folderPath.ToLower().Contains("outlook.appointment.mp3"))
                 {
-                    isFolder = true;
+                    overwriteContactFolder = true;
                 }
                 else if (folderPath.ToLower().Contains("outlook.task"))
                 {
-                    isSubFolder = true;
+                    overwriteCalendarFolder = true;
                 }
 
                 Microsoft.Exchange.WebServices.Data.Folder parent = null;
                 Microsoft.Exchange.WebServices.Data.FolderId parentId = null;
-                // A non-empty sourcefilePath makes the root the MsgFolderRoot of that SMTP
+                // A non-empty destinationMailbox makes the root the MsgFolderRoot of that SMTP
                 // mailbox. Otherwise the service's own root is bound.
-                if (!string.IsNullOrEmpty(sourcefilePath))
+                if (!string.IsNullOrEmpty(destinationMailbox))
                 {
-                    parentId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, sourcefilePath);
+                    parentId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, destinationMailbox);
                 }
                 else
                 {
@@ -1836,14 +1828,14 @@ namespace braroNix
                             {
                                 // Any child of class IPM.Contact replaces the stored contactFolder
                                 // or calandarFolder while the walk goes on.
-                                if (isFolder == true)
+                                if (overwriteContactFolder == true)
                                 {
                                     if (folder.FolderClass == "IPM.Contact")
                                     {
                                         contactFolder = folder;
                                     }
                                 }
-                                else if (isSubFolder == true && folder.FolderClass == "IPM.Contact")
+                                else if (overwriteCalendarFolder == true && folder.FolderClass == "IPM.Contact")
                                 {
                                     calandarFolder = folder;
                                 }
@@ -1861,42 +1853,42 @@ namespace braroNix
                                 // When no class is given, it is taken from the first segment that
                                 // has to be created, and it then applies to all deeper new
                                 // segments as well.
-                                if (custom_iTem_class == "")
+                                if (custom_item_class == "")
                                 {
                                     if (path == "Outlook.EmailAccount.Archive")
                                     {
-                                        custom_iTem_class = "IPM.Appointment";
+                                        custom_item_class = "IPM.Appointment";
                                     }
                                     else if (path == "Contacts")
                                     {
-                                        custom_iTem_class = "IPM.Contact";
+                                        custom_item_class = "IPM.Contact";
                                     }
                                     else if (path == "Archive")
                                     {
-                                        custom_iTem_class = "IPM.Contact";
+                                        custom_item_class = "IPM.Contact";
                                     }
                                     else if (path == "Draft")
                                     {
-                                        custom_iTem_class = "IPM.Note";
+                                        custom_item_class = "IPM.Note";
                                     }
                                     else if (path == "Tasks")
                                     {
-                                        custom_iTem_class = "IPM.Task";
+                                        custom_item_class = "IPM.Task";
                                     }
                                     else if (path == "Calendar")
                                     {
-                                        custom_iTem_class = "IPM.Appointment";
+                                        custom_item_class = "IPM.Appointment";
                                     }
                                     else
                                     {
-                                        custom_iTem_class = "IPM.Note";
+                                        custom_item_class = "IPM.Note";
                                     }
                                 }
 
                                 Microsoft.Exchange.WebServices.Data.Folder lfd = new Microsoft.Exchange.WebServices.Data.Folder(destination_exchange_client_ews);
                                 lfd.DisplayName = path;
 
-                                lfd.FolderClass = custom_iTem_class;
+                                lfd.FolderClass = custom_item_class;
 
                                 // Saving under parentId creates the folder. Its new Id becomes the
                                 // parent of the next segment.
@@ -1925,20 +1917,16 @@ namespace braroNix
         /// If destinationFolderCreation throws, the error is shown and the Inbox is returned. It
         /// returns null itself on errors it catches.
         /// </summary>
-        private Microsoft.Exchange.WebServices.Data.Folder CreateDestinationfolder360(string folderPath, string custom_iTem_class)
+        private Microsoft.Exchange.WebServices.Data.Folder CreateDestinationfolderEws(string folderPath, string custom_item_class)
         {
-            Microsoft.Exchange.WebServices.Data.Folder parent = null;
-
             try
             {
-                parent = destinationFolderCreation(folderPath, custom_iTem_class);
-                return parent;
+                return destinationFolderCreation(folderPath, custom_item_class);
             }
             catch (Exception excp)
             {
                 System.Windows.Forms.MessageBox.Show(excp.Message);
-                parent = Microsoft.Exchange.WebServices.Data.Folder.Bind(destination_exchange_client_ews, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
-                return parent;
+                return Microsoft.Exchange.WebServices.Data.Folder.Bind(destination_exchange_client_ews, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
             }
         }
 
@@ -1946,11 +1934,11 @@ namespace braroNix
         {
             try
             {
-                if (targetExchageFolder != null)
+                if (targetExchangeFolder != null)
                 {
                     try
                     {
-                        createInMailBoaloxOnPremise4(targetExchageFolder.Id, mpmessage);
+                        createMimeMessageInMailBox(targetExchangeFolder.Id, mpmessage);
                     }
                     catch (Exception)
                     {
@@ -1968,7 +1956,7 @@ namespace braroNix
         /// reads it back, sets delivery time and flags, then saves to fid. The temporary file is
         /// deleted only after a successful save.
         /// </summary>
-        private void createInMailBoaloxOnPremise4(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage i)
+        private void createMimeMessageInMailBox(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage i)
         {
             try
             {
@@ -2614,8 +2602,7 @@ namespace braroNix
             try
             {
                 Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(_ExchangeService);
-                Aspose.Email.Mapi.MapiTask mitem = new Aspose.Email.Mapi.MapiTask();
-                mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
+                Aspose.Email.Mapi.MapiTask mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
 
                 try
                 {
