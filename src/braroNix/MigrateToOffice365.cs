@@ -2079,10 +2079,10 @@ namespace braroNix
                 }
                 try
                 {
-                    string cmnane = mitem.ProfessionalInfo.CompanyName;
-                    if (!string.IsNullOrEmpty(cmnane))
+                    string companyname = mitem.ProfessionalInfo.CompanyName;
+                    if (!string.IsNullOrEmpty(companyname))
                     {
-                        cnt.CompanyName = cmnane;
+                        cnt.CompanyName = companyname;
                     }
 
                     string deptname = mitem.ProfessionalInfo.DepartmentName;
@@ -2091,10 +2091,10 @@ namespace braroNix
                         cnt.Department = deptname;
                     }
 
-                    string mgerature = mitem.ProfessionalInfo.ManagerName;
-                    if (!string.IsNullOrEmpty(mgerature))
+                    string managername = mitem.ProfessionalInfo.ManagerName;
+                    if (!string.IsNullOrEmpty(managername))
                     {
-                        cnt.Manager = mgerature;
+                        cnt.Manager = managername;
                     }
 
                     string officename = mitem.ProfessionalInfo.OfficeLocation;
@@ -2115,10 +2115,10 @@ namespace braroNix
                         cnt.JobTitle = title;
                     }
 
-                    string ass = mitem.ProfessionalInfo.Assistant;
-                    if (!string.IsNullOrEmpty(ass))
+                    string assistant = mitem.ProfessionalInfo.Assistant;
+                    if (!string.IsNullOrEmpty(assistant))
                     {
-                        cnt.AssistantName = ass;
+                        cnt.AssistantName = assistant;
                     }
 
                     string pweb = mitem.PersonalInfo.PersonalHomePage;
@@ -2147,28 +2147,28 @@ namespace braroNix
                     {
                         homeaddress.Street = haddress;
                     }
-                    string hstreet = mitem.PhysicalAddresses.HomeAddress.City;
-                    if (!string.IsNullOrEmpty(hstreet))
+                    string hcity = mitem.PhysicalAddresses.HomeAddress.City;
+                    if (!string.IsNullOrEmpty(hcity))
                     {
-                        homeaddress.City = hstreet;
+                        homeaddress.City = hcity;
                     }
                     string hcountry = mitem.PhysicalAddresses.HomeAddress.Country;
                     if (!string.IsNullOrEmpty(hcountry))
                     {
                         homeaddress.CountryOrRegion = hcountry;
                     }
-                    string hccountry = mitem.PhysicalAddresses.HomeAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(hccountry))
+                    string hcountrycode = mitem.PhysicalAddresses.HomeAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(hcountrycode))
                     {
 
                     }
-                    string hpcountry = mitem.PhysicalAddresses.HomeAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(hpcountry))
+                    string hpostalcode = mitem.PhysicalAddresses.HomeAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(hpostalcode))
                     {
-                        homeaddress.PostalCode = hpcountry;
+                        homeaddress.PostalCode = hpostalcode;
                     }
-                    string hprice = mitem.PhysicalAddresses.HomeAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(hprice))
+                    string hpobox = mitem.PhysicalAddresses.HomeAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(hpobox))
                     {
 
                     }
@@ -2178,10 +2178,10 @@ namespace braroNix
                         homeaddress.State = hstate;
                     }
 
-                    string hstreet2 = mitem.PhysicalAddresses.HomeAddress.Street;
-                    if (!string.IsNullOrEmpty(hstreet2))
+                    string hstreet = mitem.PhysicalAddresses.HomeAddress.Street;
+                    if (!string.IsNullOrEmpty(hstreet))
                     {
-                        homeaddress.Street = hstreet2;
+                        homeaddress.Street = hstreet;
                     }
 
                     //work
@@ -2190,28 +2190,28 @@ namespace braroNix
                     {
                         workaddress.Street = waddress;
                     }
-                    string wstreet = mitem.PhysicalAddresses.WorkAddress.City;
-                    if (!string.IsNullOrEmpty(wstreet))
+                    string wcity = mitem.PhysicalAddresses.WorkAddress.City;
+                    if (!string.IsNullOrEmpty(wcity))
                     {
-                        workaddress.City = wstreet;
+                        workaddress.City = wcity;
                     }
                     string wcountry = mitem.PhysicalAddresses.WorkAddress.Country;
                     if (!string.IsNullOrEmpty(wcountry))
                     {
                         workaddress.CountryOrRegion = wcountry;
                     }
-                    string wccountry = mitem.PhysicalAddresses.WorkAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(wccountry))
+                    string wcountrycode = mitem.PhysicalAddresses.WorkAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(wcountrycode))
                     {
 
                     }
-                    string wpcountry = mitem.PhysicalAddresses.WorkAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(wpcountry))
+                    string wpostalcode = mitem.PhysicalAddresses.WorkAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(wpostalcode))
                     {
-                        workaddress.PostalCode = wpcountry;
+                        workaddress.PostalCode = wpostalcode;
                     }
-                    string wprice = mitem.PhysicalAddresses.WorkAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(wprice))
+                    string wpobox = mitem.PhysicalAddresses.WorkAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(wpobox))
                     {
 
                     }
@@ -2221,10 +2221,10 @@ namespace braroNix
                         workaddress.State = wstate;
                     }
 
-                    string wstreet2 = mitem.PhysicalAddresses.WorkAddress.Street;
-                    if (!string.IsNullOrEmpty(wstreet2))
+                    string wstreet = mitem.PhysicalAddresses.WorkAddress.Street;
+                    if (!string.IsNullOrEmpty(wstreet))
                     {
-                        workaddress.Street = wstreet2;
+                        workaddress.Street = wstreet;
                     }
 
 
@@ -2244,18 +2244,18 @@ namespace braroNix
                     {
                         otheraddress.CountryOrRegion = ocountry;
                     }
-                    string occountry = mitem.PhysicalAddresses.OtherAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(occountry))
+                    string ocountrycode = mitem.PhysicalAddresses.OtherAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(ocountrycode))
                     {
 
                     }
-                    string opcountry = mitem.PhysicalAddresses.OtherAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(opcountry))
+                    string opostalcode = mitem.PhysicalAddresses.OtherAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(opostalcode))
                     {
-                        otheraddress.PostalCode = opcountry;
+                        otheraddress.PostalCode = opostalcode;
                     }
-                    string oprice = mitem.PhysicalAddresses.OtherAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(oprice))
+                    string opobox = mitem.PhysicalAddresses.OtherAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(opobox))
                     {
 
                     }
@@ -2265,10 +2265,10 @@ namespace braroNix
                         otheraddress.State = ostate;
                     }
 
-                    string ostreet2 = mitem.PhysicalAddresses.OtherAddress.Street;
-                    if (!string.IsNullOrEmpty(ostreet2))
+                    string ostreet = mitem.PhysicalAddresses.OtherAddress.Street;
+                    if (!string.IsNullOrEmpty(ostreet))
                     {
-                        otheraddress.Street = ostreet2;
+                        otheraddress.Street = ostreet;
                     }
 
                     // All three address entries are always assigned, even when every field stayed
@@ -2284,59 +2284,59 @@ namespace braroNix
 
                 try
                 {
-                    bool emailfla = false;
+                    bool hasEmail1 = false;
                     string email1name = mitem.ElectronicAddresses.Email1.DisplayName;
                     if (!string.IsNullOrEmpty(email1name))
                     {
                         email1.Name = email1name;
-                        emailfla = true;
+                        hasEmail1 = true;
                     }
                     string email1_add = mitem.ElectronicAddresses.Email1.EmailAddress;
                     if (!string.IsNullOrEmpty(email1_add))
                     {
                         email1.Address = email1_add;
-                        emailfla = true;
+                        hasEmail1 = true;
                     }
 
-                    bool emailfla2 = false;
+                    bool hasEmail2 = false;
                     string email2name = mitem.ElectronicAddresses.Email2.DisplayName;
                     if (!string.IsNullOrEmpty(email2name))
                     {
                         email2.Name = email2name;
-                        emailfla2 = true;
+                        hasEmail2 = true;
                     }
                     string email2_add = mitem.ElectronicAddresses.Email2.EmailAddress;
                     if (!string.IsNullOrEmpty(email2_add))
                     {
                         email2.Address = email2_add;
-                        emailfla2 = true;
+                        hasEmail2 = true;
                     }
 
-                    bool emailfla3 = false;
+                    bool hasEmail3 = false;
                     string email3name = mitem.ElectronicAddresses.Email3.DisplayName;
                     if (!string.IsNullOrEmpty(email3name))
                     {
                         email3.Name = email3name;
-                        emailfla3 = true;
+                        hasEmail3 = true;
                     }
                     string email3_add = mitem.ElectronicAddresses.Email3.EmailAddress;
                     if (!string.IsNullOrEmpty(email3_add))
                     {
                         email3.Address = email3_add;
-                        emailfla3 = true;
+                        hasEmail3 = true;
                     }
 
                     // Only entries with a name or an address are assigned, so empty slots stay
                     // unset on the contact.
-                    if (emailfla == true)
+                    if (hasEmail1 == true)
                     {
                         cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress1] = email1;
                     }
-                    if (emailfla2 == true)
+                    if (hasEmail2 == true)
                     {
                         cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress2] = email2;
                     }
-                    if (emailfla3 == true)
+                    if (hasEmail3 == true)
                     {
                         cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress3] = email3;
                     }
@@ -2348,41 +2348,41 @@ namespace braroNix
 
                 try
                 {
-                    string asstele = mitem.Telephones.AssistantTelephoneNumber;
-                    if (!string.IsNullOrEmpty(asstele))
+                    string assistantphone = mitem.Telephones.AssistantTelephoneNumber;
+                    if (!string.IsNullOrEmpty(assistantphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = asstele;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = assistantphone;
                     }
 
-                    string bphone2 = mitem.Telephones.Business2TelephoneNumber;
-                    if (!string.IsNullOrEmpty(bphone2))
+                    string businessphone2 = mitem.Telephones.Business2TelephoneNumber;
+                    if (!string.IsNullOrEmpty(businessphone2))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = bphone2;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = businessphone2;
                     }
 
-                    string bphone1 = mitem.Telephones.BusinessTelephoneNumber;
-                    if (!string.IsNullOrEmpty(bphone1))
+                    string businessphone = mitem.Telephones.BusinessTelephoneNumber;
+                    if (!string.IsNullOrEmpty(businessphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = bphone1;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = businessphone;
                     }
 
 
-                    string cbphone1 = mitem.Telephones.CallbackTelephoneNumber;
-                    if (!string.IsNullOrEmpty(cbphone1))
+                    string callbackphone = mitem.Telephones.CallbackTelephoneNumber;
+                    if (!string.IsNullOrEmpty(callbackphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = cbphone1;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = callbackphone;
                     }
 
-                    string phom = mitem.ElectronicAddresses.HomeFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(phom))
+                    string homefax = mitem.ElectronicAddresses.HomeFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(homefax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = phom;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = homefax;
                     }
 
-                    string phbuus = mitem.ElectronicAddresses.BusinessFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(phbuus))
+                    string businessfax = mitem.ElectronicAddresses.BusinessFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(businessfax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = phbuus;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = businessfax;
                     }
 
                     string carphone = mitem.Telephones.CarTelephoneNumber;
@@ -2391,10 +2391,10 @@ namespace braroNix
                         cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CarPhone] = carphone;
                     }
 
-                    string commhone = mitem.Telephones.CompanyMainTelephoneNumber;
-                    if (!string.IsNullOrEmpty(commhone))
+                    string companyphone = mitem.Telephones.CompanyMainTelephoneNumber;
+                    if (!string.IsNullOrEmpty(companyphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = commhone;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = companyphone;
                     }
 
                     string homephone2 = mitem.Telephones.Home2TelephoneNumber;
@@ -2415,10 +2415,10 @@ namespace braroNix
                         cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Isdn] = isdn;
                     }
 
-                    string mobhone = mitem.Telephones.MobileTelephoneNumber;
-                    if (!string.IsNullOrEmpty(mobhone))
+                    string mobilephone = mitem.Telephones.MobileTelephoneNumber;
+                    if (!string.IsNullOrEmpty(mobilephone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobhone;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobilephone;
                     }
 
                     string otherphone = mitem.Telephones.OtherTelephoneNumber;
@@ -2433,22 +2433,22 @@ namespace braroNix
                         cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Pager] = pagerphone;
                     }
 
-                    string p1phone = mitem.Telephones.PrimaryTelephoneNumber;
-                    if (!string.IsNullOrEmpty(p1phone))
+                    string primaryphone = mitem.Telephones.PrimaryTelephoneNumber;
+                    if (!string.IsNullOrEmpty(primaryphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = p1phone;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = primaryphone;
                     }
 
-                    string radphone = mitem.Telephones.RadioTelephoneNumber;
-                    if (!string.IsNullOrEmpty(radphone))
+                    string radiophone = mitem.Telephones.RadioTelephoneNumber;
+                    if (!string.IsNullOrEmpty(radiophone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radphone;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radiophone;
                     }
 
-                    string teluphone = mitem.Telephones.TelexNumber;
-                    if (!string.IsNullOrEmpty(teluphone))
+                    string telex = mitem.Telephones.TelexNumber;
+                    if (!string.IsNullOrEmpty(telex))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = teluphone;
+                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = telex;
                     }
 
 
@@ -2465,16 +2465,16 @@ namespace braroNix
                         cnt.Initials = initial;
                     }
 
-                    string nname = mitem.NameInfo.Nickname;
-                    if (!string.IsNullOrEmpty(nname))
+                    string nickname = mitem.NameInfo.Nickname;
+                    if (!string.IsNullOrEmpty(nickname))
                     {
-                        cnt.NickName = nname;
+                        cnt.NickName = nickname;
                     }
 
-                    string bbody = mitem.Body;
-                    if (!string.IsNullOrEmpty(bbody))
+                    string body = mitem.Body;
+                    if (!string.IsNullOrEmpty(body))
                     {
-                        cnt.Body = bbody;
+                        cnt.Body = body;
                     }
                 }
                 catch
