@@ -103,14 +103,14 @@ namespace braroNix
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblManualMapping;
-        private System.Windows.Forms.TextBox txtComment;
+        private System.Windows.Forms.TextBox txtManualMailbox;
         private System.Windows.Forms.CheckBox checkManualMapping;
         private System.Windows.Forms.ComboBox cboOutlookMailbox;
-        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lblMailbox;
         private System.Windows.Forms.Label lblPSTFile;
         private System.Windows.Forms.TextBox txtPSTFile;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.Panel pnlButtons;
 
         protected override void Dispose(bool disposing)
@@ -126,14 +126,14 @@ namespace braroNix
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EWS_Mapping));
             this.lblManualMapping = new System.Windows.Forms.Label();
-            this.txtComment = new System.Windows.Forms.TextBox();
+            this.txtManualMailbox = new System.Windows.Forms.TextBox();
             this.checkManualMapping = new System.Windows.Forms.CheckBox();
             this.cboOutlookMailbox = new System.Windows.Forms.ComboBox();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblMailbox = new System.Windows.Forms.Label();
             this.lblPSTFile = new System.Windows.Forms.Label();
             this.txtPSTFile = new System.Windows.Forms.TextBox();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.btnClose = new System.Windows.Forms.Button();
+            this.btnOk = new System.Windows.Forms.Button();
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
@@ -149,13 +149,13 @@ namespace braroNix
             this.lblManualMapping.Text = "Mailbox (manual):";
             this.lblManualMapping.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // txtComment
+            // txtManualMailbox
             // 
-            this.txtComment.Enabled = false;
-            this.txtComment.Location = new System.Drawing.Point(138, 136);
-            this.txtComment.Name = "txtComment";
-            this.txtComment.Size = new System.Drawing.Size(285, 20);
-            this.txtComment.TabIndex = 16;
+            this.txtManualMailbox.Enabled = false;
+            this.txtManualMailbox.Location = new System.Drawing.Point(138, 136);
+            this.txtManualMailbox.Name = "txtManualMailbox";
+            this.txtManualMailbox.Size = new System.Drawing.Size(285, 20);
+            this.txtManualMailbox.TabIndex = 16;
             // 
             // checkManualMapping
             // 
@@ -179,15 +179,15 @@ namespace braroNix
             this.cboOutlookMailbox.Size = new System.Drawing.Size(303, 21);
             this.cboOutlookMailbox.TabIndex = 10;
             // 
-            // label9
+            // lblMailbox
             // 
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(13, 63);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(101, 13);
-            this.label9.TabIndex = 13;
-            this.label9.Text = "Exchange Mailbox:";
-            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblMailbox.AutoSize = true;
+            this.lblMailbox.Location = new System.Drawing.Point(13, 63);
+            this.lblMailbox.Name = "lblMailbox";
+            this.lblMailbox.Size = new System.Drawing.Size(101, 13);
+            this.lblMailbox.TabIndex = 13;
+            this.lblMailbox.Text = "Exchange Mailbox:";
+            this.lblMailbox.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblPSTFile
             // 
@@ -221,25 +221,25 @@ namespace braroNix
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // btnClose
+            // btnOk
             // 
-            this.btnClose.BackColor = System.Drawing.Color.Black;
-            this.btnClose.FlatAppearance.BorderColor = System.Drawing.Color.White;
-            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnClose.ForeColor = System.Drawing.Color.White;
-            this.btnClose.Location = new System.Drawing.Point(142, 5);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(87, 31);
-            this.btnClose.TabIndex = 12;
-            this.btnClose.Text = "OK";
-            this.btnClose.UseVisualStyleBackColor = false;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnOk.BackColor = System.Drawing.Color.Black;
+            this.btnOk.FlatAppearance.BorderColor = System.Drawing.Color.White;
+            this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnOk.ForeColor = System.Drawing.Color.White;
+            this.btnOk.Location = new System.Drawing.Point(142, 5);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(87, 31);
+            this.btnOk.TabIndex = 12;
+            this.btnOk.Text = "OK";
+            this.btnOk.UseVisualStyleBackColor = false;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // pnlButtons
             // 
             this.pnlButtons.BackColor = System.Drawing.Color.DarkGray;
             this.pnlButtons.Controls.Add(this.btnCancel);
-            this.pnlButtons.Controls.Add(this.btnClose);
+            this.pnlButtons.Controls.Add(this.btnOk);
             this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButtons.Location = new System.Drawing.Point(0, 186);
             this.pnlButtons.Name = "pnlButtons";
@@ -254,10 +254,10 @@ namespace braroNix
             this.ClientSize = new System.Drawing.Size(429, 227);
             this.Controls.Add(this.pnlButtons);
             this.Controls.Add(this.lblManualMapping);
-            this.Controls.Add(this.txtComment);
+            this.Controls.Add(this.txtManualMailbox);
             this.Controls.Add(this.checkManualMapping);
             this.Controls.Add(this.cboOutlookMailbox);
-            this.Controls.Add(this.label9);
+            this.Controls.Add(this.lblMailbox);
             this.Controls.Add(this.lblPSTFile);
             this.Controls.Add(this.txtPSTFile);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -342,7 +342,7 @@ namespace braroNix
                     Aspose.Email.Clients.Exchange.ExchangeMailboxInfo mailBoxInfo2;
                     try
                     {
-                        // An empty name falls back to the client's own mailbox. btnClose never
+                        // An empty name falls back to the client's own mailbox. btnOk never
                         // passes one, though.
                         if (!string.IsNullOrEmpty(mailbox))
                         {
@@ -381,13 +381,13 @@ namespace braroNix
             return return_val;
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             // When the checkbox is ticked, the typed name wins over the combo selection.
             string mailBoxName = cboOutlookMailbox.Text;
             if (checkManualMapping.Checked == true)
             {
-                OutlookMappingText = txtComment.Text;
+                OutlookMappingText = txtManualMailbox.Text;
             }
             else
             {
@@ -422,12 +422,12 @@ namespace braroNix
         {
             if (checkManualMapping.Checked == true)
             {
-                txtComment.Enabled = true;
+                txtManualMailbox.Enabled = true;
                 lblManualMapping.Enabled = true;
             }
             else
             {
-                txtComment.Enabled = false;
+                txtManualMailbox.Enabled = false;
                 lblManualMapping.Enabled = false;
 
             }

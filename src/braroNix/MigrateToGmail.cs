@@ -20,13 +20,13 @@ namespace braroNix
         private System.Windows.Forms.Label savingLogLabel;
         private Paravit.FastObjectListView PSTFilelist;
         private Paravit.OLVColumn PSTFile;
-        private Paravit.OLVColumn olMessageCount;
+        private Paravit.OLVColumn olStatus;
         private Paravit.FastObjectListView savingLogList;
         private Paravit.OLVColumn svlMailbox;
         private Paravit.OLVColumn svlFolder;
         private Paravit.OLVColumn svlSuccess;
         private System.Windows.Forms.LinkLabel lnkSmtpMapping;
-        private System.Windows.Forms.Button btnBrowse;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button cmdProcess;
         private System.Windows.Forms.Panel downMigratePanel;
         private System.Windows.Forms.Label lblProceedingMessage;
@@ -102,9 +102,9 @@ namespace braroNix
         /// <summary>
         /// The same button stops a running migration or closes the window, by its caption.
         /// </summary>
-        private void btnBrowse_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
-            if (btnBrowse.Text == "Stop")
+            if (btnClose.Text == "Stop")
             {
                 stopMigration = true;
             }
@@ -122,7 +122,7 @@ namespace braroNix
                 PSTFilelist.Enabled = false;
                 cmdProcess.Enabled = false;
                 lnkSmtpMapping.Enabled = false;
-                btnBrowse.Text = "Stop";
+                btnClose.Text = "Stop";
             });
             bool evaluation = SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368);
             foreach (sourceFileList currentFile in sourceFileListData)
@@ -160,7 +160,7 @@ namespace braroNix
                 cmdProcess.Enabled = true;
                 cmdProcess.Text = "Completed";
                 lblProceedingMessage.Text = "Process Finished !";
-                btnBrowse.Text = "Close";
+                btnClose.Text = "Close";
                 lnkSmtpMapping.Enabled = true;
                 PSTFilelist.Enabled = true;
             });
@@ -274,13 +274,13 @@ namespace braroNix
             this.savingLogLabel = new System.Windows.Forms.Label();
             this.PSTFilelist = new Paravit.FastObjectListView();
             this.PSTFile = new Paravit.OLVColumn();
-            this.olMessageCount = new Paravit.OLVColumn();
+            this.olStatus = new Paravit.OLVColumn();
             this.savingLogList = new Paravit.FastObjectListView();
             this.svlMailbox = new Paravit.OLVColumn();
             this.svlFolder = new Paravit.OLVColumn();
             this.svlSuccess = new Paravit.OLVColumn();
             this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
-            this.btnBrowse = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.cmdProcess = new System.Windows.Forms.Button();
             this.downMigratePanel = new System.Windows.Forms.Panel();
             this.lblProceedingMessage = new System.Windows.Forms.Label();
@@ -302,10 +302,10 @@ namespace braroNix
             // PSTFilelist
             // 
             this.PSTFilelist.AllColumns.Add(this.PSTFile);
-            this.PSTFilelist.AllColumns.Add(this.olMessageCount);
+            this.PSTFilelist.AllColumns.Add(this.olStatus);
             this.PSTFilelist.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.PSTFile,
-            this.olMessageCount});
+            this.olStatus});
             this.PSTFilelist.FullRowSelect = true;
             this.PSTFilelist.GridLines = true;
             this.PSTFilelist.Location = new System.Drawing.Point(12, 30);
@@ -323,11 +323,11 @@ namespace braroNix
             this.PSTFile.Text = "File Path";
             this.PSTFile.Width = 420;
             // 
-            // olMessageCount
+            // olStatus
             // 
-            this.olMessageCount.AspectName = "Status";
-            this.olMessageCount.Text = "Status";
-            this.olMessageCount.Width = 120;
+            this.olStatus.AspectName = "Status";
+            this.olStatus.Text = "Status";
+            this.olStatus.Width = 120;
             // 
             // savingLogList
             // 
@@ -378,18 +378,18 @@ namespace braroNix
             this.lnkSmtpMapping.Text = "Notes name to SMTP address";
             this.lnkSmtpMapping.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSmtpMapping_LinkClicked);
             // 
-            // btnBrowse
+            // btnClose
             // 
-            this.btnBrowse.BackColor = System.Drawing.Color.Gray;
-            this.btnBrowse.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnBrowse.ForeColor = System.Drawing.Color.White;
-            this.btnBrowse.Location = new System.Drawing.Point(300, 7);
-            this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.Size = new System.Drawing.Size(96, 30);
-            this.btnBrowse.TabIndex = 5;
-            this.btnBrowse.Text = "Close";
-            this.btnBrowse.UseVisualStyleBackColor = false;
-            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+            this.btnClose.BackColor = System.Drawing.Color.Gray;
+            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.Location = new System.Drawing.Point(300, 7);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(96, 30);
+            this.btnClose.TabIndex = 5;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = false;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // cmdProcess
             // 
@@ -407,7 +407,7 @@ namespace braroNix
             // downMigratePanel
             // 
             this.downMigratePanel.BackColor = System.Drawing.Color.FromArgb(131, 200, 252);
-            this.downMigratePanel.Controls.Add(this.btnBrowse);
+            this.downMigratePanel.Controls.Add(this.btnClose);
             this.downMigratePanel.Controls.Add(this.cmdProcess);
             this.downMigratePanel.Location = new System.Drawing.Point(0, 380);
             this.downMigratePanel.Name = "downMigratePanel";

@@ -23,7 +23,7 @@ namespace braroNix
         private Paravit.FastObjectListView PSTFilelist;
         private Paravit.OLVColumn PSTFile;
         private Paravit.OLVColumn olMapping;
-        private Paravit.OLVColumn olMessageCount;
+        private Paravit.OLVColumn olStatus;
         private Paravit.FastObjectListView savingLogList;
         private Paravit.OLVColumn svlMailbox;
         private Paravit.OLVColumn svlFolder;
@@ -119,7 +119,7 @@ namespace braroNix
             this.PSTFilelist = new Paravit.FastObjectListView();
             this.PSTFile = new Paravit.OLVColumn();
             this.olMapping = new Paravit.OLVColumn();
-            this.olMessageCount = new Paravit.OLVColumn();
+            this.olStatus = new Paravit.OLVColumn();
             this.savingLogList = new Paravit.FastObjectListView();
             this.svlMailbox = new Paravit.OLVColumn();
             this.svlFolder = new Paravit.OLVColumn();
@@ -159,7 +159,7 @@ namespace braroNix
             // 
             this.PSTFilelist.AllColumns.Add(this.PSTFile);
             this.PSTFilelist.AllColumns.Add(this.olMapping);
-            this.PSTFilelist.AllColumns.Add(this.olMessageCount);
+            this.PSTFilelist.AllColumns.Add(this.olStatus);
             this.PSTFilelist.AllowColumnReorder = true;
             this.PSTFilelist.AllowDrop = true;
             this.PSTFilelist.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -167,7 +167,7 @@ namespace braroNix
             this.PSTFilelist.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.PSTFile,
             this.olMapping,
-            this.olMessageCount});
+            this.olStatus});
             this.PSTFilelist.Cursor = System.Windows.Forms.Cursors.Default;
             this.PSTFilelist.FullRowSelect = true;
             this.PSTFilelist.GridLines = true;
@@ -204,11 +204,11 @@ namespace braroNix
             this.olMapping.Text = "User";
             this.olMapping.Width = 189;
             // 
-            // olMessageCount
+            // olStatus
             // 
-            this.olMessageCount.AspectName = "Status";
-            this.olMessageCount.Text = "Status";
-            this.olMessageCount.Width = 64;
+            this.olStatus.AspectName = "Status";
+            this.olStatus.Text = "Status";
+            this.olStatus.Width = 64;
             // 
             // savingLogList
             // 

@@ -122,7 +122,7 @@ service imap-login {{
                 {
                     Ui.Get<Button>(m, "cmdProcess").PerformClick();
                     Ui.Until(() => Ui.Get<Button>(m, "cmdProcess").Text == "Completed");
-                    Ui.Get<Button>(m, "btnBrowse").PerformClick();
+                    Ui.Get<Button>(m, "btnClose").PerformClick();
                 });
                 main.Close();
             });
@@ -154,7 +154,7 @@ service imap-login {{
                 var main = MainWindowTests.OpenSample();
                 OpenMigration(main, "stop", m =>
                 {
-                    Button stop = Ui.Get<Button>(m, "btnBrowse");
+                    Button stop = Ui.Get<Button>(m, "btnClose");
                     stop.TextChanged += (s, e) =>
                     {
                         if (stop.Text == "Stop")

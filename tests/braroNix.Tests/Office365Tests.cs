@@ -122,8 +122,8 @@ namespace braroNix.Tests
                 OpenMapping(m, d =>
                 {
                     Ui.Get<CheckBox>(d, "checkManualMapping").Checked = true;
-                    Ui.Get<TextBox>(d, "txtComment").Text = "anna@example.com";
-                    Ui.Get<Button>(d, "btnClose").PerformClick();
+                    Ui.Get<TextBox>(d, "txtManualMailbox").Text = "anna@example.com";
+                    Ui.Get<Button>(d, "btnOk").PerformClick();
                 });
                 Assert.Equal("anna@example.com", Row(m).Mailbox);
                 // A second click before the run has begun starts no second run.
@@ -191,7 +191,7 @@ namespace braroNix.Tests
             Ui.Run(() => Migrate(box, m => OpenMapping(m, d =>
             {
                 Ui.Get<ComboBox>(d, "cboOutlookMailbox").SelectedIndex = 0;
-                Ui.Get<Button>(d, "btnClose").PerformClick();
+                Ui.Get<Button>(d, "btnOk").PerformClick();
                 Ui.Until(() => messages.Count > 0);
                 stayedOpen = d.Visible;
                 Ui.Get<Button>(d, "btnCancel").PerformClick();
