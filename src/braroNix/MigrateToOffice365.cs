@@ -530,7 +530,7 @@ namespace braroNix
                             // Status is reset only for rows that had no mailbox yet. Rows that
                             // were already mapped keep their status.
                             sfiledata.Status = "Ready";
-                            bool match_foun = false;
+                            bool match_found = false;
 
                             // If the name has no '@', the whole file name is compared, including
                             // any extension.
@@ -556,7 +556,7 @@ namespace braroNix
 
                                     if (user_f.ToLower() == muser.ToLower())
                                     {
-                                        match_foun = true;
+                                        match_found = true;
                                         sfiledata.Mailbox = cuser;
                                         break;
                                     }
@@ -566,7 +566,7 @@ namespace braroNix
                                     continue;
                                 }
                             }
-                            if (match_foun == false)
+                            if (match_found == false)
                             {
                                 // defaultusername may be null or empty. The row then shows no
                                 // user.
@@ -587,7 +587,7 @@ namespace braroNix
             // Rows are added after the mapping pass so the grid shows the final Mailbox values.
             PSTFilelist.AddObjects(sourceFileListData);
 
-            // Roots are not added, only their descendants. checkAllSubDirectories therefore never
+            // Roots are not added, only their descendants. isFolderChecked therefore never
             // matches a root node's path.
             foreach (TreeNode node in treeView.Nodes)
             {
@@ -689,7 +689,7 @@ namespace braroNix
                     // Column 0 is the file path and column 1 is the mailbox, following the column
                     // order set in InitializeComponent.
                     string sfile = PSTFilelist.SelectedItem.Text;
-                    string dfolder = PSTFilelist.SelectedItem.SubItems[1].Text;
+                    string mailbox = PSTFilelist.SelectedItem.SubItems[1].Text;
 
                     if (sfile != "" && MailBoxList.Count > 0 && columnMappingForm == null)
                     {
@@ -698,7 +698,7 @@ namespace braroNix
                         columnMappingForm = new EWS_Mapping();
                         columnMappingForm.Owner = this;
                         columnMappingForm.CurrentPSTFile = sfile;
-                        columnMappingForm.OutlookMappingText = dfolder;
+                        columnMappingForm.OutlookMappingText = mailbox;
                         columnMappingForm.MailBoxList = MailBoxList;
                         columnMappingForm.destination_exchange_client_ews = destination_exchange_client_ews;
                         columnMappingForm.destination_exchange_client = destination_exchange_client;
@@ -740,17 +740,17 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Returns the Checked state of the first node whose FullPath equals ccheck, and false when
+        /// Returns the Checked state of the first node whose FullPath equals fullPath, and false when
         /// no node has that path. Later nodes with the same path are ignored.
         /// </summary>
-        private bool checkAllSubDirectories(string ccheck)
+        private bool isFolderChecked(string fullPath)
         {
             bool match = false;
-            foreach (TreeNode ccc in treeNodeList)
+            foreach (TreeNode node in treeNodeList)
             {
-                if (ccc.FullPath == ccheck)
+                if (node.FullPath == fullPath)
                 {
-                    if (ccc.Checked == true)
+                    if (node.Checked == true)
                     {
                         match = true;
                         break;
@@ -1260,7 +1260,7 @@ namespace braroNix
                                     {
                                         // A folder is migrated only if its tree node is in
                                         // treeNodeList and is checked there.
-                                        if (cfl.TreeNode != null && checkAllSubDirectories(cfl.TreeNode.FullPath) && stopMigration == false)
+                                        if (cfl.TreeNode != null && isFolderChecked(cfl.TreeNode.FullPath) && stopMigration == false)
                                         {
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
@@ -1301,11 +1301,11 @@ namespace braroNix
                                                 {
                                                     try
                                                     {
-                                                        int noEmails = 0;
+                                                        int emailCount = 0;
 
                                                         currentFolderPath = cfl.FullPath;
                                                         // The view is looked up by the folder's full path. A
-                                                        // null view leaves noEmails at 0, so the folder only
+                                                        // null view leaves emailCount at 0, so the folder only
                                                         // gets a log row.
                                                         Domino.NotesView folderView = currentFile.notesDatabase.GetView(cfl.FullPath);
                                                         if (folderView != null)
@@ -1314,7 +1314,7 @@ namespace braroNix
 
                                                             if (folderEntries != null)
                                                             {
-                                                                noEmails = folderEntries.Count;
+                                                                emailCount = folderEntries.Count;
                                                             }
                                                         }
 
@@ -1325,12 +1325,12 @@ namespace braroNix
                                                                 savingLog = new savingLogProgress();
                                                                 savingLog.mailbox_name = sourceUserMailBoxName;
                                                                 savingLog.folder_path = relativeFolderPath;
-                                                                savingLog.loaded_message_count = noEmails;
+                                                                savingLog.loaded_message_count = emailCount;
                                                                 savingLog.saved_message_count = 0;
                                                                 lblProceedingMessage.Text = "Fetched following Emails Please wait...";
                                                                 // The extra 1 keeps the highest index the loop can
                                                                 // report within the bar's range.
-                                                                prgProceedingMessage.Maximum = noEmails + 1;
+                                                                prgProceedingMessage.Maximum = emailCount + 1;
 
                                                                 if (savingLog != null)
                                                                 {
@@ -1348,10 +1348,10 @@ namespace braroNix
                                                             savingLog = new savingLogProgress();
                                                             savingLog.mailbox_name = sourceUserMailBoxName;
                                                             savingLog.folder_path = relativeFolderPath;
-                                                            savingLog.loaded_message_count = noEmails;
+                                                            savingLog.loaded_message_count = emailCount;
                                                             savingLog.saved_message_count = 0;
                                                             lblProceedingMessage.Text = "Fetched following Emails Please wait...";
-                                                            prgProceedingMessage.Maximum = noEmails + 1;
+                                                            prgProceedingMessage.Maximum = emailCount + 1;
                                                             if (savingLog != null)
                                                             {
                                                                 savingLogList.AddObject(savingLog);
@@ -1360,7 +1360,7 @@ namespace braroNix
                                                             }
                                                         }
 
-                                                        if (noEmails > 0)
+                                                        if (emailCount > 0)
                                                         {
 
                                                             if (destination_exchange_client_ews != null)
@@ -1376,15 +1376,15 @@ namespace braroNix
                                                                 destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, destinationMailbox);
                                                             }
 
-                                                            // Runs from 1 through noEmails inclusive (Notes counts
+                                                            // Runs from 1 through emailCount inclusive (Notes counts
                                                             // entries from 1). A failing GetNthEntry or conversion
                                                             // is caught per item and the loop goes on.
-                                                            for (int noEmailIndex = 1; noEmailIndex <= noEmails; noEmailIndex++)
+                                                            for (int emailIndex = 1; emailIndex <= emailCount; emailIndex++)
                                                             {
                                                                 // Any edition but the full one migrates at most 30
                                                                 // items per folder. The cap applies per folder, not
                                                                 // per file or run.
-                                                                if (SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368) && noEmailIndex > 30)
+                                                                if (SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368) && emailIndex > 30)
                                                                 {
                                                                     break;
                                                                 }
@@ -1397,7 +1397,7 @@ namespace braroNix
                                                                 }
                                                                 try
                                                                 {
-                                                                    Domino.NotesViewEntry folderEntry = folderEntries.GetNthEntry(noEmailIndex);
+                                                                    Domino.NotesViewEntry folderEntry = folderEntries.GetNthEntry(emailIndex);
                                                                     Aspose.Email.Mapi.MapiMessage mapimessage = folderConverter.ConvertRoot_Items(folderEntry);
 
                                                                     if (mapimessage != null)
@@ -1614,13 +1614,13 @@ namespace braroNix
                                                                         {
                                                                             MethodInvoker mi = delegate
                                                                             {
-                                                                                prgProceedingMessage.Value = noEmailIndex;
+                                                                                prgProceedingMessage.Value = emailIndex;
                                                                                 // Items without a subject update neither the label
                                                                                 // nor the log row. On the worker path the bar value
                                                                                 // still moves.
                                                                                 if (mapimessage.Subject != null)
                                                                                 {
-                                                                                    lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject + " , Please wait...";
+                                                                                    lblProceedingMessage.Text = "Moving - " + emailIndex + "/" + emailCount + " - " + mapimessage.Subject + " , Please wait...";
                                                                                     if (savingLog != null)
                                                                                     {
                                                                                         savingLogList.RefreshObject(savingLog);
@@ -1633,7 +1633,7 @@ namespace braroNix
                                                                         {
                                                                             if (mapimessage.Subject != null)
                                                                             {
-                                                                                lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject + " , Please wait...";
+                                                                                lblProceedingMessage.Text = "Moving - " + emailIndex + "/" + emailCount + " - " + mapimessage.Subject + " , Please wait...";
                                                                                 if (savingLog != null)
                                                                                 {
                                                                                     savingLogList.RefreshObject(savingLog);
@@ -1956,7 +1956,7 @@ namespace braroNix
         /// reads it back, sets delivery time and flags, then saves to fid. The temporary file is
         /// deleted only after a successful save.
         /// </summary>
-        private void createMimeMessageInMailBox(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage i)
+        private void createMimeMessageInMailBox(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage message)
         {
             try
             {
@@ -1964,24 +1964,24 @@ namespace braroNix
                 // exist.
                 string emlfilename = tempPath + "\\" + GetFormNumber() + ".eml";
 
-                i.Save(emlfilename, Aspose.Email.SaveOptions.DefaultEml);
+                message.Save(emlfilename, Aspose.Email.SaveOptions.DefaultEml);
 
                 Microsoft.Exchange.WebServices.Data.EmailMessage emailobject = new Microsoft.Exchange.WebServices.Data.EmailMessage(destination_exchange_client_ews);
 
                 using (System.IO.FileStream _fs = new System.IO.FileStream(emlfilename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     byte[] _data = new byte[_fs.Length];
-                    int _bytesRead = (int)_fs.Length;
+                    int _bytesToRead = (int)_fs.Length;
                     int _offset = 0;
                     // Stream.Read may return fewer bytes than asked, so it loops until the whole
                     // length is read or Read returns 0.
-                    while (_bytesRead > 0)
+                    while (_bytesToRead > 0)
                     {
-                        int _read = _fs.Read(_data, _offset, _bytesRead);
+                        int _read = _fs.Read(_data, _offset, _bytesToRead);
                         if (_read == 0)
                             break;
                         _offset += _read;
-                        _bytesRead -= _read;
+                        _bytesToRead -= _read;
                     }
                     // The bytes are given as UTF-8 MIME. Exchange parses headers and body from
                     // this content.
@@ -1992,7 +1992,7 @@ namespace braroNix
                 Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition PR_MESSAGE_FLAGS = new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0xE07, Microsoft.Exchange.WebServices.Data.MapiPropertyType.Integer);
 
                 //----------MESSAGE_DELIVERY_TIME-------------
-                emailobject.SetExtendedProperty(new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0x0E06, Microsoft.Exchange.WebServices.Data.MapiPropertyType.SystemTime), i.DeliveryTime);
+                emailobject.SetExtendedProperty(new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0x0E06, Microsoft.Exchange.WebServices.Data.MapiPropertyType.SystemTime), message.DeliveryTime);
                 // The value 1 sets the read bit of the message flags, and both properties are set
                 // before the first save.
                 emailobject.SetExtendedProperty(PR_MESSAGE_FLAGS, 1);
@@ -2763,9 +2763,9 @@ namespace braroNix
             if (columnMappingForm != null && columnMappingForm.changeAction)
             {
                 string sourceFile = columnMappingForm.CurrentPSTFile;
-                string olMapping = columnMappingForm.OutlookMappingText;
+                string mailbox = columnMappingForm.OutlookMappingText;
 
-                ChangeMappingField(sourceFile, olMapping);
+                ChangeMappingField(sourceFile, mailbox);
             }
             columnMappingForm = null;
             this.Enabled = true;
