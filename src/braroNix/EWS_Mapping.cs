@@ -338,21 +338,17 @@ namespace braroNix
                 try
                 {
                     Aspose.Email.Clients.Exchange.ExchangeFolderInfo folderInfo = null;
-                    Aspose.Email.Clients.Exchange.ExchangeMailboxInfo mailBoxInfo;
-                    Aspose.Email.Clients.Exchange.ExchangeMailboxInfo mailBoxInfo2;
                     try
                     {
                         // An empty name falls back to the client's own mailbox. btnOk never
                         // passes one, though.
                         if (!string.IsNullOrEmpty(mailbox))
                         {
-                            mailBoxInfo = this.destination_exchange_client.GetMailboxInfo(mailbox);
-                            folderInfo = this.destination_exchange_client.GetFolderInfo(mailBoxInfo.RootUri);
+                            folderInfo = this.destination_exchange_client.GetFolderInfo(this.destination_exchange_client.GetMailboxInfo(mailbox).RootUri);
                         }
                         else
                         {
-                            mailBoxInfo2 = this.destination_exchange_client.MailboxInfo;
-                            folderInfo = this.destination_exchange_client.GetFolderInfo(mailBoxInfo2.RootUri);
+                            folderInfo = this.destination_exchange_client.GetFolderInfo(this.destination_exchange_client.MailboxInfo.RootUri);
                         }
                     }
                     catch
@@ -384,14 +380,13 @@ namespace braroNix
         private void btnOk_Click(object sender, EventArgs e)
         {
             // When the checkbox is ticked, the typed name wins over the combo selection.
-            string mailBoxName = cboOutlookMailbox.Text;
             if (checkManualMapping.Checked == true)
             {
                 OutlookMappingText = txtManualMailbox.Text;
             }
             else
             {
-                OutlookMappingText = mailBoxName;
+                OutlookMappingText = cboOutlookMailbox.Text;
             }
             // OutlookMappingText is already overwritten at this point, even if the check below
             // fails.

@@ -70,7 +70,7 @@ namespace braroNix
         /// </summary>
         private List<System.Windows.Forms.TreeNode> treeNodeList;
         private Microsoft.Exchange.WebServices.Data.Folder contactFolder;
-        private Microsoft.Exchange.WebServices.Data.Folder calandarFolder;
+        private Microsoft.Exchange.WebServices.Data.Folder calendarFolder;
         private Microsoft.Exchange.WebServices.Data.Folder taskFolder;
         private Microsoft.Exchange.WebServices.Data.Folder notesFolder;
         private string sourceUserMailBoxName;
@@ -1789,7 +1789,7 @@ namespace braroNix
                     custom_item_class = "IPM.Contact";
                 }
 
-                // These flags only control whether contactFolder or calandarFolder are overwritten
+                // These flags only control whether contactFolder or calendarFolder are overwritten
                 // during the walk.
                 if (folderPath.ToLower().Contains("outlook.appointment.mp3"))
                 {
@@ -1827,7 +1827,7 @@ namespace braroNix
                             foreach (var folder in folders)
                             {
                                 // Any child of class IPM.Contact replaces the stored contactFolder
-                                // or calandarFolder while the walk goes on.
+                                // or calendarFolder while the walk goes on.
                                 if (overwriteContactFolder == true)
                                 {
                                     if (folder.FolderClass == "IPM.Contact")
@@ -1837,7 +1837,7 @@ namespace braroNix
                                 }
                                 else if (overwriteCalendarFolder == true && folder.FolderClass == "IPM.Contact")
                                 {
-                                    calandarFolder = folder;
+                                    calendarFolder = folder;
                                 }
                                 // No break here. When two children have the same name, the last
                                 // one returned wins.
