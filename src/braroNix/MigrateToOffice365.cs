@@ -1885,16 +1885,16 @@ namespace braroNix
                                     }
                                 }
 
-                                Microsoft.Exchange.WebServices.Data.Folder lfd = new Microsoft.Exchange.WebServices.Data.Folder(destination_exchange_client_ews);
-                                lfd.DisplayName = path;
+                                Microsoft.Exchange.WebServices.Data.Folder newFolder = new Microsoft.Exchange.WebServices.Data.Folder(destination_exchange_client_ews);
+                                newFolder.DisplayName = path;
 
-                                lfd.FolderClass = custom_item_class;
+                                newFolder.FolderClass = custom_item_class;
 
                                 // Saving under parentId creates the folder. Its new Id becomes the
                                 // parent of the next segment.
-                                lfd.Save(parentId);
-                                parent = lfd;
-                                parentId = lfd.Id;
+                                newFolder.Save(parentId);
+                                parent = newFolder;
+                                parentId = newFolder.Id;
                             }
                         }
                         catch (Exception excp)
@@ -2043,7 +2043,7 @@ namespace braroNix
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Contact cnt = new Microsoft.Exchange.WebServices.Data.Contact(destination_exchange_client_ews);
+                Microsoft.Exchange.WebServices.Data.Contact contact = new Microsoft.Exchange.WebServices.Data.Contact(destination_exchange_client_ews);
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry homeaddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry workaddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry otheraddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
@@ -2056,7 +2056,7 @@ namespace braroNix
                 {
                     try
                     {
-                        cnt.DisplayName = displayname;
+                        contact.DisplayName = displayname;
                     }
                     catch
                     {
@@ -2066,12 +2066,12 @@ namespace braroNix
 
                 try
                 {
-                    cnt.GivenName = mitem.NameInfo.GivenName;
-                    cnt.MiddleName = mitem.NameInfo.MiddleName;
-                    cnt.Surname = mitem.NameInfo.Surname;
+                    contact.GivenName = mitem.NameInfo.GivenName;
+                    contact.MiddleName = mitem.NameInfo.MiddleName;
+                    contact.Surname = mitem.NameInfo.Surname;
                     // Set after the name parts, which the SurnameCommaGivenName file-as form is
                     // built from.
-                    cnt.FileAsMapping = Microsoft.Exchange.WebServices.Data.FileAsMapping.SurnameCommaGivenName;
+                    contact.FileAsMapping = Microsoft.Exchange.WebServices.Data.FileAsMapping.SurnameCommaGivenName;
                 }
                 catch
                 {
@@ -2082,43 +2082,43 @@ namespace braroNix
                     string companyname = mitem.ProfessionalInfo.CompanyName;
                     if (!string.IsNullOrEmpty(companyname))
                     {
-                        cnt.CompanyName = companyname;
+                        contact.CompanyName = companyname;
                     }
 
                     string deptname = mitem.ProfessionalInfo.DepartmentName;
                     if (!string.IsNullOrEmpty(deptname))
                     {
-                        cnt.Department = deptname;
+                        contact.Department = deptname;
                     }
 
                     string managername = mitem.ProfessionalInfo.ManagerName;
                     if (!string.IsNullOrEmpty(managername))
                     {
-                        cnt.Manager = managername;
+                        contact.Manager = managername;
                     }
 
                     string officename = mitem.ProfessionalInfo.OfficeLocation;
                     if (!string.IsNullOrEmpty(officename))
                     {
-                        cnt.OfficeLocation = officename;
+                        contact.OfficeLocation = officename;
                     }
 
                     string prof = mitem.ProfessionalInfo.Profession;
                     if (!string.IsNullOrEmpty(prof))
                     {
-                        cnt.Profession = prof;
+                        contact.Profession = prof;
                     }
 
                     string title = mitem.ProfessionalInfo.Title;
                     if (!string.IsNullOrEmpty(title))
                     {
-                        cnt.JobTitle = title;
+                        contact.JobTitle = title;
                     }
 
                     string assistant = mitem.ProfessionalInfo.Assistant;
                     if (!string.IsNullOrEmpty(assistant))
                     {
-                        cnt.AssistantName = assistant;
+                        contact.AssistantName = assistant;
                     }
 
                     string pweb = mitem.PersonalInfo.PersonalHomePage;
@@ -2130,13 +2130,13 @@ namespace braroNix
                     string bweb = mitem.PersonalInfo.BusinessHomePage;
                     if (!string.IsNullOrEmpty(bweb))
                     {
-                        cnt.BusinessHomePage = bweb;
+                        contact.BusinessHomePage = bweb;
                     }
 
                     string spname = mitem.PersonalInfo.SpouseName;
                     if (!string.IsNullOrEmpty(spname))
                     {
-                        cnt.SpouseName = spname;
+                        contact.SpouseName = spname;
                     }
 
                     // The address groups are assigned in order, and a later non-empty value
@@ -2273,9 +2273,9 @@ namespace braroNix
 
                     // All three address entries are always assigned, even when every field stayed
                     // empty.
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Home] = homeaddress;
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Business] = workaddress;
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Other] = otheraddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Home] = homeaddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Business] = workaddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Other] = otheraddress;
                 }
                 catch
                 {
@@ -2330,15 +2330,15 @@ namespace braroNix
                     // unset on the contact.
                     if (hasEmail1 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress1] = email1;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress1] = email1;
                     }
                     if (hasEmail2 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress2] = email2;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress2] = email2;
                     }
                     if (hasEmail3 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress3] = email3;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress3] = email3;
                     }
                 }
                 catch
@@ -2351,130 +2351,130 @@ namespace braroNix
                     string assistantphone = mitem.Telephones.AssistantTelephoneNumber;
                     if (!string.IsNullOrEmpty(assistantphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = assistantphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = assistantphone;
                     }
 
                     string businessphone2 = mitem.Telephones.Business2TelephoneNumber;
                     if (!string.IsNullOrEmpty(businessphone2))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = businessphone2;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = businessphone2;
                     }
 
                     string businessphone = mitem.Telephones.BusinessTelephoneNumber;
                     if (!string.IsNullOrEmpty(businessphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = businessphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = businessphone;
                     }
 
 
                     string callbackphone = mitem.Telephones.CallbackTelephoneNumber;
                     if (!string.IsNullOrEmpty(callbackphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = callbackphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = callbackphone;
                     }
 
                     string homefax = mitem.ElectronicAddresses.HomeFax.FaxNumber;
                     if (!string.IsNullOrEmpty(homefax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = homefax;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = homefax;
                     }
 
                     string businessfax = mitem.ElectronicAddresses.BusinessFax.FaxNumber;
                     if (!string.IsNullOrEmpty(businessfax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = businessfax;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = businessfax;
                     }
 
                     string carphone = mitem.Telephones.CarTelephoneNumber;
                     if (!string.IsNullOrEmpty(carphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CarPhone] = carphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CarPhone] = carphone;
                     }
 
                     string companyphone = mitem.Telephones.CompanyMainTelephoneNumber;
                     if (!string.IsNullOrEmpty(companyphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = companyphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = companyphone;
                     }
 
                     string homephone2 = mitem.Telephones.Home2TelephoneNumber;
                     if (!string.IsNullOrEmpty(homephone2))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone2] = homephone2;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone2] = homephone2;
                     }
 
                     string homephone = mitem.Telephones.HomeTelephoneNumber;
                     if (!string.IsNullOrEmpty(homephone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone] = homephone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone] = homephone;
                     }
 
                     string isdn = mitem.Telephones.IsdnNumber;
                     if (!string.IsNullOrEmpty(isdn))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Isdn] = isdn;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Isdn] = isdn;
                     }
 
                     string mobilephone = mitem.Telephones.MobileTelephoneNumber;
                     if (!string.IsNullOrEmpty(mobilephone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobilephone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobilephone;
                     }
 
                     string otherphone = mitem.Telephones.OtherTelephoneNumber;
                     if (!string.IsNullOrEmpty(otherphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.OtherTelephone] = otherphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.OtherTelephone] = otherphone;
                     }
 
                     string pagerphone = mitem.Telephones.PagerTelephoneNumber;
                     if (!string.IsNullOrEmpty(pagerphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Pager] = pagerphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Pager] = pagerphone;
                     }
 
                     string primaryphone = mitem.Telephones.PrimaryTelephoneNumber;
                     if (!string.IsNullOrEmpty(primaryphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = primaryphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = primaryphone;
                     }
 
                     string radiophone = mitem.Telephones.RadioTelephoneNumber;
                     if (!string.IsNullOrEmpty(radiophone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radiophone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radiophone;
                     }
 
                     string telex = mitem.Telephones.TelexNumber;
                     if (!string.IsNullOrEmpty(telex))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = telex;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = telex;
                     }
 
 
                     string ttyphone = mitem.Telephones.TtyTddPhoneNumber;
                     if (!string.IsNullOrEmpty(ttyphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.TtyTddPhone] = ttyphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.TtyTddPhone] = ttyphone;
                     }
 
 
                     string initial = mitem.NameInfo.Initials;
                     if (!string.IsNullOrEmpty(initial))
                     {
-                        cnt.Initials = initial;
+                        contact.Initials = initial;
                     }
 
                     string nickname = mitem.NameInfo.Nickname;
                     if (!string.IsNullOrEmpty(nickname))
                     {
-                        cnt.NickName = nickname;
+                        contact.NickName = nickname;
                     }
 
                     string body = mitem.Body;
                     if (!string.IsNullOrEmpty(body))
                     {
-                        cnt.Body = body;
+                        contact.Body = body;
                     }
                 }
                 catch
@@ -2486,7 +2486,7 @@ namespace braroNix
                 {
                     // One save creates the contact with every field gathered above. An error here
                     // is logged and handed on, so the caller does not count the contact.
-                    cnt.Save(fid);
+                    contact.Save(fid);
 
                 }
                 catch (Exception excp)
