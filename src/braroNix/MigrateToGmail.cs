@@ -55,7 +55,7 @@ namespace braroNix
 
         public List<string> MailBoxList { get; set; }
 
-        public bool connecting_thread { get; set; }
+        public bool isConnected { get; set; }
 
         public Aspose.Email.Clients.Imap.ImapClient imapclientservices { get; set; }
 

@@ -482,10 +482,10 @@ namespace braroNix
         public List<string> MailBoxList { get; set; }
 
         /// <summary>
-        /// Always test this before using destination_exchange_client. When it is set, the EWS path
-        /// is used.
+        /// The main window's connected flag, set by the login dialog. The run itself does not read
+        /// it.
         /// </summary>
-        public bool connecting_thread { get; set; }
+        public bool isConnected { get; set; }
 
         /// <summary>
         /// When this is set, ProcessFile uses the EWS path and ignores destination_exchange_client.

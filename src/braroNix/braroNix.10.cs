@@ -170,7 +170,7 @@ namespace braroNix
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = EFFNFVuklE;
+                    frmMigrateTopST.isConnected = EFFNFVuklE;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = EoDNCaCkHQ;
                     frmMigrateTopST.FolderList = rHlN9CT3eU;
@@ -233,7 +233,7 @@ namespace braroNix
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = EFFNFVuklE;
+                    frmMigrateTopST.isConnected = EFFNFVuklE;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = EoDNCaCkHQ;
                     frmMigrateTopST.sqldata = OqgRQXB6pE;
