@@ -17,7 +17,7 @@ namespace braroNix
     public class MigrateToGmail : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label savingLogLabel;
+        private System.Windows.Forms.Label headingLabel;
         private Paravit.FastObjectListView PSTFilelist;
         private Paravit.OLVColumn PSTFile;
         private Paravit.OLVColumn olStatus;
@@ -271,7 +271,7 @@ namespace braroNix
 
         private void InitializeComponent()
         {
-            this.savingLogLabel = new System.Windows.Forms.Label();
+            this.headingLabel = new System.Windows.Forms.Label();
             this.PSTFilelist = new Paravit.FastObjectListView();
             this.PSTFile = new Paravit.OLVColumn();
             this.olStatus = new Paravit.OLVColumn();
@@ -290,14 +290,14 @@ namespace braroNix
             this.downMigratePanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // savingLogLabel
+            // headingLabel
             // 
-            this.savingLogLabel.AutoSize = true;
-            this.savingLogLabel.Location = new System.Drawing.Point(9, 10);
-            this.savingLogLabel.Name = "savingLogLabel";
-            this.savingLogLabel.Size = new System.Drawing.Size(300, 13);
-            this.savingLogLabel.TabIndex = 0;
-            this.savingLogLabel.Text = "The checked folders of these databases go to the IMAP account";
+            this.headingLabel.AutoSize = true;
+            this.headingLabel.Location = new System.Drawing.Point(9, 10);
+            this.headingLabel.Name = "headingLabel";
+            this.headingLabel.Size = new System.Drawing.Size(300, 13);
+            this.headingLabel.TabIndex = 0;
+            this.headingLabel.Text = "The checked folders of these databases go to the IMAP account";
             // 
             // PSTFilelist
             // 
@@ -439,7 +439,7 @@ namespace braroNix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(571, 465);
-            this.Controls.Add(this.savingLogLabel);
+            this.Controls.Add(this.headingLabel);
             this.Controls.Add(this.PSTFilelist);
             this.Controls.Add(this.savingLogList);
             this.Controls.Add(this.lnkSmtpMapping);

@@ -18,7 +18,7 @@ namespace braroNix
     {
         private IContainer components = null;
 
-        private System.Windows.Forms.Label savingLogLabel;
+        private System.Windows.Forms.Label headingLabel;
         private System.Windows.Forms.Label pstFileListingsInfo;
         private Paravit.FastObjectListView PSTFilelist;
         private Paravit.OLVColumn PSTFile;
@@ -34,7 +34,7 @@ namespace braroNix
         private System.Windows.Forms.ProgressBar prgProceedingMessage;
         private System.Windows.Forms.Panel upperViewButtonsPanel;
         private System.Windows.Forms.Panel downMigratePanel;
-        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel headingPanel;
         private System.Windows.Forms.Panel fileBySelectionPanel;
         private System.Windows.Forms.Button addFilesButton;
         private System.Windows.Forms.Label fileHelper;
@@ -115,7 +115,7 @@ namespace braroNix
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MigrateToOffice365));
-            this.savingLogLabel = new System.Windows.Forms.Label();
+            this.headingLabel = new System.Windows.Forms.Label();
             this.PSTFilelist = new Paravit.FastObjectListView();
             this.PSTFile = new Paravit.OLVColumn();
             this.olMapping = new Paravit.OLVColumn();
@@ -136,24 +136,24 @@ namespace braroNix
             this.fileHelper = new System.Windows.Forms.Label();
             this.pstFileListingsInfo = new System.Windows.Forms.Label();
             this.downMigratePanel = new System.Windows.Forms.Panel();
-            this.panel3 = new System.Windows.Forms.Panel();
+            this.headingPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).BeginInit();
             this.upperViewButtonsPanel.SuspendLayout();
             this.fileBySelectionPanel.SuspendLayout();
             this.downMigratePanel.SuspendLayout();
-            this.panel3.SuspendLayout();
+            this.headingPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // savingLogLabel
+            // headingLabel
             // 
-            this.savingLogLabel.AutoSize = true;
-            this.savingLogLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.savingLogLabel.Location = new System.Drawing.Point(21, 14);
-            this.savingLogLabel.Name = "savingLogLabel";
-            this.savingLogLabel.Size = new System.Drawing.Size(327, 17);
-            this.savingLogLabel.TabIndex = 76;
-            this.savingLogLabel.Text = "Select the .nsf file below to initiate the migration process";
+            this.headingLabel.AutoSize = true;
+            this.headingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.headingLabel.Location = new System.Drawing.Point(21, 14);
+            this.headingLabel.Name = "headingLabel";
+            this.headingLabel.Size = new System.Drawing.Size(327, 17);
+            this.headingLabel.TabIndex = 76;
+            this.headingLabel.Text = "Select the .nsf file below to initiate the migration process";
             // 
             // PSTFilelist
             // 
@@ -326,7 +326,7 @@ namespace braroNix
             this.upperViewButtonsPanel.Controls.Add(this.PSTFilelist);
             this.upperViewButtonsPanel.Controls.Add(this.savingLogList);
             this.upperViewButtonsPanel.Controls.Add(this.downMigratePanel);
-            this.upperViewButtonsPanel.Controls.Add(this.panel3);
+            this.upperViewButtonsPanel.Controls.Add(this.headingPanel);
             this.upperViewButtonsPanel.Location = new System.Drawing.Point(7, 12);
             this.upperViewButtonsPanel.Name = "upperViewButtonsPanel";
             this.upperViewButtonsPanel.Size = new System.Drawing.Size(556, 467);
@@ -405,15 +405,15 @@ namespace braroNix
             this.downMigratePanel.TabIndex = 1;
             this.downMigratePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.downMigratePanel_Paint);
             // 
-            // panel3
+            // headingPanel
             // 
-            this.panel3.BackColor = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.panel3.Controls.Add(this.savingLogLabel);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(556, 43);
-            this.panel3.TabIndex = 0;
+            this.headingPanel.BackColor = System.Drawing.Color.FromArgb(200, 200, 200);
+            this.headingPanel.Controls.Add(this.headingLabel);
+            this.headingPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.headingPanel.Location = new System.Drawing.Point(0, 0);
+            this.headingPanel.Name = "headingPanel";
+            this.headingPanel.Size = new System.Drawing.Size(556, 43);
+            this.headingPanel.TabIndex = 0;
             // 
             // MigrateToOffice365
             // 
@@ -435,8 +435,8 @@ namespace braroNix
             this.fileBySelectionPanel.ResumeLayout(false);
             this.fileBySelectionPanel.PerformLayout();
             this.downMigratePanel.ResumeLayout(false);
-            this.panel3.ResumeLayout(false);
-            this.panel3.PerformLayout();
+            this.headingPanel.ResumeLayout(false);
+            this.headingPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
