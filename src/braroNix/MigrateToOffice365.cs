@@ -45,7 +45,7 @@ namespace braroNix
         /// Set only in the constructor.
         /// </summary>
         private bool isIdle;
-        private sourceFileList sourceFileListObjectValue;
+        private sourceFileList currentSourceFile;
         /// <summary>
         /// Read by the worker loop between items and folders; set from the UI thread by the Browse
         /// button while its text is "Stop".
@@ -628,17 +628,17 @@ namespace braroNix
         /// Returns a new empty sourceFileList rather than null when no row has this path. Callers
         /// get an object whose fields are all default.
         /// </summary>
-        public sourceFileList getSourceFileNode(string filepath)
+        public sourceFileList getSourceFileRow(string filepath)
         {
-            sourceFileList cn = new sourceFileList();
+            sourceFileList row = new sourceFileList();
 
-            foreach (sourceFileList csfl in sourceFileListData)
+            foreach (sourceFileList candidate in sourceFileListData)
             {
                 try
                 {
-                    if (csfl.FilePath == filepath)
+                    if (candidate.FilePath == filepath)
                     {
-                        cn = csfl;
+                        row = candidate;
                         break;
                     }
                 }
@@ -648,7 +648,7 @@ namespace braroNix
                 }
             }
 
-            return cn;
+            return row;
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace braroNix
 
                     if (sfile != "" && MailBoxList.Count > 0 && columnMappingForm == null)
                     {
-                        sourceFileList tnode = getSourceFileNode(sfile);
+                        sourceFileList sourceFile = getSourceFileRow(sfile);
 
                         columnMappingForm = new EWS_Mapping();
                         columnMappingForm.Owner = this;
@@ -1226,7 +1226,7 @@ namespace braroNix
                             // Files with no FolderList are skipped, but they still get the
                             // "Completed" or "Stop" status below.
                             this.FolderList = currentFile.FolderList;
-                            sourceFileListObjectValue = currentFile;
+                            currentSourceFile = currentFile;
                             destinationMailbox = currentFile.Mailbox;
 
                             string filename = System.IO.Path.GetFileName(currentFile.FilePath);
