@@ -17,16 +17,16 @@ namespace braroNix
     public class MigrateToGmail : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label savingLogLabel;
+        private System.Windows.Forms.Label headingLabel;
         private BrightIdeasSoftware.FastObjectListView PSTFilelist;
         private BrightIdeasSoftware.OLVColumn PSTFile;
-        private BrightIdeasSoftware.OLVColumn olMessageCount;
+        private BrightIdeasSoftware.OLVColumn olStatus;
         private BrightIdeasSoftware.FastObjectListView savingLogList;
         private BrightIdeasSoftware.OLVColumn svlMailbox;
         private BrightIdeasSoftware.OLVColumn svlFolder;
         private BrightIdeasSoftware.OLVColumn svlSuccess;
         private System.Windows.Forms.LinkLabel lnkSmtpMapping;
-        private System.Windows.Forms.Button btnBrowse;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button cmdProcess;
         private System.Windows.Forms.Panel downMigratePanel;
         private System.Windows.Forms.Label lblProceedingMessage;
@@ -55,7 +55,7 @@ namespace braroNix
 
         public List<string> MailBoxList { get; set; }
 
-        public bool connecting_thread { get; set; }
+        public bool isConnected { get; set; }
 
         public Aspose.Email.Clients.Imap.ImapClient imapclientservices { get; set; }
 
@@ -102,9 +102,9 @@ namespace braroNix
         /// <summary>
         /// The same button stops a running migration or closes the window, by its caption.
         /// </summary>
-        private void btnBrowse_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
-            if (btnBrowse.Text == "Stop")
+            if (btnClose.Text == "Stop")
             {
                 stopMigration = true;
             }
@@ -122,7 +122,7 @@ namespace braroNix
                 PSTFilelist.Enabled = false;
                 cmdProcess.Enabled = false;
                 lnkSmtpMapping.Enabled = false;
-                btnBrowse.Text = "Stop";
+                btnClose.Text = "Stop";
             });
             bool evaluation = SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368);
             foreach (sourceFileList currentFile in sourceFileListData)
@@ -160,7 +160,7 @@ namespace braroNix
                 cmdProcess.Enabled = true;
                 cmdProcess.Text = "Completed";
                 lblProceedingMessage.Text = "Process Finished !";
-                btnBrowse.Text = "Close";
+                btnClose.Text = "Close";
                 lnkSmtpMapping.Enabled = true;
                 PSTFilelist.Enabled = true;
             });
@@ -271,16 +271,16 @@ namespace braroNix
 
         private void InitializeComponent()
         {
-            this.savingLogLabel = new System.Windows.Forms.Label();
+            this.headingLabel = new System.Windows.Forms.Label();
             this.PSTFilelist = new BrightIdeasSoftware.FastObjectListView();
             this.PSTFile = new BrightIdeasSoftware.OLVColumn();
-            this.olMessageCount = new BrightIdeasSoftware.OLVColumn();
+            this.olStatus = new BrightIdeasSoftware.OLVColumn();
             this.savingLogList = new BrightIdeasSoftware.FastObjectListView();
             this.svlMailbox = new BrightIdeasSoftware.OLVColumn();
             this.svlFolder = new BrightIdeasSoftware.OLVColumn();
             this.svlSuccess = new BrightIdeasSoftware.OLVColumn();
             this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
-            this.btnBrowse = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.cmdProcess = new System.Windows.Forms.Button();
             this.downMigratePanel = new System.Windows.Forms.Panel();
             this.lblProceedingMessage = new System.Windows.Forms.Label();
@@ -290,22 +290,22 @@ namespace braroNix
             this.downMigratePanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // savingLogLabel
+            // headingLabel
             // 
-            this.savingLogLabel.AutoSize = true;
-            this.savingLogLabel.Location = new System.Drawing.Point(9, 10);
-            this.savingLogLabel.Name = "savingLogLabel";
-            this.savingLogLabel.Size = new System.Drawing.Size(300, 13);
-            this.savingLogLabel.TabIndex = 0;
-            this.savingLogLabel.Text = "The checked folders of these databases go to the IMAP account";
+            this.headingLabel.AutoSize = true;
+            this.headingLabel.Location = new System.Drawing.Point(9, 10);
+            this.headingLabel.Name = "headingLabel";
+            this.headingLabel.Size = new System.Drawing.Size(300, 13);
+            this.headingLabel.TabIndex = 0;
+            this.headingLabel.Text = "The checked folders of these databases go to the IMAP account";
             // 
             // PSTFilelist
             // 
             this.PSTFilelist.AllColumns.Add(this.PSTFile);
-            this.PSTFilelist.AllColumns.Add(this.olMessageCount);
+            this.PSTFilelist.AllColumns.Add(this.olStatus);
             this.PSTFilelist.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.PSTFile,
-            this.olMessageCount});
+            this.olStatus});
             this.PSTFilelist.FullRowSelect = true;
             this.PSTFilelist.GridLines = true;
             this.PSTFilelist.Location = new System.Drawing.Point(12, 30);
@@ -323,11 +323,11 @@ namespace braroNix
             this.PSTFile.Text = "File Path";
             this.PSTFile.Width = 420;
             // 
-            // olMessageCount
+            // olStatus
             // 
-            this.olMessageCount.AspectName = "Status";
-            this.olMessageCount.Text = "Status";
-            this.olMessageCount.Width = 120;
+            this.olStatus.AspectName = "Status";
+            this.olStatus.Text = "Status";
+            this.olStatus.Width = 120;
             // 
             // savingLogList
             // 
@@ -378,18 +378,18 @@ namespace braroNix
             this.lnkSmtpMapping.Text = "Notes name to SMTP address";
             this.lnkSmtpMapping.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSmtpMapping_LinkClicked);
             // 
-            // btnBrowse
+            // btnClose
             // 
-            this.btnBrowse.BackColor = System.Drawing.Color.Gray;
-            this.btnBrowse.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnBrowse.ForeColor = System.Drawing.Color.White;
-            this.btnBrowse.Location = new System.Drawing.Point(300, 7);
-            this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.Size = new System.Drawing.Size(96, 30);
-            this.btnBrowse.TabIndex = 5;
-            this.btnBrowse.Text = "Close";
-            this.btnBrowse.UseVisualStyleBackColor = false;
-            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+            this.btnClose.BackColor = System.Drawing.Color.Gray;
+            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.Location = new System.Drawing.Point(300, 7);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(96, 30);
+            this.btnClose.TabIndex = 5;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = false;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // cmdProcess
             // 
@@ -407,7 +407,7 @@ namespace braroNix
             // downMigratePanel
             // 
             this.downMigratePanel.BackColor = System.Drawing.Color.FromArgb(131, 200, 252);
-            this.downMigratePanel.Controls.Add(this.btnBrowse);
+            this.downMigratePanel.Controls.Add(this.btnClose);
             this.downMigratePanel.Controls.Add(this.cmdProcess);
             this.downMigratePanel.Location = new System.Drawing.Point(0, 380);
             this.downMigratePanel.Name = "downMigratePanel";
@@ -439,7 +439,7 @@ namespace braroNix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(571, 465);
-            this.Controls.Add(this.savingLogLabel);
+            this.Controls.Add(this.headingLabel);
             this.Controls.Add(this.PSTFilelist);
             this.Controls.Add(this.savingLogList);
             this.Controls.Add(this.lnkSmtpMapping);

@@ -18,12 +18,12 @@ namespace braroNix
     {
         private IContainer components = null;
 
-        private System.Windows.Forms.Label savingLogLabel;
+        private System.Windows.Forms.Label headingLabel;
         private System.Windows.Forms.Label pstFileListingsInfo;
         private BrightIdeasSoftware.FastObjectListView PSTFilelist;
         private BrightIdeasSoftware.OLVColumn PSTFile;
         private BrightIdeasSoftware.OLVColumn olMapping;
-        private BrightIdeasSoftware.OLVColumn olMessageCount;
+        private BrightIdeasSoftware.OLVColumn olStatus;
         private BrightIdeasSoftware.FastObjectListView savingLogList;
         private BrightIdeasSoftware.OLVColumn svlMailbox;
         private BrightIdeasSoftware.OLVColumn svlFolder;
@@ -34,18 +34,18 @@ namespace braroNix
         private System.Windows.Forms.ProgressBar prgProceedingMessage;
         private System.Windows.Forms.Panel upperViewButtonsPanel;
         private System.Windows.Forms.Panel downMigratePanel;
-        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel headingPanel;
         private System.Windows.Forms.Panel fileBySelectionPanel;
         private System.Windows.Forms.Button addFilesButton;
         private System.Windows.Forms.Label fileHelper;
-        private System.Windows.Forms.LinkLabel migration_wrok_all_folders;
+        private System.Windows.Forms.LinkLabel lnkSmtpMapping;
         private System.Windows.Forms.CheckBox migrationWork_mail_only;
 
         /// <summary>
         /// Set only in the constructor.
         /// </summary>
         private bool isIdle;
-        private sourceFileList sourceFileListObjectValue;
+        private sourceFileList currentSourceFile;
         /// <summary>
         /// Read by the worker loop between items and folders; set from the UI thread by the Browse
         /// button while its text is "Stop".
@@ -54,23 +54,23 @@ namespace braroNix
         private EWS_Mapping columnMappingForm;
         private Aspose.Email.Storage.Pst.PersonalStorage sourceStorage;
         private Aspose.Email.Storage.Pst.PersonalStorage targetStorage;
-        private Microsoft.Exchange.WebServices.Data.Folder targetExchageFolder;
+        private Microsoft.Exchange.WebServices.Data.Folder targetExchangeFolder;
         private Aspose.Email.Storage.Pst.FolderInfo pstFolderInfo;
         private Domino.NotesSession notesSession;
-        private Enumerations eachOfMigrationFolder;
+        private Enumerations folderConverter;
         /// <summary>
         /// Copied from the mail-only checkbox at the start of each run, so changing the box mid-run
         /// has no effect until the next start.
         /// </summary>
         private bool onlymailBox;
-        private string sourcefilePath;
+        private string destinationMailbox;
         /// <summary>
         /// Flat list of every descendant node of treeView (roots excluded), filled once on Load and
         /// searched by FullPath to decide which folders to migrate.
         /// </summary>
-        private List<System.Windows.Forms.TreeNode> migrationByEwsAccountUnicodeList;
+        private List<System.Windows.Forms.TreeNode> treeNodeList;
         private Microsoft.Exchange.WebServices.Data.Folder contactFolder;
-        private Microsoft.Exchange.WebServices.Data.Folder calandarFolder;
+        private Microsoft.Exchange.WebServices.Data.Folder calendarFolder;
         private Microsoft.Exchange.WebServices.Data.Folder taskFolder;
         private Microsoft.Exchange.WebServices.Data.Folder notesFolder;
         private string sourceUserMailBoxName;
@@ -98,7 +98,7 @@ namespace braroNix
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo calendarFolder_tbl;
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo taskFolder_tbl;
         private Aspose.Email.Clients.Exchange.ExchangeFolderInfo notesFolder_tbl;
-        private string searchProduct;
+        private string currentFolderPath;
         private string softwareAs;
 
         protected override void Dispose(bool disposing)
@@ -115,11 +115,11 @@ namespace braroNix
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MigrateToOffice365));
-            this.savingLogLabel = new System.Windows.Forms.Label();
+            this.headingLabel = new System.Windows.Forms.Label();
             this.PSTFilelist = new BrightIdeasSoftware.FastObjectListView();
             this.PSTFile = new BrightIdeasSoftware.OLVColumn();
             this.olMapping = new BrightIdeasSoftware.OLVColumn();
-            this.olMessageCount = new BrightIdeasSoftware.OLVColumn();
+            this.olStatus = new BrightIdeasSoftware.OLVColumn();
             this.savingLogList = new BrightIdeasSoftware.FastObjectListView();
             this.svlMailbox = new BrightIdeasSoftware.OLVColumn();
             this.svlFolder = new BrightIdeasSoftware.OLVColumn();
@@ -129,37 +129,37 @@ namespace braroNix
             this.lblProceedingMessage = new System.Windows.Forms.Label();
             this.prgProceedingMessage = new System.Windows.Forms.ProgressBar();
             this.upperViewButtonsPanel = new System.Windows.Forms.Panel();
-            this.migration_wrok_all_folders = new System.Windows.Forms.LinkLabel();
+            this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
             this.migrationWork_mail_only = new System.Windows.Forms.CheckBox();
             this.fileBySelectionPanel = new System.Windows.Forms.Panel();
             this.addFilesButton = new System.Windows.Forms.Button();
             this.fileHelper = new System.Windows.Forms.Label();
             this.pstFileListingsInfo = new System.Windows.Forms.Label();
             this.downMigratePanel = new System.Windows.Forms.Panel();
-            this.panel3 = new System.Windows.Forms.Panel();
+            this.headingPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).BeginInit();
             this.upperViewButtonsPanel.SuspendLayout();
             this.fileBySelectionPanel.SuspendLayout();
             this.downMigratePanel.SuspendLayout();
-            this.panel3.SuspendLayout();
+            this.headingPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // savingLogLabel
+            // headingLabel
             // 
-            this.savingLogLabel.AutoSize = true;
-            this.savingLogLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.savingLogLabel.Location = new System.Drawing.Point(21, 14);
-            this.savingLogLabel.Name = "savingLogLabel";
-            this.savingLogLabel.Size = new System.Drawing.Size(327, 17);
-            this.savingLogLabel.TabIndex = 76;
-            this.savingLogLabel.Text = "Select the .nsf file below to initiate the migration process";
+            this.headingLabel.AutoSize = true;
+            this.headingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.headingLabel.Location = new System.Drawing.Point(21, 14);
+            this.headingLabel.Name = "headingLabel";
+            this.headingLabel.Size = new System.Drawing.Size(327, 17);
+            this.headingLabel.TabIndex = 76;
+            this.headingLabel.Text = "Select the .nsf file below to initiate the migration process";
             // 
             // PSTFilelist
             // 
             this.PSTFilelist.AllColumns.Add(this.PSTFile);
             this.PSTFilelist.AllColumns.Add(this.olMapping);
-            this.PSTFilelist.AllColumns.Add(this.olMessageCount);
+            this.PSTFilelist.AllColumns.Add(this.olStatus);
             this.PSTFilelist.AllowColumnReorder = true;
             this.PSTFilelist.AllowDrop = true;
             this.PSTFilelist.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -167,7 +167,7 @@ namespace braroNix
             this.PSTFilelist.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.PSTFile,
             this.olMapping,
-            this.olMessageCount});
+            this.olStatus});
             this.PSTFilelist.Cursor = System.Windows.Forms.Cursors.Default;
             this.PSTFilelist.FullRowSelect = true;
             this.PSTFilelist.GridLines = true;
@@ -189,8 +189,8 @@ namespace braroNix
             this.PSTFilelist.UseSubItemCheckBoxes = true;
             this.PSTFilelist.View = System.Windows.Forms.View.Details;
             this.PSTFilelist.VirtualMode = true;
-            this.PSTFilelist.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PSTFilelist_MouseDoubleClick);
-            this.PSTFilelist.Click += new System.EventHandler(this.PSTFilelist_MouseDoubleClick);
+            this.PSTFilelist.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PSTFilelist_KeyPress);
+            this.PSTFilelist.Click += new System.EventHandler(this.PSTFilelist_Click);
             // 
             // PSTFile
             // 
@@ -204,11 +204,11 @@ namespace braroNix
             this.olMapping.Text = "User";
             this.olMapping.Width = 189;
             // 
-            // olMessageCount
+            // olStatus
             // 
-            this.olMessageCount.AspectName = "Status";
-            this.olMessageCount.Text = "Status";
-            this.olMessageCount.Width = 64;
+            this.olStatus.AspectName = "Status";
+            this.olStatus.Text = "Status";
+            this.olStatus.Width = 64;
             // 
             // savingLogList
             // 
@@ -277,7 +277,7 @@ namespace braroNix
             this.btnBrowse.TabIndex = 74;
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.UseVisualStyleBackColor = false;
-            this.btnBrowse.Click += new System.EventHandler(this.BrowsePSTFiles);
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // cmdProcess
             // 
@@ -319,29 +319,29 @@ namespace braroNix
             // upperViewButtonsPanel
             // 
             this.upperViewButtonsPanel.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.upperViewButtonsPanel.Controls.Add(this.migration_wrok_all_folders);
+            this.upperViewButtonsPanel.Controls.Add(this.lnkSmtpMapping);
             this.upperViewButtonsPanel.Controls.Add(this.migrationWork_mail_only);
             this.upperViewButtonsPanel.Controls.Add(this.fileBySelectionPanel);
             this.upperViewButtonsPanel.Controls.Add(this.pstFileListingsInfo);
             this.upperViewButtonsPanel.Controls.Add(this.PSTFilelist);
             this.upperViewButtonsPanel.Controls.Add(this.savingLogList);
             this.upperViewButtonsPanel.Controls.Add(this.downMigratePanel);
-            this.upperViewButtonsPanel.Controls.Add(this.panel3);
+            this.upperViewButtonsPanel.Controls.Add(this.headingPanel);
             this.upperViewButtonsPanel.Location = new System.Drawing.Point(7, 12);
             this.upperViewButtonsPanel.Name = "upperViewButtonsPanel";
             this.upperViewButtonsPanel.Size = new System.Drawing.Size(556, 467);
             this.upperViewButtonsPanel.TabIndex = 77;
             // 
-            // migration_wrok_all_folders
+            // lnkSmtpMapping
             // 
-            this.migration_wrok_all_folders.AutoSize = true;
-            this.migration_wrok_all_folders.Location = new System.Drawing.Point(248, 398);
-            this.migration_wrok_all_folders.Name = "migration_wrok_all_folders";
-            this.migration_wrok_all_folders.Size = new System.Drawing.Size(254, 13);
-            this.migration_wrok_all_folders.TabIndex = 26;
-            this.migration_wrok_all_folders.TabStop = true;
-            this.migration_wrok_all_folders.Text = "Please check Software Settings for Other Migration";
-            this.migration_wrok_all_folders.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PutforMigrateToOffice365);
+            this.lnkSmtpMapping.AutoSize = true;
+            this.lnkSmtpMapping.Location = new System.Drawing.Point(248, 398);
+            this.lnkSmtpMapping.Name = "lnkSmtpMapping";
+            this.lnkSmtpMapping.Size = new System.Drawing.Size(254, 13);
+            this.lnkSmtpMapping.TabIndex = 26;
+            this.lnkSmtpMapping.TabStop = true;
+            this.lnkSmtpMapping.Text = "Please check Software Settings for Other Migration";
+            this.lnkSmtpMapping.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSmtpMapping_LinkClicked);
             // 
             // migrationWork_mail_only
             // 
@@ -373,7 +373,7 @@ namespace braroNix
             this.addFilesButton.TabIndex = 1;
             this.addFilesButton.Text = "Add Files";
             this.addFilesButton.UseVisualStyleBackColor = true;
-            this.addFilesButton.Click += new System.EventHandler(this.OpenFileBrowse);
+            this.addFilesButton.Click += new System.EventHandler(this.addFilesButton_Click);
             // 
             // fileHelper
             // 
@@ -403,17 +403,17 @@ namespace braroNix
             this.downMigratePanel.Name = "downMigratePanel";
             this.downMigratePanel.Size = new System.Drawing.Size(556, 45);
             this.downMigratePanel.TabIndex = 1;
-            this.downMigratePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.flickerControl1_Paint);
+            this.downMigratePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.downMigratePanel_Paint);
             // 
-            // panel3
+            // headingPanel
             // 
-            this.panel3.BackColor = System.Drawing.Color.FromArgb(200, 200, 200);
-            this.panel3.Controls.Add(this.savingLogLabel);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(556, 43);
-            this.panel3.TabIndex = 0;
+            this.headingPanel.BackColor = System.Drawing.Color.FromArgb(200, 200, 200);
+            this.headingPanel.Controls.Add(this.headingLabel);
+            this.headingPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.headingPanel.Location = new System.Drawing.Point(0, 0);
+            this.headingPanel.Name = "headingPanel";
+            this.headingPanel.Size = new System.Drawing.Size(556, 43);
+            this.headingPanel.TabIndex = 0;
             // 
             // MigrateToOffice365
             // 
@@ -435,8 +435,8 @@ namespace braroNix
             this.fileBySelectionPanel.ResumeLayout(false);
             this.fileBySelectionPanel.PerformLayout();
             this.downMigratePanel.ResumeLayout(false);
-            this.panel3.ResumeLayout(false);
-            this.panel3.PerformLayout();
+            this.headingPanel.ResumeLayout(false);
+            this.headingPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -482,10 +482,10 @@ namespace braroNix
         public List<string> MailBoxList { get; set; }
 
         /// <summary>
-        /// Always test this before using destination_exchange_client. When it is set, the EWS path
-        /// is used.
+        /// The main window's connected flag, set by the login dialog. The run itself does not read
+        /// it.
         /// </summary>
-        public bool connecting_thread { get; set; }
+        public bool isConnected { get; set; }
 
         /// <summary>
         /// When this is set, ProcessFile uses the EWS path and ignores destination_exchange_client.
@@ -500,11 +500,11 @@ namespace braroNix
         public MigrateToOffice365()
         {
             isIdle = true;
-            sourcefilePath = string.Empty;
-            migrationByEwsAccountUnicodeList = new List<System.Windows.Forms.TreeNode>();
+            destinationMailbox = string.Empty;
+            treeNodeList = new List<System.Windows.Forms.TreeNode>();
             sourceUserMailBoxName = string.Empty;
             eachEmailFilePath = string.Empty;
-            searchProduct = string.Empty;
+            currentFolderPath = string.Empty;
             InitializeComponent();
             // Clips the panel to a rectangle with 4-pixel rounded corners. This must run after
             // InitializeComponent, because the panel's size only exists once it has been created.
@@ -530,7 +530,7 @@ namespace braroNix
                             // Status is reset only for rows that had no mailbox yet. Rows that
                             // were already mapped keep their status.
                             sfiledata.Status = "Ready";
-                            bool match_foun = false;
+                            bool match_found = false;
 
                             // If the name has no '@', the whole file name is compared, including
                             // any extension.
@@ -556,7 +556,7 @@ namespace braroNix
 
                                     if (user_f.ToLower() == muser.ToLower())
                                     {
-                                        match_foun = true;
+                                        match_found = true;
                                         sfiledata.Mailbox = cuser;
                                         break;
                                     }
@@ -566,7 +566,7 @@ namespace braroNix
                                     continue;
                                 }
                             }
-                            if (match_foun == false)
+                            if (match_found == false)
                             {
                                 // defaultusername may be null or empty. The row then shows no
                                 // user.
@@ -587,11 +587,11 @@ namespace braroNix
             // Rows are added after the mapping pass so the grid shows the final Mailbox values.
             PSTFilelist.AddObjects(sourceFileListData);
 
-            // Roots are not added, only their descendants. checkAllSubDirectories therefore never
+            // Roots are not added, only their descendants. isFolderChecked therefore never
             // matches a root node's path.
             foreach (TreeNode node in treeView.Nodes)
             {
-                BuildTreeNodeList(migrationByEwsAccountUnicodeList, node);
+                BuildTreeNodeList(treeNodeList, node);
             }
         }
 
@@ -612,7 +612,7 @@ namespace braroNix
         /// The same button stops a running move or closes the window, depending on its caption. The
         /// flag is only polled, so the current item finishes first.
         /// </summary>
-        private void BrowsePSTFiles(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             if (btnBrowse.Text == "Stop")
             {
@@ -628,17 +628,17 @@ namespace braroNix
         /// Returns a new empty sourceFileList rather than null when no row has this path. Callers
         /// get an object whose fields are all default.
         /// </summary>
-        public sourceFileList getSourceFileNode(string filepath)
+        public sourceFileList getSourceFileRow(string filepath)
         {
-            sourceFileList cn = new sourceFileList();
+            sourceFileList row = new sourceFileList();
 
-            foreach (sourceFileList csfl in sourceFileListData)
+            foreach (sourceFileList candidate in sourceFileListData)
             {
                 try
                 {
-                    if (csfl.FilePath == filepath)
+                    if (candidate.FilePath == filepath)
                     {
-                        cn = csfl;
+                        row = candidate;
                         break;
                     }
                 }
@@ -648,7 +648,7 @@ namespace braroNix
                 }
             }
 
-            return cn;
+            return row;
         }
 
         /// <summary>
@@ -688,17 +688,17 @@ namespace braroNix
                 {
                     // Column 0 is the file path and column 1 is the mailbox, following the column
                     // order set in InitializeComponent.
-                    string sfile = PSTFilelist.SelectedItem.Text.ToString();
-                    string dfolder = PSTFilelist.SelectedItem.SubItems[1].Text.ToString();
+                    string sfile = PSTFilelist.SelectedItem.Text;
+                    string mailbox = PSTFilelist.SelectedItem.SubItems[1].Text;
 
                     if (sfile != "" && MailBoxList.Count > 0 && columnMappingForm == null)
                     {
-                        sourceFileList tnode = getSourceFileNode(sfile);
+                        sourceFileList sourceFile = getSourceFileRow(sfile);
 
                         columnMappingForm = new EWS_Mapping();
                         columnMappingForm.Owner = this;
                         columnMappingForm.CurrentPSTFile = sfile;
-                        columnMappingForm.OutlookMappingText = dfolder;
+                        columnMappingForm.OutlookMappingText = mailbox;
                         columnMappingForm.MailBoxList = MailBoxList;
                         columnMappingForm.destination_exchange_client_ews = destination_exchange_client_ews;
                         columnMappingForm.destination_exchange_client = destination_exchange_client;
@@ -713,10 +713,9 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Handles key presses on the list, and only Enter opens the mapping. The name differs from
-        /// the event it handles.
+        /// Handles key presses on the list, and only Enter opens the mapping.
         /// </summary>
-        private void PSTFilelist_MouseDoubleClick(object sender, KeyPressEventArgs e)
+        private void PSTFilelist_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
             {
@@ -727,7 +726,7 @@ namespace braroNix
         /// <summary>
         /// Wired to Click, so a single click opens the mapping dialog.
         /// </summary>
-        private void PSTFilelist_MouseDoubleClick(object sender, EventArgs e)
+        private void PSTFilelist_Click(object sender, EventArgs e)
         {
             ColumnMapping();
         }
@@ -741,17 +740,17 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Returns the Checked state of the first node whose FullPath equals ccheck, and false when
+        /// Returns the Checked state of the first node whose FullPath equals fullPath, and false when
         /// no node has that path. Later nodes with the same path are ignored.
         /// </summary>
-        private bool checkAllSubDirectories(string ccheck)
+        private bool isFolderChecked(string fullPath)
         {
             bool match = false;
-            foreach (TreeNode ccc in migrationByEwsAccountUnicodeList)
+            foreach (TreeNode node in treeNodeList)
             {
-                if (ccc.FullPath == ccheck)
+                if (node.FullPath == fullPath)
                 {
-                    if (ccc.Checked == true)
+                    if (node.Checked == true)
                     {
                         match = true;
                         break;
@@ -829,7 +828,7 @@ namespace braroNix
                         {
                             try
                             {
-                                EraseDirectory(subDir, (recursive == true));
+                                EraseDirectory(subDir, recursive);
                             }
                             catch
                             {
@@ -867,23 +866,22 @@ namespace braroNix
         /// </summary>
         public string GetLastPathSegment(string path)
         {
-            string last = path.Split(new string[] { "::", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
-            return last;
+            return path.Split(new string[] { "::", "/" }, StringSplitOptions.RemoveEmptyEntries).LastOrDefault();
         }
 
         /// <summary>
         /// Walks folderPathName ("::" or "/" separated) below the mailbox root, reusing folders
-        /// whose names match ignoring case and creating the missing ones with __iFolderType.
+        /// whose names match ignoring case and creating the missing ones with folderType.
         /// Returns the deepest folder reached, or null on any error outside the per-segment try.
         /// </summary>
-        private Aspose.Email.Clients.Exchange.ExchangeFolderInfo CreateDestinationfolder(Aspose.Email.Clients.Exchange.WebService.IEWSClient dclient, string folderPathName, Aspose.Email.Clients.Exchange.ExchangeFolderType __iFolderType, string userName)
+        private Aspose.Email.Clients.Exchange.ExchangeFolderInfo CreateDestinationfolder(Aspose.Email.Clients.Exchange.WebService.IEWSClient dclient, string folderPathName, Aspose.Email.Clients.Exchange.ExchangeFolderType folderType, string userName)
         {
             try
             {
                 // StringSplitOptions.None keeps empty pieces. They are skipped inside the loop.
                 string[] paths = folderPathName.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
-                Aspose.Email.Clients.Exchange.ExchangeFolderInfo Dparent = null;
+                Aspose.Email.Clients.Exchange.ExchangeFolderInfo parent = null;
                 try
                 {
                     if (!String.IsNullOrEmpty(userName))
@@ -905,13 +903,13 @@ namespace braroNix
                             Console.WriteLine(excp.Message);
                         }
 
-                        // If this throws, Dparent stays null and the method returns null without
+                        // If this throws, parent stays null and the method returns null without
                         // creating anything.
-                        Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).RootUri);
+                        parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).RootUri);
                     }
                     else
                     {
-                        Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.RootUri);
+                        parent = dclient.GetFolderInfo(dclient.MailboxInfo.RootUri);
                     }
                 }
                 catch (Exception excp)
@@ -920,86 +918,86 @@ namespace braroNix
                 }
 
 
-                if (Dparent != null)
+                if (parent != null)
                 {
                     Aspose.Email.Clients.Exchange.ExchangeFolderInfoCollection folders = null;
-                    bool flagFdueExist = false;
+                    bool folderFound = false;
 
                     try
                     {
                         // Calendar, Contacts, Journal and Tasks go straight to the mailbox's
                         // default folder of that kind and return early. The path in folderPathName
                         // is ignored for them.
-                        if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
+                        if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).CalendarUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).CalendarUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.CalendarUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.CalendarUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).ContactsUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).ContactsUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.ContactsUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.ContactsUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).JournalUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).JournalUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.JournalUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.JournalUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
 
                             }
                         }
-                        else if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
+                        else if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
                         {
                             try
                             {
                                 if (!String.IsNullOrEmpty(userName))
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).TasksUri);
+                                    parent = dclient.GetFolderInfo(dclient.GetMailboxInfo(userName).TasksUri);
                                 }
                                 else
                                 {
-                                    Dparent = dclient.GetFolderInfo(dclient.MailboxInfo.TasksUri);
+                                    parent = dclient.GetFolderInfo(dclient.MailboxInfo.TasksUri);
                                 }
-                                flagFdueExist = true;
+                                folderFound = true;
                             }
                             catch
                             {
@@ -1009,9 +1007,9 @@ namespace braroNix
 
                         // If the lookup for the default folder failed, the flag stays false and
                         // the path walk below runs from the root instead.
-                        if (flagFdueExist == true)
+                        if (folderFound == true)
                         {
-                            return Dparent;
+                            return parent;
                         }
                     }
                     catch
@@ -1025,56 +1023,55 @@ namespace braroNix
                         {
                             try
                             {
-                                // Subfolders are listed again for each segment, because Dparent
+                                // Subfolders are listed again for each segment, because parent
                                 // moves one level down after each match or creation.
-                                folders = dclient.ListSubFolders(Dparent);
-                                flagFdueExist = false;
-                                foreach (var ff in folders)
+                                folders = dclient.ListSubFolders(parent);
+                                folderFound = false;
+                                foreach (var subFolder in folders)
                                 {
                                     // There is no break after a name match. If several subfolders
                                     // have the same name ignoring case, the last one listed wins.
-                                    if (ff.DisplayName.ToLower() == path.ToLower())
+                                    if (subFolder.DisplayName.ToLower() == path.ToLower())
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                     }
 
                                     // For these four types the first listed subfolder is taken,
                                     // whatever its name.
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Calendar)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
 
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
 
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Journal)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
-                                    if (__iFolderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
+                                    if (folderType == Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks)
                                     {
-                                        flagFdueExist = true;
-                                        Dparent = ff;
+                                        folderFound = true;
+                                        parent = subFolder;
                                         break;
                                     }
                                 }
-                                // Creating under Dparent.Uri makes the new folder the parent for
+                                // Creating under parent.Uri makes the new folder the parent for
                                 // the next segment. A failed creation keeps the old parent and
                                 // moves on.
-                                if (flagFdueExist == false)
+                                if (folderFound == false)
                                 {
-                                    var lofz = dclient.CreateFolder(Dparent.Uri, path, __iFolderType);
-                                    Dparent = lofz;
+                                    parent = dclient.CreateFolder(parent.Uri, path, folderType);
                                 }
                             }
                             catch (Exception excp)
@@ -1086,7 +1083,7 @@ namespace braroNix
 
                 }
 
-                return Dparent;
+                return parent;
             }
             catch (Exception excp)
             {
@@ -1117,10 +1114,9 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiCalendar mp = new Aspose.Email.Mapi.MapiCalendar();
                     // The cast throws when the item does not convert to a MapiCalendar. The catch
                     // below then drops the item.
-                    mp = (Aspose.Email.Mapi.MapiCalendar)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiCalendar mp = (Aspose.Email.Mapi.MapiCalendar)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateAppointment(mp, efolder.Uri);
                 }
@@ -1137,8 +1133,7 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiNote mnote = new Aspose.Email.Mapi.MapiNote();
-                    mnote = (Aspose.Email.Mapi.MapiNote)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiNote mnote = (Aspose.Email.Mapi.MapiNote)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateNote(efolder.Uri, mnote);
                 }
@@ -1155,8 +1150,7 @@ namespace braroNix
             {
                 if (destination_exchange_client != null)
                 {
-                    Aspose.Email.Mapi.MapiTask mt = new Aspose.Email.Mapi.MapiTask();
-                    mt = (Aspose.Email.Mapi.MapiTask)mitem.ToMapiMessageItem();
+                    Aspose.Email.Mapi.MapiTask mt = (Aspose.Email.Mapi.MapiTask)mitem.ToMapiMessageItem();
 
                     destination_exchange_client.CreateTask(efolder.Uri, mt);
                 }
@@ -1183,7 +1177,7 @@ namespace braroNix
                 {
                     PSTFilelist.Enabled = false;
                     btnBrowse.Text = "Stop";
-                    migration_wrok_all_folders.Enabled = false;
+                    lnkSmtpMapping.Enabled = false;
                     if (migrationWork_mail_only.Checked)
                     {
                         onlymailBox = true;
@@ -1200,7 +1194,7 @@ namespace braroNix
             {
                 PSTFilelist.Enabled = false;
                 btnBrowse.Text = "Stop";
-                migration_wrok_all_folders.Enabled = false;
+                lnkSmtpMapping.Enabled = false;
                 if (migrationWork_mail_only.Checked)
                 {
                     onlymailBox = true;
@@ -1232,8 +1226,8 @@ namespace braroNix
                             // Files with no FolderList are skipped, but they still get the
                             // "Completed" or "Stop" status below.
                             this.FolderList = currentFile.FolderList;
-                            sourceFileListObjectValue = currentFile;
-                            sourcefilePath = currentFile.Mailbox;
+                            currentSourceFile = currentFile;
+                            destinationMailbox = currentFile.Mailbox;
 
                             string filename = System.IO.Path.GetFileName(currentFile.FilePath);
                             // This removes every ".nsf" in the name, not just the suffix. For
@@ -1242,7 +1236,7 @@ namespace braroNix
 
                             sourceUserMailBoxName = filename;
 
-                            Domino.NotesViewEntryCollection mailBoxData = null;
+                            Domino.NotesViewEntryCollection folderEntries = null;
                             if (FolderList != null)
                             {
                                 if (cmdProcess.InvokeRequired)
@@ -1265,62 +1259,62 @@ namespace braroNix
                                     foreach (clsFolderList cfl in FolderList)
                                     {
                                         // A folder is migrated only if its tree node is in
-                                        // migrationByEwsAccountUnicodeList and is checked there.
-                                        if (cfl.TreeNode != null && checkAllSubDirectories(cfl.TreeNode.FullPath) && stopMigration == false)
+                                        // treeNodeList and is checked there.
+                                        if (cfl.TreeNode != null && isFolderChecked(cfl.TreeNode.FullPath) && stopMigration == false)
                                         {
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
                                             // ConvertRoot_Items is called.
-                                            eachOfMigrationFolder = new Enumerations();
-                                            eachOfMigrationFolder.SetExporter(currentFile.notesDatabase);
-                                            eachOfMigrationFolder.SetConverter(currentFile.exporter);
-                                            eachOfMigrationFolder.ExtactBodyByDXL(currentFile.extactBodyByDXL);
-                                            eachOfMigrationFolder.SetTempPath(tempPath);
-                                            eachOfMigrationFolder.setFolderPath(cfl.FullPath);
-                                            eachOfMigrationFolder.Mailboxdata(onlymailBox);
-                                            eachOfMigrationFolder.NetSMTPPath(nscnList);
+                                            folderConverter = new Enumerations();
+                                            folderConverter.SetExporter(currentFile.notesDatabase);
+                                            folderConverter.SetConverter(currentFile.exporter);
+                                            folderConverter.ExtactBodyByDXL(currentFile.extactBodyByDXL);
+                                            folderConverter.SetTempPath(tempPath);
+                                            folderConverter.setFolderPath(cfl.FullPath);
+                                            folderConverter.Mailboxdata(onlymailBox);
+                                            folderConverter.NetSMTPPath(nscnList);
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
                                             // "\\Mail\\Inbox". Then the segments "\\Calendar",
                                             // "\\Task" and "\\Contacts" are removed from it
                                             // wherever they appear whole, so "\\Tasks" stays.
-                                            string errorLocation = cfl.FullPath;
-                                            errorLocation = errorLocation.Replace(currentFile.FilePath, "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Calendar(?=\\|$)", "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Task(?=\\|$)", "");
-                                            errorLocation = System.Text.RegularExpressions.Regex.Replace(errorLocation, @"\\Contacts(?=\\|$)", "");
+                                            string relativeFolderPath = cfl.FullPath;
+                                            relativeFolderPath = relativeFolderPath.Replace(currentFile.FilePath, "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Calendar(?=\\|$)", "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Task(?=\\|$)", "");
+                                            relativeFolderPath = System.Text.RegularExpressions.Regex.Replace(relativeFolderPath, @"\\Contacts(?=\\|$)", "");
 
                                             // When the stripping leaves nothing, such as for the
                                             // database root itself, the folder is skipped.
-                                            if (!string.IsNullOrEmpty(errorLocation))
+                                            if (!string.IsNullOrEmpty(relativeFolderPath))
                                             {
                                                 // The destination path starts with the database file
                                                 // name. For example, "jdoe" plus "\\Mail\\Inbox"
                                                 // gives "jdoe\\Mail\\Inbox" and then "jdoe\\Inbox".
                                                 // Each Replace removes every whole "\\Mail" segment, so
                                                 // "\\Mailings" stays.
-                                                string destinationPath = CombinePath(sourceUserMailBoxName, errorLocation);
+                                                string destinationPath = CombinePath(sourceUserMailBoxName, relativeFolderPath);
                                                 destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 destinationPath = System.Text.RegularExpressions.Regex.Replace(destinationPath, @"\\Mail(?=\\|$)", "");
                                                 if (!string.IsNullOrEmpty(destinationPath) && stopMigration == false)
                                                 {
                                                     try
                                                     {
-                                                        int noEmails = 0;
+                                                        int emailCount = 0;
 
-                                                        searchProduct = cfl.FullPath;
+                                                        currentFolderPath = cfl.FullPath;
                                                         // The view is looked up by the folder's full path. A
-                                                        // null view leaves noEmails at 0, so the folder only
+                                                        // null view leaves emailCount at 0, so the folder only
                                                         // gets a log row.
-                                                        Domino.NotesView searchFolder = currentFile.notesDatabase.GetView(cfl.FullPath);
-                                                        if (searchFolder != null)
+                                                        Domino.NotesView folderView = currentFile.notesDatabase.GetView(cfl.FullPath);
+                                                        if (folderView != null)
                                                         {
-                                                            mailBoxData = searchFolder.AllEntries;
+                                                            folderEntries = folderView.AllEntries;
 
-                                                            if (mailBoxData != null)
+                                                            if (folderEntries != null)
                                                             {
-                                                                noEmails = mailBoxData.Count;
+                                                                emailCount = folderEntries.Count;
                                                             }
                                                         }
 
@@ -1330,13 +1324,13 @@ namespace braroNix
                                                             {
                                                                 savingLog = new savingLogProgress();
                                                                 savingLog.mailbox_name = sourceUserMailBoxName;
-                                                                savingLog.folder_path = errorLocation;
-                                                                savingLog.loaded_message_count = noEmails;
+                                                                savingLog.folder_path = relativeFolderPath;
+                                                                savingLog.loaded_message_count = emailCount;
                                                                 savingLog.saved_message_count = 0;
                                                                 lblProceedingMessage.Text = "Fetched following Emails Please wait...";
                                                                 // The extra 1 keeps the highest index the loop can
                                                                 // report within the bar's range.
-                                                                prgProceedingMessage.Maximum = noEmails + 1;
+                                                                prgProceedingMessage.Maximum = emailCount + 1;
 
                                                                 if (savingLog != null)
                                                                 {
@@ -1353,11 +1347,11 @@ namespace braroNix
                                                         {
                                                             savingLog = new savingLogProgress();
                                                             savingLog.mailbox_name = sourceUserMailBoxName;
-                                                            savingLog.folder_path = errorLocation;
-                                                            savingLog.loaded_message_count = noEmails;
+                                                            savingLog.folder_path = relativeFolderPath;
+                                                            savingLog.loaded_message_count = emailCount;
                                                             savingLog.saved_message_count = 0;
                                                             lblProceedingMessage.Text = "Fetched following Emails Please wait...";
-                                                            prgProceedingMessage.Maximum = noEmails + 1;
+                                                            prgProceedingMessage.Maximum = emailCount + 1;
                                                             if (savingLog != null)
                                                             {
                                                                 savingLogList.AddObject(savingLog);
@@ -1366,7 +1360,7 @@ namespace braroNix
                                                             }
                                                         }
 
-                                                        if (noEmails > 0)
+                                                        if (emailCount > 0)
                                                         {
 
                                                             if (destination_exchange_client_ews != null)
@@ -1374,23 +1368,23 @@ namespace braroNix
                                                                 // Once per folder, the target folder is created or
                                                                 // found. A null result means the mail items in this
                                                                 // folder are not uploaded.
-                                                                targetExchageFolder = CreateDestinationfolder360(destinationPath, "");
+                                                                targetExchangeFolder = CreateDestinationfolderEws(destinationPath, "");
                                                                 contactFolder = taskFolder = notesFolder = null;
                                                             }
                                                             else if (destination_exchange_client != null)
                                                             {
-                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, sourcefilePath);
+                                                                destination_folder = CreateDestinationfolder(destination_exchange_client, destinationPath, Aspose.Email.Clients.Exchange.ExchangeFolderType.Mail, destinationMailbox);
                                                             }
 
-                                                            // Runs from 1 through noEmails inclusive (Notes counts
+                                                            // Runs from 1 through emailCount inclusive (Notes counts
                                                             // entries from 1). A failing GetNthEntry or conversion
                                                             // is caught per item and the loop goes on.
-                                                            for (int noEmailIndex = 1; noEmailIndex <= noEmails; noEmailIndex++)
+                                                            for (int emailIndex = 1; emailIndex <= emailCount; emailIndex++)
                                                             {
                                                                 // Any edition but the full one migrates at most 30
                                                                 // items per folder. The cap applies per folder, not
                                                                 // per file or run.
-                                                                if (SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368) && noEmailIndex > 30)
+                                                                if (SoftwareAs != zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5368) && emailIndex > 30)
                                                                 {
                                                                     break;
                                                                 }
@@ -1403,20 +1397,20 @@ namespace braroNix
                                                                 }
                                                                 try
                                                                 {
-                                                                    Domino.NotesViewEntry mailBoxSelectedData = mailBoxData.GetNthEntry(noEmailIndex);
-                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = eachOfMigrationFolder.ConvertRoot_Items(mailBoxSelectedData);
+                                                                    Domino.NotesViewEntry folderEntry = folderEntries.GetNthEntry(emailIndex);
+                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = folderConverter.ConvertRoot_Items(folderEntry);
 
                                                                     if (mapimessage != null)
                                                                     {
                                                                         // On the EWS path appointments and plain mail go
-                                                                        // through createInMailBoaloxOnPremise4 as MIME messages.
+                                                                        // through createMimeMessageInMailBox as MIME messages.
                                                                         if (destination_exchange_client_ews != null)
                                                                         {
                                                                             if (mapimessage.MessageClass == "IPM.Appointment")
                                                                             {
-                                                                                if (targetExchageFolder != null)
+                                                                                if (targetExchangeFolder != null)
                                                                                 {
-                                                                                    createInMailBoaloxOnPremise4(targetExchageFolder.Id, mapimessage);
+                                                                                    createMimeMessageInMailBox(targetExchangeFolder.Id, mapimessage);
                                                                                 }
                                                                             }
                                                                             else
@@ -1428,17 +1422,16 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (contactFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Contacts");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Contacts");
                                                                                         }
                                                                                         if (contactFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            contactFolder = CreateDestinationfolder360(mfolder, "IPM.Contact");
+                                                                                            contactFolder = CreateDestinationfolderEws(mfolder, "IPM.Contact");
                                                                                         }
 
                                                                                         if (contactFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiContact citem = new Aspose.Email.Mapi.MapiContact();
-                                                                                            citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiContact citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
 
                                                                                             createOfflineOutlook4Contact(contactFolder.Id, citem);
                                                                                         }
@@ -1455,17 +1448,16 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (taskFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Tasks");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Tasks");
                                                                                         }
                                                                                         if (taskFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            taskFolder = CreateDestinationfolder360(mfolder, "IPM.Task");
+                                                                                            taskFolder = CreateDestinationfolderEws(mfolder, "IPM.Task");
                                                                                         }
 
                                                                                         if (taskFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = new Aspose.Email.Mapi.MapiTask();
-                                                                                            taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
 
                                                                                             createOfflineOutlook4Tasks(taskFolder.Id, taskproperty);
                                                                                         }
@@ -1482,19 +1474,18 @@ namespace braroNix
                                                                                         string mfolder = "";
                                                                                         if (notesFolder == null)
                                                                                         {
-                                                                                            mfolder = CombinePath(errorLocation, "Notes");
+                                                                                            mfolder = CombinePath(relativeFolderPath, "Notes");
                                                                                         }
                                                                                         if (notesFolder == null && destination_exchange_client_ews != null)
                                                                                         {
-                                                                                            notesFolder = CreateDestinationfolder360(mfolder, "IPM.Note");
+                                                                                            notesFolder = CreateDestinationfolderEws(mfolder, "IPM.Note");
                                                                                         }
 
                                                                                         if (notesFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiNote miessage = new Aspose.Email.Mapi.MapiNote();
-                                                                                            miessage = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiNote noteItem = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Notes(notesFolder.Id, miessage);
+                                                                                            createOfflineOutlook4Notes(notesFolder.Id, noteItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1504,9 +1495,9 @@ namespace braroNix
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (targetExchageFolder != null)
+                                                                                    if (targetExchangeFolder != null)
                                                                                     {
-                                                                                        createInMailBoaloxOnPremise4(targetExchageFolder.Id, mapimessage);
+                                                                                        createMimeMessageInMailBox(targetExchangeFolder.Id, mapimessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1518,12 +1509,12 @@ namespace braroNix
                                                                             // built for this view.
                                                                             if (mapimessage.MessageClass == "IPM.Appointment")
                                                                             {
-                                                                                Aspose.Email.MailMessage mMapiMessageItem = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
-                                                                                if (mMapiMessageItem != null)
+                                                                                Aspose.Email.MailMessage mailMessage = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                                                if (mailMessage != null)
                                                                                 {
                                                                                     if (destination_folder != null)
                                                                                     {
-                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mMapiMessageItem);
+                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mailMessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1534,12 +1525,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (contactFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Contacts");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Contacts");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, sourcefilePath);
+                                                                                        contactFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Contacts, destinationMailbox);
                                                                                     }
 
                                                                                     if (contactFolder_tbl != null)
@@ -1559,12 +1550,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (taskFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Calendar");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Calendar");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, sourcefilePath);
+                                                                                        taskFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Tasks, destinationMailbox);
                                                                                     }
 
                                                                                     if (taskFolder_tbl != null)
@@ -1584,12 +1575,12 @@ namespace braroNix
                                                                                     string mfolder = "";
                                                                                     if (notesFolder_tbl == null)
                                                                                     {
-                                                                                        mfolder = CombinePath(errorLocation, "Tasks");
+                                                                                        mfolder = CombinePath(relativeFolderPath, "Tasks");
                                                                                     }
 
                                                                                     if (destination_exchange_client != null)
                                                                                     {
-                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, sourcefilePath);
+                                                                                        notesFolder_tbl = CreateDestinationfolder(destination_exchange_client, mfolder, Aspose.Email.Clients.Exchange.ExchangeFolderType.Notes, destinationMailbox);
                                                                                     }
 
                                                                                     if (notesFolder_tbl != null)
@@ -1604,12 +1595,12 @@ namespace braroNix
                                                                             }
                                                                             else
                                                                             {
-                                                                                Aspose.Email.MailMessage mMapiMessageItem = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
-                                                                                if (mMapiMessageItem != null)
+                                                                                Aspose.Email.MailMessage mailMessage = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                                                if (mailMessage != null)
                                                                                 {
                                                                                     if (destination_folder != null)
                                                                                     {
-                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mMapiMessageItem);
+                                                                                        destination_exchange_client.AppendMessage(destination_folder.Uri, mailMessage);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1623,13 +1614,13 @@ namespace braroNix
                                                                         {
                                                                             MethodInvoker mi = delegate
                                                                             {
-                                                                                prgProceedingMessage.Value = noEmailIndex;
+                                                                                prgProceedingMessage.Value = emailIndex;
                                                                                 // Items without a subject update neither the label
                                                                                 // nor the log row. On the worker path the bar value
                                                                                 // still moves.
                                                                                 if (mapimessage.Subject != null)
                                                                                 {
-                                                                                    lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject.ToString() + " , Please wait...";
+                                                                                    lblProceedingMessage.Text = "Moving - " + emailIndex + "/" + emailCount + " - " + mapimessage.Subject + " , Please wait...";
                                                                                     if (savingLog != null)
                                                                                     {
                                                                                         savingLogList.RefreshObject(savingLog);
@@ -1642,7 +1633,7 @@ namespace braroNix
                                                                         {
                                                                             if (mapimessage.Subject != null)
                                                                             {
-                                                                                lblProceedingMessage.Text = "Moving - " + noEmailIndex + "/" + noEmails + " - " + mapimessage.Subject.ToString() + " , Please wait...";
+                                                                                lblProceedingMessage.Text = "Moving - " + emailIndex + "/" + emailCount + " - " + mapimessage.Subject + " , Please wait...";
                                                                                 if (savingLog != null)
                                                                                 {
                                                                                     savingLogList.RefreshObject(savingLog);
@@ -1743,7 +1734,7 @@ namespace braroNix
                 MethodInvoker mi = delegate
                 {
                     btnBrowse.Text = "Browse";
-                    migration_wrok_all_folders.Enabled = true;
+                    lnkSmtpMapping.Enabled = true;
                     PSTFilelist.Enabled = true;
                     cmdProcess.Enabled = true;
                 };
@@ -1752,7 +1743,7 @@ namespace braroNix
             else
             {
                 btnBrowse.Text = "Browse";
-                migration_wrok_all_folders.Enabled = true;
+                lnkSmtpMapping.Enabled = true;
                 PSTFilelist.Enabled = true;
                 cmdProcess.Enabled = true;
             }
@@ -1761,61 +1752,61 @@ namespace braroNix
 
         /// <summary>
         /// Finds or creates each "::" or "/" separated segment below MsgFolderRoot, matching
-        /// display names exactly with case. New folders get custom_iTem_class. Returns the last
+        /// display names exactly with case. New folders get custom_item_class. Returns the last
         /// folder found or made, or null if an error escapes.
         /// </summary>
-        private Microsoft.Exchange.WebServices.Data.Folder destinationFolderCreation(string folderPath, string custom_iTem_class)
+        private Microsoft.Exchange.WebServices.Data.Folder destinationFolderCreation(string folderPath, string custom_item_class)
         {
-            bool isFolder = false;
-            bool isSubFolder = false;
+            bool overwriteContactFolder = false;
+            bool overwriteCalendarFolder = false;
 
             try
             {
-                isFolder = false;
-                isSubFolder = false;
+                overwriteContactFolder = false;
+                overwriteCalendarFolder = false;
                 string[] paths = folderPath.Split(new string[] { "::", "/", "\\" }, StringSplitOptions.None);
 
                 // This item class remap happens before the folder walk and decides the class of
                 // every folder created below.
-                if (custom_iTem_class == "IPM.Tasks" || custom_iTem_class == "Outlook.Task")
+                if (custom_item_class == "IPM.Tasks" || custom_item_class == "Outlook.Task")
                 {
-                    custom_iTem_class = "IPM.Contact";
+                    custom_item_class = "IPM.Contact";
                 }
-                else if (custom_iTem_class == "IPM.StickyNote" || custom_iTem_class == "Outlook.StickyNote")
+                else if (custom_item_class == "IPM.StickyNote" || custom_item_class == "Outlook.StickyNote")
                 {
-                    custom_iTem_class = "IPM.StickyNote";
+                    custom_item_class = "IPM.StickyNote";
                 }
-                else if (custom_iTem_class == "Outlook.Appointment" || custom_iTem_class == "IPM.Appointment")
+                else if (custom_item_class == "Outlook.Appointment" || custom_item_class == "IPM.Appointment")
                 {
-                    custom_iTem_class = "IPM.Task";
+                    custom_item_class = "IPM.Task";
                 }
-                else if (custom_iTem_class == "Tasks" || custom_iTem_class == "IPM.Reminder")
+                else if (custom_item_class == "Tasks" || custom_item_class == "IPM.Reminder")
                 {
-                    custom_iTem_class = "IPM.Note";
+                    custom_item_class = "IPM.Note";
                 }
-                else if (custom_iTem_class == "IPM.Appointment.MP3" || custom_iTem_class == "Outlook.Appointment.MP3")
+                else if (custom_item_class == "IPM.Appointment.MP3" || custom_item_class == "Outlook.Appointment.MP3")
                 {
-                    custom_iTem_class = "IPM.Contact";
+                    custom_item_class = "IPM.Contact";
                 }
 
-                // These flags only control whether contactFolder or calandarFolder are overwritten
+                // These flags only control whether contactFolder or calendarFolder are overwritten
                 // during the walk.
                 if (folderPath.ToLower().Contains("outlook.appointment.mp3"))
                 {
-                    isFolder = true;
+                    overwriteContactFolder = true;
                 }
                 else if (folderPath.ToLower().Contains("outlook.task"))
                 {
-                    isSubFolder = true;
+                    overwriteCalendarFolder = true;
                 }
 
                 Microsoft.Exchange.WebServices.Data.Folder parent = null;
                 Microsoft.Exchange.WebServices.Data.FolderId parentId = null;
-                // A non-empty sourcefilePath makes the root the MsgFolderRoot of that SMTP
+                // A non-empty destinationMailbox makes the root the MsgFolderRoot of that SMTP
                 // mailbox. Otherwise the service's own root is bound.
-                if (!string.IsNullOrEmpty(sourcefilePath))
+                if (!string.IsNullOrEmpty(destinationMailbox))
                 {
-                    parentId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, sourcefilePath);
+                    parentId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.MsgFolderRoot, destinationMailbox);
                 }
                 else
                 {
@@ -1836,17 +1827,17 @@ namespace braroNix
                             foreach (var folder in folders)
                             {
                                 // Any child of class IPM.Contact replaces the stored contactFolder
-                                // or calandarFolder while the walk goes on.
-                                if (isFolder == true)
+                                // or calendarFolder while the walk goes on.
+                                if (overwriteContactFolder == true)
                                 {
                                     if (folder.FolderClass == "IPM.Contact")
                                     {
                                         contactFolder = folder;
                                     }
                                 }
-                                else if (isSubFolder == true && folder.FolderClass == "IPM.Contact")
+                                else if (overwriteCalendarFolder == true && folder.FolderClass == "IPM.Contact")
                                 {
-                                    calandarFolder = folder;
+                                    calendarFolder = folder;
                                 }
                                 // No break here. When two children have the same name, the last
                                 // one returned wins.
@@ -1862,48 +1853,48 @@ namespace braroNix
                                 // When no class is given, it is taken from the first segment that
                                 // has to be created, and it then applies to all deeper new
                                 // segments as well.
-                                if (custom_iTem_class == "")
+                                if (custom_item_class == "")
                                 {
                                     if (path == "Outlook.EmailAccount.Archive")
                                     {
-                                        custom_iTem_class = "IPM.Appointment";
+                                        custom_item_class = "IPM.Appointment";
                                     }
                                     else if (path == "Contacts")
                                     {
-                                        custom_iTem_class = "IPM.Contact";
+                                        custom_item_class = "IPM.Contact";
                                     }
                                     else if (path == "Archive")
                                     {
-                                        custom_iTem_class = "IPM.Contact";
+                                        custom_item_class = "IPM.Contact";
                                     }
                                     else if (path == "Draft")
                                     {
-                                        custom_iTem_class = "IPM.Note";
+                                        custom_item_class = "IPM.Note";
                                     }
                                     else if (path == "Tasks")
                                     {
-                                        custom_iTem_class = "IPM.Task";
+                                        custom_item_class = "IPM.Task";
                                     }
                                     else if (path == "Calendar")
                                     {
-                                        custom_iTem_class = "IPM.Appointment";
+                                        custom_item_class = "IPM.Appointment";
                                     }
                                     else
                                     {
-                                        custom_iTem_class = "IPM.Note";
+                                        custom_item_class = "IPM.Note";
                                     }
                                 }
 
-                                Microsoft.Exchange.WebServices.Data.Folder lfd = new Microsoft.Exchange.WebServices.Data.Folder(destination_exchange_client_ews);
-                                lfd.DisplayName = path;
+                                Microsoft.Exchange.WebServices.Data.Folder newFolder = new Microsoft.Exchange.WebServices.Data.Folder(destination_exchange_client_ews);
+                                newFolder.DisplayName = path;
 
-                                lfd.FolderClass = custom_iTem_class;
+                                newFolder.FolderClass = custom_item_class;
 
                                 // Saving under parentId creates the folder. Its new Id becomes the
                                 // parent of the next segment.
-                                lfd.Save(parentId);
-                                parent = lfd;
-                                parentId = lfd.Id;
+                                newFolder.Save(parentId);
+                                parent = newFolder;
+                                parentId = newFolder.Id;
                             }
                         }
                         catch (Exception excp)
@@ -1926,20 +1917,16 @@ namespace braroNix
         /// If destinationFolderCreation throws, the error is shown and the Inbox is returned. It
         /// returns null itself on errors it catches.
         /// </summary>
-        private Microsoft.Exchange.WebServices.Data.Folder CreateDestinationfolder360(string folderPath, string custom_iTem_class)
+        private Microsoft.Exchange.WebServices.Data.Folder CreateDestinationfolderEws(string folderPath, string custom_item_class)
         {
-            Microsoft.Exchange.WebServices.Data.Folder parent = null;
-
             try
             {
-                parent = destinationFolderCreation(folderPath, custom_iTem_class);
-                return parent;
+                return destinationFolderCreation(folderPath, custom_item_class);
             }
             catch (Exception excp)
             {
                 System.Windows.Forms.MessageBox.Show(excp.Message);
-                parent = Microsoft.Exchange.WebServices.Data.Folder.Bind(destination_exchange_client_ews, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
-                return parent;
+                return Microsoft.Exchange.WebServices.Data.Folder.Bind(destination_exchange_client_ews, Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Inbox);
             }
         }
 
@@ -1947,11 +1934,11 @@ namespace braroNix
         {
             try
             {
-                if (targetExchageFolder != null)
+                if (targetExchangeFolder != null)
                 {
                     try
                     {
-                        createInMailBoaloxOnPremise4(targetExchageFolder.Id, mpmessage);
+                        createMimeMessageInMailBox(targetExchangeFolder.Id, mpmessage);
                     }
                     catch (Exception)
                     {
@@ -1969,7 +1956,7 @@ namespace braroNix
         /// reads it back, sets delivery time and flags, then saves to fid. The temporary file is
         /// deleted only after a successful save.
         /// </summary>
-        private void createInMailBoaloxOnPremise4(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage i)
+        private void createMimeMessageInMailBox(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage message)
         {
             try
             {
@@ -1977,24 +1964,24 @@ namespace braroNix
                 // exist.
                 string emlfilename = tempPath + "\\" + GetFormNumber() + ".eml";
 
-                i.Save(emlfilename, Aspose.Email.SaveOptions.DefaultEml);
+                message.Save(emlfilename, Aspose.Email.SaveOptions.DefaultEml);
 
                 Microsoft.Exchange.WebServices.Data.EmailMessage emailobject = new Microsoft.Exchange.WebServices.Data.EmailMessage(destination_exchange_client_ews);
 
                 using (System.IO.FileStream _fs = new System.IO.FileStream(emlfilename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     byte[] _data = new byte[_fs.Length];
-                    int _bytesRead = (int)_fs.Length;
+                    int _bytesToRead = (int)_fs.Length;
                     int _offset = 0;
                     // Stream.Read may return fewer bytes than asked, so it loops until the whole
                     // length is read or Read returns 0.
-                    while (_bytesRead > 0)
+                    while (_bytesToRead > 0)
                     {
-                        int _read = _fs.Read(_data, _offset, _bytesRead);
+                        int _read = _fs.Read(_data, _offset, _bytesToRead);
                         if (_read == 0)
                             break;
                         _offset += _read;
-                        _bytesRead -= _read;
+                        _bytesToRead -= _read;
                     }
                     // The bytes are given as UTF-8 MIME. Exchange parses headers and body from
                     // this content.
@@ -2005,7 +1992,7 @@ namespace braroNix
                 Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition PR_MESSAGE_FLAGS = new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0xE07, Microsoft.Exchange.WebServices.Data.MapiPropertyType.Integer);
 
                 //----------MESSAGE_DELIVERY_TIME-------------
-                emailobject.SetExtendedProperty(new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0x0E06, Microsoft.Exchange.WebServices.Data.MapiPropertyType.SystemTime), i.DeliveryTime);
+                emailobject.SetExtendedProperty(new Microsoft.Exchange.WebServices.Data.ExtendedPropertyDefinition(0x0E06, Microsoft.Exchange.WebServices.Data.MapiPropertyType.SystemTime), message.DeliveryTime);
                 // The value 1 sets the read bit of the message flags, and both properties are set
                 // before the first save.
                 emailobject.SetExtendedProperty(PR_MESSAGE_FLAGS, 1);
@@ -2056,7 +2043,7 @@ namespace braroNix
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Contact cnt = new Microsoft.Exchange.WebServices.Data.Contact(destination_exchange_client_ews);
+                Microsoft.Exchange.WebServices.Data.Contact contact = new Microsoft.Exchange.WebServices.Data.Contact(destination_exchange_client_ews);
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry homeaddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry workaddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
                 Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry otheraddress = new Microsoft.Exchange.WebServices.Data.PhysicalAddressEntry();
@@ -2069,7 +2056,7 @@ namespace braroNix
                 {
                     try
                     {
-                        cnt.DisplayName = displayname;
+                        contact.DisplayName = displayname;
                     }
                     catch
                     {
@@ -2079,12 +2066,12 @@ namespace braroNix
 
                 try
                 {
-                    cnt.GivenName = mitem.NameInfo.GivenName;
-                    cnt.MiddleName = mitem.NameInfo.MiddleName;
-                    cnt.Surname = mitem.NameInfo.Surname;
+                    contact.GivenName = mitem.NameInfo.GivenName;
+                    contact.MiddleName = mitem.NameInfo.MiddleName;
+                    contact.Surname = mitem.NameInfo.Surname;
                     // Set after the name parts, which the SurnameCommaGivenName file-as form is
                     // built from.
-                    cnt.FileAsMapping = Microsoft.Exchange.WebServices.Data.FileAsMapping.SurnameCommaGivenName;
+                    contact.FileAsMapping = Microsoft.Exchange.WebServices.Data.FileAsMapping.SurnameCommaGivenName;
                 }
                 catch
                 {
@@ -2092,46 +2079,46 @@ namespace braroNix
                 }
                 try
                 {
-                    string cmnane = mitem.ProfessionalInfo.CompanyName;
-                    if (!string.IsNullOrEmpty(cmnane))
+                    string companyname = mitem.ProfessionalInfo.CompanyName;
+                    if (!string.IsNullOrEmpty(companyname))
                     {
-                        cnt.CompanyName = cmnane;
+                        contact.CompanyName = companyname;
                     }
 
                     string deptname = mitem.ProfessionalInfo.DepartmentName;
                     if (!string.IsNullOrEmpty(deptname))
                     {
-                        cnt.Department = deptname;
+                        contact.Department = deptname;
                     }
 
-                    string mgerature = mitem.ProfessionalInfo.ManagerName;
-                    if (!string.IsNullOrEmpty(mgerature))
+                    string managername = mitem.ProfessionalInfo.ManagerName;
+                    if (!string.IsNullOrEmpty(managername))
                     {
-                        cnt.Manager = mgerature;
+                        contact.Manager = managername;
                     }
 
                     string officename = mitem.ProfessionalInfo.OfficeLocation;
                     if (!string.IsNullOrEmpty(officename))
                     {
-                        cnt.OfficeLocation = officename;
+                        contact.OfficeLocation = officename;
                     }
 
                     string prof = mitem.ProfessionalInfo.Profession;
                     if (!string.IsNullOrEmpty(prof))
                     {
-                        cnt.Profession = prof;
+                        contact.Profession = prof;
                     }
 
                     string title = mitem.ProfessionalInfo.Title;
                     if (!string.IsNullOrEmpty(title))
                     {
-                        cnt.JobTitle = title;
+                        contact.JobTitle = title;
                     }
 
-                    string ass = mitem.ProfessionalInfo.Assistant;
-                    if (!string.IsNullOrEmpty(ass))
+                    string assistant = mitem.ProfessionalInfo.Assistant;
+                    if (!string.IsNullOrEmpty(assistant))
                     {
-                        cnt.AssistantName = ass;
+                        contact.AssistantName = assistant;
                     }
 
                     string pweb = mitem.PersonalInfo.PersonalHomePage;
@@ -2143,13 +2130,13 @@ namespace braroNix
                     string bweb = mitem.PersonalInfo.BusinessHomePage;
                     if (!string.IsNullOrEmpty(bweb))
                     {
-                        cnt.BusinessHomePage = bweb;
+                        contact.BusinessHomePage = bweb;
                     }
 
                     string spname = mitem.PersonalInfo.SpouseName;
                     if (!string.IsNullOrEmpty(spname))
                     {
-                        cnt.SpouseName = spname;
+                        contact.SpouseName = spname;
                     }
 
                     // The address groups are assigned in order, and a later non-empty value
@@ -2160,28 +2147,28 @@ namespace braroNix
                     {
                         homeaddress.Street = haddress;
                     }
-                    string hstreet = mitem.PhysicalAddresses.HomeAddress.City;
-                    if (!string.IsNullOrEmpty(hstreet))
+                    string hcity = mitem.PhysicalAddresses.HomeAddress.City;
+                    if (!string.IsNullOrEmpty(hcity))
                     {
-                        homeaddress.City = hstreet;
+                        homeaddress.City = hcity;
                     }
                     string hcountry = mitem.PhysicalAddresses.HomeAddress.Country;
                     if (!string.IsNullOrEmpty(hcountry))
                     {
                         homeaddress.CountryOrRegion = hcountry;
                     }
-                    string hccountry = mitem.PhysicalAddresses.HomeAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(hccountry))
+                    string hcountrycode = mitem.PhysicalAddresses.HomeAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(hcountrycode))
                     {
 
                     }
-                    string hpcountry = mitem.PhysicalAddresses.HomeAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(hpcountry))
+                    string hpostalcode = mitem.PhysicalAddresses.HomeAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(hpostalcode))
                     {
-                        homeaddress.PostalCode = hpcountry;
+                        homeaddress.PostalCode = hpostalcode;
                     }
-                    string hprice = mitem.PhysicalAddresses.HomeAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(hprice))
+                    string hpobox = mitem.PhysicalAddresses.HomeAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(hpobox))
                     {
 
                     }
@@ -2191,10 +2178,10 @@ namespace braroNix
                         homeaddress.State = hstate;
                     }
 
-                    string hstreet2 = mitem.PhysicalAddresses.HomeAddress.Street;
-                    if (!string.IsNullOrEmpty(hstreet2))
+                    string hstreet = mitem.PhysicalAddresses.HomeAddress.Street;
+                    if (!string.IsNullOrEmpty(hstreet))
                     {
-                        homeaddress.Street = hstreet2;
+                        homeaddress.Street = hstreet;
                     }
 
                     //work
@@ -2203,28 +2190,28 @@ namespace braroNix
                     {
                         workaddress.Street = waddress;
                     }
-                    string wstreet = mitem.PhysicalAddresses.WorkAddress.City;
-                    if (!string.IsNullOrEmpty(wstreet))
+                    string wcity = mitem.PhysicalAddresses.WorkAddress.City;
+                    if (!string.IsNullOrEmpty(wcity))
                     {
-                        workaddress.City = wstreet;
+                        workaddress.City = wcity;
                     }
                     string wcountry = mitem.PhysicalAddresses.WorkAddress.Country;
                     if (!string.IsNullOrEmpty(wcountry))
                     {
                         workaddress.CountryOrRegion = wcountry;
                     }
-                    string wccountry = mitem.PhysicalAddresses.WorkAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(wccountry))
+                    string wcountrycode = mitem.PhysicalAddresses.WorkAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(wcountrycode))
                     {
 
                     }
-                    string wpcountry = mitem.PhysicalAddresses.WorkAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(wpcountry))
+                    string wpostalcode = mitem.PhysicalAddresses.WorkAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(wpostalcode))
                     {
-                        workaddress.PostalCode = wpcountry;
+                        workaddress.PostalCode = wpostalcode;
                     }
-                    string wprice = mitem.PhysicalAddresses.WorkAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(wprice))
+                    string wpobox = mitem.PhysicalAddresses.WorkAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(wpobox))
                     {
 
                     }
@@ -2234,10 +2221,10 @@ namespace braroNix
                         workaddress.State = wstate;
                     }
 
-                    string wstreet2 = mitem.PhysicalAddresses.WorkAddress.Street;
-                    if (!string.IsNullOrEmpty(wstreet2))
+                    string wstreet = mitem.PhysicalAddresses.WorkAddress.Street;
+                    if (!string.IsNullOrEmpty(wstreet))
                     {
-                        workaddress.Street = wstreet2;
+                        workaddress.Street = wstreet;
                     }
 
 
@@ -2257,18 +2244,18 @@ namespace braroNix
                     {
                         otheraddress.CountryOrRegion = ocountry;
                     }
-                    string occountry = mitem.PhysicalAddresses.OtherAddress.CountryCode;
-                    if (!string.IsNullOrEmpty(occountry))
+                    string ocountrycode = mitem.PhysicalAddresses.OtherAddress.CountryCode;
+                    if (!string.IsNullOrEmpty(ocountrycode))
                     {
 
                     }
-                    string opcountry = mitem.PhysicalAddresses.OtherAddress.PostalCode;
-                    if (!string.IsNullOrEmpty(opcountry))
+                    string opostalcode = mitem.PhysicalAddresses.OtherAddress.PostalCode;
+                    if (!string.IsNullOrEmpty(opostalcode))
                     {
-                        otheraddress.PostalCode = opcountry;
+                        otheraddress.PostalCode = opostalcode;
                     }
-                    string oprice = mitem.PhysicalAddresses.OtherAddress.PostOfficeBox;
-                    if (!string.IsNullOrEmpty(oprice))
+                    string opobox = mitem.PhysicalAddresses.OtherAddress.PostOfficeBox;
+                    if (!string.IsNullOrEmpty(opobox))
                     {
 
                     }
@@ -2278,17 +2265,17 @@ namespace braroNix
                         otheraddress.State = ostate;
                     }
 
-                    string ostreet2 = mitem.PhysicalAddresses.OtherAddress.Street;
-                    if (!string.IsNullOrEmpty(ostreet2))
+                    string ostreet = mitem.PhysicalAddresses.OtherAddress.Street;
+                    if (!string.IsNullOrEmpty(ostreet))
                     {
-                        otheraddress.Street = ostreet2;
+                        otheraddress.Street = ostreet;
                     }
 
                     // All three address entries are always assigned, even when every field stayed
                     // empty.
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Home] = homeaddress;
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Business] = workaddress;
-                    cnt.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Other] = otheraddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Home] = homeaddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Business] = workaddress;
+                    contact.PhysicalAddresses[Microsoft.Exchange.WebServices.Data.PhysicalAddressKey.Other] = otheraddress;
                 }
                 catch
                 {
@@ -2297,61 +2284,61 @@ namespace braroNix
 
                 try
                 {
-                    bool emailfla = false;
+                    bool hasEmail1 = false;
                     string email1name = mitem.ElectronicAddresses.Email1.DisplayName;
                     if (!string.IsNullOrEmpty(email1name))
                     {
                         email1.Name = email1name;
-                        emailfla = true;
+                        hasEmail1 = true;
                     }
                     string email1_add = mitem.ElectronicAddresses.Email1.EmailAddress;
                     if (!string.IsNullOrEmpty(email1_add))
                     {
                         email1.Address = email1_add;
-                        emailfla = true;
+                        hasEmail1 = true;
                     }
 
-                    bool emailfla2 = false;
+                    bool hasEmail2 = false;
                     string email2name = mitem.ElectronicAddresses.Email2.DisplayName;
                     if (!string.IsNullOrEmpty(email2name))
                     {
                         email2.Name = email2name;
-                        emailfla2 = true;
+                        hasEmail2 = true;
                     }
                     string email2_add = mitem.ElectronicAddresses.Email2.EmailAddress;
                     if (!string.IsNullOrEmpty(email2_add))
                     {
                         email2.Address = email2_add;
-                        emailfla2 = true;
+                        hasEmail2 = true;
                     }
 
-                    bool emailfla3 = false;
+                    bool hasEmail3 = false;
                     string email3name = mitem.ElectronicAddresses.Email3.DisplayName;
                     if (!string.IsNullOrEmpty(email3name))
                     {
                         email3.Name = email3name;
-                        emailfla3 = true;
+                        hasEmail3 = true;
                     }
                     string email3_add = mitem.ElectronicAddresses.Email3.EmailAddress;
                     if (!string.IsNullOrEmpty(email3_add))
                     {
                         email3.Address = email3_add;
-                        emailfla3 = true;
+                        hasEmail3 = true;
                     }
 
                     // Only entries with a name or an address are assigned, so empty slots stay
                     // unset on the contact.
-                    if (emailfla == true)
+                    if (hasEmail1 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress1] = email1;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress1] = email1;
                     }
-                    if (emailfla2 == true)
+                    if (hasEmail2 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress2] = email2;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress2] = email2;
                     }
-                    if (emailfla3 == true)
+                    if (hasEmail3 == true)
                     {
-                        cnt.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress3] = email3;
+                        contact.EmailAddresses[Microsoft.Exchange.WebServices.Data.EmailAddressKey.EmailAddress3] = email3;
                     }
                 }
                 catch
@@ -2361,133 +2348,133 @@ namespace braroNix
 
                 try
                 {
-                    string asstele = mitem.Telephones.AssistantTelephoneNumber;
-                    if (!string.IsNullOrEmpty(asstele))
+                    string assistantphone = mitem.Telephones.AssistantTelephoneNumber;
+                    if (!string.IsNullOrEmpty(assistantphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = asstele;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.AssistantPhone] = assistantphone;
                     }
 
-                    string bphone2 = mitem.Telephones.Business2TelephoneNumber;
-                    if (!string.IsNullOrEmpty(bphone2))
+                    string businessphone2 = mitem.Telephones.Business2TelephoneNumber;
+                    if (!string.IsNullOrEmpty(businessphone2))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = bphone2;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone2] = businessphone2;
                     }
 
-                    string bphone1 = mitem.Telephones.BusinessTelephoneNumber;
-                    if (!string.IsNullOrEmpty(bphone1))
+                    string businessphone = mitem.Telephones.BusinessTelephoneNumber;
+                    if (!string.IsNullOrEmpty(businessphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = bphone1;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessPhone] = businessphone;
                     }
 
 
-                    string cbphone1 = mitem.Telephones.CallbackTelephoneNumber;
-                    if (!string.IsNullOrEmpty(cbphone1))
+                    string callbackphone = mitem.Telephones.CallbackTelephoneNumber;
+                    if (!string.IsNullOrEmpty(callbackphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = cbphone1;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Callback] = callbackphone;
                     }
 
-                    string phom = mitem.ElectronicAddresses.HomeFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(phom))
+                    string homefax = mitem.ElectronicAddresses.HomeFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(homefax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = phom;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomeFax] = homefax;
                     }
 
-                    string phbuus = mitem.ElectronicAddresses.BusinessFax.FaxNumber;
-                    if (!string.IsNullOrEmpty(phbuus))
+                    string businessfax = mitem.ElectronicAddresses.BusinessFax.FaxNumber;
+                    if (!string.IsNullOrEmpty(businessfax))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = phbuus;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.BusinessFax] = businessfax;
                     }
 
                     string carphone = mitem.Telephones.CarTelephoneNumber;
                     if (!string.IsNullOrEmpty(carphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CarPhone] = carphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CarPhone] = carphone;
                     }
 
-                    string commhone = mitem.Telephones.CompanyMainTelephoneNumber;
-                    if (!string.IsNullOrEmpty(commhone))
+                    string companyphone = mitem.Telephones.CompanyMainTelephoneNumber;
+                    if (!string.IsNullOrEmpty(companyphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = commhone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.CompanyMainPhone] = companyphone;
                     }
 
                     string homephone2 = mitem.Telephones.Home2TelephoneNumber;
                     if (!string.IsNullOrEmpty(homephone2))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone2] = homephone2;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone2] = homephone2;
                     }
 
                     string homephone = mitem.Telephones.HomeTelephoneNumber;
                     if (!string.IsNullOrEmpty(homephone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone] = homephone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.HomePhone] = homephone;
                     }
 
                     string isdn = mitem.Telephones.IsdnNumber;
                     if (!string.IsNullOrEmpty(isdn))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Isdn] = isdn;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Isdn] = isdn;
                     }
 
-                    string mobhone = mitem.Telephones.MobileTelephoneNumber;
-                    if (!string.IsNullOrEmpty(mobhone))
+                    string mobilephone = mitem.Telephones.MobileTelephoneNumber;
+                    if (!string.IsNullOrEmpty(mobilephone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobhone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.MobilePhone] = mobilephone;
                     }
 
                     string otherphone = mitem.Telephones.OtherTelephoneNumber;
                     if (!string.IsNullOrEmpty(otherphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.OtherTelephone] = otherphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.OtherTelephone] = otherphone;
                     }
 
                     string pagerphone = mitem.Telephones.PagerTelephoneNumber;
                     if (!string.IsNullOrEmpty(pagerphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Pager] = pagerphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Pager] = pagerphone;
                     }
 
-                    string p1phone = mitem.Telephones.PrimaryTelephoneNumber;
-                    if (!string.IsNullOrEmpty(p1phone))
+                    string primaryphone = mitem.Telephones.PrimaryTelephoneNumber;
+                    if (!string.IsNullOrEmpty(primaryphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = p1phone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.PrimaryPhone] = primaryphone;
                     }
 
-                    string radphone = mitem.Telephones.RadioTelephoneNumber;
-                    if (!string.IsNullOrEmpty(radphone))
+                    string radiophone = mitem.Telephones.RadioTelephoneNumber;
+                    if (!string.IsNullOrEmpty(radiophone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.RadioPhone] = radiophone;
                     }
 
-                    string teluphone = mitem.Telephones.TelexNumber;
-                    if (!string.IsNullOrEmpty(teluphone))
+                    string telex = mitem.Telephones.TelexNumber;
+                    if (!string.IsNullOrEmpty(telex))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = teluphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.Telex] = telex;
                     }
 
 
                     string ttyphone = mitem.Telephones.TtyTddPhoneNumber;
                     if (!string.IsNullOrEmpty(ttyphone))
                     {
-                        cnt.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.TtyTddPhone] = ttyphone;
+                        contact.PhoneNumbers[Microsoft.Exchange.WebServices.Data.PhoneNumberKey.TtyTddPhone] = ttyphone;
                     }
 
 
                     string initial = mitem.NameInfo.Initials;
                     if (!string.IsNullOrEmpty(initial))
                     {
-                        cnt.Initials = initial;
+                        contact.Initials = initial;
                     }
 
-                    string nname = mitem.NameInfo.Nickname;
-                    if (!string.IsNullOrEmpty(nname))
+                    string nickname = mitem.NameInfo.Nickname;
+                    if (!string.IsNullOrEmpty(nickname))
                     {
-                        cnt.NickName = nname;
+                        contact.NickName = nickname;
                     }
 
-                    string bbody = mitem.Body;
-                    if (!string.IsNullOrEmpty(bbody))
+                    string body = mitem.Body;
+                    if (!string.IsNullOrEmpty(body))
                     {
-                        cnt.Body = bbody;
+                        contact.Body = body;
                     }
                 }
                 catch
@@ -2499,7 +2486,7 @@ namespace braroNix
                 {
                     // One save creates the contact with every field gathered above. An error here
                     // is logged and handed on, so the caller does not count the contact.
-                    cnt.Save(fid);
+                    contact.Save(fid);
 
                 }
                 catch (Exception excp)
@@ -2615,8 +2602,7 @@ namespace braroNix
             try
             {
                 Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(_ExchangeService);
-                Aspose.Email.Mapi.MapiTask mitem = new Aspose.Email.Mapi.MapiTask();
-                mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
+                Aspose.Email.Mapi.MapiTask mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
 
                 try
                 {
@@ -2738,12 +2724,12 @@ namespace braroNix
             }
         }
 
-        private void flickerControl1_Paint(object sender, PaintEventArgs e)
+        private void downMigratePanel_Paint(object sender, PaintEventArgs e)
         {
 
         }
 
-        private void OpenFileBrowse(object sender, EventArgs e)
+        private void addFilesButton_Click(object sender, EventArgs e)
         {
             ColumnMapping();
         }
@@ -2752,7 +2738,7 @@ namespace braroNix
         /// Opens the settings dialog modally. Its nscnList replaces this form's list only when it
         /// is non-empty, so closing with no entries keeps the earlier list.
         /// </summary>
-        private void PutforMigrateToOffice365(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkSmtpMapping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SMTPConfigration emailConfiguration = new SMTPConfigration();
             emailConfiguration.sourceFileListData = sourceFileListData;
@@ -2777,9 +2763,9 @@ namespace braroNix
             if (columnMappingForm != null && columnMappingForm.changeAction)
             {
                 string sourceFile = columnMappingForm.CurrentPSTFile;
-                string olMapping = columnMappingForm.OutlookMappingText;
+                string mailbox = columnMappingForm.OutlookMappingText;
 
-                ChangeMappingField(sourceFile, olMapping);
+                ChangeMappingField(sourceFile, mailbox);
             }
             columnMappingForm = null;
             this.Enabled = true;

@@ -170,7 +170,7 @@ namespace braroNix
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = isConnected;
+                    frmMigrateTopST.isConnected = isConnected;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.FolderList = folderList;
@@ -233,7 +233,7 @@ namespace braroNix
                     frmMigrateTopST.MailBoxList = MailBoxList;
                     frmMigrateTopST.usertype = usertype;
                     frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.connecting_thread = isConnected;
+                    frmMigrateTopST.isConnected = isConnected;
                     frmMigrateTopST.SoftwareAs = ih8NiC383X;
                     frmMigrateTopST.treeView = tvwTree;
                     frmMigrateTopST.sqldata = objSQLData;
