@@ -55,8 +55,8 @@ namespace braroNix
         // The engine's plain format name, set by the format choice below (the hidden keys of
         // exportFormatKey can never equal it).
         private string exportToType = MAPMailDTOPST;
-        // The full-edition marker (#5368, as ExportData.4.cs:313 tests); SoftwareAs holds the
-        // evaluation marker here, so the trial caps apply.
+        // The full-edition marker (#5368, as the export's start in ExportData.PST.cs tests);
+        // SoftwareAs holds the evaluation marker here, so the trial caps apply.
         private string premium = Lng.Get(5368);
         private string ipmContact = "ipm.contact";
         private string ipmNote = "ipm.note";
