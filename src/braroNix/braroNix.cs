@@ -75,7 +75,7 @@ namespace braroNix
 
         private NotesSession session;
 
-        private tWfWPiYCt77dsjvXtW.SQRXXFrrEjh4rdWJ07 mmcalem;
+        private NsfToPstConversion.SQRXXFrrEjh4rdWJ07 mmcalem;
 
         private List<MailLinkList> _FilterMailLinkList = new List<MailLinkList>();
 

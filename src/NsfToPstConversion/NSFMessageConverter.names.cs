@@ -7,7 +7,7 @@ using Aspose.Email.Mapi;
 using Domino;
 using braroNix;
 
-namespace tWfWPiYCt77dsjvXtW
+namespace NsfToPstConversion
 {
     class SQRXXFrrEjh4rdWJ07 : NSFMessageConverter
     {
@@ -22,7 +22,7 @@ namespace braroNix
 {
     class clsConvertHelper
     {
-        public class ConvertData : tWfWPiYCt77dsjvXtW.SQRXXFrrEjh4rdWJ07
+        public class ConvertData : NsfToPstConversion.SQRXXFrrEjh4rdWJ07
         {
             public void openDatabase(NotesDatabase db) { SetDatabase(db); }
             public void setExporter(NotesDXLExporter exporter) { SetDXLExporter(exporter); }
@@ -33,7 +33,7 @@ namespace braroNix
         }
     }
 
-    class Domino_Link : tWfWPiYCt77dsjvXtW.NSFMessageConverter
+    class Domino_Link : NsfToPstConversion.NSFMessageConverter
     {
         public void setDatabase(NotesDatabase db) { SetDatabase(db); }
         public void setExporter(NotesDXLExporter exporter) { SetDXLExporter(exporter); }
@@ -45,7 +45,7 @@ namespace braroNix
         public MapiMessage getMailMessage(NotesViewEntry entry) { return convertMapiMessage(entry); }
     }
 
-    class Enumerations : tWfWPiYCt77dsjvXtW.NSFMessageConverter
+    class Enumerations : NsfToPstConversion.NSFMessageConverter
     {
         public void SetExporter(NotesDatabase db) { SetDatabase(db); }
         public void SetConverter(NotesDXLExporter exporter) { SetDXLExporter(exporter); }

@@ -10,7 +10,7 @@ using braroNix;
 using Aspose.Email.Mapi;
 using Aspose.Email.Calendar;
 
-namespace tWfWPiYCt77dsjvXtW
+namespace NsfToPstConversion
 {
     class NSFMessageConverter
     {
