@@ -81,6 +81,16 @@ namespace NsfToPstConversion
             return m_ListCNToSMTP;
         }
 
+        /// <summary>
+        /// Hands over the CN->SMTP list. The converter reads that list only under SetRemoveCN, so
+        /// handing over a list turns that on (the callers' flag before it means something else).
+        /// </summary>
+        public void UseListCNToSMTP(List<NSSMTPCN> lstCNToSMTP)
+        {
+            SetListCNToSMTP(lstCNToSMTP);
+            if (lstCNToSMTP != null) SetRemoveCN(true);
+        }
+
         public void SetRestoreInetfrom(string szValue)
         {
             szInetconv = szValue;

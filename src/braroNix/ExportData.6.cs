@@ -35,7 +35,7 @@ namespace braroNix
                     this.btn_save_release_note.Enabled = false;
                     ((Control)this.cmd_save_location_path).Enabled = false;
                     this.btn_export.Enabled = false;
-                    // removeDuplicateMail is read once here and copied into each Domino_Link, so
+                    // removeDuplicateMail is read once here and copied into each converter, so
                     // toggling the checkbox during an export has no effect until the next run.
                     if (this.ckh_advance_option.Checked)
                     {
@@ -203,17 +203,17 @@ namespace braroNix
                                             // clsTree.FullPath.
                                             if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
                                             {
-                                                // A new Domino_Link is created per folder so that
+                                                // A new converter is created per folder so that
                                                 // its folder path and duplicate state start fresh
                                                 // for each folder.
-                                                dominoLink = new Domino_Link();
-                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.setExporter(selectedNDSFfile.exporter);
-                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
-                                                dominoLink.setTempPath(tempPath);
-                                                dominoLink.setFolderPath(clsTree.FullPath);
-                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
-                                                dominoLink.setNSFFullPath(nscnList);
+                                                dominoLink = new NsfToPstConversion.NSFMessageConverter();
+                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetTempFolder(tempPath);
+                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetRemoveCN(removeDuplicateMail);
+                                                dominoLink.UseListCNToSMTP(nscnList);
 
 
                                                 string currentFolderPath = clsTree.FullPath;
@@ -343,7 +343,7 @@ namespace braroNix
                                                                 try
                                                                 {
                                                                     var viewEntry = pstEntry.GetNthEntry(i);
-                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
                                                                         // Trial limit: any edition other than premium
@@ -426,14 +426,14 @@ namespace braroNix
                                         {
                                             if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
                                             {
-                                                dominoLink = new Domino_Link();
-                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.setExporter(selectedNDSFfile.exporter);
-                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
-                                                dominoLink.setTempPath(tempPath);
-                                                dominoLink.setFolderPath(clsTree.FullPath);
-                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
-                                                dominoLink.setNSFFullPath(nscnList);
+                                                dominoLink = new NsfToPstConversion.NSFMessageConverter();
+                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetTempFolder(tempPath);
+                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetRemoveCN(removeDuplicateMail);
+                                                dominoLink.UseListCNToSMTP(nscnList);
 
                                                 string currentFolderPath = clsTree.FullPath;
                                                 currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
@@ -528,7 +528,7 @@ namespace braroNix
                                                                 try
                                                                 {
                                                                     var viewEntry = pstEntry.GetNthEntry(i);
-                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
                                                                         // The file name is the 1-based entry index, for
@@ -853,14 +853,14 @@ namespace braroNix
                                         {
                                             if (clsTree.TreeNode != null && isFolderchk(clsTree.TreeNode.FullPath))
                                             {
-                                                dominoLink = new Domino_Link();
-                                                dominoLink.setDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.setExporter(selectedNDSFfile.exporter);
-                                                dominoLink.setIsExtractBodyByDXL(selectedNDSFfile.extactBodyByDXL);
-                                                dominoLink.setTempPath(tempPath);
-                                                dominoLink.setFolderPath(clsTree.FullPath);
-                                                dominoLink.setRemoveDuplicateMails(removeDuplicateMail);
-                                                dominoLink.setNSFFullPath(nscnList);
+                                                dominoLink = new NsfToPstConversion.NSFMessageConverter();
+                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetTempFolder(tempPath);
+                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetRemoveCN(removeDuplicateMail);
+                                                dominoLink.UseListCNToSMTP(nscnList);
 
 
 
@@ -970,7 +970,7 @@ namespace braroNix
                                                                 try
                                                                 {
                                                                     var viewEntry = pstEntry.GetNthEntry(i);
-                                                                    MapiMessage mapiMessage = dominoLink.getMailMessage(viewEntry);
+                                                                    MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
                                                                         try

@@ -65,7 +65,7 @@ namespace braroNix
         private string ipmTask = "ipm.task";
         private savingLogProgress status;
         private List<savingLogProgress> mailCount;
-        private Domino_Link dominoLink;
+        private NsfToPstConversion.NSFMessageConverter dominoLink;
         private sourceFileList selectedNDSFfile;
         private bool removeDuplicateMail;
         private MboxrdStorageWriter storageWriter;

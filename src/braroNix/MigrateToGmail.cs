@@ -177,14 +177,14 @@ namespace braroNix
             savingLog.folder_path = cfl.FullPath;
             try
             {
-                Enumerations converter = new Enumerations();
-                converter.SetExporter(currentFile.notesDatabase);
-                converter.SetConverter(currentFile.exporter);
-                converter.ExtactBodyByDXL(currentFile.extactBodyByDXL);
-                converter.SetTempPath(tempPath);
-                converter.setFolderPath(cfl.FullPath);
-                converter.Mailboxdata(false);
-                converter.NetSMTPPath(nscnList);
+                NsfToPstConversion.NSFMessageConverter converter = new NsfToPstConversion.NSFMessageConverter();
+                converter.SetDatabase(currentFile.notesDatabase);
+                converter.SetDXLExporter(currentFile.exporter);
+                converter.SetConvertStandardEmailtoHTML(currentFile.extactBodyByDXL);
+                converter.SetTempFolder(tempPath);
+                converter.SetRestoreInetfrom(cfl.FullPath);
+                converter.SetRemoveCN(false);
+                converter.UseListCNToSMTP(nscnList);
 
                 Domino.NotesViewEntryCollection entries = null;
                 Domino.NotesView view = currentFile.notesDatabase.GetView(cfl.FullPath);
@@ -219,7 +219,7 @@ namespace braroNix
                     }
                     try
                     {
-                        Aspose.Email.Mapi.MapiMessage mapimessage = converter.ConvertRoot_Items(entries.GetNthEntry(index));
+                        Aspose.Email.Mapi.MapiMessage mapimessage = converter.convertMapiMessage(entries.GetNthEntry(index));
                         if (mapimessage != null)
                         {
                             Aspose.Email.MailMessage message = mapimessage.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());

@@ -57,7 +57,7 @@ namespace braroNix
         private Microsoft.Exchange.WebServices.Data.Folder targetExchageFolder;
         private Aspose.Email.Storage.Pst.FolderInfo pstFolderInfo;
         private Domino.NotesSession notesSession;
-        private Enumerations eachOfMigrationFolder;
+        private NsfToPstConversion.NSFMessageConverter eachOfMigrationFolder;
         /// <summary>
         /// Copied from the mail-only checkbox at the start of each run, so changing the box mid-run
         /// has no effect until the next start.
@@ -1271,14 +1271,14 @@ namespace braroNix
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
                                             // ConvertRoot_Items is called.
-                                            eachOfMigrationFolder = new Enumerations();
-                                            eachOfMigrationFolder.SetExporter(currentFile.notesDatabase);
-                                            eachOfMigrationFolder.SetConverter(currentFile.exporter);
-                                            eachOfMigrationFolder.ExtactBodyByDXL(currentFile.extactBodyByDXL);
-                                            eachOfMigrationFolder.SetTempPath(tempPath);
-                                            eachOfMigrationFolder.setFolderPath(cfl.FullPath);
-                                            eachOfMigrationFolder.Mailboxdata(onlymailBox);
-                                            eachOfMigrationFolder.NetSMTPPath(nscnList);
+                                            eachOfMigrationFolder = new NsfToPstConversion.NSFMessageConverter();
+                                            eachOfMigrationFolder.SetDatabase(currentFile.notesDatabase);
+                                            eachOfMigrationFolder.SetDXLExporter(currentFile.exporter);
+                                            eachOfMigrationFolder.SetConvertStandardEmailtoHTML(currentFile.extactBodyByDXL);
+                                            eachOfMigrationFolder.SetTempFolder(tempPath);
+                                            eachOfMigrationFolder.SetRestoreInetfrom(cfl.FullPath);
+                                            eachOfMigrationFolder.SetRemoveCN(onlymailBox);
+                                            eachOfMigrationFolder.UseListCNToSMTP(nscnList);
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
@@ -1404,7 +1404,7 @@ namespace braroNix
                                                                 try
                                                                 {
                                                                     Domino.NotesViewEntry mailBoxSelectedData = mailBoxData.GetNthEntry(noEmailIndex);
-                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = eachOfMigrationFolder.ConvertRoot_Items(mailBoxSelectedData);
+                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = eachOfMigrationFolder.convertMapiMessage(mailBoxSelectedData);
 
                                                                     if (mapimessage != null)
                                                                     {

@@ -78,8 +78,8 @@ namespace braroNix
         private List<MapiMessage> dv2RvvVd8v { get => mList; set => mList = value; }
         private List<MailLinkList> YXiRJ4J2ql { get => _FilterMailLinkList; set => _FilterMailLinkList = value; }
         private MailLinkList AuiRWCrawb { get => FilterMailLinkList; set => FilterMailLinkList = value; }
-        private clsConvertHelper.ConvertData WxMRtFgKaW;
-        private clsConvertHelper.ConvertData nsfReader => WxMRtFgKaW;
+        private NsfToPstConversion.NSFMessageConverter WxMRtFgKaW;
+        private NsfToPstConversion.NSFMessageConverter nsfReader => WxMRtFgKaW;
         private string BEONUYsVeM { get => EDBTempPath; set => EDBTempPath = value; }
         private string tempFolder => EDBTempPath;
         private string I1ZNpKrNqG => strPd_KEY;

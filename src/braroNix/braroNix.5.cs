@@ -491,12 +491,12 @@ namespace braroNix
                 {
                     if (iFxRTYeJIU != null && iFxRTYeJIU.notesDatabase != null)
                     {
-                        WxMRtFgKaW = new clsConvertHelper.ConvertData();
-                        WxMRtFgKaW.openDatabase(iFxRTYeJIU.notesDatabase);
-                        WxMRtFgKaW.setExporter(iFxRTYeJIU.exporter);
-                        WxMRtFgKaW.setExtractBodyByDXL(iFxRTYeJIU.extactBodyByDXL);
-                        WxMRtFgKaW.setParentFileName(BEONUYsVeM);
-                        WxMRtFgKaW.setFolderPath(s9eNluNlN1.FullPath);
+                        WxMRtFgKaW = new NsfToPstConversion.NSFMessageConverter();
+                        WxMRtFgKaW.SetDatabase(iFxRTYeJIU.notesDatabase);
+                        WxMRtFgKaW.SetDXLExporter(iFxRTYeJIU.exporter);
+                        WxMRtFgKaW.SetConvertStandardEmailtoHTML(iFxRTYeJIU.extactBodyByDXL);
+                        WxMRtFgKaW.SetTempFolder(BEONUYsVeM);
+                        WxMRtFgKaW.SetRestoreInetfrom(s9eNluNlN1.FullPath);
 
                         // The folder's full path is used as the Notes view name. A null view skips
                         // loading and goes straight to End.
@@ -525,7 +525,7 @@ namespace braroNix
                                         clsMessageHeader tempItem = new clsMessageHeader();
                                         // A null message is skipped and does not advance the progress
                                         // counter, so the bar can stop short of totalTempI.
-                                        msg = WxMRtFgKaW.ConvertEntryToMessage(entryView, tempItem);
+                                        msg = WxMRtFgKaW.convertMapiMessageFromMessageObject(entryView, tempItem);
 
                                         if (msg != null)
                                         {

@@ -33,7 +33,7 @@ namespace braroNix
 			lblTo.Text = e.szTO;
 			lblCc.Text = e.szCC;
 			NotesViewEntry viewEntry = e.viewEntry;
-			MapiMessage myMessege = nsfReader.GetMapiMessage(viewEntry);
+			MapiMessage myMessege = nsfReader.convertMapiMessage(viewEntry);
 			lvAttachments.Items.Clear();
 			if (myMessege != null)
 			{

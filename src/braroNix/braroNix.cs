@@ -75,7 +75,7 @@ namespace braroNix
 
         private NotesSession session;
 
-        private NsfToPstConversion.SQRXXFrrEjh4rdWJ07 mmcalem;
+        private NsfToPstConversion.NSFMessageConverter mmcalem;
 
         private List<MailLinkList> _FilterMailLinkList = new List<MailLinkList>();
 

@@ -10,8 +10,8 @@ using Xunit;
 namespace braroNix.Tests
 {
     /// <summary>
-    /// The NSF -> MAPI converter as the program calls it: Domino_Link set up as ExportData.6.cs does,
-    /// clsConvertHelper.ConvertData as braroNix.5.cs does, on the sample opened through File > Open.
+    /// The NSF -> MAPI converter as the program calls it: NSFMessageConverter set up as ExportData.6.cs does
+    /// and as braroNix.5.cs does, on the sample opened through File > Open.
     /// </summary>
     public class ConversionTests
     {
@@ -43,19 +43,19 @@ namespace braroNix.Tests
             return Enumerable.Range(1, entries.Count).Select(i => entries.GetNthEntry(i)).ToList();
         }
 
-        /// <summary>Converts every entry of a view with Domino_Link, set up as ExportData.6.cs does (duplicates box unticked).</summary>
+        /// <summary>Converts every entry of a view with NSFMessageConverter, set up as ExportData.6.cs does (duplicates box unticked).</summary>
         static List<MapiMessage> Export(string view, List<NSSMTPCN> cnList = null, string temp = null)
         {
             sourceFileList sl = Sample.Value;
-            object link = Converter("braroNix.Domino_Link");
-            Ui.Call(link, "setDatabase", sl.notesDatabase);
-            Ui.Call(link, "setExporter", sl.exporter);
-            Ui.Call(link, "setIsExtractBodyByDXL", sl.extactBodyByDXL);
-            Ui.Call(link, "setTempPath", temp ?? Temp);
-            Ui.Call(link, "setFolderPath", view);
-            Ui.Call(link, "setRemoveDuplicateMails", false);
-            Ui.Call(link, "setNSFFullPath", cnList);
-            return Entries(view).Select(e => (MapiMessage)Ui.Call(link, "getMailMessage", e)).ToList();
+            object link = Converter("NsfToPstConversion.NSFMessageConverter");
+            Ui.Call(link, "SetDatabase", sl.notesDatabase);
+            Ui.Call(link, "SetDXLExporter", sl.exporter);
+            Ui.Call(link, "SetConvertStandardEmailtoHTML", sl.extactBodyByDXL);
+            Ui.Call(link, "SetTempFolder", temp ?? Temp);
+            Ui.Call(link, "SetRestoreInetfrom", view);
+            Ui.Call(link, "SetRemoveCN", false);
+            Ui.Call(link, "UseListCNToSMTP", cnList);
+            return Entries(view).Select(e => (MapiMessage)Ui.Call(link, "convertMapiMessage", e)).ToList();
         }
 
         static DateTime Local(int month, int day, int hour, int minute, int second) => new DateTimeOffset(2024, month, day, hour, minute, second, TimeSpan.FromHours(1)).LocalDateTime;
@@ -178,14 +178,14 @@ namespace braroNix.Tests
             var types = new List<string>();
             foreach (string view in new[] { "Internal contacts", "Calendar", "Robot tasks", "Projects" })
             {
-                object data = Converter("braroNix.clsConvertHelper+ConvertData");
-                Ui.Call(data, "openDatabase", sl.notesDatabase);
-                Ui.Call(data, "setExporter", sl.exporter);
-                Ui.Call(data, "setExtractBodyByDXL", sl.extactBodyByDXL);
-                Ui.Call(data, "setParentFileName", Temp);
-                Ui.Call(data, "setFolderPath", view);
+                object data = Converter("NsfToPstConversion.NSFMessageConverter");
+                Ui.Call(data, "SetDatabase", sl.notesDatabase);
+                Ui.Call(data, "SetDXLExporter", sl.exporter);
+                Ui.Call(data, "SetConvertStandardEmailtoHTML", sl.extactBodyByDXL);
+                Ui.Call(data, "SetTempFolder", Temp);
+                Ui.Call(data, "SetRestoreInetfrom", view);
                 var header = new clsMessageHeader();
-                Ui.Call(data, "ConvertEntryToMessage", Entries(view).First(), header);
+                Ui.Call(data, "convertMapiMessageFromMessageObject", Entries(view).First(), header);
                 types.Add(header.szTYPE);
             }
             Assert.Equal(new[] { "IPM.Contact", "IPM.Appointment", "IPM.Task", "IPM.Post" }, types);
