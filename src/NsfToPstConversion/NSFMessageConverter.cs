@@ -20,7 +20,7 @@ namespace NsfToPstConversion
         private bool m_bisStandardConv = false;
         private bool m_bisRemoveCN = false;
         private List<NSSMTPCN> m_ListCNToSMTP = null;
-        private string szInetconv;
+        private string szFolderPath;
         public void SetTempFolder(string szFolder)
         {
             szTempFolder = szFolder;
@@ -91,14 +91,14 @@ namespace NsfToPstConversion
             if (lstCNToSMTP != null) SetRemoveCN(true);
         }
 
-        public void SetRestoreInetfrom(string szValue)
+        public void SetFolderPath(string szValue)
         {
-            szInetconv = szValue;
+            szFolderPath = szValue;
         }
 
-        public string GetRestoreInetFrom()
+        public string GetFolderPath()
         {
-            return szInetconv;
+            return szFolderPath;
         }
  
         /// <summary>
@@ -1640,8 +1640,8 @@ namespace NsfToPstConversion
         /// <summary>
         /// Main conversion path. It writes an EML with the headers, extracts $FILE attachments into
         /// the temp folder and collects all item values. It then builds a contact, task,
-        /// appointment or post MapiMessage based on the restore setting, and finally attaches the
-        /// extracted files. GetRestoreInetFrom must be non-null, because it is read without a
+        /// appointment or post MapiMessage chosen by words in the folder path, and finally attaches the
+        /// extracted files. GetFolderPath must be non-null, because it is read without a
         /// check.
         /// </summary>
         public MapiMessage convertMapiMessage(Domino.NotesViewEntry m_objVE)
@@ -1680,7 +1680,7 @@ namespace NsfToPstConversion
                     {
                         szBody = getStringNobject(m_objDoc.GetItemValue("Subj"));                    
                     }
-                    if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                    if (GetFolderPath().ToLower().IndexOf("int") != -1)
                     {
                         listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));
                         // In contact mode, the sender comes from the first of NickName, FirstName
@@ -1794,7 +1794,7 @@ namespace NsfToPstConversion
                         amessage = Aspose.Email.MailMessage.Load(filename);
                         if (amessage != null)
                         {
-                            if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                            if (GetFolderPath().ToLower().IndexOf("int") != -1)
                             {
                                 string szText = "";
                                 foreach (NItems item in listItems)
@@ -1822,7 +1822,7 @@ namespace NsfToPstConversion
                                     mapMessage.MessageClass = "IPM.Contact";
                                 }
                             }
-                            else if (GetRestoreInetFrom().ToLower().Contains("dot") || GetRestoreInetFrom().ToLower().Contains("bot"))
+                            else if (GetFolderPath().ToLower().Contains("dot") || GetFolderPath().ToLower().Contains("bot"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1853,7 +1853,7 @@ namespace NsfToPstConversion
                                     mapMessage.MessageClass = "IPM.Task";
                                 }
                             }
-                            else if (GetRestoreInetFrom().ToLower().Contains("calend"))
+                            else if (GetFolderPath().ToLower().Contains("calend"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1875,7 +1875,7 @@ namespace NsfToPstConversion
                                     mapMessage.MessageClass = "IPM.Appointment";
                                 }
                             } 
-                            else if (GetRestoreInetFrom().ToLower().Contains("przem"))
+                            else if (GetFolderPath().ToLower().Contains("przem"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1988,7 +1988,7 @@ namespace NsfToPstConversion
                         }
                         // The type chosen here is for the list column only. The returned message
                         // class is always IPM.Post.
-                        if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                        if (GetFolderPath().ToLower().IndexOf("int") != -1)
                         {
                             mObject.szTYPE = "IPM.Contact";
                             listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));
@@ -2037,19 +2037,19 @@ namespace NsfToPstConversion
                                 szSubject = getStringNobject(m_objDoc.GetItemValue("LastName"));
                             }
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("dot"))
+                        else if (GetFolderPath().ToLower().Contains("dot"))
                         {
                             mObject.szTYPE = "IPM.Task";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("calend"))
+                        else if (GetFolderPath().ToLower().Contains("calend"))
                         {
                             mObject.szTYPE = "IPM.Appointment";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("przem"))
+                        else if (GetFolderPath().ToLower().Contains("przem"))
                         {
                             mObject.szTYPE = "IPM.Appointment";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("bot"))
+                        else if (GetFolderPath().ToLower().Contains("bot"))
                         {
                             mObject.szTYPE = "IPM.Task";
                         }

@@ -211,7 +211,7 @@ namespace braroNix
                                                 dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
                                                 dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
-                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
                                                 dominoLink.UseListCNToSMTP(nscnList);
 
@@ -431,7 +431,7 @@ namespace braroNix
                                                 dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
                                                 dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
-                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
                                                 dominoLink.UseListCNToSMTP(nscnList);
 
@@ -858,7 +858,7 @@ namespace braroNix
                                                 dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
                                                 dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
-                                                dominoLink.SetRestoreInetfrom(clsTree.FullPath);
+                                                dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
                                                 dominoLink.UseListCNToSMTP(nscnList);
 

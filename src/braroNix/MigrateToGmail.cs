@@ -182,7 +182,7 @@ namespace braroNix
                 converter.SetDXLExporter(currentFile.exporter);
                 converter.SetConvertStandardEmailtoHTML(currentFile.extactBodyByDXL);
                 converter.SetTempFolder(tempPath);
-                converter.SetRestoreInetfrom(cfl.FullPath);
+                converter.SetFolderPath(cfl.FullPath);
                 converter.SetRemoveCN(false);
                 converter.UseListCNToSMTP(nscnList);
 

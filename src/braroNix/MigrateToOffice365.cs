@@ -1276,7 +1276,7 @@ namespace braroNix
                                             eachOfMigrationFolder.SetDXLExporter(currentFile.exporter);
                                             eachOfMigrationFolder.SetConvertStandardEmailtoHTML(currentFile.extactBodyByDXL);
                                             eachOfMigrationFolder.SetTempFolder(tempPath);
-                                            eachOfMigrationFolder.SetRestoreInetfrom(cfl.FullPath);
+                                            eachOfMigrationFolder.SetFolderPath(cfl.FullPath);
                                             eachOfMigrationFolder.SetRemoveCN(onlymailBox);
                                             eachOfMigrationFolder.UseListCNToSMTP(nscnList);
 

@@ -496,7 +496,7 @@ namespace braroNix
                         WxMRtFgKaW.SetDXLExporter(iFxRTYeJIU.exporter);
                         WxMRtFgKaW.SetConvertStandardEmailtoHTML(iFxRTYeJIU.extactBodyByDXL);
                         WxMRtFgKaW.SetTempFolder(BEONUYsVeM);
-                        WxMRtFgKaW.SetRestoreInetfrom(s9eNluNlN1.FullPath);
+                        WxMRtFgKaW.SetFolderPath(s9eNluNlN1.FullPath);
 
                         // The folder's full path is used as the Notes view name. A null view skips
                         // loading and goes straight to End.

@@ -52,7 +52,7 @@ namespace braroNix.Tests
             Ui.Call(link, "SetDXLExporter", sl.exporter);
             Ui.Call(link, "SetConvertStandardEmailtoHTML", sl.extactBodyByDXL);
             Ui.Call(link, "SetTempFolder", temp ?? Temp);
-            Ui.Call(link, "SetRestoreInetfrom", view);
+            Ui.Call(link, "SetFolderPath", view);
             Ui.Call(link, "SetRemoveCN", false);
             Ui.Call(link, "UseListCNToSMTP", cnList);
             return Entries(view).Select(e => (MapiMessage)Ui.Call(link, "convertMapiMessage", e)).ToList();
@@ -183,7 +183,7 @@ namespace braroNix.Tests
                 Ui.Call(data, "SetDXLExporter", sl.exporter);
                 Ui.Call(data, "SetConvertStandardEmailtoHTML", sl.extactBodyByDXL);
                 Ui.Call(data, "SetTempFolder", Temp);
-                Ui.Call(data, "SetRestoreInetfrom", view);
+                Ui.Call(data, "SetFolderPath", view);
                 var header = new clsMessageHeader();
                 Ui.Call(data, "convertMapiMessageFromMessageObject", Entries(view).First(), header);
                 types.Add(header.szTYPE);
