@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Domino;
-using TS8vSZD9i7xyDWnCZu;
 using braroNix;
 
 using Aspose.Email.Mapi;
@@ -677,8 +676,8 @@ namespace NsfToPstConversion
                     // names are matched without a namespace prefix.
                     xmlSource = xmlSource.Replace(" xmlns=\"http:\\/\\/www.lotus.com\\/dxl\"", "");
                     string[] arySource = xmlSource.Split('\n');
-                    cDXLExporter cDxl = new cDXLExporter();
-                    dxlfiledataobject fileobj = cDxl.ParseDXLfile(arySource);
+                    DxlContentParser cDxl = new DxlContentParser();
+                    dxlfiledataobject fileobj = cDxl.manageNoteContents(arySource);
                     try
                     {
                         // The scratch document is removed right after export. Its failure is

@@ -422,8 +422,8 @@ namespace braroNix
                     ExistingBodyHtml = ExistingBodyHtml.Replace("<!DOCTYPE dxl SYSTEM \"dxl.dtd\">\n","");                    
                     // The parser takes the export as an array of lines.
                     string[] contents = ExistingBodyHtml.Split('\n');
-                    DxlContentParser tempw = new DxlContentParser();
-                    dxlfiledataobject mappingcontent = tempw.ParseContents(contents);
+                    NsfToPstConversion.DxlContentParser tempw = new NsfToPstConversion.DxlContentParser();
+                    dxlfiledataobject mappingcontent = tempw.manageNoteContents(contents);
                     try
                     {
                         // The scratch document is deleted with force. If the delete fails, the

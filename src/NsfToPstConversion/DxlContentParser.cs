@@ -7,9 +7,9 @@ using System.Xml;
 using System.Text.RegularExpressions;
 using braroNix;
 
-namespace TS8vSZD9i7xyDWnCZu
+namespace NsfToPstConversion
 {
-    partial class hDeRX0XZcXRkvwPC8K
+    partial class DxlContentParser
     {
         /// <summary>
         /// Separators used to split multi-value item text. Only the first value of each such item

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using braroNix;
 
-namespace TS8vSZD9i7xyDWnCZu
+namespace NsfToPstConversion
 {
-  internal partial class hDeRX0XZcXRkvwPC8K
+  internal partial class DxlContentParser
   {
     private string[] D74KMbr2JR;
     private List<string> e6xKYQtXeI;
@@ -223,7 +223,7 @@ namespace TS8vSZD9i7xyDWnCZu
     /// <summary>
     /// The string table is filled once per instance; e6xKYQtXeI starts empty.
     /// </summary>
-    public hDeRX0XZcXRkvwPC8K()
+    public DxlContentParser()
     {
       U0OWgB12C7HMsAjygF.nZbKPWiYFxaBWeJP7g.dDWjo9yzRQIxm();
       D74KMbr2JR = new string[] { zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38460), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38486),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38512),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38542),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38574),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38602),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38650),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38676),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38702),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38728),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38754),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38780),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38806),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38838),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38882),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38924),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38972)};

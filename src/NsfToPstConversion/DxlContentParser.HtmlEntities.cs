@@ -1,11 +1,10 @@
 using System;
 using System.Text.RegularExpressions;
-using TS8vSZD9i7xyDWnCZu;
 using zxcrquaSc4ppjABKML;
 
-namespace TS8vSZD9i7xyDWnCZu
+namespace NsfToPstConversion
 {
-    internal partial class hDeRX0XZcXRkvwPC8K
+    internal partial class DxlContentParser
     {
         /// <summary>
         /// Rewrites mail text by running a fixed chain of literal replacements, then three

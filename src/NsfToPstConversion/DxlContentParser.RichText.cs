@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-namespace TS8vSZD9i7xyDWnCZu
+namespace NsfToPstConversion
 {
-    partial class hDeRX0XZcXRkvwPC8K
+    partial class DxlContentParser
     {
         /// <summary>
         /// Cleans text in place: control characters, slashes and parentheses become spaces, listed

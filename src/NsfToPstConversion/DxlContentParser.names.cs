@@ -1,12 +1,11 @@
-// The DXL note parser's other names: the callers' names for manageNoteContents, and the inner
-// names the parts use for each other's bodies.
+// The DXL note parser's inner names the parts use for each other's bodies.
 using System.Collections.Generic;
 using System.Text;
 using braroNix;
 
-namespace TS8vSZD9i7xyDWnCZu
+namespace NsfToPstConversion
 {
-    partial class hDeRX0XZcXRkvwPC8K
+    partial class DxlContentParser
     {
         private NodeDataValue getDXLParameters(string key, string value, string valueType)
         {
@@ -57,25 +56,6 @@ namespace TS8vSZD9i7xyDWnCZu
         private string WMxKvrljEL(string text)
         {
             return getFormattedDateTime(text);
-        }
-    }
-
-    class cDXLExporter : hDeRX0XZcXRkvwPC8K
-    {
-        public dxlfiledataobject ParseDXLfile(string[] f)
-        {
-            return manageNoteContents(f);
-        }
-    }
-}
-
-namespace braroNix
-{
-    class DxlContentParser : TS8vSZD9i7xyDWnCZu.hDeRX0XZcXRkvwPC8K
-    {
-        public dxlfiledataobject ParseContents(string[] f)
-        {
-            return manageNoteContents(f);
         }
     }
 }
