@@ -7,15 +7,19 @@ namespace NsfToPstConversion
 {
   internal partial class DxlContentParser
   {
-    private string[] D74KMbr2JR;
-    private List<string> e6xKYQtXeI;
+    /// <summary>
+    /// Separators used to split multi-value item text. Only the first value of each such item
+    /// is kept.
+    /// </summary>
+    private string[] itemSeparator;
+    private List<string> tokensToRemove;
 
     /// <summary>
     /// Walks the nodes in order and returns the cleaned value of the first node whose key contains
     /// fieldName; returns an empty string when nodes is empty or nothing matches. The key test
     /// ignores case in every branch except the last.
     /// </summary>
-    public string n74KDbrJTA(List<NodeDataValue> nodes, string fieldName)
+    public string getFieldValue(List<NodeDataValue> nodes, string fieldName)
     {
       string result = "";
       string key, value;
@@ -25,9 +29,9 @@ namespace NsfToPstConversion
         value = node.Value;
         // The split result is discarded, so value is left unchanged here.
         value.Split(new char[] { '\n' });
-        // Every node value is passed through sc8K0wWDgH before any key test, even when the node
+        // Every node value is passed through ReplaceHtmlEntities before any key test, even when the node
         // does not match.
-        value = sc8K0wWDgH(value);
+        value = ReplaceHtmlEntities(value);
         // Each branch pairs a case-insensitive key match with an exact, case-sensitive comparison
         // of fieldName, so a caller must pass the field name with the same casing to reach the
         // special handling.
@@ -51,7 +55,7 @@ namespace NsfToPstConversion
             }
           }
           // The break ends the loop, so later nodes with a matching key are ignored.
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38236));
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38236));
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38256))
@@ -70,7 +74,7 @@ namespace NsfToPstConversion
 
             }
           }
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38312));
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38312));
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38342))
@@ -89,9 +93,9 @@ namespace NsfToPstConversion
 
             }
           }
-          // Here the same marker is used both to cut the value and to pass to V5aKGyySRn, unlike
+          // Here the same marker is used both to cut the value and to pass to CleanFieldText, unlike
           // the first two branches.
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38358));
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38358));
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20242))
@@ -110,7 +114,7 @@ namespace NsfToPstConversion
 
             }
           }
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38368));
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38368));
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20258))
@@ -129,7 +133,7 @@ namespace NsfToPstConversion
 
             }
           }
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38386));
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38386));
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20344))
@@ -148,9 +152,9 @@ namespace NsfToPstConversion
 
             }
           }
-          result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38414));
-          // Only this named field gets the extra WMxKvrljEL pass after trimming.
-          result = WMxKvrljEL(result);
+          result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38414));
+          // Only this named field gets the extra getFormattedDateTime pass after trimming.
+          result = getFormattedDateTime(result);
           break;
         }
         else if (key.Contains(fieldName.ToLower()) && fieldName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(9610) && key.ToLower().StartsWith(fieldName.ToLower()))
@@ -168,7 +172,7 @@ namespace NsfToPstConversion
             {
 
             }
-            result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38428));
+            result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38428));
             break;
           }
           else if (value.Contains(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38446)))
@@ -181,7 +185,7 @@ namespace NsfToPstConversion
             {
 
             }
-            result = V5aKGyySRn(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38446));
+            result = CleanFieldText(result, zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38446));
             break;
           }
           // With neither marker present the value is returned after the replacements but without
@@ -199,13 +203,13 @@ namespace NsfToPstConversion
             value = value.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524));
             value = value.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524));
             result = value;
-            // For nodes of this type, V5aKGyySRn is skipped; if WMxKvrljEL throws, result keeps
+            // For nodes of this type, CleanFieldText is skipped; if getFormattedDateTime throws, result keeps
             // the replaced value and the loop moves on.
             if (node.type == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37266))
             {
               try
               {
-                result = WMxKvrljEL(result);
+                result = getFormattedDateTime(result);
                 continue;
               }
               catch
@@ -213,7 +217,7 @@ namespace NsfToPstConversion
                 continue;
               }
             }
-            result = V5aKGyySRn(result, fieldName.ToLower());
+            result = CleanFieldText(result, fieldName.ToLower());
           }
         }
       }
@@ -221,13 +225,22 @@ namespace NsfToPstConversion
     }
 
     /// <summary>
-    /// The string table is filled once per instance; e6xKYQtXeI starts empty.
+    /// Cleans a field value with CleanText, removing the (empty) token list; keepToken stays.
+    /// </summary>
+    private string CleanFieldText(string text, string keepToken)
+    {
+      CleanText(ref text, tokensToRemove, "", keepToken);
+      return text;
+    }
+
+    /// <summary>
+    /// The string table is filled once per instance; tokensToRemove starts empty.
     /// </summary>
     public DxlContentParser()
     {
       U0OWgB12C7HMsAjygF.nZbKPWiYFxaBWeJP7g.dDWjo9yzRQIxm();
-      D74KMbr2JR = new string[] { zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38460), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38486),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38512),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38542),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38574),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38602),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38650),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38676),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38702),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38728),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38754),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38780),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38806),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38838),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38882),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38924),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38972)};
-      e6xKYQtXeI = new List<string>();
+      itemSeparator = new string[] { zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38460), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38486),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38512),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38542),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38574),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38602),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38650),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38676),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38702),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38728),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38754),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38780),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38806),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38838),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38882),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38924),zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(38972)};
+      tokensToRemove = new List<string>();
     }
   }
 }

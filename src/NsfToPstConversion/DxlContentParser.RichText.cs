@@ -9,7 +9,7 @@ namespace NsfToPstConversion
         /// tokens are swapped for the replacement, and the result is trimmed. Null or empty text is
         /// returned unchanged, and any exception leaves text as far as it had been changed.
         /// </summary>
-        private static void wdZKkRs2WD(ref string text, List<string> tokens, string replacement, string keepToken)
+        private static void CleanText(ref string text, List<string> tokens, string replacement, string keepToken)
         {
             try
             {
@@ -56,7 +56,7 @@ namespace NsfToPstConversion
         /// Decodes Base64 to UTF-8 text. A null or malformed input throws from
         /// Convert.FromBase64String; nothing here catches it.
         /// </summary>
-        public string swrKedbtAs(string encoded)
+        public string DecodeItemText(string encoded)
         {
             // Newlines are turned into spaces, which Base64 decoding ignores as whitespace, so
             // line-wrapped input decodes the same as unwrapped input.
@@ -72,7 +72,7 @@ namespace NsfToPstConversion
         /// Raw Base64 decode with no newline handling; the same throwing behaviour applies on null
         /// or bad input.
         /// </summary>
-        public byte[] gTxKmQ6sRu(string encoded)
+        public byte[] DecodeFileData(string encoded)
         {
             byte[] bytes = Convert.FromBase64String(encoded);
             return bytes;
@@ -81,16 +81,21 @@ namespace NsfToPstConversion
         /// Builds a key/value entry with its type tag; no argument is checked, so nulls are stored
         /// as given.
         /// </summary>
-        public braroNix.NodeDataValue UL6K1O5Fbx(string key, string value, string valueType)
+        public braroNix.NodeDataValue getDXLParameters(string key, string value, string valueType)
         {
             return new braroNix.NodeDataValue { Key = key, Value = value, type = valueType };
+        }
+
+        private string ReplaceText(System.Text.StringBuilder builder, string oldValue, string newValue)
+        {
+            return new EntryIdConverter().ReplaceText(builder, oldValue, newValue);
         }
         /// <summary>
         /// Builds markup for one node: an opening fragment, then only the two recognised attributes
         /// copied as name, separator, value and closing text, then one wrapped fragment per child.
         /// Any other attribute is dropped.
         /// </summary>
-        public string MWKKTxsxGN(System.Xml.XmlNode node)
+        public string GetElementMarkup(System.Xml.XmlNode node)
         {
             string result = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36254);
             string attributesText = "";
@@ -127,7 +132,7 @@ namespace NsfToPstConversion
                     // The StringBuilder is given twice the content length as capacity to leave
                     // room for growth during replacement; the four removals that follow are the
                     // same for every text branch and run in this order.
-                    content = WmKKyWjkO9(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
+                    content = ReplaceText(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), "");
@@ -136,7 +141,7 @@ namespace NsfToPstConversion
                 else if (child.Name == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36414))
                 {
                     string content = child.InnerXml;
-                    content = WmKKyWjkO9(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
+                    content = ReplaceText(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), "");
@@ -145,7 +150,7 @@ namespace NsfToPstConversion
                 else if (child.Name == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36472))
                 {
                     string content = child.InnerXml;
-                    content = WmKKyWjkO9(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
+                    content = ReplaceText(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), "");
@@ -154,7 +159,7 @@ namespace NsfToPstConversion
                 else if (child.Name == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36530))
                 {
                     string content = child.InnerXml;
-                    content = WmKKyWjkO9(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
+                    content = ReplaceText(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), "");
@@ -183,7 +188,7 @@ namespace NsfToPstConversion
                 {
                     // Children with no recognised name get the same wrapper as the second branch.
                     string content = child.InnerXml;
-                    content = WmKKyWjkO9(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
+                    content = ReplaceText(new System.Text.StringBuilder(content, content.Length * 2), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36340), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36346), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), "");
                     content = content.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), "");
@@ -197,7 +202,7 @@ namespace NsfToPstConversion
         /// most branches end with a newline. addNewLine is always true here, so every one of those
         /// branches appends Environment.NewLine.
         /// </summary>
-        public string tRVKoF3UgM(System.Xml.XmlNode node)
+        public string GetRichTextValues(System.Xml.XmlNode node)
         {
             string result = "";
             bool addNewLine = true;
@@ -209,7 +214,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        result += tRVKoF3UgM(child);
+                        result += GetRichTextValues(child);
                         if (addNewLine)
                         {
                             result += Environment.NewLine;
@@ -241,7 +246,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        result = result + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36704) + tRVKoF3UgM(child) + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36714);
+                        result = result + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36704) + GetRichTextValues(child) + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36714);
                     }
                     else
                     {
@@ -258,7 +263,7 @@ namespace NsfToPstConversion
                     {
                         // If the recursive result is empty, the child's own InnerText is used
                         // instead, so text held directly in the node is not lost.
-                        string inner = tRVKoF3UgM(child);
+                        string inner = GetRichTextValues(child);
                         if (string.IsNullOrEmpty(inner))
                         {
                             result += child.InnerText;
@@ -281,7 +286,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        result += tRVKoF3UgM(child);
+                        result += GetRichTextValues(child);
                     }
                     if (addNewLine)
                     {
@@ -292,9 +297,9 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        // This child is handed to MWKKTxsxGN, which writes attributes and child
+                        // This child is handed to GetElementMarkup, which writes attributes and child
                         // fragments; a child with no children still gets its newline.
-                        result += MWKKTxsxGN(child);
+                        result += GetElementMarkup(child);
                     }
                     if (addNewLine)
                     {
@@ -305,7 +310,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        string inner = tRVKoF3UgM(child);
+                        string inner = GetRichTextValues(child);
                         if (string.IsNullOrEmpty(inner))
                         {
                             result += child.InnerText;
@@ -331,7 +336,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        string inner = tRVKoF3UgM(child);
+                        string inner = GetRichTextValues(child);
                         if (string.IsNullOrEmpty(inner))
                         {
                             result += child.InnerText;
@@ -354,7 +359,7 @@ namespace NsfToPstConversion
                 {
                     if (child.HasChildNodes)
                     {
-                        string inner = tRVKoF3UgM(child);
+                        string inner = GetRichTextValues(child);
                         if (string.IsNullOrEmpty(inner))
                         {
                             result += child.InnerText;
@@ -396,7 +401,7 @@ namespace NsfToPstConversion
                     }
                     if (child.HasChildNodes)
                     {
-                        result = result + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37006) + attributesText + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18192) + tRVKoF3UgM(child) + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37016);
+                        result = result + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37006) + attributesText + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18192) + GetRichTextValues(child) + zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37016);
                     }
                     else
                     {
@@ -413,7 +418,7 @@ namespace NsfToPstConversion
                     // wrapper.
                     if (child.HasChildNodes)
                     {
-                        string inner = tRVKoF3UgM(child);
+                        string inner = GetRichTextValues(child);
                         if (string.IsNullOrEmpty(inner))
                         {
                             result += child.InnerText;

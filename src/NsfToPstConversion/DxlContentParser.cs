@@ -12,12 +12,6 @@ namespace NsfToPstConversion
     partial class DxlContentParser
     {
         /// <summary>
-        /// Separators used to split multi-value item text. Only the first value of each such item
-        /// is kept.
-        /// </summary>
-        private string[] itemSeparator { get { return D74KMbr2JR; } }
-
-        /// <summary>
         /// Parses one exported note from its text lines. Returns field values, decoded attachments
         /// and the document type, or null if the XML fails to load or any step throws. The results
         /// are assigned only on success, so a non-null return always has both lists set, though
@@ -349,7 +343,7 @@ namespace NsfToPstConversion
             {
                 string dNodeKey = dNode.Key.ToLower();
                 string dNodeValue = dNode.Value;
-                dNodeValue = CleanMessageText(dNodeValue);
+                dNodeValue = ReplaceHtmlEntities(dNodeValue);
                 // dNodeKey is lower-cased, and extractType is lower-cased only for the Contains
                 // test. The equality test compares the original case, so extractType must match
                 // exactly.
@@ -376,7 +370,7 @@ namespace NsfToPstConversion
                     {
                         // This cleans the value a second time, on top of the cleaning done at the
                         // top of the loop.
-                        dNodeValue = CleanMessageText(dNodeValue);
+                        dNodeValue = ReplaceHtmlEntities(dNodeValue);
                         string[] msgarr = dNodeValue.Split(messageSeparator, StringSplitOptions.RemoveEmptyEntries);
                         StringBuilder msg = new StringBuilder();
                         bool datapresent = false;

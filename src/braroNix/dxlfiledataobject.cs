@@ -40,7 +40,7 @@ namespace braroNix
     }
 
     /// <summary>
-    /// These are the nodes searched by n74KDbrJTA.
+    /// These are the nodes searched by getFieldValue.
     /// </summary>
     public List<NodeDataValue> dxldata
     {
