@@ -1270,7 +1270,7 @@ namespace braroNix
                                         {
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
-                                            // ConvertRoot_Items is called.
+                                            // convertMapiMessage is called.
                                             eachOfMigrationFolder = new NsfToPstConversion.NSFMessageConverter();
                                             eachOfMigrationFolder.SetDatabase(currentFile.notesDatabase);
                                             eachOfMigrationFolder.SetDXLExporter(currentFile.exporter);
