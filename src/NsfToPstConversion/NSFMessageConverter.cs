@@ -256,7 +256,7 @@ namespace NsfToPstConversion
             return szFile;
         }
 
-        public string GetValidText()
+        public string GetUniqueFileName()
         {
             byte[] guid = Guid.NewGuid().ToByteArray();
             UInt32 i = BitConverter.ToUInt32(guid, 0)
@@ -640,7 +640,7 @@ namespace NsfToPstConversion
                                 // plain item text is skipped.
                                 if (GetConvertStandardEmailtoHTML())
                                 {
-                                    nsfBody.HTMLBody = getCNTextValue(m_objDoc);
+                                    nsfBody.HTMLBody = getBodyTextFromDXL(m_objDoc);
                                 }
                                 else if (m_objrichtext.Values != null)
                                 {
@@ -660,7 +660,7 @@ namespace NsfToPstConversion
         /// and the export is parsed for the "Body" node. Both an exporter and a database must be
         /// set, otherwise the result is "". Any failure also gives "".
         /// </summary>
-        public string getCNTextValue(Domino.NotesDocument m_objDoc)
+        public string getBodyTextFromDXL(Domino.NotesDocument m_objDoc)
         {
             string szBodytext = "";
             try
@@ -1075,7 +1075,7 @@ namespace NsfToPstConversion
                 // later calls reuse it.
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
             MapiCalendar m_cal = new MapiCalendar();
             if (lstItems != null)
             {
@@ -1153,7 +1153,7 @@ namespace NsfToPstConversion
             {
                 SetTempFolder(System.IO.Path.GetTempPath());
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
 
             MapiContact m_cal = new MapiContact();
             if (m_cal != null)
@@ -1577,7 +1577,7 @@ namespace NsfToPstConversion
             {
                 SetTempFolder(System.IO.Path.GetTempPath());
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
             MapiTask m_cal = new MapiTask();
             if (m_cal != null)
             {
@@ -1650,7 +1650,7 @@ namespace NsfToPstConversion
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
             MapiMessage mapMessage = new MapiMessage();            
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".eml");         
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".eml");         
             NSFMessageBody nsfBody = null;
             Aspose.Email.MailMessage amessage = null;
             object objheader = null;
@@ -1959,7 +1959,7 @@ namespace NsfToPstConversion
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
             MapiMessage mapMessage = new MapiMessage();
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".eml");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".eml");
             Aspose.Email.MailMessage amessage = null;
             object objheader = null;
             if (m_objVE != null)
