@@ -29,8 +29,8 @@ namespace NsfToPstConversion
         value = node.Value;
         // The split result is discarded, so value is left unchanged here.
         value.Split(new char[] { '\n' });
-        // Every node value is passed through ReplaceHtmlEntities before any key test, even when the node
-        // does not match.
+        // Every node value is passed through ReplaceHtmlEntities before any key test, even when the
+        // node does not match.
         value = ReplaceHtmlEntities(value);
         // Each branch pairs a case-insensitive key match with an exact, case-sensitive comparison
         // of fieldName, so a caller must pass the field name with the same casing to reach the
@@ -203,8 +203,8 @@ namespace NsfToPstConversion
             value = value.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(36356), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524));
             value = value.Replace(zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(20442), zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524));
             result = value;
-            // For nodes of this type, CleanFieldText is skipped; if getFormattedDateTime throws, result keeps
-            // the replaced value and the loop moves on.
+            // For nodes of this type, CleanFieldText is skipped; if getFormattedDateTime throws,
+            // result keeps the replaced value and the loop moves on.
             if (node.type == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37266))
             {
               try

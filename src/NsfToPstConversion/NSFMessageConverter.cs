@@ -1639,9 +1639,8 @@ namespace NsfToPstConversion
         /// <summary>
         /// Main conversion path. It writes an EML with the headers, extracts $FILE attachments into
         /// the temp folder and collects all item values. It then builds a contact, task,
-        /// appointment or post MapiMessage chosen by words in the folder path, and finally attaches the
-        /// extracted files. GetFolderPath must be non-null, because it is read without a
-        /// check.
+        /// appointment or post MapiMessage chosen by words in the folder path, and finally attaches
+        /// the extracted files. GetFolderPath must be non-null, because it is read without a check.
         /// </summary>
         public MapiMessage convertMapiMessage(Domino.NotesViewEntry m_objVE)
         {
