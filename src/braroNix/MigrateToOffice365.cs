@@ -57,7 +57,7 @@ namespace braroNix
         private Microsoft.Exchange.WebServices.Data.Folder targetExchangeFolder;
         private Aspose.Email.Storage.Pst.FolderInfo pstFolderInfo;
         private Domino.NotesSession notesSession;
-        private Enumerations folderConverter;
+        private NsfToPstConversion.NSFMessageConverter folderConverter;
         /// <summary>
         /// Copied from the mail-only checkbox at the start of each run, so changing the box mid-run
         /// has no effect until the next start.
@@ -1264,15 +1264,15 @@ namespace braroNix
                                         {
                                             // A new converter is built for each folder. All
                                             // per-folder settings must be passed in before
-                                            // ConvertRoot_Items is called.
-                                            folderConverter = new Enumerations();
-                                            folderConverter.SetExporter(currentFile.notesDatabase);
-                                            folderConverter.SetConverter(currentFile.exporter);
-                                            folderConverter.ExtactBodyByDXL(currentFile.extactBodyByDXL);
-                                            folderConverter.SetTempPath(tempPath);
-                                            folderConverter.setFolderPath(cfl.FullPath);
-                                            folderConverter.Mailboxdata(onlymailBox);
-                                            folderConverter.NetSMTPPath(nscnList);
+                                            // convertMapiMessage is called.
+                                            folderConverter = new NsfToPstConversion.NSFMessageConverter();
+                                            folderConverter.SetDatabase(currentFile.notesDatabase);
+                                            folderConverter.SetDXLExporter(currentFile.exporter);
+                                            folderConverter.SetConvertStandardEmailtoHTML(currentFile.extactBodyByDXL);
+                                            folderConverter.SetTempFolder(tempPath);
+                                            folderConverter.SetFolderPath(cfl.FullPath);
+                                            folderConverter.SetRemoveCN(onlymailBox);
+                                            folderConverter.UseListCNToSMTP(nscnList);
 
                                             // Builds the folder path relative to the database. For
                                             // example, "C:\\db\\jdoe.nsf\\Mail\\Inbox" becomes
@@ -1398,7 +1398,7 @@ namespace braroNix
                                                                 try
                                                                 {
                                                                     Domino.NotesViewEntry folderEntry = folderEntries.GetNthEntry(emailIndex);
-                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = folderConverter.ConvertRoot_Items(folderEntry);
+                                                                    Aspose.Email.Mapi.MapiMessage mapimessage = folderConverter.convertMapiMessage(folderEntry);
 
                                                                     if (mapimessage != null)
                                                                     {

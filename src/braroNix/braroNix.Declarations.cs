@@ -43,7 +43,7 @@ namespace braroNix
         private Product eVmNdWSgnk => pd;
         private Lisense op5NbWsinf => objLicense;
         private string ih8NiC383X { get => strnplpath; set => strnplpath = value; }
-        private clsConvertHelper.ConvertData nsfReader;
+        private NsfToPstConversion.NSFMessageConverter nsfReader;
         private string I1ZNpKrNqG => strPd_KEY;
         private string p7EN7c2w4S => strConfigValue1;
         private string currentViewName = "";

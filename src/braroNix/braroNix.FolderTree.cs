@@ -490,12 +490,12 @@ namespace braroNix
                 {
                     if (selectedSourceFile != null && selectedSourceFile.notesDatabase != null)
                     {
-                        nsfReader = new clsConvertHelper.ConvertData();
-                        nsfReader.openDatabase(selectedSourceFile.notesDatabase);
-                        nsfReader.setExporter(selectedSourceFile.exporter);
-                        nsfReader.setExtractBodyByDXL(selectedSourceFile.extactBodyByDXL);
-                        nsfReader.setParentFileName(tempFolder);
-                        nsfReader.setFolderPath(selectedFolder.FullPath);
+                        nsfReader = new NsfToPstConversion.NSFMessageConverter();
+                        nsfReader.SetDatabase(selectedSourceFile.notesDatabase);
+                        nsfReader.SetDXLExporter(selectedSourceFile.exporter);
+                        nsfReader.SetConvertStandardEmailtoHTML(selectedSourceFile.extactBodyByDXL);
+                        nsfReader.SetTempFolder(tempFolder);
+                        nsfReader.SetFolderPath(selectedFolder.FullPath);
 
                         // The folder's full path is used as the Notes view name. A null view skips
                         // loading and goes straight to End.
@@ -524,7 +524,7 @@ namespace braroNix
                                         clsMessageHeader tempItem = new clsMessageHeader();
                                         // A null message is skipped and does not advance the progress
                                         // counter, so the bar can stop short of totalTempI.
-                                        msg = nsfReader.ConvertEntryToMessage(entryView, tempItem);
+                                        msg = nsfReader.convertMapiMessageFromMessageObject(entryView, tempItem);
 
                                         if (msg != null)
                                         {

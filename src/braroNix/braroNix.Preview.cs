@@ -33,7 +33,7 @@ namespace braroNix
 			txtToList.Text = header.szTO;
 			txtCCList.Text = header.szCC;
 			NotesViewEntry viewEntry = header.viewEntry;
-			MapiMessage message = nsfReader.GetMapiMessage(viewEntry);
+			MapiMessage message = nsfReader.convertMapiMessage(viewEntry);
 			lvwAttachment.Items.Clear();
 			if (message != null)
 			{

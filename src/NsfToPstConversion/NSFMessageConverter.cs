@@ -4,13 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Domino;
-using TS8vSZD9i7xyDWnCZu;
 using braroNix;
 
 using Aspose.Email.Mapi;
 using Aspose.Email.Calendar;
 
-namespace tWfWPiYCt77dsjvXtW
+namespace NsfToPstConversion
 {
     class NSFMessageConverter
     {
@@ -20,7 +19,7 @@ namespace tWfWPiYCt77dsjvXtW
         private bool m_bisStandardConv = false;
         private bool m_bisRemoveCN = false;
         private List<NSSMTPCN> m_ListCNToSMTP = null;
-        private string szInetconv;
+        private string szFolderPath;
         public void SetTempFolder(string szFolder)
         {
             szTempFolder = szFolder;
@@ -81,14 +80,24 @@ namespace tWfWPiYCt77dsjvXtW
             return m_ListCNToSMTP;
         }
 
-        public void SetRestoreInetfrom(string szValue)
+        /// <summary>
+        /// Hands over the CN->SMTP list. The converter reads that list only under SetRemoveCN, so
+        /// handing over a list turns that on (the callers' flag before it means something else).
+        /// </summary>
+        public void UseListCNToSMTP(List<NSSMTPCN> lstCNToSMTP)
         {
-            szInetconv = szValue;
+            SetListCNToSMTP(lstCNToSMTP);
+            if (lstCNToSMTP != null) SetRemoveCN(true);
         }
 
-        public string GetRestoreInetFrom()
+        public void SetFolderPath(string szValue)
         {
-            return szInetconv;
+            szFolderPath = szValue;
+        }
+
+        public string GetFolderPath()
+        {
+            return szFolderPath;
         }
  
         /// <summary>
@@ -247,7 +256,7 @@ namespace tWfWPiYCt77dsjvXtW
             return szFile;
         }
 
-        public string GetValidText()
+        public string GetUniqueFileName()
         {
             byte[] guid = Guid.NewGuid().ToByteArray();
             UInt32 i = BitConverter.ToUInt32(guid, 0)
@@ -631,7 +640,7 @@ namespace tWfWPiYCt77dsjvXtW
                                 // plain item text is skipped.
                                 if (GetConvertStandardEmailtoHTML())
                                 {
-                                    nsfBody.HTMLBody = getCNTextValue(m_objDoc);
+                                    nsfBody.HTMLBody = getBodyTextFromDXL(m_objDoc);
                                 }
                                 else if (m_objrichtext.Values != null)
                                 {
@@ -651,7 +660,7 @@ namespace tWfWPiYCt77dsjvXtW
         /// and the export is parsed for the "Body" node. Both an exporter and a database must be
         /// set, otherwise the result is "". Any failure also gives "".
         /// </summary>
-        public string getCNTextValue(Domino.NotesDocument m_objDoc)
+        public string getBodyTextFromDXL(Domino.NotesDocument m_objDoc)
         {
             string szBodytext = "";
             try
@@ -667,8 +676,8 @@ namespace tWfWPiYCt77dsjvXtW
                     // names are matched without a namespace prefix.
                     xmlSource = xmlSource.Replace(" xmlns=\"http:\\/\\/www.lotus.com\\/dxl\"", "");
                     string[] arySource = xmlSource.Split('\n');
-                    cDXLExporter cDxl = new cDXLExporter();
-                    dxlfiledataobject fileobj = cDxl.ParseDXLfile(arySource);
+                    DxlContentParser cDxl = new DxlContentParser();
+                    dxlfiledataobject fileobj = cDxl.manageNoteContents(arySource);
                     try
                     {
                         // The scratch document is removed right after export. Its failure is
@@ -1066,7 +1075,7 @@ namespace tWfWPiYCt77dsjvXtW
                 // later calls reuse it.
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
             MapiCalendar m_cal = new MapiCalendar();
             if (lstItems != null)
             {
@@ -1144,7 +1153,7 @@ namespace tWfWPiYCt77dsjvXtW
             {
                 SetTempFolder(System.IO.Path.GetTempPath());
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
 
             MapiContact m_cal = new MapiContact();
             if (m_cal != null)
@@ -1568,7 +1577,7 @@ namespace tWfWPiYCt77dsjvXtW
             {
                 SetTempFolder(System.IO.Path.GetTempPath());
             }
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".msg");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
             MapiTask m_cal = new MapiTask();
             if (m_cal != null)
             {
@@ -1630,9 +1639,8 @@ namespace tWfWPiYCt77dsjvXtW
         /// <summary>
         /// Main conversion path. It writes an EML with the headers, extracts $FILE attachments into
         /// the temp folder and collects all item values. It then builds a contact, task,
-        /// appointment or post MapiMessage based on the restore setting, and finally attaches the
-        /// extracted files. GetRestoreInetFrom must be non-null, because it is read without a
-        /// check.
+        /// appointment or post MapiMessage chosen by words in the folder path, and finally attaches
+        /// the extracted files. GetFolderPath must be non-null, because it is read without a check.
         /// </summary>
         public MapiMessage convertMapiMessage(Domino.NotesViewEntry m_objVE)
         {
@@ -1641,7 +1649,7 @@ namespace tWfWPiYCt77dsjvXtW
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
             MapiMessage mapMessage = new MapiMessage();            
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".eml");         
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".eml");         
             NSFMessageBody nsfBody = null;
             Aspose.Email.MailMessage amessage = null;
             object objheader = null;
@@ -1670,7 +1678,7 @@ namespace tWfWPiYCt77dsjvXtW
                     {
                         szBody = getStringNobject(m_objDoc.GetItemValue("Subj"));                    
                     }
-                    if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                    if (GetFolderPath().ToLower().IndexOf("int") != -1)
                     {
                         listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));
                         // In contact mode, the sender comes from the first of NickName, FirstName
@@ -1784,7 +1792,7 @@ namespace tWfWPiYCt77dsjvXtW
                         amessage = Aspose.Email.MailMessage.Load(filename);
                         if (amessage != null)
                         {
-                            if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                            if (GetFolderPath().ToLower().IndexOf("int") != -1)
                             {
                                 string szText = "";
                                 foreach (NItems item in listItems)
@@ -1812,7 +1820,7 @@ namespace tWfWPiYCt77dsjvXtW
                                     mapMessage.MessageClass = "IPM.Contact";
                                 }
                             }
-                            else if (GetRestoreInetFrom().ToLower().Contains("dot") || GetRestoreInetFrom().ToLower().Contains("bot"))
+                            else if (GetFolderPath().ToLower().Contains("dot") || GetFolderPath().ToLower().Contains("bot"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1843,7 +1851,7 @@ namespace tWfWPiYCt77dsjvXtW
                                     mapMessage.MessageClass = "IPM.Task";
                                 }
                             }
-                            else if (GetRestoreInetFrom().ToLower().Contains("calend"))
+                            else if (GetFolderPath().ToLower().Contains("calend"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1865,7 +1873,7 @@ namespace tWfWPiYCt77dsjvXtW
                                     mapMessage.MessageClass = "IPM.Appointment";
                                 }
                             } 
-                            else if (GetRestoreInetFrom().ToLower().Contains("przem"))
+                            else if (GetFolderPath().ToLower().Contains("przem"))
                             {
                                 string szBody = "";
                                 foreach (NItems item in listItems)
@@ -1950,7 +1958,7 @@ namespace tWfWPiYCt77dsjvXtW
                 SetTempFolder(System.IO.Path.GetTempPath()); 
             }
             MapiMessage mapMessage = new MapiMessage();
-            string filename = GetAttachTempFolder(GetTempFolder(), GetValidText() + ".eml");
+            string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".eml");
             Aspose.Email.MailMessage amessage = null;
             object objheader = null;
             if (m_objVE != null)
@@ -1978,7 +1986,7 @@ namespace tWfWPiYCt77dsjvXtW
                         }
                         // The type chosen here is for the list column only. The returned message
                         // class is always IPM.Post.
-                        if (GetRestoreInetFrom().ToLower().IndexOf("int") != -1)
+                        if (GetFolderPath().ToLower().IndexOf("int") != -1)
                         {
                             mObject.szTYPE = "IPM.Contact";
                             listFrom = getListRecipients(m_objDoc.GetItemValue("NickName"));
@@ -2027,19 +2035,19 @@ namespace tWfWPiYCt77dsjvXtW
                                 szSubject = getStringNobject(m_objDoc.GetItemValue("LastName"));
                             }
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("dot"))
+                        else if (GetFolderPath().ToLower().Contains("dot"))
                         {
                             mObject.szTYPE = "IPM.Task";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("calend"))
+                        else if (GetFolderPath().ToLower().Contains("calend"))
                         {
                             mObject.szTYPE = "IPM.Appointment";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("przem"))
+                        else if (GetFolderPath().ToLower().Contains("przem"))
                         {
                             mObject.szTYPE = "IPM.Appointment";
                         }
-                        else if (GetRestoreInetFrom().ToLower().Contains("bot"))
+                        else if (GetFolderPath().ToLower().Contains("bot"))
                         {
                             mObject.szTYPE = "IPM.Task";
                         }
