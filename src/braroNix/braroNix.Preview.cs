@@ -457,7 +457,7 @@ namespace braroNix
 					}
 					string pagePath = "";
 					string pageHtml = "" + "<html>\r\n";
-					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='toList/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(contactSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
+					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(contactSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						pagePath = tempFolder + "CONTACT_SAVE.html";
@@ -522,7 +522,7 @@ namespace braroNix
 					}
 					string pagePath = "";
 					string pageHtml = "" + "<html>\r\n";
-					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='toList/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(appointmentSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
+					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(appointmentSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						pagePath = tempFolder + "CONTACT_SAVE.html";
@@ -579,7 +579,7 @@ namespace braroNix
 					}
 					string pagePath = "";
 					string pageHtml = "" + "<html>\r\n";
-					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='toList/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(taskSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
+					pageHtml = pageHtml + "<head>\r\n<meta http-equiv='Content-Type' content='text/html; charset=UTF-8' />\r\n" + "</head>\r\n<body>" + WebUtility.HtmlEncode(taskSummary).Replace("&lt;br&gt;", "<br>") + "\r\n" + "<iframe src=\"" + bodyFile + "\"></iframe>\r\n" + "</body>\r\n</html>";
 					try
 					{
 						pagePath = tempFolder + "CONTACT_SAVE.html";
