@@ -65,7 +65,7 @@ namespace braroNix
         private savingLogProgress status;
         private List<savingLogProgress> mailCount;
         private NsfToPstConversion.NSFMessageConverter dominoLink;
-        private sourceFileList selectedNDSFfile;
+        private sourceFileList selectedNsfFile;
         private bool removeDuplicateMail;
         private MboxrdStorageWriter storageWriter;
         private string currentNotesFolderPath;
@@ -83,7 +83,7 @@ namespace braroNix
         /// Makes a Notes folder path ("Inbox\Sub") usable as a relative directory path: characters
         /// a file name cannot hold are dropped, the backslashes stay as the nesting.
         /// </summary>
-        private string finalReturnPath_EMLD_to_MSG_EML(string folderPath)
+        private string RemoveInvalidFileNameChars(string folderPath)
         {
             foreach (char c in System.IO.Path.GetInvalidFileNameChars())
             {

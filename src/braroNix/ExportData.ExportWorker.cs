@@ -73,12 +73,12 @@ namespace braroNix
                 foreach (sourceFileList nsf in sourceFileListData)
                 {
                     // Per-file state is reset here because the fields below are shared by the
-                    // whole loop; the later helpers read DestinationStoreName and selectedNDSFfile
+                    // whole loop; the later helpers read DestinationStoreName and selectedNsfFile
                     // rather than taking parameters.
                     mailCount = new List<savingLogProgress>();
                     DestinationStoreName = nsf.FileName;
                     this.FolderList = nsf.FolderList;
-                    selectedNDSFfile = nsf;
+                    selectedNsfFile = nsf;
                     string filename = System.IO.Path.GetFileName(nsf.FilePath);
                     // Only the lower-case ".nsf" is stripped, anywhere in the name, so "Mail.NSF"
                     // keeps its extension and "a.nsf.nsf" loses both.
@@ -86,7 +86,7 @@ namespace braroNix
                     // DestinationStoreName is set twice; this second value, the file name without
                     // ".nsf", is the one used for the store and the progress rows.
                     DestinationStoreName = filename;
-                    IViewEntryCollection pstEntry = null;
+                    IViewEntryCollection folderEntries = null;
                     try
                     {
                         if (FolderList != null)
@@ -117,65 +117,65 @@ namespace braroNix
 
                             // The split limit in bytes. Any combo text not matched below keeps
                             // this 200 MB default (1048576 * 200 = 209715200).
-                            long _dsize = 1048576 * 200;
+                            long splitSizeBytes = 1048576 * 200;
                             if (maxSize == "100 MB")
                             {
-                                _dsize = 1048576 * 100;
+                                splitSizeBytes = 1048576 * 100;
                             }
                             else if (maxSize == "200 MB")
                             {
-                                _dsize = 1048576 * 200;
+                                splitSizeBytes = 1048576 * 200;
                             }
                             else if (maxSize == "500 MB")
                             {
-                                _dsize = 1048576 * 500;
+                                splitSizeBytes = 1048576 * 500;
                             }
                             else if (maxSize == "1 GB")
                             {
                                 // The values from 1 GB up are written as literals; 2147483648 and
-                                // larger exceed int and only compile as long, which _dsize is.
-                                _dsize = 1073741824;
+                                // larger exceed int and only compile as long, which splitSizeBytes is.
+                                splitSizeBytes = 1073741824;
                             }
                             else if (maxSize == "2 GB")
                             {
-                                _dsize = 2147483648;
+                                splitSizeBytes = 2147483648;
                             }
                             else if (maxSize == "3 GB")
                             {
-                                _dsize = 3221225472;
+                                splitSizeBytes = 3221225472;
                             }
                             else if (maxSize == "4 GB")
                             {
-                                _dsize = 4294967296;
+                                splitSizeBytes = 4294967296;
                             }
                             else if (maxSize == "5 GB")
                             {
-                                _dsize = 5368709120;
+                                splitSizeBytes = 5368709120;
                             }
                             else if (maxSize == "6 GB")
                             {
-                                _dsize = 6442450944;
+                                splitSizeBytes = 6442450944;
                             }
                             else if (maxSize == "7 GB")
                             {
-                                _dsize = 7516192768;
+                                splitSizeBytes = 7516192768;
                             }
                             else if (maxSize == "8 GB")
                             {
-                                _dsize = 8589934592;
+                                splitSizeBytes = 8589934592;
                             }
                             else if (maxSize == "9 GB")
                             {
-                                _dsize = 9663676416;
+                                splitSizeBytes = 9663676416;
                             }
                             else if (maxSize == "10 GB")
                             {
-                                _dsize = 10737418240;
+                                splitSizeBytes = 10737418240;
                             }
                             else if (maxSize == "15 GB")
                             {
                                 // "15 GB" is 15 * 1073741824 = 16106127360 bytes.
-                                _dsize = 16106127360;
+                                splitSizeBytes = 16106127360;
                             }
 
                             if (this.FolderList != null)
@@ -185,7 +185,7 @@ namespace braroNix
                                 // the way.
                                 if (exportToType == MAPMailDTOPST)
                                 {
-                                    //OutGlook PST file
+                                    // Outlook PST file
                                     initPST(getPSTPath(exportLocationPath), DestinationStoreName);
                                     foreach (clsFolderList clsTree in this.FolderList)
                                     {
@@ -199,17 +199,17 @@ namespace braroNix
                                         try
                                         {
                                             // Only folders selected in the tree are exported;
-                                            // isfolderchequed is matched on the tree node path, not on
+                                            // isFolderChecked is matched on the tree node path, not on
                                             // clsTree.FullPath.
-                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isFolderChecked(clsTree.TreeNode.FullPath))
                                             {
                                                 // A new converter is created per folder so that
                                                 // its folder path and duplicate state start fresh
                                                 // for each folder.
                                                 dominoLink = new NsfToPstConversion.NSFMessageConverter();
-                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
-                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetDatabase(selectedNsfFile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNsfFile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNsfFile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
                                                 dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
@@ -220,7 +220,7 @@ namespace braroNix
                                                 // The folder path loses the NSF path, doubled
                                                 // backslashes are collapsed and outer ones trimmed,
                                                 // so nested folders stay "Inbox\Sub".
-                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(selectedNsfFile.FilePath, "");
                                                 currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
                                                 currentFolderPath = currentFolderPath.Trim('\\');
 
@@ -231,22 +231,22 @@ namespace braroNix
                                                 {
                                                     MapFolder(currentFolderPath, "");
 
-                                                    int holderNumber = 0;
+                                                    int entryCount = 0;
 
                                                     currentNotesFolderPath = clsTree.FullPath;
                                                     // The Notes view is looked up by the full tree path;
                                                     // when it is missing the folder is still created and
                                                     // listed with a count of zero.
-                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    NotesView view = selectedNsfFile.notesDatabase.GetView(clsTree.FullPath);
                                                     if (view != null)
                                                     {
-                                                        // pstEntry is declared per source file and reused
+                                                        // folderEntries is declared per source file and reused
                                                         // across folders, so it must be reassigned for every
                                                         // folder before the message loop reads it.
-                                                        pstEntry = view.AllEntries;
-                                                        if (pstEntry != null)
+                                                        folderEntries = view.AllEntries;
+                                                        if (folderEntries != null)
                                                         {
-                                                            holderNumber = pstEntry.Count;
+                                                            entryCount = folderEntries.Count;
                                                         }
                                                     }
 
@@ -260,18 +260,18 @@ namespace braroNix
 
                                                     status.mailbox_name = DestinationStoreName;
                                                     status.folder_path = currentFolderPath;
-                                                    status.loaded_message_count = holderNumber;
+                                                    status.loaded_message_count = entryCount;
                                                     status.saved_message_count = 0;
                                                     try
                                                     {
-                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                         {
                                                             this.progressBar_export.Invoke(new MethodInvoker(delegate
                                                             {
                                                                 // Maximum is count + 1 so that a folder of zero
                                                                 // messages still gives a valid range, for example 0
                                                                 // entries gives Maximum 1.
-                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.progressBar_export.Maximum = (entryCount + 1);
                                                                 this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                                 if (status != null)
@@ -285,7 +285,7 @@ namespace braroNix
                                                         }
                                                         else //still this is the calling (UI) thread so you can access all the input parameters because of a closure
                                                         {
-                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.progressBar_export.Maximum = (entryCount + 1);
                                                             this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                             if (status != null)
@@ -297,19 +297,19 @@ namespace braroNix
                                                         }
 
 
-                                                        if (holderNumber > 0)
+                                                        if (entryCount > 0)
                                                         {
                                                             int count = 0;
                                                             // Notes collection entries are 1-based, so i runs
                                                             // from 1 to Count for GetNthEntry.
-                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            for (int i = 1; i <= entryCount; i++)
                                                             {
                                                                 count++;
                                                                 // The PST size is checked only once every 31
                                                                 // messages, because count must exceed 30; a PST can
                                                                 // therefore pass the limit by up to about 30
                                                                 // messages before it is split.
-                                                                if (this.ckh_maximize_file_size.Checked && _dsize != 0 && _dsize > 0)
+                                                                if (this.ckh_maximize_file_size.Checked && splitSizeBytes != 0 && splitSizeBytes > 0)
                                                                 {
                                                                     if (count > 30)
                                                                     {
@@ -320,8 +320,8 @@ namespace braroNix
                                                                             // current folder so the remaining messages continue
                                                                             // in the same folder name. Any failure is swallowed
                                                                             // and export continues in the current file.
-                                                                            long fsize = getitemsize(pstPathFilePath);
-                                                                            if (fsize >= _dsize)
+                                                                            long fsize = getFileSize(pstPathFilePath);
+                                                                            if (fsize >= splitSizeBytes)
                                                                             {
                                                                                 DisposePST();
 
@@ -342,7 +342,7 @@ namespace braroNix
 
                                                                 try
                                                                 {
-                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    var viewEntry = folderEntries.GetNthEntry(i);
                                                                     MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
@@ -371,7 +371,7 @@ namespace braroNix
                                                                                 // leaves the previous text shown.
                                                                                 if (mapiMessage.Subject != null)
                                                                                 {
-                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                                     if (status != null)
                                                                                     {
                                                                                         this.olv_export_response.RefreshObject(status);
@@ -381,7 +381,7 @@ namespace braroNix
                                                                         }
                                                                         else if (mapiMessage.Subject != null)
                                                                         {
-                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                             if (status != null)
                                                                             {
                                                                                 this.olv_export_response.RefreshObject(status);
@@ -424,19 +424,19 @@ namespace braroNix
 
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isFolderChecked(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new NsfToPstConversion.NSFMessageConverter();
-                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
-                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetDatabase(selectedNsfFile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNsfFile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNsfFile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
                                                 dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
                                                 dominoLink.UseListCNToSMTP(nscnList);
 
                                                 string currentFolderPath = clsTree.FullPath;
-                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(selectedNsfFile.FilePath, "");
                                                 currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
                                                 currentFolderPath = currentFolderPath.Trim('\\');
 
@@ -447,29 +447,29 @@ namespace braroNix
                                                     // path. Every double backslash after the first
                                                     // character is then collapsed to one, so a share's
                                                     // leading \\ stays.
-                                                    string pasteEMlFile = JoinDesinationFileName(exportLocationPath, filename);
-                                                    pasteEMlFile = JoinDesinationFileName(pasteEMlFile, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
-                                                    while (pasteEMlFile.IndexOf(@"\\", 1) > 0)
+                                                    string outputPath = JoinDestinationFileName(exportLocationPath, filename);
+                                                    outputPath = JoinDestinationFileName(outputPath, RemoveInvalidFileNameChars(currentFolderPath));
+                                                    while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
-                                                        pasteEMlFile = pasteEMlFile.Substring(0, 1) + pasteEMlFile.Substring(1).Replace(@"\\", @"\");
+                                                        outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
                                                     }
 
 
                                                     // CreateDirectory also creates missing parent
                                                     // directories; the Exists check only skips the call.
-                                                    if (!Directory.Exists(pasteEMlFile))
+                                                    if (!Directory.Exists(outputPath))
                                                     {
-                                                        Directory.CreateDirectory(pasteEMlFile);
+                                                        Directory.CreateDirectory(outputPath);
                                                     }
 
-                                                    int holderNumber = 0;
-                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    int entryCount = 0;
+                                                    NotesView view = selectedNsfFile.notesDatabase.GetView(clsTree.FullPath);
                                                     if (view != null)
                                                     {
-                                                        pstEntry = view.AllEntries;
-                                                        if (pstEntry != null)
+                                                        folderEntries = view.AllEntries;
+                                                        if (folderEntries != null)
                                                         {
-                                                            holderNumber = pstEntry.Count;
+                                                            entryCount = folderEntries.Count;
                                                         }
                                                     }
 
@@ -478,16 +478,16 @@ namespace braroNix
 
                                                     status.mailbox_name = DestinationStoreName;
                                                     status.folder_path = currentFolderPath;
-                                                    status.loaded_message_count = holderNumber;
+                                                    status.loaded_message_count = entryCount;
                                                     status.saved_message_count = 0;
 
                                                     try
                                                     {
-                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                         {
                                                             this.progressBar_export.Invoke(new MethodInvoker(delegate
                                                             {
-                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.progressBar_export.Maximum = (entryCount + 1);
                                                                 this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                                 if (status != null)
@@ -498,9 +498,9 @@ namespace braroNix
                                                                 }
                                                             }));
                                                         }
-                                                        else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        else // This is the UI thread, so the controls can be used directly.
                                                         {
-                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.progressBar_export.Maximum = (entryCount + 1);
                                                             this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                             if (status != null)
@@ -512,10 +512,10 @@ namespace braroNix
                                                         }
 
 
-                                                        if (holderNumber > 0)
+                                                        if (entryCount > 0)
                                                         {
                                                             int count = 0;
-                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            for (int i = 1; i <= entryCount; i++)
                                                             {
                                                                 count++;
                                                                 // Trial limit here is 30 messages per folder, and it
@@ -527,7 +527,7 @@ namespace braroNix
                                                                 
                                                                 try
                                                                 {
-                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    var viewEntry = folderEntries.GetNthEntry(i);
                                                                     MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
@@ -535,27 +535,27 @@ namespace braroNix
                                                                         // example entry 7 becomes "7.eml". The character
                                                                         // stripping below changes nothing for a number and
                                                                         // only applies if the name source changes.
-                                                                        string fileName_eml_or_pdf_name_old = string.Format("{0}", i);
-                                                                        if (string.IsNullOrEmpty(fileName_eml_or_pdf_name_old))
+                                                                        string messageFileName = string.Format("{0}", i);
+                                                                        if (string.IsNullOrEmpty(messageFileName))
                                                                         {
-                                                                            fileName_eml_or_pdf_name_old = "";
+                                                                            messageFileName = "";
                                                                         }
 
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("'", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(";", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("/", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("'", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("~", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(")", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("(", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("@", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace(",", "");
-                                                                        fileName_eml_or_pdf_name_old = fileName_eml_or_pdf_name_old.Replace("&", "");
+                                                                        messageFileName = messageFileName.Replace("'", "");
+                                                                        messageFileName = messageFileName.Replace(";", "");
+                                                                        messageFileName = messageFileName.Replace("/", "");
+                                                                        messageFileName = messageFileName.Replace("'", "");
+                                                                        messageFileName = messageFileName.Replace("~", "");
+                                                                        messageFileName = messageFileName.Replace(")", "");
+                                                                        messageFileName = messageFileName.Replace("(", "");
+                                                                        messageFileName = messageFileName.Replace("@", "");
+                                                                        messageFileName = messageFileName.Replace(",", "");
+                                                                        messageFileName = messageFileName.Replace("&", "");
 
                                                                         // The extension is the raw exportToType, so vCard
                                                                         // files end in ".vcard" and calendar files in
                                                                         // ".ical", not ".vcf" or ".ics".
-                                                                        string filePath = Path.Combine(pasteEMlFile, fileName_eml_or_pdf_name_old + "." + exportToType);
+                                                                        string filePath = Path.Combine(outputPath, messageFileName + "." + exportToType);
 
                                                                         if (exportToType == "pdf")
                                                                         {
@@ -667,8 +667,8 @@ namespace braroNix
                                                                             {
                                                                                 try
                                                                                 {
-                                                                                    MapiCalendar objmapi = (MapiCalendar)mapiMessage.ToMapiMessageItem();
-                                                                                    objmapi.Save(filePath, Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                                                                    MapiCalendar calendarSave = (MapiCalendar)mapiMessage.ToMapiMessageItem();
+                                                                                    calendarSave.Save(filePath, Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                                                                 }
                                                                                 catch (Exception)
                                                                                 {
@@ -697,35 +697,35 @@ namespace braroNix
                                                                                                     {
                                                                                                         // The "0000" format pads the counter, for example
                                                                                                         // attachment 3 of entry 12 gives "12_0003".
-                                                                                                        string filesaveName_Path = fileName_eml_or_pdf_name_old + "_" + attachmentcount.ToString("0000");
-                                                                                                        string filesaveName = Path.Combine(pasteEMlFile, filesaveName_Path) + ".eml";
+                                                                                                        string filesaveName_Path = messageFileName + "_" + attachmentcount.ToString("0000");
+                                                                                                        string filesaveName = Path.Combine(outputPath, filesaveName_Path) + ".eml";
                                                                                                         att.Save(filesaveName);
                                                                                                         if (File.Exists(filesaveName))
                                                                                                         {
                                                                                                             Mime ms = Mime.Parse(filesaveName);
                                                                                                             string subj = ms.MainEntity.Subject;
-                                                                                                            MailMessage outerMessage = MailMessage.Load(filesaveName);
-                                                                                                            if (outerMessage.Attachments != null)
+                                                                                                            MailMessage attachedMessage = MailMessage.Load(filesaveName);
+                                                                                                            if (attachedMessage.Attachments != null)
                                                                                                             {
                                                                                                                 // When the loader finds no attachments, the raw MIME
                                                                                                                 // parts are scanned instead. Their counter starts at
                                                                                                                 // 0 and advances only for named parts, while the
                                                                                                                 // attachment path above starts at 1.
-                                                                                                                if (outerMessage.Attachments.Count > 0)
+                                                                                                                if (attachedMessage.Attachments.Count > 0)
                                                                                                                 {
                                                                                                                     int innerattachmentcount = 0;
-                                                                                                                    foreach (Attachment att1 in outerMessage.Attachments)
+                                                                                                                    foreach (Attachment innerAttachment in attachedMessage.Attachments)
                                                                                                                     {
                                                                                                                         try
                                                                                                                         {
                                                                                                                             innerattachmentcount++;
-                                                                                                                            if (att1 != null)
+                                                                                                                            if (innerAttachment != null)
                                                                                                                             {
-                                                                                                                                if (att1.Name.ToLower().Contains(".jpg"))
+                                                                                                                                if (innerAttachment.Name.ToLower().Contains(".jpg"))
                                                                                                                                 {
-                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(att1.Name);
-                                                                                                                                    string savepath = Path.Combine(pasteEMlFile, filenameOfSave);
-                                                                                                                                    att1.Save(savepath);
+                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(innerAttachment.Name);
+                                                                                                                                    string savepath = Path.Combine(outputPath, filenameOfSave);
+                                                                                                                                    innerAttachment.Save(savepath);
                                                                                                                                 }
                                                                                                                             }
                                                                                                                         }
@@ -756,7 +756,7 @@ namespace braroNix
                                                                                                                                                 if (entity.ContentType_Name.ToLower().Contains(".jpg"))
                                                                                                                                                 {
                                                                                                                                                     string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(entity.ContentType_Name);
-                                                                                                                                                    string savepath = Path.Combine(pasteEMlFile, filenameOfSave);
+                                                                                                                                                    string savepath = Path.Combine(outputPath, filenameOfSave);
                                                                                                                                                     File.WriteAllBytes(savepath, entity.Data);
                                                                                                                                                 }
                                                                                                                                                 innerattachmentcount++;
@@ -797,13 +797,13 @@ namespace braroNix
                                                                         // The progress label is updated for every non-null
                                                                         // message, even when its format filter wrote no
                                                                         // file.
-                                                                        if (this.lbl_Progress_Percent.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                                        if (this.lbl_Progress_Percent.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                                         {
                                                                             this.lbl_Progress_Percent.Invoke(new MethodInvoker(delegate
                                                                             {
                                                                                 if (mapiMessage.Subject != null)
                                                                                 {
-                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                                     if (status != null)
                                                                                     {
                                                                                         this.olv_export_response.RefreshObject(status);
@@ -811,9 +811,9 @@ namespace braroNix
                                                                                 }
                                                                             }));
                                                                         }
-                                                                        else if (mapiMessage.Subject != null) //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                                        else if (mapiMessage.Subject != null) // This is the UI thread, so the controls can be used directly.
                                                                         {
-                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                            this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                             if (status != null)
                                                                             {
                                                                                 this.olv_export_response.RefreshObject(status);
@@ -851,12 +851,12 @@ namespace braroNix
                                         }
                                         try
                                         {
-                                            if (clsTree.TreeNode != null && isfolderchequed(clsTree.TreeNode.FullPath))
+                                            if (clsTree.TreeNode != null && isFolderChecked(clsTree.TreeNode.FullPath))
                                             {
                                                 dominoLink = new NsfToPstConversion.NSFMessageConverter();
-                                                dominoLink.SetDatabase(selectedNDSFfile.notesDatabase);
-                                                dominoLink.SetDXLExporter(selectedNDSFfile.exporter);
-                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNDSFfile.extactBodyByDXL);
+                                                dominoLink.SetDatabase(selectedNsfFile.notesDatabase);
+                                                dominoLink.SetDXLExporter(selectedNsfFile.exporter);
+                                                dominoLink.SetConvertStandardEmailtoHTML(selectedNsfFile.extactBodyByDXL);
                                                 dominoLink.SetTempFolder(tempPath);
                                                 dominoLink.SetFolderPath(clsTree.FullPath);
                                                 dominoLink.SetRemoveCN(removeDuplicateMail);
@@ -865,14 +865,14 @@ namespace braroNix
 
 
                                                 string currentFolderPath = clsTree.FullPath;
-                                                currentFolderPath = currentFolderPath.Replace(selectedNDSFfile.FilePath, "");
+                                                currentFolderPath = currentFolderPath.Replace(selectedNsfFile.FilePath, "");
                                                 currentFolderPath = currentFolderPath.Replace(@"\\", @"\");
                                                 currentFolderPath = currentFolderPath.Trim('\\');
 
                                                 if (!string.IsNullOrEmpty(currentFolderPath))
                                                 {
-                                                    string outputPath = JoinDesinationFileName(exportLocationPath, filename);
-                                                    outputPath = JoinDesinationFileName(outputPath, finalReturnPath_EMLD_to_MSG_EML(currentFolderPath));
+                                                    string outputPath = JoinDestinationFileName(exportLocationPath, filename);
+                                                    outputPath = JoinDestinationFileName(outputPath, RemoveInvalidFileNameChars(currentFolderPath));
                                                     while (outputPath.IndexOf(@"\\", 1) > 0)
                                                     {
                                                         outputPath = outputPath.Substring(0, 1) + outputPath.Substring(1).Replace(@"\\", @"\");
@@ -884,22 +884,22 @@ namespace braroNix
 
 
 
-                                                    int holderNumber = 0;
+                                                    int entryCount = 0;
 
-                                                    NotesView view = selectedNDSFfile.notesDatabase.GetView(clsTree.FullPath);
+                                                    NotesView view = selectedNsfFile.notesDatabase.GetView(clsTree.FullPath);
                                                     if (view != null)
                                                     {
-                                                        pstEntry = view.AllEntries;
-                                                        if (pstEntry != null)
+                                                        folderEntries = view.AllEntries;
+                                                        if (folderEntries != null)
                                                         {
-                                                            holderNumber = pstEntry.Count;
+                                                            entryCount = folderEntries.Count;
                                                         }
                                                     }
                                                     //Begin Screen action
                                                     status = new savingLogProgress();
                                                     status.mailbox_name = DestinationStoreName;
                                                     status.folder_path = currentFolderPath;
-                                                    status.loaded_message_count = holderNumber;
+                                                    status.loaded_message_count = entryCount;
                                                     status.saved_message_count = 0;
 
 
@@ -915,7 +915,7 @@ namespace braroNix
                                                     // file.
                                                     string lastfolder = GetLastPathSegment(currentFolderPath);
 
-                                                    string folderlocation = JoinDesinationFileName(outputPath, lastfolder + ".mbox");
+                                                    string folderlocation = JoinDestinationFileName(outputPath, lastfolder + ".mbox");
 
                                                     try
                                                     {
@@ -923,11 +923,11 @@ namespace braroNix
                                                         // The writer is disposed only after the loop ends
                                                         // normally; an exception before Dispose leaves it open.
                                                         storageWriter = new MboxrdStorageWriter(folderlocation, false);
-                                                        if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                        if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                         {
                                                             this.progressBar_export.Invoke(new MethodInvoker(delegate
                                                             {
-                                                                this.progressBar_export.Maximum = (holderNumber + 1);
+                                                                this.progressBar_export.Maximum = (entryCount + 1);
                                                                 this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                                 if (status != null)
@@ -939,9 +939,9 @@ namespace braroNix
 
                                                             }));
                                                         }
-                                                        else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        else // This is the UI thread, so the controls can be used directly.
                                                         {
-                                                            this.progressBar_export.Maximum = (holderNumber + 1);
+                                                            this.progressBar_export.Maximum = (entryCount + 1);
                                                             this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
 
                                                             if (status != null)
@@ -953,10 +953,10 @@ namespace braroNix
                                                         }
 
 
-                                                        if (holderNumber > 0)
+                                                        if (entryCount > 0)
                                                         {
                                                             int count = 0;
-                                                            for (int i = 1; i <= holderNumber; i++)
+                                                            for (int i = 1; i <= entryCount; i++)
                                                             {
                                                                 count++;
                                                                 if (isStopped || (SoftwareAs != premium && i > 30 ))
@@ -969,7 +969,7 @@ namespace braroNix
 
                                                                 try
                                                                 {
-                                                                    var viewEntry = pstEntry.GetNthEntry(i);
+                                                                    var viewEntry = folderEntries.GetNthEntry(i);
                                                                     MapiMessage mapiMessage = dominoLink.convertMapiMessage(viewEntry);
                                                                     if (mapiMessage != null)
                                                                     {
@@ -981,13 +981,13 @@ namespace braroNix
 
 
 
-                                                                            if (this.lbl_Progress_Percent.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                                                                            if (this.lbl_Progress_Percent.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                                             {
                                                                                 this.lbl_Progress_Percent.Invoke(new MethodInvoker(delegate
                                                                                 {
                                                                                     if (mapiMessage.Subject != null)
                                                                                     {
-                                                                                        this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                        this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                                     }
                                                                                     if (status != null)
                                                                                     {
@@ -995,11 +995,11 @@ namespace braroNix
                                                                                     }
                                                                                 }));
                                                                             }
-                                                                            else //stillthis is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                                            else // This is the UI thread, so the controls can be used directly.
                                                                             {
                                                                                 if (mapiMessage.Subject != null)
                                                                                 {
-                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + holderNumber + " (" + mapiMessage.Subject + ")";
+                                                                                    this.lbl_Read_Mail.Text = "Saving " + i + " of " + entryCount + " (" + mapiMessage.Subject + ")";
                                                                                 }
                                                                                 if (status != null)
                                                                                 {
@@ -1054,7 +1054,7 @@ namespace braroNix
                 }
                 // Controls are re-enabled and Explorer opens the export location after all files.
                 // This runs on a stop too, before the form closes.
-                if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                 {
                     this.progressBar_export.Invoke(new MethodInvoker(delegate
                     {
@@ -1087,7 +1087,7 @@ namespace braroNix
             }
 
             // The save-location control is enabled again even when there were no source files.
-            if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+            if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
             {
                 this.progressBar_export.Invoke(new MethodInvoker(delegate
                 {
@@ -1104,7 +1104,7 @@ namespace braroNix
             // worker.
             if (isStopped)
             {
-                if (this.progressBar_export.InvokeRequired) //If the calling thread is different from the thread that created the TextBox.
+                if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                 {
                     this.progressBar_export.Invoke(new MethodInvoker(delegate
                     {

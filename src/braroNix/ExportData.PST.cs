@@ -32,33 +32,33 @@ namespace braroNix
         /// Opens or creates the PST at the first path and gives it a display name. Both branches of
         /// the first test set the same value, so the second argument passed in is always replaced.
         /// </summary>
-        private void initPST(string PSTFileName1, string PSTFileName_new)
+        private void initPST(string pstFilePath, string storeDisplayName)
         {
             if (ckh_maximize_file_size.Checked)
             {
-                PSTFileName_new = pstStoreName;
+                storeDisplayName = pstStoreName;
             }
             else
             {
-                PSTFileName_new = pstStoreName;
+                storeDisplayName = pstStoreName;
             }
 
             // A file that exists but cannot be opened is left as it is; the error reaches the
             // caller.
-            if (!File.Exists(PSTFileName1))
+            if (!File.Exists(pstFilePath))
             {
-                personalStorage = PersonalStorage.Create(PSTFileName1, 0);
+                personalStorage = PersonalStorage.Create(pstFilePath, 0);
             }
             else
             {
-                personalStorage = PersonalStorage.FromFile(PSTFileName1, true);
+                personalStorage = PersonalStorage.FromFile(pstFilePath, true);
             }
 
             // Standard folders are created only when a display name is set; if one already exists
             // the rest of the list is skipped silently.
-            if (PSTFileName_new != "")
+            if (storeDisplayName != "")
             {
-                personalStorage.Store.ChangeDisplayName(PSTFileName_new);
+                personalStorage.Store.ChangeDisplayName(storeDisplayName);
                 try
                 {
                     personalStorage.CreatePredefinedFolder(Lng.Get(12256), StandardIpmFolder.Appointments);
@@ -90,7 +90,7 @@ namespace braroNix
         /// with two children, one checked leaf and one unchecked branch holding three checked
         /// leaves, gives 4.
         /// </summary>
-        private int getallcheckedbranches(TreeNodeCollection TNC)
+        private int getAllCheckedLeaves(TreeNodeCollection TNC)
         {
             int ret = 0;
             // A null collection counts as zero checked leaves.
@@ -107,7 +107,7 @@ namespace braroNix
                     }
                     else if (tn.Nodes.Count > 0)
                     {
-                        ret = ret + getallcheckedbranches(tn.Nodes);
+                        ret = ret + getAllCheckedLeaves(tn.Nodes);
                     }
                 }
             }
@@ -353,11 +353,11 @@ namespace braroNix
                         {
                             if (item != "")
                             {
-                                string[] tokens1 = System.Text.RegularExpressions.Regex.Split(item, Lng.Get(18186));
+                                string[] nameParts = System.Text.RegularExpressions.Regex.Split(item, Lng.Get(18186));
                                 int len = 0;
-                                string n1 = "";
-                                string m1 = "";
-                                len = tokens1.Length;
+                                string displayName = "";
+                                string emailAddress = "";
+                                len = nameParts.Length;
                                 // A token that does not split holds only an address and is added
                                 // as is.
                                 if (len == 1)
@@ -370,20 +370,20 @@ namespace braroNix
                                     // second separator is dropped.
                                     if (len > 1)
                                     {
-                                        n1 = tokens1[0];
-                                        m1 = tokens1[1];
+                                        displayName = nameParts[0];
+                                        emailAddress = nameParts[1];
 
-                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
+                                        emailAddress = emailAddress.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
                                     // When name and address are the same text, the entry is added
                                     // once without a separate display name.
-                                    if (n1 == m1)
+                                    if (displayName == emailAddress)
                                     {
-                                        me.To.Add(new MailboxAddress(n1));
+                                        me.To.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        me.To.Add(new MailboxAddress(n1, m1));
+                                        me.To.Add(new MailboxAddress(displayName, emailAddress));
                                     }
                                 }
                             }
@@ -399,37 +399,37 @@ namespace braroNix
                         me.From = new AddressList();
                         m_FromList.Trim();
 
-                        string[] tokensf1 = System.Text.RegularExpressions.Regex.Split(m_FromList, Lng.Get(31154));
+                        string[] tokens = System.Text.RegularExpressions.Regex.Split(m_FromList, Lng.Get(31154));
 
-                        foreach (string eitem1 in tokensf1)
+                        foreach (string item in tokens)
                         {
-                            if (eitem1 != "")
+                            if (item != "")
                             {
-                                string[] tokens1 = System.Text.RegularExpressions.Regex.Split(eitem1, Lng.Get(18186));
+                                string[] nameParts = System.Text.RegularExpressions.Regex.Split(item, Lng.Get(18186));
                                 int len = 0;
-                                len = tokens1.Length;
+                                len = nameParts.Length;
                                 if (len == 1)
                                 {
-                                    me.From.Add(new MailboxAddress(eitem1));
+                                    me.From.Add(new MailboxAddress(item));
                                 }
                                 else
                                 {
-                                    string n1 = "";
-                                    string m1 = "";
+                                    string displayName = "";
+                                    string emailAddress = "";
                                     if (len > 1)
                                     {
-                                        n1 = tokens1[0];
-                                        m1 = tokens1[1];
+                                        displayName = nameParts[0];
+                                        emailAddress = nameParts[1];
 
-                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
+                                        emailAddress = emailAddress.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
-                                    if (n1 == m1)
+                                    if (displayName == emailAddress)
                                     {
-                                        me.From.Add(new MailboxAddress(n1));
+                                        me.From.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        me.From.Add(new MailboxAddress(n1, m1));
+                                        me.From.Add(new MailboxAddress(displayName, emailAddress));
                                     }
                                 }
                             }
@@ -445,37 +445,37 @@ namespace braroNix
                         me.Cc = new AddressList();
                         m_CCListSimple.Trim();
 
-                        string[] tokensf = System.Text.RegularExpressions.Regex.Split(m_CCListSimple, Lng.Get(31154));
+                        string[] tokens = System.Text.RegularExpressions.Regex.Split(m_CCListSimple, Lng.Get(31154));
 
-                        foreach (string eitem1 in tokensf)
+                        foreach (string item in tokens)
                         {
-                            if (eitem1 != "")
+                            if (item != "")
                             {
-                                string[] tokens1 = System.Text.RegularExpressions.Regex.Split(eitem1, Lng.Get(18186));
+                                string[] nameParts = System.Text.RegularExpressions.Regex.Split(item, Lng.Get(18186));
                                 int len = 0;
-                                len = tokens1.Length;
+                                len = nameParts.Length;
                                 if (len == 1)
                                 {
-                                    me.Cc.Add(new MailboxAddress(eitem1));
+                                    me.Cc.Add(new MailboxAddress(item));
                                 }
                                 else
                                 {
-                                    string n1 = "";
-                                    string m1 = "";
+                                    string displayName = "";
+                                    string emailAddress = "";
                                     if (len > 1)
                                     {
-                                        n1 = tokens1[0];
-                                        m1 = tokens1[1];
+                                        displayName = nameParts[0];
+                                        emailAddress = nameParts[1];
 
-                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
+                                        emailAddress = emailAddress.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
-                                    if (n1 == m1)
+                                    if (displayName == emailAddress)
                                     {
-                                        me.Cc.Add(new MailboxAddress(n1));
+                                        me.Cc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        me.Cc.Add(new MailboxAddress(n1, m1));
+                                        me.Cc.Add(new MailboxAddress(displayName, emailAddress));
                                     }
                                 }
                             }
@@ -491,36 +491,36 @@ namespace braroNix
                         me.Bcc = new AddressList();
                         m_BCCListSimple.Trim();
 
-                        string[] tokensb = System.Text.RegularExpressions.Regex.Split(m_BCCListSimple, Lng.Get(31154));
+                        string[] tokens = System.Text.RegularExpressions.Regex.Split(m_BCCListSimple, Lng.Get(31154));
 
-                        foreach (string eitem1 in tokensb)
+                        foreach (string item in tokens)
                         {
-                            if (eitem1 != "")
+                            if (item != "")
                             {
-                                string[] tokens1 = System.Text.RegularExpressions.Regex.Split(eitem1, Lng.Get(18186));
+                                string[] nameParts = System.Text.RegularExpressions.Regex.Split(item, Lng.Get(18186));
                                 int len = 0;
-                                len = tokens1.Length;
+                                len = nameParts.Length;
                                 if (len == 1)
                                 {
-                                    me.Bcc.Add(new MailboxAddress(eitem1));
+                                    me.Bcc.Add(new MailboxAddress(item));
                                 }
                                 else
                                 {
-                                    string n1 = "";
-                                    string m1 = "";
+                                    string displayName = "";
+                                    string emailAddress = "";
                                     if (len > 1)
                                     {
-                                        n1 = tokens1[0];
-                                        m1 = tokens1[1];
-                                        m1 = m1.Replace(Lng.Get(18192), Lng.Get(5524));
+                                        displayName = nameParts[0];
+                                        emailAddress = nameParts[1];
+                                        emailAddress = emailAddress.Replace(Lng.Get(18192), Lng.Get(5524));
                                     }
-                                    if (n1 == m1)
+                                    if (displayName == emailAddress)
                                     {
-                                        me.Bcc.Add(new MailboxAddress(n1));
+                                        me.Bcc.Add(new MailboxAddress(displayName));
                                     }
                                     else
                                     {
-                                        me.Bcc.Add(new MailboxAddress(n1, m1));
+                                        me.Bcc.Add(new MailboxAddress(displayName, emailAddress));
                                     }
                                 }
                             }
@@ -565,15 +565,15 @@ namespace braroNix
                             {
                                 // Only the file name part goes into the message; the full path is
                                 // used only to read the data.
-                                string file1 = Path.GetFileName(item);
+                                string attachmentName = Path.GetFileName(item);
 
-                                MimeEntity subEntity = me.ChildEntities.Add();
-                                subEntity.ContentType = MediaType_enum.Application_octet_stream;
-                                subEntity.ContentDisposition = ContentDisposition_enum.Attachment;
-                                subEntity.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
+                                MimeEntity attachmentEntity = me.ChildEntities.Add();
+                                attachmentEntity.ContentType = MediaType_enum.Application_octet_stream;
+                                attachmentEntity.ContentDisposition = ContentDisposition_enum.Attachment;
+                                attachmentEntity.ContentTransferEncoding = ContentTransferEncoding_enum.Base64;
 
-                                subEntity.ContentDisposition_FileName = file1;
-                                subEntity.DataFromFile(item);
+                                attachmentEntity.ContentDisposition_FileName = attachmentName;
+                                attachmentEntity.DataFromFile(item);
                             }
                         }
                     }
@@ -584,20 +584,20 @@ namespace braroNix
                 // leaving an empty child entity.
                 try
                 {
-                    MimeEntity subEntity1 = me.ChildEntities.Add();
+                    MimeEntity bodyEntity = me.ChildEntities.Add();
                     if (m_BodyType == Lng.Get(85594))
                     {
-                        subEntity1.ContentType = MediaType_enum.Text_plain;
-                        subEntity1.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                        subEntity1.ContentDisposition = ContentDisposition_enum.Inline;
-                        subEntity1.DataText = m_Body;
+                        bodyEntity.ContentType = MediaType_enum.Text_plain;
+                        bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                        bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                        bodyEntity.DataText = m_Body;
                     }
                     else if (m_BodyType == Lng.Get(20158))
                     {
-                        subEntity1.ContentType = MediaType_enum.Text_html;
-                        subEntity1.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
-                        subEntity1.ContentDisposition = ContentDisposition_enum.Inline;
-                        subEntity1.DataText = m_Body;
+                        bodyEntity.ContentType = MediaType_enum.Text_html;
+                        bodyEntity.ContentTransferEncoding = ContentTransferEncoding_enum.QuotedPrintable;
+                        bodyEntity.ContentDisposition = ContentDisposition_enum.Inline;
+                        bodyEntity.DataText = m_Body;
                     }
                 }
                 catch { }
@@ -856,17 +856,17 @@ namespace braroNix
                         }
                         else
                         {
-                            int len1 = mimeMessage.MimeEntities.Length;
-                            if (len1 > 0)
+                            int entityCount = mimeMessage.MimeEntities.Length;
+                            if (entityCount > 0)
                             {
                                 // Each entity with data that is no attachment overwrites the body,
                                 // so the last one wins; attachments stay attachments.
-                                for (int eq = 0; eq < len1; eq++)
+                                for (int eq = 0; eq < entityCount; eq++)
                                 {
-                                    MimeEntity me1 = mimeMessage.MimeEntities[eq];
-                                    if (me1.Data != null && me1.ContentDisposition != ContentDisposition_enum.Attachment)
+                                    MimeEntity entity = mimeMessage.MimeEntities[eq];
+                                    if (entity.Data != null && entity.ContentDisposition != ContentDisposition_enum.Attachment)
                                     {
-                                        byteData = me1.Data;
+                                        byteData = entity.Data;
                                         message.SetBodyContent(ReadStreamToEnd(byteData), BodyContentType.Rtf);
                                     }
                                 }
@@ -923,10 +923,10 @@ namespace braroNix
             if (File.Exists(fullPath))
             {
                 string NewAppendName;
-                DateTime datetime1 = DateTime.Now;
+                DateTime now = DateTime.Now;
                 // The time text depends on the current culture, so the characters removed below
                 // may not cover every format.
-                NewAppendName = datetime1.ToString();
+                NewAppendName = now.ToString();
                 NewAppendName = NewAppendName.Replace(Lng.Get(31366), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(400), "");
                 NewAppendName = NewAppendName.Replace(Lng.Get(406), "");
@@ -938,7 +938,7 @@ namespace braroNix
             return fullPath;
         }
 
-        #region ExtractTreeNodeList Function
+        #region BuildTreeNodeList
         public void BuildTreeNodeList(List<TreeNode> Nodes, TreeNode Node)
         {
             foreach (TreeNode subnode in Node.Nodes)
@@ -953,7 +953,7 @@ namespace braroNix
         /// Returns the check state of the first node whose full path matches; an unmatched name
         /// gives false.
         /// </summary>
-        private bool isfolderchequed(string foldername)
+        private bool isFolderChecked(string foldername)
         {
             bool ret = false;
             foreach (TreeNode Node in Nodelist)
@@ -978,7 +978,7 @@ namespace braroNix
         /// <summary>
         /// Returns 0 when the file is missing or cannot be read.
         /// </summary>
-        private long getitemsize(string filePath)
+        private long getFileSize(string filePath)
         {
             long filesize = 0;
             try
@@ -994,7 +994,7 @@ namespace braroNix
         /// Appends each non-empty backslash-separated part, so doubled or leading separators in the
         /// name are ignored.
         /// </summary>
-        private string JoinDesinationFileName(string destpath, string DesfileName)
+        private string JoinDestinationFileName(string destpath, string DesfileName)
         {
             if (!string.IsNullOrEmpty(DesfileName))
             {

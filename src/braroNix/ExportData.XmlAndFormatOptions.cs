@@ -49,9 +49,9 @@ namespace braroNix
         /// Writes one message as XML to _FileName and copies each attachment into
         /// _AttachmentFolder. A null message writes nothing and creates no file.
         /// </summary>
-        private void WriteMessageXml(string _FileName, MapiMessage _messageEML, string _AttachmentFolder, string toReplace)
+        private void WriteMessageXml(string _FileName, MapiMessage _message, string _AttachmentFolder, string toReplace)
         {
-            if (_messageEML != null)
+            if (_message != null)
             {
                 XmlWriterSettings _xmlSettings = new XmlWriterSettings();
                 _xmlSettings.Indent = true;
@@ -69,15 +69,15 @@ namespace braroNix
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86024));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteString(_messageEML.DeliveryTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
+                _xmlWriter.WriteString(_message.DeliveryTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
                 _xmlWriter.WriteEndElement();
                 // The attachment list element appears only when there is at least one attachment.
                 // A message without attachments has no such element at all.
-                if (_messageEML.Attachments.Count > 0)
+                if (_message.Attachments.Count > 0)
                 {
                     _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86088));
                     _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                    foreach (MapiAttachment attachment in _messageEML.Attachments)
+                    foreach (MapiAttachment attachment in _message.Attachments)
                     {
                         // Each saved attachment file is named from the current time and a new GUID,
                         // so attachments saved within one clock tick do not share a file. The
@@ -106,7 +106,7 @@ namespace braroNix
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86496));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // WriteString writes an empty element when Body is null or empty.
-                _xmlWriter.WriteString(_messageEML.Body);
+                _xmlWriter.WriteString(_message.Body);
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86536));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
@@ -114,15 +114,15 @@ namespace braroNix
                 // it.
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86594));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86622), _messageEML.SenderEmailAddress);
-                _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86684), _messageEML.SenderName);
+                _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86622), _message.SenderEmailAddress);
+                _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86684), _message.SenderName);
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86740), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(31212));
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86796));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // The read flag is tested on its own, whatever other flags are set alongside it.
-                if ((_messageEML.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
+                if ((_message.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
@@ -133,27 +133,27 @@ namespace braroNix
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86854));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteString(_messageEML.BodyHtml);
+                _xmlWriter.WriteString(_message.BodyHtml);
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86902));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteString(_messageEML.InternetMessageId);
+                _xmlWriter.WriteString(_message.InternetMessageId);
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86952));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // The submit and delivery times are each written twice, under different element
                 // names, using the same format string.
-                _xmlWriter.WriteString(_messageEML.ClientSubmitTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
+                _xmlWriter.WriteString(_message.ClientSubmitTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86998));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteString(_messageEML.DeliveryTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
+                _xmlWriter.WriteString(_message.DeliveryTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
                 _xmlWriter.WriteEndElement();
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87054));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
-                _xmlWriter.WriteString(_messageEML.ClientSubmitTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
+                _xmlWriter.WriteString(_message.ClientSubmitTime.ToString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(32172)));
                 _xmlWriter.WriteEndElement();
-                string subject = _messageEML.Subject;
+                string subject = _message.Subject;
                 // The subject is made non-null once here and reused by the two elements below.
                 if (subject == null)
                 {
@@ -171,9 +171,9 @@ namespace braroNix
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // Each recipient is written with the same element and attribute names used for the
                 // sender, and with the same fixed value in the last attribute.
-                if (_messageEML.Recipients.Count > 0)
+                if (_message.Recipients.Count > 0)
                 {
-                    foreach (MapiRecipient recipient in _messageEML.Recipients)
+                    foreach (MapiRecipient recipient in _message.Recipients)
                     {
                         _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(86594));
                         _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
@@ -200,7 +200,7 @@ namespace braroNix
                 _xmlWriter.WriteStartElement(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(87326));
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // Only an HTML body type gets the first value. Every other type gets the second.
-                if (_messageEML.BodyType == BodyContentType.Html)
+                if (_message.BodyType == BodyContentType.Html)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
@@ -213,11 +213,11 @@ namespace braroNix
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // Plain text and RTF bodies are both marked with the first value. HTML and any
                 // other type get the second.
-                if (_messageEML.BodyType == BodyContentType.PlainText)
+                if (_message.BodyType == BodyContentType.PlainText)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
-                else if (_messageEML.BodyType == BodyContentType.Rtf)
+                else if (_message.BodyType == BodyContentType.Rtf)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
@@ -230,7 +230,7 @@ namespace braroNix
                 _xmlWriter.WriteAttributeString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85938), BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85948), null, BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(85962));
                 // This uses the same read test as the earlier read element, so the two always
                 // agree.
-                if ((_messageEML.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
+                if ((_message.Flags & MapiMessageFlags.MSGFLAG_READ) != 0)
                 {
                     _xmlWriter.WriteString(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(8312));
                 }
@@ -347,10 +347,10 @@ namespace braroNix
         /// Removes two substrings from the path in a fixed order. The second removal runs on the
         /// result of the first.
         /// </summary>
-        private string CleanProfilePath(string GetProfilepath)
+        private string CleanProfilePath(string profilePath)
         {
-            GetProfilepath = GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(31366), "");
-            return GetProfilepath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
+            profilePath = profilePath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(31366), "");
+            return profilePath.Replace(BrXMLStrings.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5524), string.Empty);
         }
         /// <summary>
         /// Each format handler stores its format key in exportFormatKey. Only this choice enables
