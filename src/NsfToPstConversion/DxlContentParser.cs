@@ -595,9 +595,9 @@ namespace NsfToPstConversion
             // question mark per character, not a stripped or transliterated form. For example, a
             // five-letter word with one accented letter comes back as five characters, one of them
             // "?".
-            byte[] isoBytes = Encoding.Convert(Encoding.UTF8, Encoding.ASCII, utfBytes);
+            byte[] asciiBytes = Encoding.Convert(Encoding.UTF8, Encoding.ASCII, utfBytes);
             Encoding ascii = Encoding.ASCII;
-            return ascii.GetString(isoBytes);
+            return ascii.GetString(asciiBytes);
         }
     }
 }

@@ -111,8 +111,7 @@ namespace NsfToPstConversion
             string szAttachpath = szTempFolder;
             if (!String.IsNullOrEmpty(szAttachFilepath))
             {
-                string[] strValue = new string[2];
-                strValue = szAttachFilepath.Split('\\');
+                string[] strValue = szAttachFilepath.Split('\\');
                 foreach (string szvalue in strValue)
                 {
                     if (!String.IsNullOrEmpty(szvalue))
@@ -327,7 +326,6 @@ namespace NsfToPstConversion
             }
             try
             {
-                Type typeObject = szRecipients.GetType();
                 object[] valueObject = (object[])(szRecipients);            
                 if (valueObject.Count() > 0)
                 {
@@ -338,8 +336,8 @@ namespace NsfToPstConversion
                             szAddress = szValue.ToString();
                             if (!string.IsNullOrEmpty(szAddress))
                             {
-                                NSFEmailAddress nams = new NSFEmailAddress();
-                                nams.DisplayString = szAddress;
+                                NSFEmailAddress recipient = new NSFEmailAddress();
+                                recipient.DisplayString = szAddress;
                                 try
                                 {
                                     // This step applies only to canonical names. It removes the CN
@@ -361,14 +359,14 @@ namespace NsfToPstConversion
                                     // Address, so no recipient is dropped because it failed to
                                     // parse.
                                     System.Net.Mail.MailAddress maSMTP = new System.Net.Mail.MailAddress(szAddress);
-                                    nams.Address = maSMTP.Address;
-                                    nams.Name = maSMTP.DisplayName;
+                                    recipient.Address = maSMTP.Address;
+                                    recipient.Name = maSMTP.DisplayName;
                                     // A bare address has no display name, so the address itself is
                                     // used as the name. This keeps Name non-empty for MAPI
                                     // recipients.
                                     if (string.IsNullOrEmpty(maSMTP.DisplayName))
                                     {
-                                        nams.Name = maSMTP.Address;
+                                        recipient.Name = maSMTP.Address;
                                     }
                                 }
                                 catch
@@ -382,24 +380,24 @@ namespace NsfToPstConversion
                                     }                                 
                                     // Fallback values are written only when parsing filled neither
                                     // field. A partial parse result is never overwritten.
-                                    if (string.IsNullOrEmpty(nams.Address) && string.IsNullOrEmpty(nams.Name))
+                                    if (string.IsNullOrEmpty(recipient.Address) && string.IsNullOrEmpty(recipient.Name))
                                     {
-                                        nams.Name = szAddress;
-                                        nams.Address = szAddress;
-                                        nams.DisplayString = szAddress;
+                                        recipient.Name = szAddress;
+                                        recipient.Address = szAddress;
+                                        recipient.DisplayString = szAddress;
                                     }
                                 }
                                 // The same cleanup is applied to the display string used for
                                 // summary header columns. It is kept apart from Address because
                                 // Address may already hold an SMTP form.
-                                if (nams.DisplayString.Contains("CN=") && nams.DisplayString.Contains("="))
+                                if (recipient.DisplayString.Contains("CN=") && recipient.DisplayString.Contains("="))
                                 {
-                                    nams.DisplayString = nams.DisplayString.Replace("CN=", "");                                   
-                                    nams.DisplayString = nams.DisplayString.Replace("OU=", "");
-                                    nams.DisplayString = nams.DisplayString.Replace(@"O=", "/");
-                                    nams.DisplayString = nams.DisplayString.Replace(@"C=", "/");
+                                    recipient.DisplayString = recipient.DisplayString.Replace("CN=", "");                                   
+                                    recipient.DisplayString = recipient.DisplayString.Replace("OU=", "");
+                                    recipient.DisplayString = recipient.DisplayString.Replace(@"O=", "/");
+                                    recipient.DisplayString = recipient.DisplayString.Replace(@"C=", "/");
                                 }
-                                lstRecipients.Add(nams);
+                                lstRecipients.Add(recipient);
                             }
                         }
                     }
@@ -416,7 +414,7 @@ namespace NsfToPstConversion
         /// values are joined with ";". For example, {"a","b"} gives "a;b". CN=, OU= and O= are then
         /// removed. A null item or a failed cast gives "".
         /// </summary>
-        private static string getStringNobject(object szValues)
+        private static string getStringFromObject(object szValues)
         {
             string szvalue = "";
             if (szValues == null) 
@@ -425,7 +423,6 @@ namespace NsfToPstConversion
             }
             try
             {
-                Type typeObject = szValues.GetType();
                 object[] valueObject = (object[])(szValues);
                 if (valueObject.Count() != 0)
                 {
@@ -474,7 +471,6 @@ namespace NsfToPstConversion
             {
                 return null;
             }
-            Type typeObject = szValues.GetType();
             object[] valueObject = (object[])(szValues);
             foreach (object value in valueObject)
             {
@@ -521,7 +517,7 @@ namespace NsfToPstConversion
                             // sibling, then the parent's next sibling. The walk climbs only one
                             // level, so it ends when both the entity and its parent have no next
                             // sibling.
-                            if (objMIMEentity.ContentType.ToLower().ToString() == "multipart")
+                            if (objMIMEentity.ContentType.ToLower() == "multipart")
                             {
                                 Domino.NotesMIMEEntity childEntity = objMIMEentity.GetFirstChildEntity();
                                 while (childEntity != null)
@@ -530,14 +526,14 @@ namespace NsfToPstConversion
                                     // are taken as they are, like the other parts below.
                                     if (childEntity.Encoding.ToString() == "quoted-printable")
                                     {
-                                        if (childEntity.ContentSubType.ToLower().ToString() == "html")
+                                        if (childEntity.ContentSubType.ToLower() == "html")
                                         {
                                             if (childEntity.ContentAsText != null)
                                             {
                                                 nsfBody.HTMLBody = nsfBody.HTMLBody + childEntity.ContentAsText;
                                             }
                                         }
-                                        else if (childEntity.ContentSubType.ToLower().ToString() == "plain")
+                                        else if (childEntity.ContentSubType.ToLower() == "plain")
                                         {
                                             if (childEntity.ContentAsText != null)
                                             {
@@ -552,14 +548,14 @@ namespace NsfToPstConversion
                                         // the whole walk.
                                         if (childEntity.ContentSubType != null)
                                         {
-                                            if (childEntity.ContentSubType.ToLower().ToString() == "html")
+                                            if (childEntity.ContentSubType.ToLower() == "html")
                                             {
                                                 if (childEntity.ContentAsText != null)
                                                 {
                                                     nsfBody.HTMLBody = nsfBody.HTMLBody + childEntity.ContentAsText;
                                                 }
                                             }
-                                            else if (childEntity.ContentSubType.ToLower().ToString() == "plain")
+                                            else if (childEntity.ContentSubType.ToLower() == "plain")
                                             {
                                                 if (childEntity.ContentAsText != null)
                                                 {
@@ -568,34 +564,34 @@ namespace NsfToPstConversion
                                             }
                                         }
                                     }
-                                    Domino.NotesMIMEEntity szchildentity = childEntity.GetFirstChildEntity();
-                                    if (szchildentity == null)
+                                    Domino.NotesMIMEEntity nextEntity = childEntity.GetFirstChildEntity();
+                                    if (nextEntity == null)
                                     {
-                                        szchildentity = childEntity.GetNextSibling();
-                                        if (szchildentity == null)
+                                        nextEntity = childEntity.GetNextSibling();
+                                        if (nextEntity == null)
                                         {
-                                            szchildentity = childEntity.GetParentEntity();
-                                            if (szchildentity != null)
+                                            nextEntity = childEntity.GetParentEntity();
+                                            if (nextEntity != null)
                                             {
-                                                szchildentity = szchildentity.GetNextSibling();
+                                                nextEntity = nextEntity.GetNextSibling();
                                             }
                                         }
                                     }
-                                    childEntity = szchildentity;
+                                    childEntity = nextEntity;
                                 }
                             }
                             else if (objMIMEentity.Encoding.ToString() == "quoted-printable")
                             {
                                 try
                                 {
-                                    if (objMIMEentity.ContentSubType.ToLower().ToString() == "html")
+                                    if (objMIMEentity.ContentSubType.ToLower() == "html")
                                     {
                                         if (objMIMEentity.ContentAsText != null)
                                         {
                                             nsfBody.HTMLBody = nsfBody.HTMLBody + objMIMEentity.ContentAsText;
                                         }
                                     }
-                                    else if (objMIMEentity.ContentSubType.ToLower().ToString() == "plain")
+                                    else if (objMIMEentity.ContentSubType.ToLower() == "plain")
                                     {
                                         if (objMIMEentity.ContentAsText != null)
                                         {
@@ -612,14 +608,14 @@ namespace NsfToPstConversion
                                 {
                                     if (objMIMEentity.ContentSubType != null)
                                     {
-                                        if (objMIMEentity.ContentSubType.ToLower().ToString() == "html")
+                                        if (objMIMEentity.ContentSubType.ToLower() == "html")
                                         {
                                             if (objMIMEentity.ContentAsText != null)
                                             {
                                                 nsfBody.HTMLBody = nsfBody.HTMLBody + objMIMEentity.ContentAsText;
                                             }
                                         }
-                                        else if (objMIMEentity.ContentSubType.ToLower().ToString() == "plain")
+                                        else if (objMIMEentity.ContentSubType.ToLower() == "plain")
                                         {
                                             if (objMIMEentity.ContentAsText != null)
                                             {
@@ -1155,8 +1151,8 @@ namespace NsfToPstConversion
             }
             string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
 
-            MapiContact m_cal = new MapiContact();
-            if (m_cal != null)
+            MapiContact m_contact = new MapiContact();
+            if (m_contact != null)
             {
                 try
                 {
@@ -1164,7 +1160,7 @@ namespace NsfToPstConversion
                     string szstrNickName = GetValueFromItem(lstItems, "NickName");
                     string szstrCompany = GetValueFromItem(lstItems, "Company");
                     string szstrJobTitle = GetValueFromItem(lstItems, "JobTitle");
-                    string szstrAssistDepartment = GetValueFromItem(lstItems, "Department");
+                    string szstrDepartment = GetValueFromItem(lstItems, "Department");
                     string szstrPhysicalAddr = GetValueFromItem(lstItems, "Location");
                     string szstrmappath_body = GetValueFromItem(lstItems, "mappath_body");
                     string szstrSpouseName = GetValueFromItem(lstItems, "SpouseName");
@@ -1175,7 +1171,7 @@ namespace NsfToPstConversion
                     string szstrBusiness2number = GetValueFromItem(lstItems, "Business2PhoneNumber");
                     string szstrHomeNumber = GetValueFromItem(lstItems, "HomePhoneNumber");
                     string szstrHomefax = GetValueFromItem(lstItems, "HomeFaxNumber");
-                    string szshome = GetValueFromItem(lstItems, "PersonalHomepage");
+                    string szstrHomepage = GetValueFromItem(lstItems, "PersonalHomepage");
                     string szstrpostalCode = GetValueFromItem(lstItems, "OfficePostalCode");
                     string szstoffpostalcountry = GetValueFromItem(lstItems, "OfficeCountry");
                     string szstrHPCode = GetValueFromItem(lstItems, "HomePostalCode");
@@ -1206,7 +1202,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrNickName))
                         {
-                            m_cal.NameInfo.Nickname = szstrNickName;
+                            m_contact.NameInfo.Nickname = szstrNickName;
                         }
                     }
                     catch {}
@@ -1214,7 +1210,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrCompany))
                         {
-                            m_cal.ProfessionalInfo.CompanyName = szstrCompany;
+                            m_contact.ProfessionalInfo.CompanyName = szstrCompany;
                         }
                     }
                     catch { }
@@ -1222,15 +1218,15 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrJobTitle))
                         {
-                            m_cal.ProfessionalInfo.Title = szstrJobTitle;
+                            m_contact.ProfessionalInfo.Title = szstrJobTitle;
                         }
                     }
                     catch { }
                     try
                     {
-                        if (!string.IsNullOrEmpty(szstrAssistDepartment))
+                        if (!string.IsNullOrEmpty(szstrDepartment))
                         {
-                            m_cal.ProfessionalInfo.DepartmentName = szstrAssistDepartment;
+                            m_contact.ProfessionalInfo.DepartmentName = szstrDepartment;
                         }
                     }
                     catch { }
@@ -1240,7 +1236,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrPhysicalAddr))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.Address = szstrPhysicalAddr;
+                            m_contact.PhysicalAddresses.HomeAddress.Address = szstrPhysicalAddr;
                         }
                     }
                     catch { }
@@ -1250,7 +1246,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrmappath_body))
                         {
-                            m_cal.Body = szstrmappath_body;
+                            m_contact.Body = szstrmappath_body;
                         }
                     }
                     catch { }
@@ -1258,7 +1254,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrSpouseName))
                         {
-                            m_cal.PersonalInfo.SpouseName = szstrSpouseName;
+                            m_contact.PersonalInfo.SpouseName = szstrSpouseName;
                         }
                     }
                     catch { }
@@ -1268,7 +1264,7 @@ namespace NsfToPstConversion
                         {
                             // Children are split on commas only, with no trimming. For example,
                             // "Ann, Bo" gives "Ann" and " Bo".
-                            m_cal.PersonalInfo.Children = szstrchildren.Split(',');
+                            m_contact.PersonalInfo.Children = szstrchildren.Split(',');
                         }
                     }
                     catch { }
@@ -1276,7 +1272,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrBussinesstel))
                         {
-                            m_cal.Telephones.BusinessTelephoneNumber = szstrBussinesstel;
+                            m_contact.Telephones.BusinessTelephoneNumber = szstrBussinesstel;
                         }
                     }
                     catch { }
@@ -1284,7 +1280,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrAssistantsFax))
                         {
-                            m_cal.ElectronicAddresses.BusinessFax.FaxNumber = szstrAssistantsFax;
+                            m_contact.ElectronicAddresses.BusinessFax.FaxNumber = szstrAssistantsFax;
                         }
                     }
                     catch { }
@@ -1292,7 +1288,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrcarphonenumber))
                         {
-                            m_cal.Telephones.CarTelephoneNumber = szstrcarphonenumber;
+                            m_contact.Telephones.CarTelephoneNumber = szstrcarphonenumber;
                         }
                     }
                     catch { }
@@ -1300,7 +1296,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrBusiness2number))
                         {
-                            m_cal.Telephones.Business2TelephoneNumber = szstrBusiness2number;
+                            m_contact.Telephones.Business2TelephoneNumber = szstrBusiness2number;
                         }
                     }
                     catch { }
@@ -1308,7 +1304,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHomeNumber))
                         {
-                            m_cal.Telephones.HomeTelephoneNumber = szstrHomeNumber;
+                            m_contact.Telephones.HomeTelephoneNumber = szstrHomeNumber;
                         }
                     }
                     catch { }
@@ -1316,15 +1312,15 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHomefax))
                         {
-                            m_cal.ElectronicAddresses.HomeFax.FaxNumber = szstrHomefax;
+                            m_contact.ElectronicAddresses.HomeFax.FaxNumber = szstrHomefax;
                         }
                     }
                     catch { }
                     try
                     {
-                        if (!string.IsNullOrEmpty(szshome))
+                        if (!string.IsNullOrEmpty(szstrHomepage))
                         {
-                            m_cal.PersonalInfo.PersonalHomePage = szshome;
+                            m_contact.PersonalInfo.PersonalHomePage = szstrHomepage;
                         }
                     }
                     catch { }
@@ -1332,7 +1328,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrpostalCode))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.PostalCode = szstrpostalCode;
+                            m_contact.PhysicalAddresses.WorkAddress.PostalCode = szstrpostalCode;
                         }
                     }
                     catch { }
@@ -1340,7 +1336,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstoffpostalcountry))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.Country = szstoffpostalcountry;
+                            m_contact.PhysicalAddresses.WorkAddress.Country = szstoffpostalcountry;
                         }
                     }
                     catch { }
@@ -1348,7 +1344,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHPCode))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.PostalCode = szstrHPCode;
+                            m_contact.PhysicalAddresses.HomeAddress.PostalCode = szstrHPCode;
                         }
                     }
                     catch { }
@@ -1356,7 +1352,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrhcountry))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.Country = szstrhcountry;
+                            m_contact.PhysicalAddresses.HomeAddress.Country = szstrhcountry;
                         }
                     }
                     catch { }
@@ -1365,7 +1361,7 @@ namespace NsfToPstConversion
                         // An unparseable birthday leaves the field unset through the catch.
                         if (!string.IsNullOrEmpty(szstrBirthday))
                         {
-                            m_cal.Events.Birthday = DateTime.Parse(szstrBirthday);
+                            m_contact.Events.Birthday = DateTime.Parse(szstrBirthday);
                         }
                     }
                     catch { }
@@ -1375,7 +1371,7 @@ namespace NsfToPstConversion
                         // that value is assigned next.
                         if (!string.IsNullOrEmpty(szstrDisplayName))
                         {
-                            m_cal.ElectronicAddresses.Email1.DisplayName = szstrDisplayName;
+                            m_contact.ElectronicAddresses.Email1.DisplayName = szstrDisplayName;
                         }
                     }
                     catch { }
@@ -1383,8 +1379,8 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstremail1))
                         {
-                            m_cal.ElectronicAddresses.Email1.EmailAddress = szstremail1;
-                            m_cal.ElectronicAddresses.Email1.DisplayName = szstremail1;
+                            m_contact.ElectronicAddresses.Email1.EmailAddress = szstremail1;
+                            m_contact.ElectronicAddresses.Email1.DisplayName = szstremail1;
                         }
                     }
                     catch { }
@@ -1392,8 +1388,8 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstremail3))
                         {
-                            m_cal.ElectronicAddresses.Email3.DisplayName = szstremail3;
-                            m_cal.ElectronicAddresses.Email3.EmailAddress = szstremail3;
+                            m_contact.ElectronicAddresses.Email3.DisplayName = szstremail3;
+                            m_contact.ElectronicAddresses.Email3.EmailAddress = szstremail3;
                         }
                     }
                     catch { }
@@ -1401,8 +1397,8 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstremail2))
                         {
-                            m_cal.ElectronicAddresses.Email2.DisplayName = szstremail2;
-                            m_cal.ElectronicAddresses.Email2.EmailAddress = szstremail2;
+                            m_contact.ElectronicAddresses.Email2.DisplayName = szstremail2;
+                            m_contact.ElectronicAddresses.Email2.EmailAddress = szstremail2;
                         }
                     }
                     catch { }
@@ -1410,7 +1406,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrhomeStreet))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.Address = szstrhomeStreet;
+                            m_contact.PhysicalAddresses.HomeAddress.Address = szstrhomeStreet;
                         }
                     }
                     catch { }
@@ -1418,7 +1414,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrGivenName))
                         {
-                            m_cal.NameInfo.GivenName = szstrGivenName;
+                            m_contact.NameInfo.GivenName = szstrGivenName;
                         }
                     }
                     catch { }
@@ -1426,7 +1422,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(sztTTYTDDPhone))
                         {
-                            m_cal.Telephones.TtyTddPhoneNumber = sztTTYTDDPhone;
+                            m_contact.Telephones.TtyTddPhoneNumber = sztTTYTDDPhone;
                         }
                     }
                     catch { }
@@ -1434,7 +1430,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrPagenumber))
                         {
-                            m_cal.Telephones.PagerTelephoneNumber = szstrPagenumber;
+                            m_contact.Telephones.PagerTelephoneNumber = szstrPagenumber;
                         }
                     }
                     catch { }
@@ -1442,7 +1438,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrAnniversary))
                         {
-                            m_cal.Events.WeddingAnniversary = DateTime.Parse(szstrAnniversary);
+                            m_contact.Events.WeddingAnniversary = DateTime.Parse(szstrAnniversary);
                         }
                     }
                     catch { }
@@ -1450,7 +1446,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrMiddleName))
                         {
-                            m_cal.NameInfo.Initials = szstrMiddleName;
+                            m_contact.NameInfo.Initials = szstrMiddleName;
                         }
                     }
                     catch { }
@@ -1458,7 +1454,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrLastName))
                         {
-                            m_cal.NameInfo.Surname = szstrLastName;
+                            m_contact.NameInfo.Surname = szstrLastName;
                         }
                     }
                     catch { }
@@ -1466,7 +1462,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrOfficeStreet))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.Street = szstrOfficeStreet;
+                            m_contact.PhysicalAddresses.WorkAddress.Street = szstrOfficeStreet;
                         }
                     }
                     catch { }
@@ -1474,7 +1470,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrOfficeCity))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.City = szstrOfficeCity;
+                            m_contact.PhysicalAddresses.WorkAddress.City = szstrOfficeCity;
                         }
                     }
                     catch { }
@@ -1482,7 +1478,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrOfficeState))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.StateOrProvince = szstrOfficeState;
+                            m_contact.PhysicalAddresses.WorkAddress.StateOrProvince = szstrOfficeState;
                         }
                     }
                     catch { }
@@ -1490,7 +1486,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHomeStreet))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.Street = szstrHomeStreet;
+                            m_contact.PhysicalAddresses.HomeAddress.Street = szstrHomeStreet;
                         }
                     }
                     catch { }
@@ -1498,7 +1494,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHomeCity))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.City = szstrHomeCity;
+                            m_contact.PhysicalAddresses.HomeAddress.City = szstrHomeCity;
                         }
                     }
                     catch { }
@@ -1506,7 +1502,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrHomeState))
                         {
-                            m_cal.PhysicalAddresses.HomeAddress.StateOrProvince = szstrHomeState;
+                            m_contact.PhysicalAddresses.HomeAddress.StateOrProvince = szstrHomeState;
                         }
                     }
                     catch { }
@@ -1516,7 +1512,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrFirstname))
                         {
-                            m_cal.NameInfo.GivenName = szstrFirstname;
+                            m_contact.NameInfo.GivenName = szstrFirstname;
                         }
                     }
                     catch { }
@@ -1524,7 +1520,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrMiddlename))
                         {
-                            m_cal.NameInfo.Initials = szstrMiddlename;
+                            m_contact.NameInfo.Initials = szstrMiddlename;
                         }
                     }
                     catch { }
@@ -1532,7 +1528,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrLastname))
                         {
-                            m_cal.NameInfo.Surname = szstrLastname;
+                            m_contact.NameInfo.Surname = szstrLastname;
                         }
                     }
                     catch { }
@@ -1540,7 +1536,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrofficeaddr))
                         {
-                            m_cal.PhysicalAddresses.WorkAddress.Address = szstrofficeaddr;
+                            m_contact.PhysicalAddresses.WorkAddress.Address = szstrofficeaddr;
                         }
                     }
                     catch { }
@@ -1548,7 +1544,7 @@ namespace NsfToPstConversion
                     {
                         if (!string.IsNullOrEmpty(szstrBody))
                         {
-                            m_cal.Body = szstrBody;
+                            m_contact.Body = szstrBody;
                         }
                     }
                     catch { }
@@ -1557,7 +1553,7 @@ namespace NsfToPstConversion
             }
             try
             {
-                m_cal.Save(filename, ContactSaveFormat.Msg);
+                m_contact.Save(filename, ContactSaveFormat.Msg);
                 MapiMessage convertedMessage = MapiMessage.FromFile(filename);
                 return convertedMessage;
             }
@@ -1578,8 +1574,8 @@ namespace NsfToPstConversion
                 SetTempFolder(System.IO.Path.GetTempPath());
             }
             string filename = GetAttachTempFolder(GetTempFolder(), GetUniqueFileName() + ".msg");
-            MapiTask m_cal = new MapiTask();
-            if (m_cal != null)
+            MapiTask m_task = new MapiTask();
+            if (m_task != null)
             {
                 try
                 {
@@ -1587,22 +1583,22 @@ namespace NsfToPstConversion
                     string szstrDueDate = GetValueFromItem(lstItems, "DUEDATE");
                     if (!String.IsNullOrEmpty(szstrDueDate))
                     {
-                        m_cal.DueDate = ConvertDate(szstrDueDate);
+                        m_task.DueDate = ConvertDate(szstrDueDate);
                     }
                     szstrDueDate = GetValueFromItem(lstItems, "STARTDATE");
                     if (!String.IsNullOrEmpty(szstrDueDate)) 
                     {
-                        m_cal.StartDate = ConvertDate(szstrDueDate);
+                        m_task.StartDate = ConvertDate(szstrDueDate);
                     }
                     string szsubject = GetValueFromItem(lstItems, "Subject");
                     if (!String.IsNullOrEmpty(szsubject))
                     {
-                        m_cal.Subject = szsubject;
+                        m_task.Subject = szsubject;
                     }
                     string szbody = GetValueFromItem(lstItems, "Body");
                     if (!String.IsNullOrEmpty(szbody))
                     {
-                        m_cal.Body = szbody;
+                        m_task.Body = szbody;
                     }
                     try
                     {
@@ -1612,7 +1608,7 @@ namespace NsfToPstConversion
                         // To
                         foreach (NSFEmailAddress attendeeTo in attToList)
                         {
-                            m_cal.Recipients.Add(
+                            m_task.Recipients.Add(
                                 attendeeTo.Address, attendeeTo.Name,
                                 MapiRecipientType.MAPI_TO);
                         }
@@ -1620,7 +1616,7 @@ namespace NsfToPstConversion
                         attToList = getListRecipients(nsfDoc.GetItemValue("copyto"));
                         foreach (NSFEmailAddress attendeeCc in attToList)
                         {
-                            m_cal.Recipients.Add(
+                            m_task.Recipients.Add(
                                 attendeeCc.Address, attendeeCc.Name,
                                 MapiRecipientType.MAPI_CC);
                         }
@@ -1629,7 +1625,7 @@ namespace NsfToPstConversion
                 }
                 catch { }
             }
-            m_cal.Save(filename, TaskSaveFormat.Msg);
+            m_task.Save(filename, TaskSaveFormat.Msg);
             {
                 MapiMessage convertedMessage = MapiMessage.FromFile(filename);
                 return convertedMessage;
@@ -1667,16 +1663,16 @@ namespace NsfToPstConversion
                     listTo = getListRecipients(m_objDoc.GetItemValue("sendto"));
                     listCC = getListRecipients(m_objDoc.GetItemValue("copyto"));
                     listBCC = getListRecipients(m_objDoc.GetItemValue("blindcopyto"));
-                    string szSubject = getStringNobject(m_objDoc.GetItemValue("Subject"));
-                    string szBody = getStringNobject(m_objDoc.GetItemValue("Body"));
+                    string szSubject = getStringFromObject(m_objDoc.GetItemValue("Subject"));
+                    string szBody = getStringFromObject(m_objDoc.GetItemValue("Body"));
                     // When Body is empty, the subject text is used.
                     if (string.IsNullOrEmpty(szBody)) 
                     {
-                        szBody = getStringNobject(m_objDoc.GetItemValue("subject"));                    
+                        szBody = getStringFromObject(m_objDoc.GetItemValue("subject"));                    
                     }
                     if (string.IsNullOrEmpty(szBody)) 
                     {
-                        szBody = getStringNobject(m_objDoc.GetItemValue("Subj"));                    
+                        szBody = getStringFromObject(m_objDoc.GetItemValue("Subj"));                    
                     }
                     if (GetFolderPath().ToLower().IndexOf("int") != -1)
                     {
@@ -1696,39 +1692,39 @@ namespace NsfToPstConversion
                         // first non-empty value wins.
                         if (string.IsNullOrEmpty(szSubject)) 
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("Company")); 
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("Company")); 
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("Email1DisplayName"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("Email1DisplayName"));
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("MiddleName"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("MiddleName"));
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("BusinessPhoneNumber"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("BusinessPhoneNumber"));
                         }
                         if (string.IsNullOrEmpty(szSubject)) 
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("Department")); 
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("Department")); 
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("OfficeAddress"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("OfficeAddress"));
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("Email2DisplayName"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("Email2DisplayName"));
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("FirstName"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("FirstName"));
                         }
                         if (string.IsNullOrEmpty(szSubject))
                         {
-                            szSubject = getStringNobject(m_objDoc.GetItemValue("LastName"));
+                            szSubject = getStringFromObject(m_objDoc.GetItemValue("LastName"));
                         }
                     }
                     try
@@ -1736,7 +1732,7 @@ namespace NsfToPstConversion
                         objheader = m_objDoc.GetReceivedItemText();
                     }
                     catch { }
-                    convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringNobject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
+                    convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringFromObject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
                 }
                 else
                 {
@@ -1780,7 +1776,7 @@ namespace NsfToPstConversion
                         {
                             NItems itemA = new NItems();
                             itemA.Name = cItem.Name;
-                            itemA.Value = getStringNobject(m_objDoc.GetItemValue(cItem.Name));
+                            itemA.Value = getStringFromObject(m_objDoc.GetItemValue(cItem.Name));
                             listItems.Add(itemA);
                         }
                     }
@@ -1812,10 +1808,10 @@ namespace NsfToPstConversion
                                 {
                                     // When several senders exist, the last one in the list sets
                                     // the sender fields.
-                                    foreach (NSFEmailAddress objform in listFrom)
+                                    foreach (NSFEmailAddress sender in listFrom)
                                     {
-                                        mapMessage.SenderName = objform.Name;
-                                        mapMessage.SenderEmailAddress = objform.Address;
+                                        mapMessage.SenderName = sender.Name;
+                                        mapMessage.SenderEmailAddress = sender.Address;
                                     }
                                     mapMessage.MessageClass = "IPM.Contact";
                                 }
@@ -1843,10 +1839,10 @@ namespace NsfToPstConversion
                                 mapMessage = convertMapiTask(listItems, m_objDoc);
                                 if (mapMessage != null)
                                 {
-                                    foreach (NSFEmailAddress objform in listFrom)
+                                    foreach (NSFEmailAddress sender in listFrom)
                                     {
-                                        mapMessage.SenderName = objform.Name;
-                                        mapMessage.SenderEmailAddress = objform.Address;
+                                        mapMessage.SenderName = sender.Name;
+                                        mapMessage.SenderEmailAddress = sender.Address;
                                     }
                                     mapMessage.MessageClass = "IPM.Task";
                                 }
@@ -1865,10 +1861,10 @@ namespace NsfToPstConversion
                                 mapMessage = convertMapiCalendar(listItems, m_objDoc);
                                 if (mapMessage != null)
                                 {
-                                    foreach (NSFEmailAddress objform in listFrom)
+                                    foreach (NSFEmailAddress sender in listFrom)
                                     {
-                                        mapMessage.SenderName = objform.Name;
-                                        mapMessage.SenderEmailAddress = objform.Address;
+                                        mapMessage.SenderName = sender.Name;
+                                        mapMessage.SenderEmailAddress = sender.Address;
                                     }
                                     mapMessage.MessageClass = "IPM.Appointment";
                                 }
@@ -1974,15 +1970,15 @@ namespace NsfToPstConversion
                         List<NSFEmailAddress> listTo = getListRecipients(m_objDoc.GetItemValue("sendto"));
                         List<NSFEmailAddress> listCC = getListRecipients(m_objDoc.GetItemValue("copyto"));
                         List<NSFEmailAddress> listBCC = getListRecipients(m_objDoc.GetItemValue("blindcopyto"));
-                        string szSubject = getStringNobject(m_objDoc.GetItemValue("Subject"));
-                        string szBody = getStringNobject(m_objDoc.GetItemValue("Body"));
+                        string szSubject = getStringFromObject(m_objDoc.GetItemValue("Subject"));
+                        string szBody = getStringFromObject(m_objDoc.GetItemValue("Body"));
                         if (string.IsNullOrEmpty(szBody))
                         {
-                            szBody = getStringNobject(m_objDoc.GetItemValue("subject"));
+                            szBody = getStringFromObject(m_objDoc.GetItemValue("subject"));
                         }
                         if (string.IsNullOrEmpty(szBody))
                         {
-                            szBody = getStringNobject(m_objDoc.GetItemValue("Subj"));
+                            szBody = getStringFromObject(m_objDoc.GetItemValue("Subj"));
                         }
                         // The type chosen here is for the list column only. The returned message
                         // class is always IPM.Post.
@@ -2000,39 +1996,39 @@ namespace NsfToPstConversion
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("Company"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("Company"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("Email1DisplayName"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("Email1DisplayName"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("MiddleName"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("MiddleName"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("BusinessPhoneNumber"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("BusinessPhoneNumber"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("Department"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("Department"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("OfficeAddress"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("OfficeAddress"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("Email2DisplayName"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("Email2DisplayName"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("FirstName"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("FirstName"));
                             }
                             if (string.IsNullOrEmpty(szSubject))
                             {
-                                szSubject = getStringNobject(m_objDoc.GetItemValue("LastName"));
+                                szSubject = getStringFromObject(m_objDoc.GetItemValue("LastName"));
                             }
                         }
                         else if (GetFolderPath().ToLower().Contains("dot"))
@@ -2061,7 +2057,7 @@ namespace NsfToPstConversion
                         }
                         catch { }
 
-                        convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringNobject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
+                        convertTextToEml(filename, listFrom, listTo, listBCC, listCC, getStringFromObject(m_objDoc.GetItemValue("PostedDate")), szSubject, objheader);
                         if (mObject != null)
                         {
                             // The status reflects HasEmbedded, which covers any embedded object
@@ -2073,29 +2069,29 @@ namespace NsfToPstConversion
                             }
                             try
                             {
-                                foreach (NSFEmailAddress objform in listTo)
+                                foreach (NSFEmailAddress recipient in listTo)
                                 {
                                     // Recipients are joined with ";" and the trailing separator is
                                     // then removed. For example, "A;B;" becomes "A;B". Starting
                                     // from a null field works because string concatenation treats
                                     // null as "".
-                                    mObject.szTO = mObject.szTO + objform.DisplayString + ";";
+                                    mObject.szTO = mObject.szTO + recipient.DisplayString + ";";
                                 }
                                 if (mObject.szTO != null && mObject.szTO.Length > 0) 
                                 {
                                     mObject.szTO = mObject.szTO.Substring(0, mObject.szTO.Length - 1);
                                 }
-                                foreach (NSFEmailAddress objform in listCC)
+                                foreach (NSFEmailAddress recipient in listCC)
                                 {
-                                    mObject.szCC = mObject.szCC + objform.DisplayString + ";";
+                                    mObject.szCC = mObject.szCC + recipient.DisplayString + ";";
                                 }
                                 if (mObject.szCC != null && mObject.szCC.Length > 0) 
                                 {
                                     mObject.szCC = mObject.szCC.Substring(0, mObject.szCC.Length - 1);
                                 }
-                                foreach (NSFEmailAddress objform in listBCC)
+                                foreach (NSFEmailAddress recipient in listBCC)
                                 {
-                                    mObject.szBCC = mObject.szBCC + objform.DisplayString + ";";
+                                    mObject.szBCC = mObject.szBCC + recipient.DisplayString + ";";
                                 }
                                 if (mObject.szBCC != null && mObject.szBCC.Length > 0)
                                 {
