@@ -11,7 +11,7 @@ namespace braroNix
     /// </summary>
     private string _startDateTime;
     private string _endDateTime;
-    private string _stareDate;
+    private string _startDate;
     private string _endDate;
     private string _startTime;
     private string _endTime;
@@ -44,18 +44,15 @@ namespace braroNix
       }
     }
 
-    /// <summary>
-    /// The name StareDate is kept as written; it pairs with EndDate as the start date.
-    /// </summary>
-    public string StareDate
+    public string StartDate
     {
       get
       {
-        return this._stareDate;
+        return this._startDate;
       }
       set
       {
-        this._stareDate = value;
+        this._startDate = value;
       }
     }
 

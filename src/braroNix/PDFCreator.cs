@@ -19,9 +19,9 @@ namespace braroNix
             uint u32 = BitConverter.ToUInt32(bytes, 0) ^ BitConverter.ToUInt32(bytes, 4) ^ BitConverter.ToUInt32(bytes, 8) ^ BitConverter.ToUInt32(bytes, 12);
             return u32.ToString("X");
         }
-        public string GetReciepent(MapiMessage message, MapiRecipientType type)
+        public string GetRecipients(MapiMessage message, MapiRecipientType type)
         {
-            string reciepent = "";
+            string recipients = "";
             try
             {
                 foreach (MapiRecipient r in message.Recipients)
@@ -29,41 +29,41 @@ namespace braroNix
                     if (r.RecipientType == type)
                     {
                         if (!string.IsNullOrEmpty(r.DisplayName) && !string.IsNullOrEmpty(r.EmailAddress))
-                            reciepent += r.DisplayName + "&#60;" + r.EmailAddress + "&#62;";
+                            recipients += r.DisplayName + "&#60;" + r.EmailAddress + "&#62;";
                         else if (!string.IsNullOrEmpty(r.DisplayName))
-                            reciepent += r.DisplayName;
+                            recipients += r.DisplayName;
                         else if (!string.IsNullOrEmpty(r.EmailAddress))
-                            reciepent += r.EmailAddress;
-                        reciepent += ",";
+                            recipients += r.EmailAddress;
+                        recipients += ",";
                     }
                 }
-                if(reciepent.Length > 1)
-                    reciepent = reciepent.Substring(0, reciepent.Length - 1);
+                if(recipients.Length > 1)
+                    recipients = recipients.Substring(0, recipients.Length - 1);
             }
             catch { }
-            return reciepent;
+            return recipients;
         }
 
-        public string GetReciepent(Aspose.Email.MailAddressCollection address)
+        public string GetRecipients(Aspose.Email.MailAddressCollection address)
         {
-            string reciepent = "";
+            string recipients = "";
             try
             {
                 foreach (Aspose.Email.MailAddress r in address)
                 {
                     if (!string.IsNullOrEmpty(r.DisplayName) && !string.IsNullOrEmpty(r.Address))
-                        reciepent += r.DisplayName + "&#60;" + r.Address + "&#62;";
+                        recipients += r.DisplayName + "&#60;" + r.Address + "&#62;";
                     else if (!string.IsNullOrEmpty(r.DisplayName))
-                        reciepent += r.DisplayName;
+                        recipients += r.DisplayName;
                     else if (!string.IsNullOrEmpty(r.Address))
-                        reciepent += r.Address;
-                    reciepent += ",";
+                        recipients += r.Address;
+                    recipients += ",";
                 }
-                if (reciepent.Length > 1)
-                    reciepent = reciepent.Substring(0, reciepent.Length - 1);
+                if (recipients.Length > 1)
+                    recipients = recipients.Substring(0, recipients.Length - 1);
             }
             catch { }
-            return reciepent;
+            return recipients;
         }
 
         public void CreatePDFFromHTMLFile(Aspose.Email.MailMessage message, string FileName)
@@ -82,11 +82,11 @@ namespace braroNix
                     else
                         text += "" + System.Environment.NewLine;
                     text += "<p>Sent: " + message.Date.ToString() + "" + System.Environment.NewLine;
-                    text += "<p>To: " + GetReciepent(message.To) + "" + System.Environment.NewLine;
-                    if (!string.IsNullOrEmpty(GetReciepent(message.CC)))
-                        text += "<p>CC: " + GetReciepent(message.CC) + "" + System.Environment.NewLine;
-                    if (!string.IsNullOrEmpty(GetReciepent(message.Bcc)))
-                        text += "<p>BCC: " + GetReciepent(message.Bcc) + "" + System.Environment.NewLine;
+                    text += "<p>To: " + GetRecipients(message.To) + "" + System.Environment.NewLine;
+                    if (!string.IsNullOrEmpty(GetRecipients(message.CC)))
+                        text += "<p>CC: " + GetRecipients(message.CC) + "" + System.Environment.NewLine;
+                    if (!string.IsNullOrEmpty(GetRecipients(message.Bcc)))
+                        text += "<p>BCC: " + GetRecipients(message.Bcc) + "" + System.Environment.NewLine;
                     text += "<p>Subject: " + message.Subject + "" + System.Environment.NewLine;
                     try
                     {
@@ -184,11 +184,11 @@ namespace braroNix
                     else
                         text += "" + System.Environment.NewLine;
                     text += "<p>Sent: " + message.DeliveryTime.ToString() + "" + System.Environment.NewLine;
-                    text += "<p>To: " + GetReciepent(message, MapiRecipientType.MAPI_TO) + "" + System.Environment.NewLine;
-                    if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_CC)))
-                        text += "<p>CC: " + GetReciepent(message, MapiRecipientType.MAPI_CC) + "" + System.Environment.NewLine;
-                    if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_BCC)))
-                        text += "<p>BCC: " + GetReciepent(message, MapiRecipientType.MAPI_BCC) + "" + System.Environment.NewLine;
+                    text += "<p>To: " + GetRecipients(message, MapiRecipientType.MAPI_TO) + "" + System.Environment.NewLine;
+                    if (!string.IsNullOrEmpty(GetRecipients(message, MapiRecipientType.MAPI_CC)))
+                        text += "<p>CC: " + GetRecipients(message, MapiRecipientType.MAPI_CC) + "" + System.Environment.NewLine;
+                    if (!string.IsNullOrEmpty(GetRecipients(message, MapiRecipientType.MAPI_BCC)))
+                        text += "<p>BCC: " + GetRecipients(message, MapiRecipientType.MAPI_BCC) + "" + System.Environment.NewLine;
                     text += "<p>Subject: " + message.Subject + "" + System.Environment.NewLine;
                     try
                     {

@@ -40,7 +40,7 @@ namespace braroNix
             Dictionary<string, NSSMTPCN> stored = new Dictionary<string, NSSMTPCN>();
             try
             {
-                List<NSSMTPCN> storedList = sqldata.GetSTMPCNList();
+                List<NSSMTPCN> storedList = sqldata.GetSMTPCNList();
                 if (storedList != null)
                 {
                     foreach (NSSMTPCN nscn in storedList)

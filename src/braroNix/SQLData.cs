@@ -162,7 +162,7 @@ namespace braroNix
         /// Always returns a list, never null; it is empty when there is no connection, no rows, or
         /// any error.
         /// </summary>
-        public List<NSSMTPCN> GetSTMPCNList()
+        public List<NSSMTPCN> GetSMTPCNList()
         {
             List<NSSMTPCN> smtpcnList = new List<NSSMTPCN>();
             try
@@ -206,22 +206,22 @@ namespace braroNix
         {
             try
             {
-                bool isexits = false;
+                bool tableExists = false;
                 if (sqlite_conn != null)
                 {
-                    List<string> li = new List<string>();
-                    // li is always empty at this point, so the lookup always runs.
-                    if (li.Count == 0)
+                    List<string> tableNames = new List<string>();
+                    // tableNames is always empty at this point, so the lookup always runs.
+                    if (tableNames.Count == 0)
                     {
                         var sql = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(51790);
                         try
                         {
                             // GetDataTable returns null on failure; the resulting exception is
-                            // caught here and li stays empty, which leads to a create attempt.
+                            // caught here and tableNames stays empty, which leads to a create attempt.
                             var dt = GetDataTable(sql);
                             foreach (DataRow r in dt.Rows)
                             {
-                                li.Add(r.ItemArray[0].ToString());
+                                tableNames.Add(r.ItemArray[0].ToString());
                             }
                         }
                         catch (Exception)
@@ -229,15 +229,15 @@ namespace braroNix
                         }
                     }
 
-                    foreach (var rows in li)
+                    foreach (var tableName in tableNames)
                     {
-                        if (rows == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(51918))
+                        if (tableName == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(51918))
                         {
-                            isexits = true;
+                            tableExists = true;
                         }
                     }
 
-                    if (!isexits)
+                    if (!tableExists)
                         try
                         {
                             String CreateTable =zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(51946);

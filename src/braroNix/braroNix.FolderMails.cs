@@ -525,7 +525,7 @@ namespace braroNix
         {
             // Startup order matters: the image lists are sized and set to 32-bit colour before
             // IconListManager and the list view take them, and SQLData is initialised before
-            // GetSTMPCNList reads from it.
+            // GetSMTPCNList reads from it.
             listview_autoresizelistview(ovlMail);
             sourceFilelist = new List<sourceFileList>();
             smallImageList.ColorDepth = ColorDepth.Depth32Bit;
@@ -541,7 +541,7 @@ namespace braroNix
             VerifiedID();
             objSQLData = new SQLData();
             objSQLData.Init();
-            mailoutsettings = objSQLData.GetSTMPCNList();
+            mailoutsettings = objSQLData.GetSMTPCNList();
         }
 
         /// <summary>
