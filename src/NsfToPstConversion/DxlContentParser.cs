@@ -17,17 +17,17 @@ namespace NsfToPstConversion
         /// are assigned only on success, so a non-null return always has both lists set, though
         /// they may be empty.
         /// </summary>
-        public dxlfiledataobject manageNoteContents(string[] f)
+        public dxlfiledataobject manageNoteContents(string[] lines)
         {
             dxlfiledataobject returnobject = new dxlfiledataobject();
             List<NodeDataValue> datavalue = new List<NodeDataValue>();
-            List<AttachmentFal> fal = new List<AttachmentFal>();
+            List<AttachmentFal> attachments = new List<AttachmentFal>();
             string doctype = "";
             string serializedData = "";
             StringBuilder sb = new StringBuilder();
-            foreach (string dxlentity in f)
+            foreach (string line in lines)
             {
-                string dxlline = dxlentity;
+                string dxlline = line;
                 // Any line whose lower-cased text contains the marker is blanked but still
                 // appended as an empty line. This keeps the line count the same while removing
                 // that content before the XML parse.
@@ -203,7 +203,7 @@ namespace NsfToPstConversion
                                                                         myfile = new AttachmentFal();
                                                                         myfile.filename = filename;
                                                                         myfile.filedata = mydata;
-                                                                        fal.Add(myfile);
+                                                                        attachments.Add(myfile);
                                                                     }
                                                                 }
                                                             }
@@ -293,13 +293,13 @@ namespace NsfToPstConversion
                     }
                     else if (node.Name == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(37090))
                     {
-                        foreach (XmlAttribute filevalue in node.Attributes)
+                        foreach (XmlAttribute attr in node.Attributes)
                         {
                             // This branch compares attribute values, not attribute names, and
                             // records the document type only for one specific value.
-                            if (filevalue.Value == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18398))
+                            if (attr.Value == zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(18398))
                             {
-                                doctype = filevalue.Value;
+                                doctype = attr.Value;
                                 returnobject.doctype = doctype;
 
                             }
@@ -307,7 +307,7 @@ namespace NsfToPstConversion
                     }
                 }
                 returnobject.dxldata = datavalue;
-                returnobject.Attachments = fal;
+                returnobject.Attachments = attachments;
                 return returnobject;
             }
             catch

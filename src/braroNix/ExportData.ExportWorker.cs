@@ -697,14 +697,14 @@ namespace braroNix
                                                                                                     {
                                                                                                         // The "0000" format pads the counter, for example
                                                                                                         // attachment 3 of entry 12 gives "12_0003".
-                                                                                                        string filesaveName_Path = messageFileName + "_" + attachmentcount.ToString("0000");
-                                                                                                        string filesaveName = Path.Combine(outputPath, filesaveName_Path) + ".eml";
-                                                                                                        att.Save(filesaveName);
-                                                                                                        if (File.Exists(filesaveName))
+                                                                                                        string attachmentBaseName = messageFileName + "_" + attachmentcount.ToString("0000");
+                                                                                                        string attachmentEmlPath = Path.Combine(outputPath, attachmentBaseName) + ".eml";
+                                                                                                        att.Save(attachmentEmlPath);
+                                                                                                        if (File.Exists(attachmentEmlPath))
                                                                                                         {
-                                                                                                            Mime ms = Mime.Parse(filesaveName);
+                                                                                                            Mime ms = Mime.Parse(attachmentEmlPath);
                                                                                                             string subj = ms.MainEntity.Subject;
-                                                                                                            MailMessage attachedMessage = MailMessage.Load(filesaveName);
+                                                                                                            MailMessage attachedMessage = MailMessage.Load(attachmentEmlPath);
                                                                                                             if (attachedMessage.Attachments != null)
                                                                                                             {
                                                                                                                 // When the loader finds no attachments, the raw MIME
@@ -723,7 +723,7 @@ namespace braroNix
                                                                                                                             {
                                                                                                                                 if (innerAttachment.Name.ToLower().Contains(".jpg"))
                                                                                                                                 {
-                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(innerAttachment.Name);
+                                                                                                                                    string filenameOfSave = attachmentBaseName + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(innerAttachment.Name);
                                                                                                                                     string savepath = Path.Combine(outputPath, filenameOfSave);
                                                                                                                                     innerAttachment.Save(savepath);
                                                                                                                                 }
@@ -755,7 +755,7 @@ namespace braroNix
 
                                                                                                                                                 if (entity.ContentType_Name.ToLower().Contains(".jpg"))
                                                                                                                                                 {
-                                                                                                                                                    string filenameOfSave = filesaveName_Path + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(entity.ContentType_Name);
+                                                                                                                                                    string filenameOfSave = attachmentBaseName + "_" + innerattachmentcount.ToString("0000") + "_" + Path.GetFileName(entity.ContentType_Name);
                                                                                                                                                     string savepath = Path.Combine(outputPath, filenameOfSave);
                                                                                                                                                     File.WriteAllBytes(savepath, entity.Data);
                                                                                                                                                 }
@@ -776,7 +776,7 @@ namespace braroNix
                                                                                                                 // The temporary .eml is deleted only when it was
                                                                                                                 // created; a failed delete leaves it beside the
                                                                                                                 // exported files.
-                                                                                                                File.Delete(filesaveName);
+                                                                                                                File.Delete(attachmentEmlPath);
                                                                                                             }
                                                                                                              catch { }
                                                                                                         }
@@ -915,14 +915,14 @@ namespace braroNix
                                                     // file.
                                                     string lastfolder = GetLastPathSegment(currentFolderPath);
 
-                                                    string folderlocation = JoinDestinationFileName(outputPath, lastfolder + ".mbox");
+                                                    string mboxFilePath = JoinDestinationFileName(outputPath, lastfolder + ".mbox");
 
                                                     try
                                                     {
                                                         // leaveOpen is false, so Dispose closes the file.
                                                         // The writer is disposed only after the loop ends
                                                         // normally; an exception before Dispose leaves it open.
-                                                        storageWriter = new MboxrdStorageWriter(folderlocation, false);
+                                                        storageWriter = new MboxrdStorageWriter(mboxFilePath, false);
                                                         if (this.progressBar_export.InvokeRequired) // If the calling thread is different from the thread that created the control.
                                                         {
                                                             this.progressBar_export.Invoke(new MethodInvoker(delegate
