@@ -1748,17 +1748,17 @@ namespace NsfToPstConversion
                         // treated as attachments.
                         if (objitem.Name.Equals("$FILE"))
                         {
-                            Object[] objTem = (Object[])objitem.Values;
-                            string szoutFilename = objTem[0].ToString();
+                            Object[] fileValues = (Object[])objitem.Values;
+                            string szoutFilename = fileValues[0].ToString();
                             // The attachment name comes from the document. It goes through
                             // GetAttachTempFolder so that ExtractFile writes inside the temp
                             // folder.
-                            string szFilepath = GetAttachTempFolder(GetTempFolder(), objTem[0].ToString());
-                            AttachmentList objanex = new AttachmentList(); 
-                            objanex.fileName = szoutFilename;
-                            objanex.filepath = szFilepath;
-                            m_lstAttachments.Add(objanex);
-                            m_objDoc.GetAttachment(objTem[0].ToString()).ExtractFile(szFilepath);
+                            string szFilepath = GetAttachTempFolder(GetTempFolder(), fileValues[0].ToString());
+                            AttachmentList objAttachment = new AttachmentList(); 
+                            objAttachment.fileName = szoutFilename;
+                            objAttachment.filepath = szFilepath;
+                            m_lstAttachments.Add(objAttachment);
+                            m_objDoc.GetAttachment(fileValues[0].ToString()).ExtractFile(szFilepath);
                         }
                     }
                 }
@@ -1911,14 +1911,14 @@ namespace NsfToPstConversion
                             // missing or unreadable is skipped without stopping the others.
                             if (m_lstAttachments != null && m_lstAttachments.Count > 0)
                             {
-                                foreach (AttachmentList objanex in m_lstAttachments)
+                                foreach (AttachmentList objAttachment in m_lstAttachments)
                                 {
                                     try
                                     {
-                                        if (System.IO.File.Exists(objanex.filepath))
+                                        if (System.IO.File.Exists(objAttachment.filepath))
                                         {
-                                            byte[] byteoutarray = System.IO.File.ReadAllBytes(objanex.filepath);
-                                            mapMessage.Attachments.Add(objanex.fileName, byteoutarray);
+                                            byte[] byteoutarray = System.IO.File.ReadAllBytes(objAttachment.filepath);
+                                            mapMessage.Attachments.Add(objAttachment.fileName, byteoutarray);
                                         }
                                     }
                                     catch (Exception)

@@ -91,28 +91,28 @@ namespace braroNix
 
         private void lnkSMTPMapping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            SMTPConfigration sMTPConfigration = new SMTPConfigration();
-            sMTPConfigration.sourceFileListData = this.sourceFileListData;
-            sMTPConfigration.sqldata = sqldata;
-            sMTPConfigration.StartPosition = FormStartPosition.CenterParent;
+            SMTPConfigration smtpConfiguration = new SMTPConfigration();
+            smtpConfiguration.sourceFileListData = this.sourceFileListData;
+            smtpConfiguration.sqldata = sqldata;
+            smtpConfiguration.StartPosition = FormStartPosition.CenterParent;
 
             // The list is replaced only when the configuration dialog returns a non-null,
             // non-empty nscnList, so cancelling or clearing it there keeps the previous list.
-            sMTPConfigration.FormClosed += delegate (object arg, FormClosedEventArgs e1)
+            smtpConfiguration.FormClosed += delegate (object arg, FormClosedEventArgs e1)
             {
-                if (sMTPConfigration.nscnList != null)
+                if (smtpConfiguration.nscnList != null)
                 {
-                    if (sMTPConfigration.nscnList.Count > 0)
+                    if (smtpConfiguration.nscnList.Count > 0)
                     {
-                        this.nscnList = sMTPConfigration.nscnList;
+                        this.nscnList = smtpConfiguration.nscnList;
                     }
 
 
                 }
 
             };
-            sMTPConfigration.ShowDialog();
-            sMTPConfigration.Dispose();
+            smtpConfiguration.ShowDialog();
+            smtpConfiguration.Dispose();
 
         }
         private void chkUploadSMTP_CheckedChanged(object sender, EventArgs e)

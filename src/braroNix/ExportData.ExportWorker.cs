@@ -283,7 +283,7 @@ namespace braroNix
 
                                                             }));
                                                         }
-                                                        else //still this is the calling (UI) thread so you can access all the input parameters because of a closure
+                                                        else // This is the UI thread, so the controls can be used directly.
                                                         {
                                                             this.progressBar_export.Maximum = (entryCount + 1);
                                                             this.lbl_Read_Mail.Text = "Processing Folder - " + currentFolderPath;
