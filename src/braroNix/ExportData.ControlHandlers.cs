@@ -182,7 +182,7 @@ namespace braroNix
             this.lstExportOptionList.Enabled = true;
         }
 
-        private void btnExisting_Click()
+        private void btnExit_Click()
         {
             this.Close();
         }

@@ -410,7 +410,7 @@ namespace braroNix
             this.btn_cancel.Name = "btn_cancel";
             this.btn_cancel.Size = new Size(90, 26);
             this.btn_cancel.Text = Lng.Get(778);
-            this.btn_cancel.Click += delegate { btnExisting_Click(); };
+            this.btn_cancel.Click += delegate { btnExit_Click(); };
             // 
             // ExportData
             // 
