@@ -156,30 +156,30 @@ namespace braroNix
             // window and no message.
             if (isConnected && exservices != null)
             {
-                MigrateToOffice365 frmMigrateTopST = null;
-                if (frmMigrateTopST == null)
+                MigrateToOffice365 frmMigrateToOffice365 = null;
+                if (frmMigrateToOffice365 == null)
                 {
-                    frmMigrateTopST = new MigrateToOffice365();
-                    frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
-                    frmMigrateTopST.tempPath = tempFolder;
-                    frmMigrateTopST.sourceFileListData = sourceFilelist;
-                    frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.pd = eVmNdWSgnk;
-                    frmMigrateTopST.destination_exchange_client_ews = exservices;
-                    frmMigrateTopST.destination_exchange_client = exchange_client;
-                    frmMigrateTopST.MailBoxList = MailBoxList;
-                    frmMigrateTopST.usertype = usertype;
-                    frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.isConnected = isConnected;
-                    frmMigrateTopST.SoftwareAs = ih8NiC383X;
-                    frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.FolderList = folderList;
-                    frmMigrateTopST.sqldata = objSQLData;
-                    frmMigrateTopST.nscnList = mailoutsettings;
-                    frmMigrateTopST.FormClosed += (ss, ee) =>
+                    frmMigrateToOffice365 = new MigrateToOffice365();
+                    frmMigrateToOffice365.StartPosition = FormStartPosition.CenterParent;
+                    frmMigrateToOffice365.tempPath = tempFolder;
+                    frmMigrateToOffice365.sourceFileListData = sourceFilelist;
+                    frmMigrateToOffice365.treeView = tvwTree;
+                    frmMigrateToOffice365.pd = eVmNdWSgnk;
+                    frmMigrateToOffice365.destination_exchange_client_ews = exservices;
+                    frmMigrateToOffice365.destination_exchange_client = exchange_client;
+                    frmMigrateToOffice365.MailBoxList = MailBoxList;
+                    frmMigrateToOffice365.usertype = usertype;
+                    frmMigrateToOffice365.defaultusername = defaultusername;
+                    frmMigrateToOffice365.isConnected = isConnected;
+                    frmMigrateToOffice365.SoftwareAs = ih8NiC383X;
+                    frmMigrateToOffice365.treeView = tvwTree;
+                    frmMigrateToOffice365.FolderList = folderList;
+                    frmMigrateToOffice365.sqldata = objSQLData;
+                    frmMigrateToOffice365.nscnList = mailoutsettings;
+                    frmMigrateToOffice365.FormClosed += (ss, ee) =>
                     {
                     };
-                    frmMigrateTopST.ShowDialog();
+                    frmMigrateToOffice365.ShowDialog();
                 }
             }
         }
@@ -220,29 +220,29 @@ namespace braroNix
             // and both conditions hold. Otherwise the click does nothing more.
             if (isConnected && imap_client != null)
             {
-                MigrateToGmail frmMigrateTopST = null;
-                if (frmMigrateTopST == null)
+                MigrateToGmail frmMigrateToGmail = null;
+                if (frmMigrateToGmail == null)
                 {
-                    frmMigrateTopST = new MigrateToGmail();
-                    frmMigrateTopST.StartPosition = FormStartPosition.CenterParent;
-                    frmMigrateTopST.tempPath = tempFolder;
-                    frmMigrateTopST.sourceFileListData = sourceFilelist;
-                    frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.pd = eVmNdWSgnk;
-                    frmMigrateTopST.imapclientservices = imap_client;
-                    frmMigrateTopST.MailBoxList = MailBoxList;
-                    frmMigrateTopST.usertype = usertype;
-                    frmMigrateTopST.defaultusername = defaultusername;
-                    frmMigrateTopST.isConnected = isConnected;
-                    frmMigrateTopST.SoftwareAs = ih8NiC383X;
-                    frmMigrateTopST.treeView = tvwTree;
-                    frmMigrateTopST.sqldata = objSQLData;
-                    frmMigrateTopST.nscnList = mailoutsettings;
-                    frmMigrateTopST.FolderList = folderList;
-                    frmMigrateTopST.FormClosed += (ss, ee) =>
+                    frmMigrateToGmail = new MigrateToGmail();
+                    frmMigrateToGmail.StartPosition = FormStartPosition.CenterParent;
+                    frmMigrateToGmail.tempPath = tempFolder;
+                    frmMigrateToGmail.sourceFileListData = sourceFilelist;
+                    frmMigrateToGmail.treeView = tvwTree;
+                    frmMigrateToGmail.pd = eVmNdWSgnk;
+                    frmMigrateToGmail.imapclientservices = imap_client;
+                    frmMigrateToGmail.MailBoxList = MailBoxList;
+                    frmMigrateToGmail.usertype = usertype;
+                    frmMigrateToGmail.defaultusername = defaultusername;
+                    frmMigrateToGmail.isConnected = isConnected;
+                    frmMigrateToGmail.SoftwareAs = ih8NiC383X;
+                    frmMigrateToGmail.treeView = tvwTree;
+                    frmMigrateToGmail.sqldata = objSQLData;
+                    frmMigrateToGmail.nscnList = mailoutsettings;
+                    frmMigrateToGmail.FolderList = folderList;
+                    frmMigrateToGmail.FormClosed += (ss, ee) =>
                     {
                     };
-                    frmMigrateTopST.ShowDialog();
+                    frmMigrateToGmail.ShowDialog();
                 }
             }
         }
