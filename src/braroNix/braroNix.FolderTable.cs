@@ -156,69 +156,69 @@ namespace braroNix
                                 // is still added.
                                 try
                                 {
-                                    NotesDocument docRepSendEMail = entry.Document;
+                                    NotesDocument contactDocument = entry.Document;
                                     // Only the first value of the Body item is taken, as a string.
-                                    m_MIMEcontent = GetFirstStringItem(docRepSendEMail.GetItemValue("Body"));
+                                    m_MIMEcontent = GetFirstStringItem(contactDocument.GetItemValue("Body"));
                                     
-                                    #region get main mail info
-                                    ShortName = GetFirstStringItem(docRepSendEMail.GetItemValue("ShortName"));
-                                    Cmp = GetFirstStringItem(docRepSendEMail.GetItemValue("CompanyName"));
-                                    Title_1 = GetFirstStringItem(docRepSendEMail.GetItemValue("JobTitle"));
-                                    Department = GetFirstStringItem(docRepSendEMail.GetItemValue("Department"));
-                                    Location = GetFirstStringItem(docRepSendEMail.GetItemValue("Location"));
-                                    Comment = GetFirstStringItem(docRepSendEMail.GetItemValue("Comment"));
-                                    Assistant = GetFirstStringItem(docRepSendEMail.GetItemValue("Assistant"));
-                                    Manager = GetFirstStringItem(docRepSendEMail.GetItemValue("Manager"));
-                                    Spouse = GetFirstStringItem(docRepSendEMail.GetItemValue("Spouse"));
-                                    Children = GetFirstStringItem(docRepSendEMail.GetItemValue("Children"));
-                                    OfficePhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficePhoneNumber"));
-                                    OfficeFAXPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeFAXPhoneNumber"));
-                                    CellPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("CellPhoneNumber"));
-                                    PhoneNumber_6 = GetFirstStringItem(docRepSendEMail.GetItemValue("PhoneNumber_6"));
-                                    PhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("PhoneNumber"));
-                                    HomeFAXPhoneNumber = GetFirstStringItem(docRepSendEMail.GetItemValue("HomeFAXPhoneNumber"));
-                                    WebSite = GetFirstStringItem(docRepSendEMail.GetItemValue("WebSite"));
-                                    OfficeZIP = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeZIP"));
-                                    OfficeCountry = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeCountry"));
+                                    #region get contact info
+                                    ShortName = GetFirstStringItem(contactDocument.GetItemValue("ShortName"));
+                                    Cmp = GetFirstStringItem(contactDocument.GetItemValue("CompanyName"));
+                                    Title_1 = GetFirstStringItem(contactDocument.GetItemValue("JobTitle"));
+                                    Department = GetFirstStringItem(contactDocument.GetItemValue("Department"));
+                                    Location = GetFirstStringItem(contactDocument.GetItemValue("Location"));
+                                    Comment = GetFirstStringItem(contactDocument.GetItemValue("Comment"));
+                                    Assistant = GetFirstStringItem(contactDocument.GetItemValue("Assistant"));
+                                    Manager = GetFirstStringItem(contactDocument.GetItemValue("Manager"));
+                                    Spouse = GetFirstStringItem(contactDocument.GetItemValue("Spouse"));
+                                    Children = GetFirstStringItem(contactDocument.GetItemValue("Children"));
+                                    OfficePhoneNumber = GetFirstStringItem(contactDocument.GetItemValue("OfficePhoneNumber"));
+                                    OfficeFAXPhoneNumber = GetFirstStringItem(contactDocument.GetItemValue("OfficeFAXPhoneNumber"));
+                                    CellPhoneNumber = GetFirstStringItem(contactDocument.GetItemValue("CellPhoneNumber"));
+                                    PhoneNumber_6 = GetFirstStringItem(contactDocument.GetItemValue("PhoneNumber_6"));
+                                    PhoneNumber = GetFirstStringItem(contactDocument.GetItemValue("PhoneNumber"));
+                                    HomeFAXPhoneNumber = GetFirstStringItem(contactDocument.GetItemValue("HomeFAXPhoneNumber"));
+                                    WebSite = GetFirstStringItem(contactDocument.GetItemValue("WebSite"));
+                                    OfficeZIP = GetFirstStringItem(contactDocument.GetItemValue("OfficeZIP"));
+                                    OfficeCountry = GetFirstStringItem(contactDocument.GetItemValue("OfficeCountry"));
                                     // The home ZIP and country come from the items "Zip" and
                                     // "country", while the office ones use the "Office" prefixed
                                     // items.
-                                    HomeZip = GetFirstStringItem(docRepSendEMail.GetItemValue("Zip"));
-                                    HomeCountry = GetFirstStringItem(docRepSendEMail.GetItemValue("country"));
-                                    Birthday = GetFirstStringItem(docRepSendEMail.GetItemValue("Birthday"));
-                                    Form = GetFirstStringItem(docRepSendEMail.GetItemValue("Form"));
-                                    HomeAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("HomeAddress"));
-                                    FullName = GetFirstStringItem(docRepSendEMail.GetItemValue("FullName"));
+                                    HomeZip = GetFirstStringItem(contactDocument.GetItemValue("Zip"));
+                                    HomeCountry = GetFirstStringItem(contactDocument.GetItemValue("country"));
+                                    Birthday = GetFirstStringItem(contactDocument.GetItemValue("Birthday"));
+                                    Form = GetFirstStringItem(contactDocument.GetItemValue("Form"));
+                                    HomeAddress = GetFirstStringItem(contactDocument.GetItemValue("HomeAddress"));
+                                    FullName = GetFirstStringItem(contactDocument.GetItemValue("FullName"));
 
-                                    AreaCodeFromLoc = GetFirstStringItem(docRepSendEMail.GetItemValue("AreaCodeFromLoc"));
-                                    MiscPhone1 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone1"));
-                                    MiscPhone2 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone2"));
-                                    MiscPhone3 = GetFirstStringItem(docRepSendEMail.GetItemValue("MiscPhone3"));
-                                    PersPager = GetFirstStringItem(docRepSendEMail.GetItemValue("PersPager"));
-                                    Anniversary = GetFirstStringItem(docRepSendEMail.GetItemValue("Anniversary"));
-                                    AltFullNameSort = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullNameSort"));
-                                    MailDomain = GetFirstStringItem(docRepSendEMail.GetItemValue("MailDomain"));
-                                    MailSystem = GetFirstStringItem(docRepSendEMail.GetItemValue("MailSystem"));
-                                    NameDisplayPref = GetFirstStringItem(docRepSendEMail.GetItemValue("NameDisplayPref"));
-                                    Title = GetFirstStringItem(docRepSendEMail.GetItemValue("Title"));
-                                    Suffix = GetFirstStringItem(docRepSendEMail.GetItemValue("Suffix"));
-                                    Categories = GetFirstStringItem(docRepSendEMail.GetItemValue("Categories"));
-                                    OfficeStreetAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeStreetAddress"));
-                                    OfficeCity = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeCity"));
-                                    OfficeState = GetFirstStringItem(docRepSendEMail.GetItemValue("OfficeState"));
-                                    HomeAddressStreet = GetFirstStringItem(docRepSendEMail.GetItemValue("StreetAddress"));
-                                    HomeCity = GetFirstStringItem(docRepSendEMail.GetItemValue("City"));
-                                    HomeState = GetFirstStringItem(docRepSendEMail.GetItemValue("State"));
-                                    FirstName = GetFirstStringItem(docRepSendEMail.GetItemValue("FirstName"));
-                                    MiddleInitial = GetFirstStringItem(docRepSendEMail.GetItemValue("MiddleInitial"));
-                                    LastName = GetFirstStringItem(docRepSendEMail.GetItemValue("LastName"));
+                                    AreaCodeFromLoc = GetFirstStringItem(contactDocument.GetItemValue("AreaCodeFromLoc"));
+                                    MiscPhone1 = GetFirstStringItem(contactDocument.GetItemValue("MiscPhone1"));
+                                    MiscPhone2 = GetFirstStringItem(contactDocument.GetItemValue("MiscPhone2"));
+                                    MiscPhone3 = GetFirstStringItem(contactDocument.GetItemValue("MiscPhone3"));
+                                    PersPager = GetFirstStringItem(contactDocument.GetItemValue("PersPager"));
+                                    Anniversary = GetFirstStringItem(contactDocument.GetItemValue("Anniversary"));
+                                    AltFullNameSort = GetFirstStringItem(contactDocument.GetItemValue("AltFullNameSort"));
+                                    MailDomain = GetFirstStringItem(contactDocument.GetItemValue("MailDomain"));
+                                    MailSystem = GetFirstStringItem(contactDocument.GetItemValue("MailSystem"));
+                                    NameDisplayPref = GetFirstStringItem(contactDocument.GetItemValue("NameDisplayPref"));
+                                    Title = GetFirstStringItem(contactDocument.GetItemValue("Title"));
+                                    Suffix = GetFirstStringItem(contactDocument.GetItemValue("Suffix"));
+                                    Categories = GetFirstStringItem(contactDocument.GetItemValue("Categories"));
+                                    OfficeStreetAddress = GetFirstStringItem(contactDocument.GetItemValue("OfficeStreetAddress"));
+                                    OfficeCity = GetFirstStringItem(contactDocument.GetItemValue("OfficeCity"));
+                                    OfficeState = GetFirstStringItem(contactDocument.GetItemValue("OfficeState"));
+                                    HomeAddressStreet = GetFirstStringItem(contactDocument.GetItemValue("StreetAddress"));
+                                    HomeCity = GetFirstStringItem(contactDocument.GetItemValue("City"));
+                                    HomeState = GetFirstStringItem(contactDocument.GetItemValue("State"));
+                                    FirstName = GetFirstStringItem(contactDocument.GetItemValue("FirstName"));
+                                    MiddleInitial = GetFirstStringItem(contactDocument.GetItemValue("MiddleInitial"));
+                                    LastName = GetFirstStringItem(contactDocument.GetItemValue("LastName"));
 
-                                    MailAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("MailAddress"));
-                                    AltFullName = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullName"));
-                                    AltFullNameLanguage = GetFirstStringItem(docRepSendEMail.GetItemValue("AltFullNameLanguage"));
-                                    InternetAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("InternetAddress"));
-                                    BusinessAddress = GetFirstStringItem(docRepSendEMail.GetItemValue("BusinessAddress"));
-                                    ContactDate = GetFirstStringItem(docRepSendEMail.GetItemValue("Date"));
+                                    MailAddress = GetFirstStringItem(contactDocument.GetItemValue("MailAddress"));
+                                    AltFullName = GetFirstStringItem(contactDocument.GetItemValue("AltFullName"));
+                                    AltFullNameLanguage = GetFirstStringItem(contactDocument.GetItemValue("AltFullNameLanguage"));
+                                    InternetAddress = GetFirstStringItem(contactDocument.GetItemValue("InternetAddress"));
+                                    BusinessAddress = GetFirstStringItem(contactDocument.GetItemValue("BusinessAddress"));
+                                    ContactDate = GetFirstStringItem(contactDocument.GetItemValue("Date"));
                                     InternetAddressList = "";
 
 
@@ -226,9 +226,9 @@ namespace braroNix
                                     // embedded objects. It joins the first value of every
                                     // "InternetAddress" item with a trailing ";", for example
                                     // "a@x;b@y;".
-                                    if (docRepSendEMail.HasEmbedded)
+                                    if (contactDocument.HasEmbedded)
                                     {
-                                        object[] items = docRepSendEMail.Items;
+                                        object[] items = contactDocument.Items;
                                         foreach (NotesItem m_item in items)
                                         {
                                             if (m_item.Name.Equals("InternetAddress"))
@@ -374,17 +374,17 @@ namespace braroNix
                 // The new document is created in the same database as notesDatabase, and every item
                 // of docSend is copied into it. The false argument tells CopyAllItems to add items
                 // rather than replace them.
-                NotesDocument OutlookDrafts = notesDatabase.CreateDocument(); //create a new document in the server mail file
+                NotesDocument newDocument = notesDatabase.CreateDocument(); //create a new document in the server mail file
                 session.ConvertMime = true;
-                docSend.CopyAllItems(OutlookDrafts, false);
+                docSend.CopyAllItems(newDocument, false);
                 
                 // Running the form's logic with both flags off computes the fields without raising
                 // validation errors and without stopping on failure.
-                OutlookDrafts.ComputeWithForm(false, false);
+                newDocument.ComputeWithForm(false, false);
                 
                 // The save is forced, is not made a response document, and marks the document
                 // read.
-                OutlookDrafts.Save(true, false, true);
+                newDocument.Save(true, false, true);
 
                 // The cast throws when Body is not rich text. The empty catch below swallows that,
                 // and docSend is then never saved.
@@ -415,15 +415,15 @@ namespace braroNix
                     // that item and not the whole message.
                     NotesDocument outDoc = notesDatabase.CreateDocument();
                     outDoc.CopyItem(doc.GetFirstItem("Body"), "Body");
-                    string ExistingBodyHtml = dxlExporter.Export(outDoc);
+                    string exportedDxl = dxlExporter.Export(outDoc);
                     // The DOCTYPE line is removed before parsing so the parser never sees a
                     // reference to the DTD. Only the exact form followed by "\n" is matched, and
                     // any other line ending leaves it in place.
-                    ExistingBodyHtml = ExistingBodyHtml.Replace("<!DOCTYPE dxl SYSTEM \"dxl.dtd\">\n","");                    
+                    exportedDxl = exportedDxl.Replace("<!DOCTYPE dxl SYSTEM \"dxl.dtd\">\n","");                    
                     // The parser takes the export as an array of lines.
-                    string[] contents = ExistingBodyHtml.Split('\n');
-                    NsfToPstConversion.DxlContentParser tempw = new NsfToPstConversion.DxlContentParser();
-                    dxlfiledataobject mappingcontent = tempw.manageNoteContents(contents);
+                    string[] contents = exportedDxl.Split('\n');
+                    NsfToPstConversion.DxlContentParser parser = new NsfToPstConversion.DxlContentParser();
+                    dxlfiledataobject mappingcontent = parser.manageNoteContents(contents);
                     try
                     {
                         // The scratch document is deleted with force. If the delete fails, the
