@@ -17,8 +17,6 @@ namespace braroNix
 {
     public partial class braroNix : Form
     {
-        // Methods
-        
         private void LoadFolderMails(string viewName)
         {
             try
@@ -66,10 +64,10 @@ namespace braroNix
                             {
                                 NotesDocument document = nthEntry.Document;
                                 string htmlText = "";
-                                var obj = document.GetFirstItem("Body");
-                                if (obj != null)
+                                var bodyItem = document.GetFirstItem("Body");
+                                if (bodyItem != null)
                                 {
-                                    NotesMIMEEntity notesMIMEEntity = obj.GetMIMEEntity();
+                                    NotesMIMEEntity notesMIMEEntity = bodyItem.GetMIMEEntity();
                                     if (notesMIMEEntity == null)
                                     {
                                         notesMIMEEntity = document.GetMIMEEntity("Body");
@@ -82,17 +80,17 @@ namespace braroNix
                                         // body.
                                         if (notesMIMEEntity.ContentType.ToLower() == "multipart" && notesMIMEEntity.ContentSubType.ToLower() == "alternative")
                                         {
-                                            NotesMIMEEntity notesMIMEEntity2 = notesMIMEEntity.GetFirstChildEntity();
-                                            while (notesMIMEEntity2 != null)
+                                            NotesMIMEEntity partEntity = notesMIMEEntity.GetFirstChildEntity();
+                                            while (partEntity != null)
                                             {
                                                 // Base64 parts are decoded here and read as UTF-8.
                                                 // Other encodings are used as ContentAsText returns
                                                 // them.
-                                                if (notesMIMEEntity2.Encoding.ToString() == "base64")
+                                                if (partEntity.Encoding.ToString() == "base64")
                                                 {
-                                                    if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "html")
+                                                    if (partEntity.ContentSubType.ToLower().ToString() == "html")
                                                     {
-                                                        partText = notesMIMEEntity2.ContentAsText;
+                                                        partText = partEntity.ContentAsText;
                                                         partText = DecodeBase64(partText);
                                                         // In the HTML body, CRLF line breaks become <br> so
                                                         // that the line layout survives in HTML.
@@ -100,41 +98,41 @@ namespace braroNix
                                                         partText = partText.Replace("<br>\r\n", "");
                                                         htmlText += partText;
                                                     }
-                                                    else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "plain")
+                                                    else if (partEntity.ContentSubType.ToLower().ToString() == "plain")
                                                     {
-                                                        partText = notesMIMEEntity2.ContentAsText;
+                                                        partText = partEntity.ContentAsText;
                                                         plainText += DecodeBase64(partText);
                                                     }
                                                 }
-                                                else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "html")
+                                                else if (partEntity.ContentSubType.ToLower().ToString() == "html")
                                                 {
-                                                    partText = notesMIMEEntity2.ContentAsText;
+                                                    partText = partEntity.ContentAsText;
                                                     partText = partText.Replace("\r\n", "<br>");
                                                     partText = partText.Replace("<br>\r\n", "");
                                                     htmlText += partText;
                                                 }
-                                                else if (notesMIMEEntity2.ContentSubType.ToLower().ToString() == "plain")
+                                                else if (partEntity.ContentSubType.ToLower().ToString() == "plain")
                                                 {
-                                                    plainText += notesMIMEEntity2.ContentAsText;
+                                                    plainText += partEntity.ContentAsText;
                                                 }
                                                 // This finds the next entity depth-first: first
                                                 // child, else next sibling, else the parent's next
                                                 // sibling. Only one level is climbed, so the walk
                                                 // ends after a deeper branch is finished.
-                                                NotesMIMEEntity nextEntity = notesMIMEEntity2.GetFirstChildEntity();
+                                                NotesMIMEEntity nextEntity = partEntity.GetFirstChildEntity();
                                                 if (nextEntity == null)
                                                 {
-                                                    nextEntity = notesMIMEEntity2.GetNextSibling();
+                                                    nextEntity = partEntity.GetNextSibling();
                                                     if (nextEntity == null)
                                                     {
-                                                        nextEntity = notesMIMEEntity2.GetParentEntity();
+                                                        nextEntity = partEntity.GetParentEntity();
                                                         if (nextEntity != null)
                                                         {
                                                             nextEntity = nextEntity.GetNextSibling();
                                                         }
                                                     }
                                                 }
-                                                notesMIMEEntity2 = nextEntity;
+                                                partEntity = nextEntity;
                                             }
                                         }
                                         else
@@ -185,7 +183,7 @@ namespace braroNix
                                             }
                                             if (htmlText == null)
                                             {
-                                                htmlText = obj.Text;
+                                                htmlText = bodyItem.Text;
                                             }
                                         }
                                     }
@@ -203,11 +201,11 @@ namespace braroNix
                                             }
                                             else
                                             {
-                                                plainText = obj.Values.ToString();
+                                                plainText = bodyItem.Values.ToString();
                                             }
                                             if (string.IsNullOrEmpty(htmlText))
                                             {
-                                                plainText = obj.Values.ToString();
+                                                plainText = bodyItem.Values.ToString();
                                             }
                                         }
                                         catch
