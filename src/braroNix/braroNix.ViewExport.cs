@@ -114,7 +114,7 @@ namespace braroNix
                 if (notesDatabase != null)
                 {
                     NotesView view = notesDatabase.GetView(viewName);
-                    NotesViewEntryCollection views = view.AllEntries;
+                    NotesViewEntryCollection entries = view.AllEntries;
 
                     String body = "";
                     String startdate = "";
@@ -136,21 +136,21 @@ namespace braroNix
                             // The bar maximum is raised only above 100 entries. For 100 or fewer,
                             // the existing maximum is kept, which is assumed to be at least the
                             // entry count, because Value = i would throw past Maximum.
-                            if (views.Count > 100)
+                            if (entries.Count > 100)
                             {
-                                this.pbbAction.Maximum = views.Count;
-                                objFrm.ProgressMaximumValue = views.Count;
+                                this.pbbAction.Maximum = entries.Count;
+                                objFrm.ProgressMaximumValue = entries.Count;
                             }
                         }));
                     }
-                    else if (views.Count > 100)
+                    else if (entries.Count > 100)
                     {
-                        this.pbbAction.Maximum = views.Count;
-                        objFrm.ProgressMaximumValue = views.Count;
+                        this.pbbAction.Maximum = entries.Count;
+                        objFrm.ProgressMaximumValue = entries.Count;
                     }
                     // View entries are 1-based in Domino, so i runs from 1 to Count and also
                     // serves as the progress value and the temp subfolder suffix.
-                    for (int i = 1; i <= views.Count; i++)
+                    for (int i = 1; i <= entries.Count; i++)
                     {
                         // isStopped is checked once per document, so a stop request takes effect
                         // only after the current document finishes.
@@ -162,7 +162,7 @@ namespace braroNix
                         JNAME = "";
                         From = Date = Subject = locations = startdate = enddate = "";
                         STARTDATE_TIMEZONE_IDENTITY = ENDDATE_TIMEZONE_IDENTITY = "";
-                        NotesViewEntry entry = views.GetNthEntry(i);
+                        NotesViewEntry entry = entries.GetNthEntry(i);
                         NotesDocument doc = entry.Document;
                         Object items = doc.Items;
                         Array arrItem = (Array)items;
@@ -210,22 +210,22 @@ namespace braroNix
                                 {
                                     if (k.Name.Equals("$FILE"))
                                     {
-                                        Object[] andArray = (Object[])k.Values;
-                                        JNAME = JNAME + andArray[0].ToString() + " ";
-                                        var fileName = andArray[0].ToString();
+                                        Object[] values = (Object[])k.Values;
+                                        JNAME = JNAME + values[0].ToString() + " ";
+                                        var fileName = values[0].ToString();
                                         // Each document gets a subfolder named after its position,
                                         // for example tempFolder + "7", so equal file names from
                                         // different documents do not collide.
-                                        var filePath = tempFolder + i.ToString();
-                                        Directory.CreateDirectory(filePath);
-                                        var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
+                                        var attachmentFolder = tempFolder + i.ToString();
+                                        Directory.CreateDirectory(attachmentFolder);
+                                        var fullfilePath = GetAttachmentExtractPath(attachmentFolder, fileName);
                                         if (fullfilePath == null)
                                             continue;
                                         AttachmentList list_attach = new AttachmentList();
                                         list_attach.fileName = fileName;
                                         list_attach.filepath = fullfilePath;
                                         attachs.Add(list_attach);
-                                        NotesEmbeddedObject ob = doc.GetAttachment(andArray[0].ToString());
+                                        NotesEmbeddedObject ob = doc.GetAttachment(values[0].ToString());
                                         ob.ExtractFile(fullfilePath);
 
                                     }
@@ -299,7 +299,7 @@ namespace braroNix
                 if (notesDatabase != null)
                 {
                     NotesView view = notesDatabase.GetView(viewName);
-                    NotesViewEntryCollection views = view.AllEntries;
+                    NotesViewEntryCollection entries = view.AllEntries;
 
                     String body = "";
                     String startdate = "";
@@ -318,25 +318,25 @@ namespace braroNix
                     {
                         this.tvwTree.Invoke((MethodInvoker)(delegate ()
                         {
-                            if (views.Count > 100)
+                            if (entries.Count > 100)
                             {
-                                this.pbbAction.Maximum = views.Count;
-                                objFrm.ProgressMaximumValue = views.Count;
+                                this.pbbAction.Maximum = entries.Count;
+                                objFrm.ProgressMaximumValue = entries.Count;
                             }
                         }));
                     }
-                    else if (views.Count > 100)
+                    else if (entries.Count > 100)
                     {
-                        this.pbbAction.Maximum = views.Count;
-                        objFrm.ProgressMaximumValue = views.Count;
+                        this.pbbAction.Maximum = entries.Count;
+                        objFrm.ProgressMaximumValue = entries.Count;
                     }
-                    for (int i = 1; i <= views.Count; i++)
+                    for (int i = 1; i <= entries.Count; i++)
                     {
                         if (isStopped)
                             break;
 
                         JNAME = "";
-                        NotesViewEntry entry = views.GetNthEntry(i);
+                        NotesViewEntry entry = entries.GetNthEntry(i);
                         NotesDocument doc = entry.Document;
                         // GetItemValue returns a value for every document, so a field here does
                         // not carry over from the previous document.
@@ -362,12 +362,12 @@ namespace braroNix
                                     // Only the first value of each $FILE item is used as the
                                     // attachment name; the same name is then used to fetch the
                                     // embedded object.
-                                    Object[] andArray = (Object[])k.Values;
-                                    JNAME = JNAME + andArray[0].ToString() + " ";
-                                    var fileName = andArray[0].ToString();
-                                    var filePath = tempFolder + i.ToString();
-                                    Directory.CreateDirectory(filePath);
-                                    var fullfilePath = GetAttachmentExtractPath(filePath, fileName);
+                                    Object[] values = (Object[])k.Values;
+                                    JNAME = JNAME + values[0].ToString() + " ";
+                                    var fileName = values[0].ToString();
+                                    var attachmentFolder = tempFolder + i.ToString();
+                                    Directory.CreateDirectory(attachmentFolder);
+                                    var fullfilePath = GetAttachmentExtractPath(attachmentFolder, fileName);
                                     // Rejected names are skipped before being added to the list,
                                     // so the list never points to a file that was not extracted.
                                     if (fullfilePath == null)
@@ -376,7 +376,7 @@ namespace braroNix
                                     list_attach.fileName = fileName;
                                     list_attach.filepath = fullfilePath;
                                     attachs.Add(list_attach);
-                                    NotesEmbeddedObject ob = doc.GetAttachment(andArray[0].ToString());
+                                    NotesEmbeddedObject ob = doc.GetAttachment(values[0].ToString());
                                     ob.ExtractFile(fullfilePath);
 
                                 }
