@@ -400,13 +400,13 @@ namespace braroNix
                                 // Each pass restarts i at 0 and sweeps the bar again.
                                 progressCallback.Begin(0, folderList.Count);
                                 i = 0;
-                                foreach (var tn in folderList)
+                                foreach (var folder in folderList)
                                 {
                                     // The cleaning from the classification step is repeated,
                                     // because FolderName holds the raw view name. Changes to the
                                     // cleaning must be made in every pass to keep tree paths
                                     // matching the names that were classified.
-                                    string st = currentViewName = tn.FolderName;
+                                    string st = currentViewName = folder.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
                                     if (st.StartsWith("($") && st.EndsWith(")"))
                                         st = st.Substring(2, st.Length - 3);
@@ -414,8 +414,8 @@ namespace braroNix
                                     // Standard folders go at the root of rootNode. A '\\' in the name
                                     // makes AddPathToTree nest it one level per segment; for example
                                     // "Projects\\2019" becomes node Projects with child 2019.
-                                    if (tn.isFolder == "__Folder0")
-                                        tn.TreeNode = AddPathToTree(rootNode, st, '\\', tn);
+                                    if (folder.isFolder == "__Folder0")
+                                        folder.TreeNode = AddPathToTree(rootNode, st, '\\', folder);
                                     progressCallback.StepTo(i);
                                     progressCallback.SetText("Adding folder info: " + st);
                                     i++;
@@ -423,15 +423,15 @@ namespace braroNix
                                 // Standard folders are added before system folders, so they appear
                                 // first among rootNode's children.
                                 i = 0;
-                                foreach (var tn in folderList)
+                                foreach (var folder in folderList)
                                 {
-                                    string st = currentViewName = tn.FolderName;
+                                    string st = currentViewName = folder.FolderName;
                                     st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
                                     if (st.StartsWith("($") && st.EndsWith(")"))
                                         st = st.Substring(2, st.Length - 3);
                                     st = st.Replace("$", "");
-                                    if (tn.isFolder == "__FolderS")
-                                        tn.TreeNode = AddPathToTree(rootNode, "__System\\" + st, '\\', tn);
+                                    if (folder.isFolder == "__FolderS")
+                                        folder.TreeNode = AddPathToTree(rootNode, "__System\\" + st, '\\', folder);
                                     progressCallback.StepTo(i);
                                     progressCallback.SetText("Adding folder info: " + st);
                                     i++;
@@ -442,18 +442,18 @@ namespace braroNix
                                 if (!showpredefineFolder)
                                 {
                                     i = 0;
-                                    foreach (var tn in folderList)
+                                    foreach (var folder in folderList)
                                     {
                                         // Unlike the two passes before it, this pass does not
                                         // update currentViewName, so that field keeps the last name
                                         // from the system pass.
-                                        string st = tn.FolderName;
+                                        string st = folder.FolderName;
                                         st = st.Replace("({ff75c600-bb1a-101b-a255-00aa003f1072}", "");
                                         if (st.StartsWith("($") && st.EndsWith(")"))
                                             st = st.Substring(2, st.Length - 3);
                                         st = st.Replace("$", "");
-                                        if (tn.isFolder == "__FolderU")
-                                            tn.TreeNode = AddPathToTree(rootNode, "__User Folder\\" + st, '\\', tn);
+                                        if (folder.isFolder == "__FolderU")
+                                            folder.TreeNode = AddPathToTree(rootNode, "__User Folder\\" + st, '\\', folder);
                                         progressCallback.StepTo(i);
                                         progressCallback.SetText("Adding folder info: " + st);
                                         i++;

@@ -45,7 +45,7 @@ namespace braroNix
             clsFolderList folder;
             string[] dirs;
             string dirName;
-            TreeNode trn;
+            TreeNode databaseNode;
             try
             {
                 dirs = Directory.GetDirectories(directoryValue);
@@ -90,16 +90,16 @@ namespace braroNix
                                     // either way a clsFolderList entry is recorded for it.
                                     if (tvwTree.InvokeRequired == true)
                                     {
-                                        trn = (TreeNode)tvwTree.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
+                                        databaseNode = (TreeNode)tvwTree.Invoke(new Func<TreeNode>(delegate { return tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14); }));
                                     }
                                     else
                                     {
                                         // Image index 14 marks a mail database, while 0 marks a
                                         // directory.
-                                        trn = tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14);
+                                        databaseNode = tn.Nodes.Add(fInfo.Name, fInfo.Name, 14, 14);
                                     }
                                     folder = new clsFolderList();
-                                    folder.TreeNode = trn;
+                                    folder.TreeNode = databaseNode;
                                     folder.type = "NotesMail";
                                     folderList.Add(folder);
                                 }

@@ -358,14 +358,14 @@ namespace braroNix
                     currentViewName = "";
                     parentSource = selectedNode.FullPath;
                     selectedFolder = null;
-                    TreeNode loop = selectedNode;
+                    TreeNode rootNode = selectedNode;
                     try
                     {
                         // The root node's text is the source file path, and it is used to find the
                         // owning sourceFileList.
-                        while (loop.Parent != null)
+                        while (rootNode.Parent != null)
                         {
-                            loop = loop.Parent;
+                            rootNode = rootNode.Parent;
                         }
 
 
@@ -373,7 +373,7 @@ namespace braroNix
                         // selection.
                         foreach (sourceFileList item in sourceFilelist)
                         {
-                            if (item.FilePath == loop.Text)
+                            if (item.FilePath == rootNode.Text)
                             {
                                 selectedSourceFile = item;
                                 break;
@@ -388,15 +388,15 @@ namespace braroNix
                         {
                             if (selectedSourceFile.FolderList != null)
                             {
-                                foreach (clsFolderList item2 in selectedSourceFile.FolderList)
+                                foreach (clsFolderList folder in selectedSourceFile.FolderList)
                                 {
                                     // The folder is matched by node reference, not by text, so it
                                     // must be the same TreeNode instance that AddPathToTree
                                     // stored.
-                                    if (item2.TreeNode == selectedNode)
+                                    if (folder.TreeNode == selectedNode)
                                     {
-                                        currentViewName = item2.FullPath;
-                                        selectedFolder = item2;
+                                        currentViewName = folder.FullPath;
+                                        selectedFolder = folder;
                                         break;
                                     }
                                 }
@@ -482,8 +482,8 @@ namespace braroNix
                     progressCallback.SetText("Populating Message Headers");
                 }
 
-                int tempI = 0;
-                int totalTempI = 0;
+                int loadedCount = 0;
+                int entryCount = 0;
                 // A failing view or entry ends the load with its message; End below still runs, so
                 // the progress window closes and the rows read so far stay.
                 try
@@ -507,12 +507,12 @@ namespace braroNix
 
                             if (viewCollection != null)
                             {
-                                totalTempI = viewCollection.Count;
-                                progressCallback.Begin(0, totalTempI);
+                                entryCount = viewCollection.Count;
+                                progressCallback.Begin(0, entryCount);
 
                                 // Notes view entry collections are 1-based, so the loop runs from 1 to
                                 // Count inclusive.
-                                for (i = 1; i <= totalTempI; i++)
+                                for (i = 1; i <= entryCount; i++)
                                 {
                                     // After an abort the loop still runs to the end but does no
                                     // further work in each pass.
@@ -521,36 +521,36 @@ namespace braroNix
                                         methodInvoker = null;
                                         entryView = viewCollection.GetNthEntry(i);
 
-                                        clsMessageHeader tempItem = new clsMessageHeader();
+                                        clsMessageHeader messageHeader = new clsMessageHeader();
                                         // A null message is skipped and does not advance the progress
-                                        // counter, so the bar can stop short of totalTempI.
-                                        msg = nsfReader.convertMapiMessageFromMessageObject(entryView, tempItem);
+                                        // counter, so the bar can stop short of entryCount.
+                                        msg = nsfReader.convertMapiMessageFromMessageObject(entryView, messageHeader);
 
                                         if (msg != null)
                                         {
-                                            tempItem.isRead = false;
+                                            messageHeader.isRead = false;
                                             fromSender = msg.SenderName;
                                             if (msg.SenderEmailAddress != "" && msg.SenderEmailAddress != null)
                                             {
                                                 fromSender = fromSender + " (" + msg.SenderEmailAddress + ")";
                                             }
-                                            tempItem.szFrom = fromSender;
+                                            messageHeader.szFrom = fromSender;
 
 
-                                            tempItem.szSubject = msg.Subject;
-                                            tempItem.szDate = msg.DeliveryTime.ToString();
+                                            messageHeader.szSubject = msg.Subject;
+                                            messageHeader.szDate = msg.DeliveryTime.ToString();
 
                                             // The row goes to the list on the UI thread, as the
                                             // progress below does.
                                             if (ovlMail.InvokeRequired)
                                             {
-                                                ovlMail.Invoke(new MethodInvoker(delegate () { ovlMail.AddObject(tempItem); }));
+                                                ovlMail.Invoke(new MethodInvoker(delegate () { ovlMail.AddObject(messageHeader); }));
                                             }
                                             else
                                             {
-                                                ovlMail.AddObject(tempItem);
+                                                ovlMail.AddObject(messageHeader);
                                             }
-                                            lstMessageHeaderList.Add(tempItem);
+                                            lstMessageHeaderList.Add(messageHeader);
                                             if (!progressCallback.IsAborting)
                                             {
                                                 if (tvwTree.InvokeRequired)
@@ -560,17 +560,17 @@ namespace braroNix
                                                     // the next item cannot overtake them.
                                                     methodInvoker = new MethodInvoker(delegate ()
                                                     {
-                                                        tempI++;
-                                                        progressCallback.StepTo(tempI);
-                                                        progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                        loadedCount++;
+                                                        progressCallback.StepTo(loadedCount);
+                                                        progressCallback.SetText("Opening - " + loadedCount.ToString() + "/" + entryCount.ToString() + " : " + messageHeader.szSubject);
                                                     });
                                                     tvwTree.Invoke(methodInvoker);
                                                 }
                                                 else
                                                 {
-                                                    tempI++;
-                                                    progressCallback.StepTo(tempI);
-                                                    progressCallback.SetText("Opening - " + tempI.ToString() + "/" + totalTempI.ToString() + " : " + tempItem.szSubject);
+                                                    loadedCount++;
+                                                    progressCallback.StepTo(loadedCount);
+                                                    progressCallback.SetText("Opening - " + loadedCount.ToString() + "/" + entryCount.ToString() + " : " + messageHeader.szSubject);
                                                 }
                                             }
                                         }
