@@ -179,40 +179,40 @@ namespace braroNix
 							contactSummary = contactSummary + "Home Address: " + homeAddress + "<br>";
 						}
 					}
-					string city = mapiContact.PhysicalAddresses.HomeAddress.City;
-					if (!string.IsNullOrEmpty(city))
+					string homeCity = mapiContact.PhysicalAddresses.HomeAddress.City;
+					if (!string.IsNullOrEmpty(homeCity))
 					{
-						contactSummary = contactSummary + "Home City: " + city + "<br>";
+						contactSummary = contactSummary + "Home City: " + homeCity + "<br>";
 					}
-					string country = mapiContact.PhysicalAddresses.HomeAddress.Country;
-					if (!string.IsNullOrEmpty(country))
+					string homeCountry = mapiContact.PhysicalAddresses.HomeAddress.Country;
+					if (!string.IsNullOrEmpty(homeCountry))
 					{
-						contactSummary = contactSummary + "Home Country: " + country + "<br>";
+						contactSummary = contactSummary + "Home Country: " + homeCountry + "<br>";
 					}
-					string countryCode = mapiContact.PhysicalAddresses.HomeAddress.CountryCode;
-					if (!string.IsNullOrEmpty(countryCode))
+					string homeCountryCode = mapiContact.PhysicalAddresses.HomeAddress.CountryCode;
+					if (!string.IsNullOrEmpty(homeCountryCode))
 					{
-						contactSummary = contactSummary + "Home Country Code: " + countryCode + "<br>";
+						contactSummary = contactSummary + "Home Country Code: " + homeCountryCode + "<br>";
 					}
-					string postalCode = mapiContact.PhysicalAddresses.HomeAddress.PostalCode;
-					if (!string.IsNullOrEmpty(postalCode))
+					string homePostalCode = mapiContact.PhysicalAddresses.HomeAddress.PostalCode;
+					if (!string.IsNullOrEmpty(homePostalCode))
 					{
-						contactSummary = contactSummary + "Home Postal Code: " + postalCode + "<br>";
+						contactSummary = contactSummary + "Home Postal Code: " + homePostalCode + "<br>";
 					}
-					string postOfficeBox = mapiContact.PhysicalAddresses.HomeAddress.PostOfficeBox;
-					if (!string.IsNullOrEmpty(postOfficeBox))
+					string homePostOfficeBox = mapiContact.PhysicalAddresses.HomeAddress.PostOfficeBox;
+					if (!string.IsNullOrEmpty(homePostOfficeBox))
 					{
-						contactSummary = contactSummary + "Home Post Office Box: " + postOfficeBox + "<br>";
+						contactSummary = contactSummary + "Home Post Office Box: " + homePostOfficeBox + "<br>";
 					}
-					string stateOrProvince = mapiContact.PhysicalAddresses.HomeAddress.StateOrProvince;
-					if (!string.IsNullOrEmpty(stateOrProvince))
+					string homeStateOrProvince = mapiContact.PhysicalAddresses.HomeAddress.StateOrProvince;
+					if (!string.IsNullOrEmpty(homeStateOrProvince))
 					{
-						contactSummary = contactSummary + "Home State Or Province: " + stateOrProvince + "<br>";
+						contactSummary = contactSummary + "Home State Or Province: " + homeStateOrProvince + "<br>";
 					}
-					string street = mapiContact.PhysicalAddresses.HomeAddress.Street;
-					if (!string.IsNullOrEmpty(street))
+					string homeStreet = mapiContact.PhysicalAddresses.HomeAddress.Street;
+					if (!string.IsNullOrEmpty(homeStreet))
 					{
-						contactSummary = contactSummary + "Home Street: " + street + "<br>";
+						contactSummary = contactSummary + "Home Street: " + homeStreet + "<br>";
 					}
 					string workAddress = mapiContact.PhysicalAddresses.WorkAddress.Address;
 					if (!string.IsNullOrEmpty(workAddress))
@@ -222,40 +222,40 @@ namespace braroNix
 							contactSummary = contactSummary + "Work Address: " + workAddress + "<br>";
 						}
 					}
-					string city2 = mapiContact.PhysicalAddresses.WorkAddress.City;
-					if (!string.IsNullOrEmpty(city2))
+					string workCity = mapiContact.PhysicalAddresses.WorkAddress.City;
+					if (!string.IsNullOrEmpty(workCity))
 					{
-						contactSummary = contactSummary + "Work City: " + city2 + "<br>";
+						contactSummary = contactSummary + "Work City: " + workCity + "<br>";
 					}
-					string country2 = mapiContact.PhysicalAddresses.WorkAddress.Country;
-					if (!string.IsNullOrEmpty(country2))
+					string workCountry = mapiContact.PhysicalAddresses.WorkAddress.Country;
+					if (!string.IsNullOrEmpty(workCountry))
 					{
-						contactSummary = contactSummary + "Work Country: " + country2 + "<br>";
+						contactSummary = contactSummary + "Work Country: " + workCountry + "<br>";
 					}
-					string countryCode2 = mapiContact.PhysicalAddresses.WorkAddress.CountryCode;
-					if (!string.IsNullOrEmpty(countryCode2))
+					string workCountryCode = mapiContact.PhysicalAddresses.WorkAddress.CountryCode;
+					if (!string.IsNullOrEmpty(workCountryCode))
 					{
-						contactSummary = contactSummary + "Work Country Code: " + countryCode2 + "<br>";
+						contactSummary = contactSummary + "Work Country Code: " + workCountryCode + "<br>";
 					}
-					string postalCode2 = mapiContact.PhysicalAddresses.WorkAddress.PostalCode;
-					if (!string.IsNullOrEmpty(postalCode2))
+					string workPostalCode = mapiContact.PhysicalAddresses.WorkAddress.PostalCode;
+					if (!string.IsNullOrEmpty(workPostalCode))
 					{
-						contactSummary = contactSummary + "Work Postal Code: " + postalCode2 + "<br>";
+						contactSummary = contactSummary + "Work Postal Code: " + workPostalCode + "<br>";
 					}
-					string postOfficeBox2 = mapiContact.PhysicalAddresses.WorkAddress.PostOfficeBox;
-					if (!string.IsNullOrEmpty(postOfficeBox2))
+					string workPostOfficeBox = mapiContact.PhysicalAddresses.WorkAddress.PostOfficeBox;
+					if (!string.IsNullOrEmpty(workPostOfficeBox))
 					{
-						contactSummary = contactSummary + "Work Post Office Box: " + postOfficeBox2 + "<br>";
+						contactSummary = contactSummary + "Work Post Office Box: " + workPostOfficeBox + "<br>";
 					}
-					string stateOrProvince2 = mapiContact.PhysicalAddresses.WorkAddress.StateOrProvince;
-					if (!string.IsNullOrEmpty(stateOrProvince2))
+					string workStateOrProvince = mapiContact.PhysicalAddresses.WorkAddress.StateOrProvince;
+					if (!string.IsNullOrEmpty(workStateOrProvince))
 					{
-						contactSummary = contactSummary + "Work State Or Province: " + stateOrProvince2 + "<br>";
+						contactSummary = contactSummary + "Work State Or Province: " + workStateOrProvince + "<br>";
 					}
-					string street2 = mapiContact.PhysicalAddresses.WorkAddress.Street;
-					if (!string.IsNullOrEmpty(street2))
+					string workStreet = mapiContact.PhysicalAddresses.WorkAddress.Street;
+					if (!string.IsNullOrEmpty(workStreet))
 					{
-						contactSummary = contactSummary + "Work Street: " + street2 + "<br>";
+						contactSummary = contactSummary + "Work Street: " + workStreet + "<br>";
 					}
 					string otherAddress = mapiContact.PhysicalAddresses.OtherAddress.Address;
 					if (!string.IsNullOrEmpty(otherAddress))
@@ -265,70 +265,70 @@ namespace braroNix
 							contactSummary = contactSummary + "Other Address: " + otherAddress + "<br>";
 						}
 					}
-					string city3 = mapiContact.PhysicalAddresses.OtherAddress.City;
-					if (!string.IsNullOrEmpty(city3))
+					string otherCity = mapiContact.PhysicalAddresses.OtherAddress.City;
+					if (!string.IsNullOrEmpty(otherCity))
 					{
-						contactSummary = contactSummary + "Other City: " + city3 + "<br>";
+						contactSummary = contactSummary + "Other City: " + otherCity + "<br>";
 					}
-					string country3 = mapiContact.PhysicalAddresses.OtherAddress.Country;
-					if (!string.IsNullOrEmpty(country3))
+					string otherCountry = mapiContact.PhysicalAddresses.OtherAddress.Country;
+					if (!string.IsNullOrEmpty(otherCountry))
 					{
-						contactSummary = contactSummary + "Other Country: " + country3 + "<br>";
+						contactSummary = contactSummary + "Other Country: " + otherCountry + "<br>";
 					}
-					string countryCode3 = mapiContact.PhysicalAddresses.OtherAddress.CountryCode;
-					if (!string.IsNullOrEmpty(countryCode3))
+					string otherCountryCode = mapiContact.PhysicalAddresses.OtherAddress.CountryCode;
+					if (!string.IsNullOrEmpty(otherCountryCode))
 					{
-						contactSummary = contactSummary + "Other Country Code: " + countryCode3 + "<br>";
+						contactSummary = contactSummary + "Other Country Code: " + otherCountryCode + "<br>";
 					}
-					string postalCode3 = mapiContact.PhysicalAddresses.OtherAddress.PostalCode;
-					if (!string.IsNullOrEmpty(postalCode3))
+					string otherPostalCode = mapiContact.PhysicalAddresses.OtherAddress.PostalCode;
+					if (!string.IsNullOrEmpty(otherPostalCode))
 					{
-						contactSummary = contactSummary + "Other Postal Code: " + postalCode3 + "<br>";
+						contactSummary = contactSummary + "Other Postal Code: " + otherPostalCode + "<br>";
 					}
-					string postOfficeBox3 = mapiContact.PhysicalAddresses.OtherAddress.PostOfficeBox;
-					if (!string.IsNullOrEmpty(postOfficeBox3))
+					string otherPostOfficeBox = mapiContact.PhysicalAddresses.OtherAddress.PostOfficeBox;
+					if (!string.IsNullOrEmpty(otherPostOfficeBox))
 					{
-						contactSummary = contactSummary + "Other Post Office Box: " + postOfficeBox3 + "<br>";
+						contactSummary = contactSummary + "Other Post Office Box: " + otherPostOfficeBox + "<br>";
 					}
-					string stateOrProvince3 = mapiContact.PhysicalAddresses.OtherAddress.StateOrProvince;
-					if (!string.IsNullOrEmpty(stateOrProvince3))
+					string otherStateOrProvince = mapiContact.PhysicalAddresses.OtherAddress.StateOrProvince;
+					if (!string.IsNullOrEmpty(otherStateOrProvince))
 					{
-						contactSummary = contactSummary + "Other State Or Province: " + stateOrProvince3 + "<br>";
+						contactSummary = contactSummary + "Other State Or Province: " + otherStateOrProvince + "<br>";
 					}
-					string street3 = mapiContact.PhysicalAddresses.OtherAddress.Street;
-					if (!string.IsNullOrEmpty(street3))
+					string otherStreet = mapiContact.PhysicalAddresses.OtherAddress.Street;
+					if (!string.IsNullOrEmpty(otherStreet))
 					{
-						contactSummary = contactSummary + "Other Street: " + street3 + "<br>";
+						contactSummary = contactSummary + "Other Street: " + otherStreet + "<br>";
 					}
-					string displayName2 = mapiContact.ElectronicAddresses.Email1.DisplayName;
-					if (!string.IsNullOrEmpty(displayName2))
+					string email1DisplayName = mapiContact.ElectronicAddresses.Email1.DisplayName;
+					if (!string.IsNullOrEmpty(email1DisplayName))
 					{
-						contactSummary = contactSummary + "Primary Email DisplayName: " + displayName2 + "<br>";
+						contactSummary = contactSummary + "Primary Email DisplayName: " + email1DisplayName + "<br>";
 					}
-					string emailAddress = mapiContact.ElectronicAddresses.Email1.EmailAddress;
-					if (!string.IsNullOrEmpty(emailAddress))
+					string email1Address = mapiContact.ElectronicAddresses.Email1.EmailAddress;
+					if (!string.IsNullOrEmpty(email1Address))
 					{
-						contactSummary = contactSummary + "Primary Email Address: " + emailAddress + "<br>";
+						contactSummary = contactSummary + "Primary Email Address: " + email1Address + "<br>";
 					}
-					string displayName3 = mapiContact.ElectronicAddresses.Email2.DisplayName;
-					if (!string.IsNullOrEmpty(displayName3))
+					string email2DisplayName = mapiContact.ElectronicAddresses.Email2.DisplayName;
+					if (!string.IsNullOrEmpty(email2DisplayName))
 					{
-						contactSummary = contactSummary + "Second Email DisplayName: " + displayName3 + "<br>";
+						contactSummary = contactSummary + "Second Email DisplayName: " + email2DisplayName + "<br>";
 					}
-					string emailAddress2 = mapiContact.ElectronicAddresses.Email2.EmailAddress;
-					if (!string.IsNullOrEmpty(emailAddress2))
+					string email2Address = mapiContact.ElectronicAddresses.Email2.EmailAddress;
+					if (!string.IsNullOrEmpty(email2Address))
 					{
-						contactSummary = contactSummary + "Second Email Address: " + emailAddress2 + "<br>";
+						contactSummary = contactSummary + "Second Email Address: " + email2Address + "<br>";
 					}
-					string displayName4 = mapiContact.ElectronicAddresses.Email3.DisplayName;
-					if (!string.IsNullOrEmpty(displayName4))
+					string email3DisplayName = mapiContact.ElectronicAddresses.Email3.DisplayName;
+					if (!string.IsNullOrEmpty(email3DisplayName))
 					{
-						contactSummary = contactSummary + "Third Email DisplayName: " + displayName4 + "<br>";
+						contactSummary = contactSummary + "Third Email DisplayName: " + email3DisplayName + "<br>";
 					}
-					string emailAddress3 = mapiContact.ElectronicAddresses.Email3.EmailAddress;
-					if (!string.IsNullOrEmpty(emailAddress3))
+					string email3Address = mapiContact.ElectronicAddresses.Email3.EmailAddress;
+					if (!string.IsNullOrEmpty(email3Address))
 					{
-						contactSummary = contactSummary + "Third Email Address: " + emailAddress3 + "<br>";
+						contactSummary = contactSummary + "Third Email Address: " + email3Address + "<br>";
 					}
 					string assistantTelephoneNumber = mapiContact.Telephones.AssistantTelephoneNumber;
 					if (!string.IsNullOrEmpty(assistantTelephoneNumber))
@@ -350,15 +350,15 @@ namespace braroNix
 					{
 						contactSummary = contactSummary + "Call Back Phone Number: " + callbackTelephoneNumber + "<br>";
 					}
-					string faxNumber = mapiContact.ElectronicAddresses.HomeFax.FaxNumber;
-					if (!string.IsNullOrEmpty(faxNumber))
+					string homeFaxNumber = mapiContact.ElectronicAddresses.HomeFax.FaxNumber;
+					if (!string.IsNullOrEmpty(homeFaxNumber))
 					{
-						contactSummary = contactSummary + "Personal Fax Number: " + faxNumber + "<br>";
+						contactSummary = contactSummary + "Personal Fax Number: " + homeFaxNumber + "<br>";
 					}
-					string faxNumber2 = mapiContact.ElectronicAddresses.BusinessFax.FaxNumber;
-					if (!string.IsNullOrEmpty(faxNumber2))
+					string businessFaxNumber = mapiContact.ElectronicAddresses.BusinessFax.FaxNumber;
+					if (!string.IsNullOrEmpty(businessFaxNumber))
 					{
-						contactSummary = contactSummary + "Work Fax Number: " + faxNumber2 + "<br>";
+						contactSummary = contactSummary + "Work Fax Number: " + businessFaxNumber + "<br>";
 					}
 					string carTelephoneNumber = mapiContact.Telephones.CarTelephoneNumber;
 					if (!string.IsNullOrEmpty(carTelephoneNumber))
@@ -465,10 +465,10 @@ namespace braroNix
 						{
 							File.Delete(pagePath);
 						}
-						using (StreamWriter streamWriter2 = new StreamWriter(pagePath, append: false, Encoding.UTF8))
+						using (StreamWriter streamWriter = new StreamWriter(pagePath, append: false, Encoding.UTF8))
 						{
-							streamWriter2.Write(pageHtml);
-							streamWriter2.Close();
+							streamWriter.Write(pageHtml);
+							streamWriter.Close();
 						}
 					}
 					catch
@@ -504,10 +504,10 @@ namespace braroNix
 					}
 					if (mapiCalendar.Subject != null)
 					{
-						string subject2 = mapiCalendar.Subject;
-						if (!string.IsNullOrEmpty(subject2))
+						string subject = mapiCalendar.Subject;
+						if (!string.IsNullOrEmpty(subject))
 						{
-							appointmentSummary = appointmentSummary + "Message: " + subject2 + "<br>";
+							appointmentSummary = appointmentSummary + "Message: " + subject + "<br>";
 						}
 					}
 					string summaryFile = tempFolder + "INFO_010101.txt";
@@ -515,10 +515,10 @@ namespace braroNix
 					{
 						File.Delete(summaryFile);
 					}
-					using (StreamWriter streamWriter3 = new StreamWriter(summaryFile, append: false, Encoding.UTF8))
+					using (StreamWriter streamWriter = new StreamWriter(summaryFile, append: false, Encoding.UTF8))
 					{
-						streamWriter3.Write(appointmentSummary);
-						streamWriter3.Close();
+						streamWriter.Write(appointmentSummary);
+						streamWriter.Close();
 					}
 					string pagePath = "";
 					string pageHtml = "" + "<html>\r\n";
@@ -530,10 +530,10 @@ namespace braroNix
 						{
 							File.Delete(pagePath);
 						}
-						using (StreamWriter streamWriter4 = new StreamWriter(pagePath, append: false, Encoding.UTF8))
+						using (StreamWriter streamWriter = new StreamWriter(pagePath, append: false, Encoding.UTF8))
 						{
-							streamWriter4.Write(pageHtml);
-							streamWriter4.Close();
+							streamWriter.Write(pageHtml);
+							streamWriter.Close();
 						}
 					}
 					catch
@@ -561,10 +561,10 @@ namespace braroNix
 					}
 					if (mapiTask.Subject != null)
 					{
-						string subject3 = mapiTask.Subject;
-						if (!string.IsNullOrEmpty(subject3))
+						string subject = mapiTask.Subject;
+						if (!string.IsNullOrEmpty(subject))
 						{
-							taskSummary = taskSummary + "Message: " + subject3 + "<br>";
+							taskSummary = taskSummary + "Message: " + subject + "<br>";
 						}
 					}
 					string summaryFile = tempFolder + "INFO_010101.txt";
@@ -572,10 +572,10 @@ namespace braroNix
 					{
 						File.Delete(summaryFile);
 					}
-					using (StreamWriter streamWriter5 = new StreamWriter(summaryFile, append: false, Encoding.UTF8))
+					using (StreamWriter streamWriter = new StreamWriter(summaryFile, append: false, Encoding.UTF8))
 					{
-						streamWriter5.Write(taskSummary);
-						streamWriter5.Close();
+						streamWriter.Write(taskSummary);
+						streamWriter.Close();
 					}
 					string pagePath = "";
 					string pageHtml = "" + "<html>\r\n";
@@ -587,10 +587,10 @@ namespace braroNix
 						{
 							File.Delete(pagePath);
 						}
-						using (StreamWriter streamWriter6 = new StreamWriter(pagePath, append: false, Encoding.UTF8))
+						using (StreamWriter streamWriter = new StreamWriter(pagePath, append: false, Encoding.UTF8))
 						{
-							streamWriter6.Write(pageHtml);
-							streamWriter6.Close();
+							streamWriter.Write(pageHtml);
+							streamWriter.Close();
 						}
 					}
 					catch
