@@ -65,16 +65,16 @@ namespace braroNix
             }
         }
 
-        string _OLMFilePath;
-        public string OLMFilePath
+        string _NSFFilePath;
+        public string NSFFilePath
         {
             get
             {
-                return _OLMFilePath;
+                return _NSFFilePath;
             }
             set
             {
-                _OLMFilePath = value;
+                _NSFFilePath = value;
             }
         }
         string _tempPath;
@@ -181,7 +181,7 @@ namespace braroNix
             {
                 foreach (string strPath in d.FileNames)
                 {
-                    OLMFilePath = strPath;
+                    NSFFilePath = strPath;
                     try
                     {
                         string FilePath = strPath;
@@ -368,8 +368,8 @@ namespace braroNix
                             // Takes the last path segment, e.g. "C:\\mail\\sales" gives "sales";
                             // the result is not used further down.
                             string nowProcess = subdirectory.Substring(subdirectory.LastIndexOf('\\') + 1, subdirectory.Length - subdirectory.LastIndexOf('\\') - 1);
-                            DirectoryInfo GetDirFolder = new DirectoryInfo(subdirectory);
-                            foreach (var fi in GetDirFolder.GetFiles())
+                            DirectoryInfo subdirectoryInfo = new DirectoryInfo(subdirectory);
+                            foreach (var fi in subdirectoryInfo.GetFiles())
                             {
                                 var extension = fi.Extension;
                                 if (extension.ToLower() == ".nsf")
