@@ -422,11 +422,11 @@ namespace braroNix
         {
             colAttachment.ImageKey = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(4980);
             colFrom.ImageKey = zxcrquaSc4ppjABKML.PaZJQPQJxksx7kUIJP.cZVcviqrSQ(5004);
-            colAttachment.ImageGetter = new ImageGetterDelegate(this.image_get);
-            colFrom.ImageGetter = new ImageGetterDelegate(this.img_get);
+            colAttachment.ImageGetter = new ImageGetterDelegate(this.GetAttachmentImage);
+            colFrom.ImageGetter = new ImageGetterDelegate(this.GetMessageTypeImage);
         }
 
-        private object image_get(object rowObject)
+        private object GetAttachmentImage(object rowObject)
         {
             try
             {
@@ -451,7 +451,7 @@ namespace braroNix
             }
         }
 
-        private object img_get(object rowObject)
+        private object GetMessageTypeImage(object rowObject)
         {
             try
             {
