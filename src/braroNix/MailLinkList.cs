@@ -2,6 +2,11 @@ using System.Collections.Generic;
 
 namespace braroNix
 {
+    /// <summary>
+    /// One item object carries the mail, calendar and contact members together. Which group is
+    /// filled depends on what the reader stored, and this class does not enforce any link
+    /// between szTYPE and the members that hold values.
+    /// </summary>
     public class MailLinkList
     {
         private int szNo_;
@@ -15,11 +20,6 @@ namespace braroNix
         private string body_;
         private string plainbody_;
         private string szTYPE_;
-        /// <summary>
-        /// One item object carries the mail, calendar and contact members together. Which group is
-        /// filled depends on what the reader stored, and this class does not enforce any link
-        /// between szTYPE and the members that hold values.
-        /// </summary>
         private List<AttachmentList> List_Attachment_;
 
         // カレンダー情報
