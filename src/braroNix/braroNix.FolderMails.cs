@@ -276,8 +276,8 @@ namespace braroNix
                                 list = new List<AttachmentList>();
                                 if (document2.HasEmbedded)
                                 {
-                                    object[] array2 = (object[])document2.Items;
-                                    foreach (NotesItem notesItem in array2)
+                                    object[] items = (object[])document2.Items;
+                                    foreach (NotesItem notesItem in items)
                                     {
                                         if (notesItem.Name.Equals("$FILE"))
                                         {

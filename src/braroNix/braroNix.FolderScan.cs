@@ -111,9 +111,9 @@ namespace braroNix
                             {
                                 PopulateFolderTreeView(dir, tn);
                             }
-                            catch (Exception exec)
+                            catch (Exception ex)
                             {
-                                MessageBox.Show(exec.Message);
+                                MessageBox.Show(ex.Message);
                             }
                         }
                         catch (UnauthorizedAccessException)
