@@ -114,8 +114,7 @@ namespace braroNix
 				if (message.MessageClass.ToLower().Contains("contact"))
 				{
 					string contactSummary = "";
-					MapiContact mapiContact = new MapiContact();
-					mapiContact = (MapiContact)message.ToMapiMessageItem();
+					MapiContact mapiContact = (MapiContact)message.ToMapiMessageItem();
 					string displayName = mapiContact.NameInfo.DisplayName;
 					if (!string.IsNullOrEmpty(displayName))
 					{
@@ -482,8 +481,7 @@ namespace braroNix
 				else if (message.MessageClass.ToLower().Contains("appointment"))
 				{
 					string appointmentSummary = "";
-					MapiCalendar mapiCalendar = new MapiCalendar();
-					mapiCalendar = (MapiCalendar)message.ToMapiMessageItem();
+					MapiCalendar mapiCalendar = (MapiCalendar)message.ToMapiMessageItem();
 					string startDate = mapiCalendar.StartDate.ToString();
 					if (!string.IsNullOrEmpty(startDate))
 					{
@@ -547,8 +545,7 @@ namespace braroNix
 				else if (message.MessageClass.ToLower().Contains("task"))
 				{
 					string taskSummary = "";
-					MapiTask mapiTask = new MapiTask();
-					mapiTask = (MapiTask)message.ToMapiMessageItem();
+					MapiTask mapiTask = (MapiTask)message.ToMapiMessageItem();
 					string startDate = mapiTask.StartDate.ToString();
 					if (!string.IsNullOrEmpty(startDate))
 					{
