@@ -81,16 +81,16 @@ namespace braroNix
                         {
                             // Views is returned as a COM array. If the cast fails, no nodes are
                             // built, yet FolderList is still set to the empty list.
-                            var objView = notesDatabase.Views as object[];
-                            if (objView != null)
+                            var views = notesDatabase.Views as object[];
+                            if (views != null)
                             {
-                                int cnt = objView.Count();
+                                int cnt = views.Count();
                                 // The progress range is the raw view count. Entries that are not
                                 // NotesView are skipped without advancing i, so the bar may stop
                                 // short of its end.
                                 progressCallback.Begin(0, cnt);
                                 int i = 0;
-                                foreach (var viewObject in objView)
+                                foreach (var viewObject in views)
                                 {
 
                                     NotesView objDBView = viewObject as NotesView;
