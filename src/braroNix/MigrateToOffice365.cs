@@ -1431,9 +1431,9 @@ namespace braroNix
 
                                                                                         if (contactFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiContact citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiContact contactItem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Contact(contactFolder.Id, citem);
+                                                                                            createEwsContact(contactFolder.Id, contactItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1457,9 +1457,9 @@ namespace braroNix
 
                                                                                         if (taskFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiTask taskItem = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Tasks(taskFolder.Id, taskproperty);
+                                                                                            createEwsTask(taskFolder.Id, taskItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1485,7 +1485,7 @@ namespace braroNix
                                                                                         {
                                                                                             Aspose.Email.Mapi.MapiNote noteItem = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Notes(notesFolder.Id, noteItem);
+                                                                                            createEwsNote(notesFolder.Id, noteItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -2039,7 +2039,7 @@ namespace braroNix
         /// its own try, so a failure in one group leaves the others set. Empty source values leave
         /// the target field unset.
         /// </summary>
-        private void createOfflineOutlook4Contact(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiContact mitem)
+        private void createEwsContact(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiContact mitem)
         {
             try
             {
@@ -2507,7 +2507,7 @@ namespace braroNix
         /// saves it to fid. The copy stops at the first failing field, and the save is still
         /// attempted.
         /// </summary>
-        private void createOfflineOutlook4Calendar(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiCalendar mitem)
+        private void createEwsAppointment(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiCalendar mitem)
         {
             try
             {
@@ -2518,11 +2518,11 @@ namespace braroNix
                     appointment.Body = mitem.Body;
                     if (mitem.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mitem.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mitem.Attachments)
                         {
                             try
                             {
-                                appointment.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                appointment.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
@@ -2560,7 +2560,7 @@ namespace braroNix
         /// Stored as an EmailMessage with item class IPM.StickyNote, with a plain-text body and
         /// subject.
         /// </summary>
-        private void createOfflineOutlook4Notes(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiNote mitem)
+        private void createEwsNote(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiNote mitem)
         {
             try
             {
@@ -2597,11 +2597,11 @@ namespace braroNix
         /// Converts mm to MapiTask and saves an EWS Task through the given service. Any failure,
         /// including a failed cast, is swallowed.
         /// </summary>
-        private static void createOfflineOutlook4Tasks(Microsoft.Exchange.WebServices.Data.ExchangeService _ExchangeService, Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage mm)
+        private static void createEwsTask(Microsoft.Exchange.WebServices.Data.ExchangeService exchangeService, Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage mm)
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(_ExchangeService);
+                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(exchangeService);
                 Aspose.Email.Mapi.MapiTask mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
 
                 try
@@ -2609,11 +2609,11 @@ namespace braroNix
                     task.Body = mitem.Body;
                     if (mitem.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mitem.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mitem.Attachments)
                         {
                             try
                             {
-                                task.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                task.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
@@ -2650,7 +2650,7 @@ namespace braroNix
         /// Copies body, attachments, start, subject and due date. Attachments that fail are skipped
         /// one by one. The save is attempted even if an earlier field failed.
         /// </summary>
-        private void createOfflineOutlook4Tasks(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiTask mm)
+        private void createEwsTask(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiTask mm)
         {
             try
             {
@@ -2661,11 +2661,11 @@ namespace braroNix
                     task.Body = mm.Body;
                     if (mm.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mm.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mm.Attachments)
                         {
                             try
                             {
-                                task.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                task.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
