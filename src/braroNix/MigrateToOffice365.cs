@@ -534,30 +534,30 @@ namespace braroNix
 
                             // If the name has no '@', the whole file name is compared, including
                             // any extension.
-                            string user_f = sfiledata.FileName;
-                            string[] split_user_f = user_f.Split('@');
-                            if (split_user_f.Count() > 1)
+                            string fileUser = sfiledata.FileName;
+                            string[] fileNameParts = fileUser.Split('@');
+                            if (fileNameParts.Count() > 1)
                             {
-                                user_f = split_user_f[0];
+                                fileUser = fileNameParts[0];
                             }
 
-                            foreach (string cuser in MailBoxList)
+                            foreach (string mailbox in MailBoxList)
                             {
                                 try
                                 {
-                                    string muser = "";
-                                    // An address without '@' leaves muser empty, so it can match
-                                    // only an empty file name.
-                                    string[] split_user = cuser.Split('@');
-                                    if (split_user.Count() > 1)
+                                    string mailboxUser = "";
+                                    // An address without '@' leaves mailboxUser empty, so it can
+                                    // match only an empty file name.
+                                    string[] mailboxParts = mailbox.Split('@');
+                                    if (mailboxParts.Count() > 1)
                                     {
-                                        muser = split_user[0];
+                                        mailboxUser = mailboxParts[0];
                                     }
 
-                                    if (user_f.ToLower() == muser.ToLower())
+                                    if (fileUser.ToLower() == mailboxUser.ToLower())
                                     {
                                         match_found = true;
-                                        sfiledata.Mailbox = cuser;
+                                        sfiledata.Mailbox = mailbox;
                                         break;
                                     }
                                 }
@@ -732,11 +732,11 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Both bounds are exclusive. A date equal to minDat or maxDat returns false.
+        /// Both bounds are exclusive. A date equal to minDate or maxDate returns false.
         /// </summary>
-        bool checkDateBetween(DateTime testDate, DateTime minDat, DateTime maxDat)
+        bool checkDateBetween(DateTime testDate, DateTime minDate, DateTime maxDate)
         {
-            return (((minDat < testDate) && (testDate < maxDat)));
+            return (((minDate < testDate) && (testDate < maxDate)));
         }
 
         /// <summary>
