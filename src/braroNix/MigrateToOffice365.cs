@@ -32,7 +32,7 @@ namespace braroNix
         private System.Windows.Forms.Button cmdProcess;
         private System.Windows.Forms.Label lblProceedingMessage;
         private System.Windows.Forms.ProgressBar prgProceedingMessage;
-        private System.Windows.Forms.Panel upperViewButtonsPanel;
+        private System.Windows.Forms.Panel contentPanel;
         private System.Windows.Forms.Panel downMigratePanel;
         private System.Windows.Forms.Panel headingPanel;
         private System.Windows.Forms.Panel fileBySelectionPanel;
@@ -128,7 +128,7 @@ namespace braroNix
             this.cmdProcess = new System.Windows.Forms.Button();
             this.lblProceedingMessage = new System.Windows.Forms.Label();
             this.prgProceedingMessage = new System.Windows.Forms.ProgressBar();
-            this.upperViewButtonsPanel = new System.Windows.Forms.Panel();
+            this.contentPanel = new System.Windows.Forms.Panel();
             this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
             this.migrationWork_mail_only = new System.Windows.Forms.CheckBox();
             this.fileBySelectionPanel = new System.Windows.Forms.Panel();
@@ -139,7 +139,7 @@ namespace braroNix
             this.headingPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).BeginInit();
-            this.upperViewButtonsPanel.SuspendLayout();
+            this.contentPanel.SuspendLayout();
             this.fileBySelectionPanel.SuspendLayout();
             this.downMigratePanel.SuspendLayout();
             this.headingPanel.SuspendLayout();
@@ -316,21 +316,21 @@ namespace braroNix
             this.prgProceedingMessage.Size = new System.Drawing.Size(571, 5);
             this.prgProceedingMessage.TabIndex = 71;
             // 
-            // upperViewButtonsPanel
+            // contentPanel
             // 
-            this.upperViewButtonsPanel.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.upperViewButtonsPanel.Controls.Add(this.lnkSmtpMapping);
-            this.upperViewButtonsPanel.Controls.Add(this.migrationWork_mail_only);
-            this.upperViewButtonsPanel.Controls.Add(this.fileBySelectionPanel);
-            this.upperViewButtonsPanel.Controls.Add(this.pstFileListingsInfo);
-            this.upperViewButtonsPanel.Controls.Add(this.PSTFilelist);
-            this.upperViewButtonsPanel.Controls.Add(this.savingLogList);
-            this.upperViewButtonsPanel.Controls.Add(this.downMigratePanel);
-            this.upperViewButtonsPanel.Controls.Add(this.headingPanel);
-            this.upperViewButtonsPanel.Location = new System.Drawing.Point(7, 12);
-            this.upperViewButtonsPanel.Name = "upperViewButtonsPanel";
-            this.upperViewButtonsPanel.Size = new System.Drawing.Size(556, 467);
-            this.upperViewButtonsPanel.TabIndex = 77;
+            this.contentPanel.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.contentPanel.Controls.Add(this.lnkSmtpMapping);
+            this.contentPanel.Controls.Add(this.migrationWork_mail_only);
+            this.contentPanel.Controls.Add(this.fileBySelectionPanel);
+            this.contentPanel.Controls.Add(this.pstFileListingsInfo);
+            this.contentPanel.Controls.Add(this.PSTFilelist);
+            this.contentPanel.Controls.Add(this.savingLogList);
+            this.contentPanel.Controls.Add(this.downMigratePanel);
+            this.contentPanel.Controls.Add(this.headingPanel);
+            this.contentPanel.Location = new System.Drawing.Point(7, 12);
+            this.contentPanel.Name = "contentPanel";
+            this.contentPanel.Size = new System.Drawing.Size(556, 467);
+            this.contentPanel.TabIndex = 77;
             // 
             // lnkSmtpMapping
             // 
@@ -422,7 +422,7 @@ namespace braroNix
             this.ClientSize = new System.Drawing.Size(571, 530);
             this.Controls.Add(this.prgProceedingMessage);
             this.Controls.Add(this.lblProceedingMessage);
-            this.Controls.Add(this.upperViewButtonsPanel);
+            this.Controls.Add(this.contentPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MigrateToOffice365";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -430,8 +430,8 @@ namespace braroNix
             this.Load += new System.EventHandler(this.MigrateToOffice365_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).EndInit();
-            this.upperViewButtonsPanel.ResumeLayout(false);
-            this.upperViewButtonsPanel.PerformLayout();
+            this.contentPanel.ResumeLayout(false);
+            this.contentPanel.PerformLayout();
             this.fileBySelectionPanel.ResumeLayout(false);
             this.fileBySelectionPanel.PerformLayout();
             this.downMigratePanel.ResumeLayout(false);
@@ -511,8 +511,8 @@ namespace braroNix
             // The Region copies the native region, whose handle is then deleted.
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                IntPtr hRgn = CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4);
-                upperViewButtonsPanel.Region = Region.FromHrgn(hRgn);
+                IntPtr hRgn = CreateRoundRectRgn(0, 0, contentPanel.Width, contentPanel.Height, 4, 4);
+                contentPanel.Region = Region.FromHrgn(hRgn);
                 DeleteObject(hRgn);
             }
         }
