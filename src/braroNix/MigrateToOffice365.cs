@@ -32,7 +32,7 @@ namespace braroNix
         private System.Windows.Forms.Button cmdProcess;
         private System.Windows.Forms.Label lblProceedingMessage;
         private System.Windows.Forms.ProgressBar prgProceedingMessage;
-        private System.Windows.Forms.Panel upperViewButtonsPanel;
+        private System.Windows.Forms.Panel contentPanel;
         private System.Windows.Forms.Panel downMigratePanel;
         private System.Windows.Forms.Panel headingPanel;
         private System.Windows.Forms.Panel fileBySelectionPanel;
@@ -128,7 +128,7 @@ namespace braroNix
             this.cmdProcess = new System.Windows.Forms.Button();
             this.lblProceedingMessage = new System.Windows.Forms.Label();
             this.prgProceedingMessage = new System.Windows.Forms.ProgressBar();
-            this.upperViewButtonsPanel = new System.Windows.Forms.Panel();
+            this.contentPanel = new System.Windows.Forms.Panel();
             this.lnkSmtpMapping = new System.Windows.Forms.LinkLabel();
             this.migrationWork_mail_only = new System.Windows.Forms.CheckBox();
             this.fileBySelectionPanel = new System.Windows.Forms.Panel();
@@ -139,7 +139,7 @@ namespace braroNix
             this.headingPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).BeginInit();
-            this.upperViewButtonsPanel.SuspendLayout();
+            this.contentPanel.SuspendLayout();
             this.fileBySelectionPanel.SuspendLayout();
             this.downMigratePanel.SuspendLayout();
             this.headingPanel.SuspendLayout();
@@ -316,21 +316,21 @@ namespace braroNix
             this.prgProceedingMessage.Size = new System.Drawing.Size(571, 5);
             this.prgProceedingMessage.TabIndex = 71;
             // 
-            // upperViewButtonsPanel
+            // contentPanel
             // 
-            this.upperViewButtonsPanel.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.upperViewButtonsPanel.Controls.Add(this.lnkSmtpMapping);
-            this.upperViewButtonsPanel.Controls.Add(this.migrationWork_mail_only);
-            this.upperViewButtonsPanel.Controls.Add(this.fileBySelectionPanel);
-            this.upperViewButtonsPanel.Controls.Add(this.pstFileListingsInfo);
-            this.upperViewButtonsPanel.Controls.Add(this.PSTFilelist);
-            this.upperViewButtonsPanel.Controls.Add(this.savingLogList);
-            this.upperViewButtonsPanel.Controls.Add(this.downMigratePanel);
-            this.upperViewButtonsPanel.Controls.Add(this.headingPanel);
-            this.upperViewButtonsPanel.Location = new System.Drawing.Point(7, 12);
-            this.upperViewButtonsPanel.Name = "upperViewButtonsPanel";
-            this.upperViewButtonsPanel.Size = new System.Drawing.Size(556, 467);
-            this.upperViewButtonsPanel.TabIndex = 77;
+            this.contentPanel.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.contentPanel.Controls.Add(this.lnkSmtpMapping);
+            this.contentPanel.Controls.Add(this.migrationWork_mail_only);
+            this.contentPanel.Controls.Add(this.fileBySelectionPanel);
+            this.contentPanel.Controls.Add(this.pstFileListingsInfo);
+            this.contentPanel.Controls.Add(this.PSTFilelist);
+            this.contentPanel.Controls.Add(this.savingLogList);
+            this.contentPanel.Controls.Add(this.downMigratePanel);
+            this.contentPanel.Controls.Add(this.headingPanel);
+            this.contentPanel.Location = new System.Drawing.Point(7, 12);
+            this.contentPanel.Name = "contentPanel";
+            this.contentPanel.Size = new System.Drawing.Size(556, 467);
+            this.contentPanel.TabIndex = 77;
             // 
             // lnkSmtpMapping
             // 
@@ -422,7 +422,7 @@ namespace braroNix
             this.ClientSize = new System.Drawing.Size(571, 530);
             this.Controls.Add(this.prgProceedingMessage);
             this.Controls.Add(this.lblProceedingMessage);
-            this.Controls.Add(this.upperViewButtonsPanel);
+            this.Controls.Add(this.contentPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MigrateToOffice365";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -430,8 +430,8 @@ namespace braroNix
             this.Load += new System.EventHandler(this.MigrateToOffice365_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PSTFilelist)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.savingLogList)).EndInit();
-            this.upperViewButtonsPanel.ResumeLayout(false);
-            this.upperViewButtonsPanel.PerformLayout();
+            this.contentPanel.ResumeLayout(false);
+            this.contentPanel.PerformLayout();
             this.fileBySelectionPanel.ResumeLayout(false);
             this.fileBySelectionPanel.PerformLayout();
             this.downMigratePanel.ResumeLayout(false);
@@ -511,8 +511,8 @@ namespace braroNix
             // The Region copies the native region, whose handle is then deleted.
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                IntPtr hRgn = CreateRoundRectRgn(0, 0, upperViewButtonsPanel.Width, upperViewButtonsPanel.Height, 4, 4);
-                upperViewButtonsPanel.Region = Region.FromHrgn(hRgn);
+                IntPtr hRgn = CreateRoundRectRgn(0, 0, contentPanel.Width, contentPanel.Height, 4, 4);
+                contentPanel.Region = Region.FromHrgn(hRgn);
                 DeleteObject(hRgn);
             }
         }
@@ -534,30 +534,30 @@ namespace braroNix
 
                             // If the name has no '@', the whole file name is compared, including
                             // any extension.
-                            string user_f = sfiledata.FileName;
-                            string[] split_user_f = user_f.Split('@');
-                            if (split_user_f.Count() > 1)
+                            string fileUser = sfiledata.FileName;
+                            string[] fileNameParts = fileUser.Split('@');
+                            if (fileNameParts.Count() > 1)
                             {
-                                user_f = split_user_f[0];
+                                fileUser = fileNameParts[0];
                             }
 
-                            foreach (string cuser in MailBoxList)
+                            foreach (string mailbox in MailBoxList)
                             {
                                 try
                                 {
-                                    string muser = "";
-                                    // An address without '@' leaves muser empty, so it can match
-                                    // only an empty file name.
-                                    string[] split_user = cuser.Split('@');
-                                    if (split_user.Count() > 1)
+                                    string mailboxUser = "";
+                                    // An address without '@' leaves mailboxUser empty, so it can
+                                    // match only an empty file name.
+                                    string[] mailboxParts = mailbox.Split('@');
+                                    if (mailboxParts.Count() > 1)
                                     {
-                                        muser = split_user[0];
+                                        mailboxUser = mailboxParts[0];
                                     }
 
-                                    if (user_f.ToLower() == muser.ToLower())
+                                    if (fileUser.ToLower() == mailboxUser.ToLower())
                                     {
                                         match_found = true;
-                                        sfiledata.Mailbox = cuser;
+                                        sfiledata.Mailbox = mailbox;
                                         break;
                                     }
                                 }
@@ -732,11 +732,11 @@ namespace braroNix
         }
 
         /// <summary>
-        /// Both bounds are exclusive. A date equal to minDat or maxDat returns false.
+        /// Both bounds are exclusive. A date equal to minDate or maxDate returns false.
         /// </summary>
-        bool checkDateBetween(DateTime testDate, DateTime minDat, DateTime maxDat)
+        bool checkDateBetween(DateTime testDate, DateTime minDate, DateTime maxDate)
         {
-            return (((minDat < testDate) && (testDate < maxDat)));
+            return (((minDate < testDate) && (testDate < maxDate)));
         }
 
         /// <summary>
@@ -1431,9 +1431,9 @@ namespace braroNix
 
                                                                                         if (contactFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiContact citem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiContact contactItem = (Aspose.Email.Mapi.MapiContact)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Contact(contactFolder.Id, citem);
+                                                                                            createEwsContact(contactFolder.Id, contactItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1457,9 +1457,9 @@ namespace braroNix
 
                                                                                         if (taskFolder != null)
                                                                                         {
-                                                                                            Aspose.Email.Mapi.MapiTask taskproperty = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
+                                                                                            Aspose.Email.Mapi.MapiTask taskItem = (Aspose.Email.Mapi.MapiTask)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Tasks(taskFolder.Id, taskproperty);
+                                                                                            createEwsTask(taskFolder.Id, taskItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -1485,7 +1485,7 @@ namespace braroNix
                                                                                         {
                                                                                             Aspose.Email.Mapi.MapiNote noteItem = (Aspose.Email.Mapi.MapiNote)mapimessage.ToMapiMessageItem();
 
-                                                                                            createOfflineOutlook4Notes(notesFolder.Id, noteItem);
+                                                                                            createEwsNote(notesFolder.Id, noteItem);
                                                                                         }
                                                                                     }
                                                                                     catch
@@ -2039,7 +2039,7 @@ namespace braroNix
         /// its own try, so a failure in one group leaves the others set. Empty source values leave
         /// the target field unset.
         /// </summary>
-        private void createOfflineOutlook4Contact(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiContact mitem)
+        private void createEwsContact(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiContact mitem)
         {
             try
             {
@@ -2507,7 +2507,7 @@ namespace braroNix
         /// saves it to fid. The copy stops at the first failing field, and the save is still
         /// attempted.
         /// </summary>
-        private void createOfflineOutlook4Calendar(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiCalendar mitem)
+        private void createEwsAppointment(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiCalendar mitem)
         {
             try
             {
@@ -2518,11 +2518,11 @@ namespace braroNix
                     appointment.Body = mitem.Body;
                     if (mitem.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mitem.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mitem.Attachments)
                         {
                             try
                             {
-                                appointment.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                appointment.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
@@ -2560,7 +2560,7 @@ namespace braroNix
         /// Stored as an EmailMessage with item class IPM.StickyNote, with a plain-text body and
         /// subject.
         /// </summary>
-        private void createOfflineOutlook4Notes(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiNote mitem)
+        private void createEwsNote(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiNote mitem)
         {
             try
             {
@@ -2597,11 +2597,11 @@ namespace braroNix
         /// Converts mm to MapiTask and saves an EWS Task through the given service. Any failure,
         /// including a failed cast, is swallowed.
         /// </summary>
-        private static void createOfflineOutlook4Tasks(Microsoft.Exchange.WebServices.Data.ExchangeService _ExchangeService, Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage mm)
+        private static void createEwsTask(Microsoft.Exchange.WebServices.Data.ExchangeService exchangeService, Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiMessage mm)
         {
             try
             {
-                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(_ExchangeService);
+                Microsoft.Exchange.WebServices.Data.Task task = new Microsoft.Exchange.WebServices.Data.Task(exchangeService);
                 Aspose.Email.Mapi.MapiTask mitem = (Aspose.Email.Mapi.MapiTask)mm.ToMapiMessageItem();
 
                 try
@@ -2609,11 +2609,11 @@ namespace braroNix
                     task.Body = mitem.Body;
                     if (mitem.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mitem.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mitem.Attachments)
                         {
                             try
                             {
-                                task.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                task.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
@@ -2650,7 +2650,7 @@ namespace braroNix
         /// Copies body, attachments, start, subject and due date. Attachments that fail are skipped
         /// one by one. The save is attempted even if an earlier field failed.
         /// </summary>
-        private void createOfflineOutlook4Tasks(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiTask mm)
+        private void createEwsTask(Microsoft.Exchange.WebServices.Data.FolderId fid, Aspose.Email.Mapi.MapiTask mm)
         {
             try
             {
@@ -2661,11 +2661,11 @@ namespace braroNix
                     task.Body = mm.Body;
                     if (mm.Attachments.Count > 0)
                     {
-                        foreach (Aspose.Email.Mapi.MapiAttachment attachmentAttach in mm.Attachments)
+                        foreach (Aspose.Email.Mapi.MapiAttachment attachment in mm.Attachments)
                         {
                             try
                             {
-                                task.Attachments.AddFileAttachment(attachmentAttach.FileName, attachmentAttach.BinaryData);
+                                task.Attachments.AddFileAttachment(attachment.FileName, attachment.BinaryData);
                             }
                             catch
                             {
