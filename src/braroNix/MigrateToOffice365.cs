@@ -1960,9 +1960,9 @@ namespace braroNix
         {
             try
             {
-                // The name is a random number from GetFormNumber. The folder path must already
+                // The name is a random number from GetUniqueFileName. The folder path must already
                 // exist.
-                string emlfilename = tempPath + "\\" + GetFormNumber() + ".eml";
+                string emlfilename = tempPath + "\\" + GetUniqueFileName() + ".eml";
 
                 message.Save(emlfilename, Aspose.Email.SaveOptions.DefaultEml);
 
@@ -2022,7 +2022,7 @@ namespace braroNix
         /// XORs the four 32-bit words of a new GUID into one uint and formats it as at least seven
         /// digits. For example, 42 gives "0000042" and the largest value gives "4294967295".
         /// </summary>
-        public string GetFormNumber()
+        public string GetUniqueFileName()
         {
             byte[] buffer = Guid.NewGuid().ToByteArray();
             uint iRandom =

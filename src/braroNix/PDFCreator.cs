@@ -11,7 +11,7 @@ namespace braroNix
     public class PDFCreator
     {
         public string tempPath { set; get; }
-        public string GetFormNumber()
+        public string GetUniqueFileName()
         {
             // from GUID to u32
 
@@ -72,7 +72,7 @@ namespace braroNix
             {
                 if (string.IsNullOrEmpty(tempPath))
                     tempPath = Path.GetTempPath();
-                string file = Path.Combine(tempPath, GetFormNumber() + ".html");
+                string file = Path.Combine(tempPath, GetUniqueFileName() + ".html");
                 string text = "<p> Created with NSFTOPST </p>";
                 try
                 {
@@ -174,7 +174,7 @@ namespace braroNix
             {
                 if (string.IsNullOrEmpty(tempPath))
                     tempPath = Path.GetTempPath();
-                string file = Path.Combine(tempPath, GetFormNumber() + ".html");
+                string file = Path.Combine(tempPath, GetUniqueFileName() + ".html");
                 string text = "<p> Created with NSFTOPST </p>";
                 try
                 {
